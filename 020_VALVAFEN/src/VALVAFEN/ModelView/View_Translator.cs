@@ -1,0 +1,12 @@
+using VRF.UnitCase;
+using VALVAFEN.Main;
+
+namespace VALVAFEN.ModelView
+{
+    /// <summary>
+    /// 换气扇模块视图类
+    /// </summary>
+    public class View_Translator
+    {
+    }
+}
