@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Restores, builds every project and runs the tests under Mono (windows under Xvfb).
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build VALVAFEN.sln -nologo -v q -clp:NoSummary
+runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+if [ -z "${DISPLAY:-}" ]; then
+  Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+  xvfb=$!; trap 'kill $xvfb' EXIT; export DISPLAY=:99; sleep 1
+fi
+export MONO_IOMAP=all
+set +e
+mono "$runner" tests/VALVAFEN.Tests/bin/Debug/VALVAFEN.Tests.dll -noshadow -parallel none | tee /tmp/xunit.out
+rc=${PIPESTATUS[0]}
+set -e
+# the closing line in the plain form: N passed, N failed
+awk '/^=== TEST EXECUTION SUMMARY ===/{s=1} s && /Total:/{gsub(",","");for(i=1;i<=NF;i++){if($i=="Total:")t=$(i+1);if($i=="Failed:")f=$(i+1);if($i=="Errors:")e=$(i+1)}} END{print "tests: " t-f-e " passed, " f+e " failed"}' /tmp/xunit.out
+exit $rc
