@@ -2,7 +2,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using VALVAFEN.Room;
-using VALVAFEN.Templet;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -937,7 +936,7 @@ namespace GarsaLin.Common
         /// <param name="cpValue">connectpoint类型参数</param>
         /// <param name="tfActualLength">配管长(true) or 等效长度(false)</param>
         /// <returns></returns>
-        private static double GetIDACPipingLength(Floor _Floor, ConnectPoint cpValue, bool tfActualLength, int mark)
+        private static double GetIDACPipingLength(Floor _Floor, ConnectPoint cpValue, bool tfActualLength, int mark = 1)
         {
             double result = 0;
             //弯头的长度

@@ -402,7 +402,7 @@ namespace GarsaLin.Common
                         FloorId = _Floor.FloorId,
                         FloorName = _Floor.FloorName,
                         Content = strLimitMessage,
-                        UnitType = (int)VALVAFEN.Room.UnitErrorMsg.enumUnitType.BranchT
+                        UnitType = (int)VALVAFEN.Common.UnitType.branchUnit_T
                     });
 
                     // isCheck only stops the text from being returned. The error is still recorded
@@ -439,7 +439,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = strLimitMessage,
-                            UnitType = (int)VALVAFEN.Room.UnitErrorMsg.enumUnitType.BranchT
+                            UnitType = (int)VALVAFEN.Common.UnitType.branchUnit_T
                         });
 
                         if (!isCheck)
@@ -534,7 +534,7 @@ namespace GarsaLin.Common
                         if (!isContinue)
                         {
                             isConnected = false;
-                            bxItem.ErrorMsg.Add(new VALVAFEN.Room.UnitErrorMsg() { Id = 24059, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = strLimitMessage, UnitType = (int)VALVAFEN.Room.UnitErrorMsg.enumUnitType.BranchT });
+                            bxItem.ErrorMsg.Add(new VALVAFEN.Room.UnitErrorMsg() { Id = 24059, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = strLimitMessage, UnitType = (int)VALVAFEN.Common.UnitType.branchUnit_T });
                             // Only one error is recorded per T branch. The other T branches are
                             // still checked.
                             break;

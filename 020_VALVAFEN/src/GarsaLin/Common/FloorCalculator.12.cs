@@ -6,6 +6,9 @@ using System.Linq;
 
 namespace GarsaLin.Common
 {
+    using ACSystem = VALVAFEN.ACSystem;
+    using Room = VALVAFEN.Room;
+
     public partial class FloorCalculator
     {
         #region 某个分歧管的总冷热量

@@ -667,19 +667,6 @@ namespace GarsaLin.Common
         }
 
         #region 制热调整系数计算
-        #region 成员变量: 室温区间;室外温度区间
-        private static DataTable RelativeHumidity = null;  //室温区间
-        private static DataTable InDBT_C = null; //室外温度区间
-
-        private static char[] split_Char = ",".ToCharArray();
-        #endregion
-        #region 制热调整系数新公式下的成员变量:室温区间;室外温度区间;r每台室内机对应的室外机能力区间
-        private static DataTable mdtRelativeHumidity_SH = null;  //室温区间
-        private static DataTable mdtInDBT_C_SH = null; //室外温度区间
-        private static DataTable mdtOdoor_DBT_C_SH = null; //室外侧温度
-        private static DataTable mdtDUSCapacity_SH = null; //每台室内机对应的室外机能力区间
-        private static Dictionary<int, DataTable> mdicDUSCapacity_SH = null;
-        #endregion
 
         #region 计算系统WL时制热调整系数
         internal static double GetShowHeatModify_In(VALVAFEN.Room.Floor _Floor, VALVAFEN.ModelView.View_IDUS view_IDUS

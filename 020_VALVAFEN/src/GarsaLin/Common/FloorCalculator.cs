@@ -6,8 +6,6 @@ using System.Diagnostics;
 
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
-using VALVAFEN.CalcModel;
-using VALVAFEN.Equipment;
 using VALVAFEN.ModelView;
 using VALVAFEN.Project;
 using VALVAFEN.Room;

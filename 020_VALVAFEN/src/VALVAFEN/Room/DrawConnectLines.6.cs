@@ -13,7 +13,7 @@ namespace VALVAFEN.Room
         /// chosen by unit.Sort. Any other Sort adds nothing. The list is appended to and never
         /// cleared, so calling this twice for one unit leaves two sets of points.
         /// </summary>
-        public static void GetBranchConnectPoints(BaseUnit unit, RoomUnit currChooseRoom)
+        public static void GetBranchConnectPoints(BaseUnit unit, RoomUnit currChooseRoom = null)
         {
             // Any exception is logged and swallowed. Points added before the failure stay in the
             // list, so the caller may get only some of them.
@@ -187,7 +187,7 @@ namespace VALVAFEN.Room
         /// Adds an entrance at mid-top, exit_first at mid-right and exit_second at mid-bottom, only
         /// when Sort is "Translator".
         /// </summary>
-        public static void GetTranslatorConnectPoints(ref TranslatorUnit unit, RoomUnit currChooseRoom)
+        public static void GetTranslatorConnectPoints(ref TranslatorUnit unit, RoomUnit currChooseRoom = null)
         {
             try
             {
@@ -548,7 +548,7 @@ namespace VALVAFEN.Room
         /// Adds a left entrance at mid-height, a right exit at mid-height and a second entrance at
         /// mid-top facing "up", only when Sort is "Generator".
         /// </summary>
-        public static void GetGeneratorConnectPoints(ref GeneratorUnti unit, RoomUnit currChooseRoom)
+        public static void GetGeneratorConnectPoints(ref GeneratorUnti unit, RoomUnit currChooseRoom = null)
         {
             try
             {
@@ -620,7 +620,7 @@ namespace VALVAFEN.Room
         /// Adds a single entrance at mid-left for a water tank. No Sort check is made, so any unit
         /// passed in gets the point.
         /// </summary>
-        public static void GetWaterTankConnectPoints(ref WaterTankUnit unit, RoomUnit currChooseRoom)
+        public static void GetWaterTankConnectPoints(ref WaterTankUnit unit, RoomUnit currChooseRoom = null)
         {
             try
             {
@@ -658,7 +658,7 @@ namespace VALVAFEN.Room
         /// <summary>
         /// Adds a single entrance to a floor heating unit, 2 units above mid-left.
         /// </summary>
-        public static void GetRadiantFloorHeatingConnectPoints(ref RadiantFloorHeatingUnit unit, RoomUnit currChooseRoom)
+        public static void GetRadiantFloorHeatingConnectPoints(ref RadiantFloorHeatingUnit unit, RoomUnit currChooseRoom = null)
         {
             try
             {

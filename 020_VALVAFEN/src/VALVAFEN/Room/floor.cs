@@ -495,6 +495,13 @@ namespace VALVAFEN.Room
                 _nameFloor = value;
             }
         }
+        /// <summary>
+        /// 楼层名称相同即视为同一楼层
+        /// </summary>
+        public bool IsNameEquals(Floor floor)
+        {
+            return floor != null && FloorName == floor.FloorName;
+        }
         public Point[] FarPoint
         {
             get
