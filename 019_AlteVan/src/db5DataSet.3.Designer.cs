@@ -1530,6 +1530,16 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnType;
+            
+            private global::System.Data.DataColumn columnOutName;
+            
+            private global::System.Data.DataColumn columnInTemp;
+            
+            private global::System.Data.DataColumn columnOutTemp;
+            
+            private global::System.Data.DataColumn columnCapacity;
+            
             private global::System.Data.DataColumn columnQ;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1563,6 +1573,46 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TypeColumn {
+                get {
+                    return this.columnType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OutNameColumn {
+                get {
+                    return this.columnOutName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InTempColumn {
+                get {
+                    return this.columnInTemp;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OutTempColumn {
+                get {
+                    return this.columnOutTemp;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityColumn {
+                get {
+                    return this.columnCapacity;
                 }
             }
             
@@ -1622,6 +1672,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnType = base.Columns["Type"];
+                this.columnOutName = base.Columns["OutName"];
+                this.columnInTemp = base.Columns["InTemp"];
+                this.columnOutTemp = base.Columns["OutTemp"];
+                this.columnCapacity = base.Columns["Capacity"];
                 this.columnQ = base.Columns["Q"];
             }
             
@@ -1630,6 +1685,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
+                this.columnOutName = new global::System.Data.DataColumn("OutName", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutName);
+                this.columnInTemp = new global::System.Data.DataColumn("InTemp", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInTemp);
+                this.columnOutTemp = new global::System.Data.DataColumn("OutTemp", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutTemp);
+                this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacity);
                 this.columnQ = new global::System.Data.DataColumn("Q", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnQ);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -1687,6 +1752,86 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Type {
+                get {
+                    try {
+                        return ((int)(this[this.tableodusmodify.TypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'odusmodify\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodusmodify.TypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int OutName {
+                get {
+                    try {
+                        return ((int)(this[this.tableodusmodify.OutNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OutName\' in table \'odusmodify\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodusmodify.OutNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InTemp {
+                get {
+                    try {
+                        return ((double)(this[this.tableodusmodify.InTempColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InTemp\' in table \'odusmodify\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodusmodify.InTempColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double OutTemp {
+                get {
+                    try {
+                        return ((double)(this[this.tableodusmodify.OutTempColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OutTemp\' in table \'odusmodify\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodusmodify.OutTempColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Capacity {
+                get {
+                    try {
+                        return ((double)(this[this.tableodusmodify.CapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Capacity\' in table \'odusmodify\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodusmodify.CapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public double Q {
                 get {
                     try {
@@ -1699,6 +1844,66 @@ namespace AlteVan {
                 set {
                     this[this.tableodusmodify.QColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableodusmodify.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableodusmodify.TypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutNameNull() {
+                return this.IsNull(this.tableodusmodify.OutNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutNameNull() {
+                this[this.tableodusmodify.OutNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInTempNull() {
+                return this.IsNull(this.tableodusmodify.InTempColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInTempNull() {
+                this[this.tableodusmodify.InTempColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutTempNull() {
+                return this.IsNull(this.tableodusmodify.OutTempColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutTempNull() {
+                this[this.tableodusmodify.OutTempColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityNull() {
+                return this.IsNull(this.tableodusmodify.CapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityNull() {
+                this[this.tableodusmodify.CapacityColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1723,23 +1928,29 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnCoolLoad;
-            
-            private global::System.Data.DataColumn columnHeatLoad;
-            
-            private global::System.Data.DataColumn columnMaxLoad;
-            
-            private global::System.Data.DataColumn columnPrimaryKey;
-            
-            private global::System.Data.DataColumn columnRoomId;
-            
             private global::System.Data.DataColumn columnType_Chinese;
             
             private global::System.Data.DataColumn columnType_English;
             
+            private global::System.Data.DataColumn columnCoolLoad;
+            
+            private global::System.Data.DataColumn columnHeatLoad;
+            
             private global::System.Data.DataColumn columnWindLoad;
             
+            private global::System.Data.DataColumn columnMaxLoad;
+            
+            private global::System.Data.DataColumn columnRoomId;
+            
+            private global::System.Data.DataColumn columnSortNumber;
+            
+            private global::System.Data.DataColumn columnListType;
+            
             private global::System.Data.DataColumn columnlang_id;
+            
+            private global::System.Data.DataColumn columnRemark;
+            
+            private global::System.Data.DataColumn columnPrimaryKey;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -1777,46 +1988,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CoolLoadColumn {
-                get {
-                    return this.columnCoolLoad;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn HeatLoadColumn {
-                get {
-                    return this.columnHeatLoad;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn MaxLoadColumn {
-                get {
-                    return this.columnMaxLoad;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn PrimaryKeyColumn {
-                get {
-                    return this.columnPrimaryKey;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn RoomIdColumn {
-                get {
-                    return this.columnRoomId;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn Type_ChineseColumn {
                 get {
                     return this.columnType_Chinese;
@@ -1833,6 +2004,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CoolLoadColumn {
+                get {
+                    return this.columnCoolLoad;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn HeatLoadColumn {
+                get {
+                    return this.columnHeatLoad;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn WindLoadColumn {
                 get {
                     return this.columnWindLoad;
@@ -1841,9 +2028,57 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxLoadColumn {
+                get {
+                    return this.columnMaxLoad;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RoomIdColumn {
+                get {
+                    return this.columnRoomId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortNumberColumn {
+                get {
+                    return this.columnSortNumber;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ListTypeColumn {
+                get {
+                    return this.columnListType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn lang_idColumn {
                 get {
                     return this.columnlang_id;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RemarkColumn {
+                get {
+                    return this.columnRemark;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PrimaryKeyColumn {
+                get {
+                    return this.columnPrimaryKey;
                 }
             }
             
@@ -1895,15 +2130,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnCoolLoad = base.Columns["CoolLoad"];
-                this.columnHeatLoad = base.Columns["HeatLoad"];
-                this.columnMaxLoad = base.Columns["MaxLoad"];
-                this.columnPrimaryKey = base.Columns["PrimaryKey"];
-                this.columnRoomId = base.Columns["RoomId"];
                 this.columnType_Chinese = base.Columns["Type_Chinese"];
                 this.columnType_English = base.Columns["Type_English"];
+                this.columnCoolLoad = base.Columns["CoolLoad"];
+                this.columnHeatLoad = base.Columns["HeatLoad"];
                 this.columnWindLoad = base.Columns["WindLoad"];
+                this.columnMaxLoad = base.Columns["MaxLoad"];
+                this.columnRoomId = base.Columns["RoomId"];
+                this.columnSortNumber = base.Columns["SortNumber"];
+                this.columnListType = base.Columns["ListType"];
                 this.columnlang_id = base.Columns["lang_id"];
+                this.columnRemark = base.Columns["Remark"];
+                this.columnPrimaryKey = base.Columns["PrimaryKey"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1911,24 +2149,30 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnCoolLoad = new global::System.Data.DataColumn("CoolLoad", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCoolLoad);
-                this.columnHeatLoad = new global::System.Data.DataColumn("HeatLoad", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHeatLoad);
-                this.columnMaxLoad = new global::System.Data.DataColumn("MaxLoad", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMaxLoad);
-                this.columnPrimaryKey = new global::System.Data.DataColumn("PrimaryKey", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPrimaryKey);
-                this.columnRoomId = new global::System.Data.DataColumn("RoomId", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRoomId);
                 this.columnType_Chinese = new global::System.Data.DataColumn("Type_Chinese", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnType_Chinese);
                 this.columnType_English = new global::System.Data.DataColumn("Type_English", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnType_English);
+                this.columnCoolLoad = new global::System.Data.DataColumn("CoolLoad", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoolLoad);
+                this.columnHeatLoad = new global::System.Data.DataColumn("HeatLoad", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHeatLoad);
                 this.columnWindLoad = new global::System.Data.DataColumn("WindLoad", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWindLoad);
+                this.columnMaxLoad = new global::System.Data.DataColumn("MaxLoad", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxLoad);
+                this.columnRoomId = new global::System.Data.DataColumn("RoomId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRoomId);
+                this.columnSortNumber = new global::System.Data.DataColumn("SortNumber", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSortNumber);
+                this.columnListType = new global::System.Data.DataColumn("ListType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnListType);
                 this.columnlang_id = new global::System.Data.DataColumn("lang_id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnlang_id);
+                this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRemark);
+                this.columnPrimaryKey = new global::System.Data.DataColumn("PrimaryKey", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPrimaryKey);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -1984,86 +2228,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string CoolLoad {
-                get {
-                    try {
-                        return ((string)(this[this.tableRoom.CoolLoadColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'CoolLoad\' in table \'Room\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRoom.CoolLoadColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string HeatLoad {
-                get {
-                    try {
-                        return ((string)(this[this.tableRoom.HeatLoadColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'HeatLoad\' in table \'Room\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRoom.HeatLoadColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string MaxLoad {
-                get {
-                    try {
-                        return ((string)(this[this.tableRoom.MaxLoadColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'MaxLoad\' in table \'Room\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRoom.MaxLoadColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string PrimaryKey {
-                get {
-                    try {
-                        return ((string)(this[this.tableRoom.PrimaryKeyColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'PrimaryKey\' in table \'Room\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRoom.PrimaryKeyColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int RoomId {
-                get {
-                    try {
-                        return ((int)(this[this.tableRoom.RoomIdColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'RoomId\' in table \'Room\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRoom.RoomIdColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string Type_Chinese {
                 get {
                     try {
@@ -2096,6 +2260,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string CoolLoad {
+                get {
+                    try {
+                        return ((string)(this[this.tableRoom.CoolLoadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CoolLoad\' in table \'Room\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRoom.CoolLoadColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string HeatLoad {
+                get {
+                    try {
+                        return ((string)(this[this.tableRoom.HeatLoadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'HeatLoad\' in table \'Room\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRoom.HeatLoadColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string WindLoad {
                 get {
                     try {
@@ -2107,6 +2303,70 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableRoom.WindLoadColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string MaxLoad {
+                get {
+                    try {
+                        return ((string)(this[this.tableRoom.MaxLoadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxLoad\' in table \'Room\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRoom.MaxLoadColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int RoomId {
+                get {
+                    try {
+                        return ((int)(this[this.tableRoom.RoomIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'RoomId\' in table \'Room\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRoom.RoomIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SortNumber {
+                get {
+                    try {
+                        return ((int)(this[this.tableRoom.SortNumberColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SortNumber\' in table \'Room\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRoom.SortNumberColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int ListType {
+                get {
+                    try {
+                        return ((int)(this[this.tableRoom.ListTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ListType\' in table \'Room\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRoom.ListTypeColumn] = value;
                 }
             }
             
@@ -2128,62 +2388,34 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCoolLoadNull() {
-                return this.IsNull(this.tableRoom.CoolLoadColumn);
+            public string Remark {
+                get {
+                    try {
+                        return ((string)(this[this.tableRoom.RemarkColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Remark\' in table \'Room\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRoom.RemarkColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCoolLoadNull() {
-                this[this.tableRoom.CoolLoadColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsHeatLoadNull() {
-                return this.IsNull(this.tableRoom.HeatLoadColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetHeatLoadNull() {
-                this[this.tableRoom.HeatLoadColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsMaxLoadNull() {
-                return this.IsNull(this.tableRoom.MaxLoadColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetMaxLoadNull() {
-                this[this.tableRoom.MaxLoadColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsPrimaryKeyNull() {
-                return this.IsNull(this.tableRoom.PrimaryKeyColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetPrimaryKeyNull() {
-                this[this.tableRoom.PrimaryKeyColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsRoomIdNull() {
-                return this.IsNull(this.tableRoom.RoomIdColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetRoomIdNull() {
-                this[this.tableRoom.RoomIdColumn] = global::System.Convert.DBNull;
+            public string PrimaryKey {
+                get {
+                    try {
+                        return ((string)(this[this.tableRoom.PrimaryKeyColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'PrimaryKey\' in table \'Room\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRoom.PrimaryKeyColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2212,6 +2444,30 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCoolLoadNull() {
+                return this.IsNull(this.tableRoom.CoolLoadColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCoolLoadNull() {
+                this[this.tableRoom.CoolLoadColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsHeatLoadNull() {
+                return this.IsNull(this.tableRoom.HeatLoadColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetHeatLoadNull() {
+                this[this.tableRoom.HeatLoadColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsWindLoadNull() {
                 return this.IsNull(this.tableRoom.WindLoadColumn);
             }
@@ -2224,6 +2480,54 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxLoadNull() {
+                return this.IsNull(this.tableRoom.MaxLoadColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxLoadNull() {
+                this[this.tableRoom.MaxLoadColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRoomIdNull() {
+                return this.IsNull(this.tableRoom.RoomIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRoomIdNull() {
+                this[this.tableRoom.RoomIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortNumberNull() {
+                return this.IsNull(this.tableRoom.SortNumberColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortNumberNull() {
+                this[this.tableRoom.SortNumberColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsListTypeNull() {
+                return this.IsNull(this.tableRoom.ListTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetListTypeNull() {
+                this[this.tableRoom.ListTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool Islang_idNull() {
                 return this.IsNull(this.tableRoom.lang_idColumn);
             }
@@ -2232,6 +2536,30 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void Setlang_idNull() {
                 this[this.tableRoom.lang_idColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRemarkNull() {
+                return this.IsNull(this.tableRoom.RemarkColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRemarkNull() {
+                this[this.tableRoom.RemarkColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPrimaryKeyNull() {
+                return this.IsNull(this.tableRoom.PrimaryKeyColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPrimaryKeyNull() {
+                this[this.tableRoom.PrimaryKeyColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -2396,6 +2724,10 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnLevel;
+            
+            private global::System.Data.DataColumn columnRemark;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public ResolutionDataTable() {
@@ -2427,6 +2759,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn LevelColumn {
+                get {
+                    return this.columnLevel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RemarkColumn {
+                get {
+                    return this.columnRemark;
                 }
             }
             
@@ -2478,6 +2826,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnLevel = base.Columns["Level"];
+                this.columnRemark = base.Columns["Remark"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2485,6 +2835,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnLevel = new global::System.Data.DataColumn("Level", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLevel);
+                this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRemark);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -2536,6 +2890,62 @@ namespace AlteVan {
                 set {
                     this[this.tableResolution.IDColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Level {
+                get {
+                    try {
+                        return ((string)(this[this.tableResolution.LevelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Level\' in table \'Resolution\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableResolution.LevelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Remark {
+                get {
+                    try {
+                        return ((string)(this[this.tableResolution.RemarkColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Remark\' in table \'Resolution\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableResolution.RemarkColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLevelNull() {
+                return this.IsNull(this.tableResolution.LevelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLevelNull() {
+                this[this.tableResolution.LevelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRemarkNull() {
+                return this.IsNull(this.tableResolution.RemarkColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRemarkNull() {
+                this[this.tableResolution.RemarkColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -3004,9 +3414,23 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnSort;
+            
             private global::System.Data.DataColumn columnSortCN;
             
             private global::System.Data.DataColumn columnSortEN;
+            
+            private global::System.Data.DataColumn columnImageName;
+            
+            private global::System.Data.DataColumn columnLevel;
+            
+            private global::System.Data.DataColumn columnType;
+            
+            private global::System.Data.DataColumn columnDisplayOrder;
+            
+            private global::System.Data.DataColumn columnIsDisPlay;
+            
+            private global::System.Data.DataColumn columnRemark;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -3044,6 +3468,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortColumn {
+                get {
+                    return this.columnSort;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn SortCNColumn {
                 get {
                     return this.columnSortCN;
@@ -3055,6 +3487,54 @@ namespace AlteVan {
             public global::System.Data.DataColumn SortENColumn {
                 get {
                     return this.columnSortEN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ImageNameColumn {
+                get {
+                    return this.columnImageName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn LevelColumn {
+                get {
+                    return this.columnLevel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TypeColumn {
+                get {
+                    return this.columnType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DisplayOrderColumn {
+                get {
+                    return this.columnDisplayOrder;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsDisPlayColumn {
+                get {
+                    return this.columnIsDisPlay;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RemarkColumn {
+                get {
+                    return this.columnRemark;
                 }
             }
             
@@ -3106,8 +3586,15 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnSort = base.Columns["Sort"];
                 this.columnSortCN = base.Columns["SortCN"];
                 this.columnSortEN = base.Columns["SortEN"];
+                this.columnImageName = base.Columns["ImageName"];
+                this.columnLevel = base.Columns["Level"];
+                this.columnType = base.Columns["Type"];
+                this.columnDisplayOrder = base.Columns["DisplayOrder"];
+                this.columnIsDisPlay = base.Columns["IsDisPlay"];
+                this.columnRemark = base.Columns["Remark"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3115,10 +3602,24 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnSort = new global::System.Data.DataColumn("Sort", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSort);
                 this.columnSortCN = new global::System.Data.DataColumn("SortCN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSortCN);
                 this.columnSortEN = new global::System.Data.DataColumn("SortEN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSortEN);
+                this.columnImageName = new global::System.Data.DataColumn("ImageName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImageName);
+                this.columnLevel = new global::System.Data.DataColumn("Level", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLevel);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
+                this.columnDisplayOrder = new global::System.Data.DataColumn("DisplayOrder", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDisplayOrder);
+                this.columnIsDisPlay = new global::System.Data.DataColumn("IsDisPlay", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsDisPlay);
+                this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRemark);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -3174,6 +3675,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Sort {
+                get {
+                    try {
+                        return ((string)(this[this.tableBranchSort.SortColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Sort\' in table \'BranchSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBranchSort.SortColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string SortCN {
                 get {
                     try {
@@ -3206,6 +3723,114 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string ImageName {
+                get {
+                    try {
+                        return ((string)(this[this.tableBranchSort.ImageNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ImageName\' in table \'BranchSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBranchSort.ImageNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Level {
+                get {
+                    try {
+                        return ((int)(this[this.tableBranchSort.LevelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Level\' in table \'BranchSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBranchSort.LevelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Type {
+                get {
+                    try {
+                        return ((int)(this[this.tableBranchSort.TypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'BranchSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBranchSort.TypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int DisplayOrder {
+                get {
+                    try {
+                        return ((int)(this[this.tableBranchSort.DisplayOrderColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DisplayOrder\' in table \'BranchSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBranchSort.DisplayOrderColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsDisPlay {
+                get {
+                    try {
+                        return ((int)(this[this.tableBranchSort.IsDisPlayColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsDisPlay\' in table \'BranchSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBranchSort.IsDisPlayColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Remark {
+                get {
+                    try {
+                        return ((string)(this[this.tableBranchSort.RemarkColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Remark\' in table \'BranchSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBranchSort.RemarkColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortNull() {
+                return this.IsNull(this.tableBranchSort.SortColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortNull() {
+                this[this.tableBranchSort.SortColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsSortCNNull() {
                 return this.IsNull(this.tableBranchSort.SortCNColumn);
             }
@@ -3227,6 +3852,78 @@ namespace AlteVan {
             public void SetSortENNull() {
                 this[this.tableBranchSort.SortENColumn] = global::System.Convert.DBNull;
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsImageNameNull() {
+                return this.IsNull(this.tableBranchSort.ImageNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetImageNameNull() {
+                this[this.tableBranchSort.ImageNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLevelNull() {
+                return this.IsNull(this.tableBranchSort.LevelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLevelNull() {
+                this[this.tableBranchSort.LevelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableBranchSort.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableBranchSort.TypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDisplayOrderNull() {
+                return this.IsNull(this.tableBranchSort.DisplayOrderColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDisplayOrderNull() {
+                this[this.tableBranchSort.DisplayOrderColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsDisPlayNull() {
+                return this.IsNull(this.tableBranchSort.IsDisPlayColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsDisPlayNull() {
+                this[this.tableBranchSort.IsDisPlayColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRemarkNull() {
+                return this.IsNull(this.tableBranchSort.RemarkColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRemarkNull() {
+                this[this.tableBranchSort.RemarkColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -3237,6 +3934,24 @@ namespace AlteVan {
         public partial class ModeConverterSortDataTable : global::System.Data.TypedTableBase<ModeConverterSortRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnSort;
+            
+            private global::System.Data.DataColumn columnSortCN;
+            
+            private global::System.Data.DataColumn columnSortEN;
+            
+            private global::System.Data.DataColumn columnImageName;
+            
+            private global::System.Data.DataColumn columnLevel;
+            
+            private global::System.Data.DataColumn columnSplitCount;
+            
+            private global::System.Data.DataColumn columnDisplayOrder;
+            
+            private global::System.Data.DataColumn columnIsDisPlay;
+            
+            private global::System.Data.DataColumn columnRemark;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -3269,6 +3984,78 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortColumn {
+                get {
+                    return this.columnSort;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortCNColumn {
+                get {
+                    return this.columnSortCN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortENColumn {
+                get {
+                    return this.columnSortEN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ImageNameColumn {
+                get {
+                    return this.columnImageName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn LevelColumn {
+                get {
+                    return this.columnLevel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SplitCountColumn {
+                get {
+                    return this.columnSplitCount;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DisplayOrderColumn {
+                get {
+                    return this.columnDisplayOrder;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsDisPlayColumn {
+                get {
+                    return this.columnIsDisPlay;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RemarkColumn {
+                get {
+                    return this.columnRemark;
                 }
             }
             
@@ -3320,6 +4107,15 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnSort = base.Columns["Sort"];
+                this.columnSortCN = base.Columns["SortCN"];
+                this.columnSortEN = base.Columns["SortEN"];
+                this.columnImageName = base.Columns["ImageName"];
+                this.columnLevel = base.Columns["Level"];
+                this.columnSplitCount = base.Columns["SplitCount"];
+                this.columnDisplayOrder = base.Columns["DisplayOrder"];
+                this.columnIsDisPlay = base.Columns["IsDisPlay"];
+                this.columnRemark = base.Columns["Remark"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3327,6 +4123,24 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnSort = new global::System.Data.DataColumn("Sort", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSort);
+                this.columnSortCN = new global::System.Data.DataColumn("SortCN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSortCN);
+                this.columnSortEN = new global::System.Data.DataColumn("SortEN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSortEN);
+                this.columnImageName = new global::System.Data.DataColumn("ImageName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImageName);
+                this.columnLevel = new global::System.Data.DataColumn("Level", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLevel);
+                this.columnSplitCount = new global::System.Data.DataColumn("SplitCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSplitCount);
+                this.columnDisplayOrder = new global::System.Data.DataColumn("DisplayOrder", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDisplayOrder);
+                this.columnIsDisPlay = new global::System.Data.DataColumn("IsDisPlay", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsDisPlay);
+                this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRemark);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -3378,6 +4192,258 @@ namespace AlteVan {
                 set {
                     this[this.tableModeConverterSort.IDColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Sort {
+                get {
+                    try {
+                        return ((string)(this[this.tableModeConverterSort.SortColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Sort\' in table \'ModeConverterSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterSort.SortColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string SortCN {
+                get {
+                    try {
+                        return ((string)(this[this.tableModeConverterSort.SortCNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SortCN\' in table \'ModeConverterSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterSort.SortCNColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string SortEN {
+                get {
+                    try {
+                        return ((string)(this[this.tableModeConverterSort.SortENColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SortEN\' in table \'ModeConverterSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterSort.SortENColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string ImageName {
+                get {
+                    try {
+                        return ((string)(this[this.tableModeConverterSort.ImageNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ImageName\' in table \'ModeConverterSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterSort.ImageNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Level {
+                get {
+                    try {
+                        return ((int)(this[this.tableModeConverterSort.LevelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Level\' in table \'ModeConverterSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterSort.LevelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SplitCount {
+                get {
+                    try {
+                        return ((int)(this[this.tableModeConverterSort.SplitCountColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SplitCount\' in table \'ModeConverterSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterSort.SplitCountColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int DisplayOrder {
+                get {
+                    try {
+                        return ((int)(this[this.tableModeConverterSort.DisplayOrderColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DisplayOrder\' in table \'ModeConverterSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterSort.DisplayOrderColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsDisPlay {
+                get {
+                    try {
+                        return ((int)(this[this.tableModeConverterSort.IsDisPlayColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsDisPlay\' in table \'ModeConverterSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterSort.IsDisPlayColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Remark {
+                get {
+                    try {
+                        return ((string)(this[this.tableModeConverterSort.RemarkColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Remark\' in table \'ModeConverterSort\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterSort.RemarkColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortNull() {
+                return this.IsNull(this.tableModeConverterSort.SortColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortNull() {
+                this[this.tableModeConverterSort.SortColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortCNNull() {
+                return this.IsNull(this.tableModeConverterSort.SortCNColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortCNNull() {
+                this[this.tableModeConverterSort.SortCNColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortENNull() {
+                return this.IsNull(this.tableModeConverterSort.SortENColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortENNull() {
+                this[this.tableModeConverterSort.SortENColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsImageNameNull() {
+                return this.IsNull(this.tableModeConverterSort.ImageNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetImageNameNull() {
+                this[this.tableModeConverterSort.ImageNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLevelNull() {
+                return this.IsNull(this.tableModeConverterSort.LevelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLevelNull() {
+                this[this.tableModeConverterSort.LevelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSplitCountNull() {
+                return this.IsNull(this.tableModeConverterSort.SplitCountColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSplitCountNull() {
+                this[this.tableModeConverterSort.SplitCountColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDisplayOrderNull() {
+                return this.IsNull(this.tableModeConverterSort.DisplayOrderColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDisplayOrderNull() {
+                this[this.tableModeConverterSort.DisplayOrderColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsDisPlayNull() {
+                return this.IsNull(this.tableModeConverterSort.IsDisPlayColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsDisPlayNull() {
+                this[this.tableModeConverterSort.IsDisPlayColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRemarkNull() {
+                return this.IsNull(this.tableModeConverterSort.RemarkColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRemarkNull() {
+                this[this.tableModeConverterSort.RemarkColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -3544,6 +4610,8 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnArea_ID;
             
+            private global::System.Data.DataColumn columnName;
+            
             private global::System.Data.DataColumn columnOutDoor_Default;
             
             private global::System.Data.DataColumn columnSeries_Default;
@@ -3589,6 +4657,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn Area_IDColumn {
                 get {
                     return this.columnArea_ID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameColumn {
+                get {
+                    return this.columnName;
                 }
             }
             
@@ -3665,6 +4741,7 @@ namespace AlteVan {
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
                 this.columnArea_ID = base.Columns["Area_ID"];
+                this.columnName = base.Columns["Name"];
                 this.columnOutDoor_Default = base.Columns["OutDoor_Default"];
                 this.columnSeries_Default = base.Columns["Series_Default"];
                 this.columnUnit_Default = base.Columns["Unit_Default"];
@@ -3677,9 +4754,11 @@ namespace AlteVan {
                 base.Columns.Add(this.columnID);
                 this.columnArea_ID = new global::System.Data.DataColumn("Area_ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnArea_ID);
-                this.columnOutDoor_Default = new global::System.Data.DataColumn("OutDoor_Default", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnOutDoor_Default = new global::System.Data.DataColumn("OutDoor_Default", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOutDoor_Default);
-                this.columnSeries_Default = new global::System.Data.DataColumn("Series_Default", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnSeries_Default = new global::System.Data.DataColumn("Series_Default", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSeries_Default);
                 this.columnUnit_Default = new global::System.Data.DataColumn("Unit_Default", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUnit_Default);
@@ -3754,10 +4833,26 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int OutDoor_Default {
+            public string Name {
                 get {
                     try {
-                        return ((int)(this[this.tablearea.OutDoor_DefaultColumn]));
+                        return ((string)(this[this.tablearea.NameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'area\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablearea.NameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OutDoor_Default {
+                get {
+                    try {
+                        return ((string)(this[this.tablearea.OutDoor_DefaultColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'OutDoor_Default\' in table \'area\' is DBNull.", e);
@@ -3770,10 +4865,10 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int Series_Default {
+            public string Series_Default {
                 get {
                     try {
-                        return ((int)(this[this.tablearea.Series_DefaultColumn]));
+                        return ((string)(this[this.tablearea.Series_DefaultColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'Series_Default\' in table \'area\' is DBNull.", e);
@@ -3810,6 +4905,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetArea_IDNull() {
                 this[this.tablearea.Area_IDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameNull() {
+                return this.IsNull(this.tablearea.NameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameNull() {
+                this[this.tablearea.NameColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3863,6 +4970,12 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnBuildingType_En;
             
             private global::System.Data.DataColumn columnBuildingType_ID;
+            
+            private global::System.Data.DataColumn columnDisplay_Order;
+            
+            private global::System.Data.DataColumn columnType;
+            
+            private global::System.Data.DataColumn columnRemark;
             
             private global::System.Data.DataColumn columnlang_id;
             
@@ -3926,6 +5039,30 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Display_OrderColumn {
+                get {
+                    return this.columnDisplay_Order;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TypeColumn {
+                get {
+                    return this.columnType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RemarkColumn {
+                get {
+                    return this.columnRemark;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn lang_idColumn {
                 get {
                     return this.columnlang_id;
@@ -3983,6 +5120,9 @@ namespace AlteVan {
                 this.columnBuildingType_Ch = base.Columns["BuildingType_Ch"];
                 this.columnBuildingType_En = base.Columns["BuildingType_En"];
                 this.columnBuildingType_ID = base.Columns["BuildingType_ID"];
+                this.columnDisplay_Order = base.Columns["Display_Order"];
+                this.columnType = base.Columns["Type"];
+                this.columnRemark = base.Columns["Remark"];
                 this.columnlang_id = base.Columns["lang_id"];
             }
             
@@ -3997,6 +5137,12 @@ namespace AlteVan {
                 base.Columns.Add(this.columnBuildingType_En);
                 this.columnBuildingType_ID = new global::System.Data.DataColumn("BuildingType_ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBuildingType_ID);
+                this.columnDisplay_Order = new global::System.Data.DataColumn("Display_Order", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDisplay_Order);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
+                this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRemark);
                 this.columnlang_id = new global::System.Data.DataColumn("lang_id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnlang_id);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -4102,6 +5248,54 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Display_Order {
+                get {
+                    try {
+                        return ((int)(this[this.tableBuildingType.Display_OrderColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Display_Order\' in table \'BuildingType\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBuildingType.Display_OrderColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Type {
+                get {
+                    try {
+                        return ((int)(this[this.tableBuildingType.TypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'BuildingType\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBuildingType.TypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Remark {
+                get {
+                    try {
+                        return ((string)(this[this.tableBuildingType.RemarkColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Remark\' in table \'BuildingType\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBuildingType.RemarkColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public int lang_id {
                 get {
                     try {
@@ -4154,6 +5348,42 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDisplay_OrderNull() {
+                return this.IsNull(this.tableBuildingType.Display_OrderColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDisplay_OrderNull() {
+                this[this.tableBuildingType.Display_OrderColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableBuildingType.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableBuildingType.TypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRemarkNull() {
+                return this.IsNull(this.tableBuildingType.RemarkColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRemarkNull() {
+                this[this.tableBuildingType.RemarkColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool Islang_idNull() {
                 return this.IsNull(this.tableBuildingType.lang_idColumn);
             }
@@ -4179,6 +5409,18 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnSubSerial;
             
             private global::System.Data.DataColumn columnSubSerialEN;
+            
+            private global::System.Data.DataColumn columnImageName;
+            
+            private global::System.Data.DataColumn columnLevel;
+            
+            private global::System.Data.DataColumn columnlang_id;
+            
+            private global::System.Data.DataColumn columnRemark;
+            
+            private global::System.Data.DataColumn columnDisplayOrder;
+            
+            private global::System.Data.DataColumn columnIsDisPlay;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -4240,6 +5482,54 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ImageNameColumn {
+                get {
+                    return this.columnImageName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn LevelColumn {
+                get {
+                    return this.columnLevel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn lang_idColumn {
+                get {
+                    return this.columnlang_id;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RemarkColumn {
+                get {
+                    return this.columnRemark;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DisplayOrderColumn {
+                get {
+                    return this.columnDisplayOrder;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsDisPlayColumn {
+                get {
+                    return this.columnIsDisPlay;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4289,6 +5579,12 @@ namespace AlteVan {
                 this.columnSerial = base.Columns["Serial"];
                 this.columnSubSerial = base.Columns["SubSerial"];
                 this.columnSubSerialEN = base.Columns["SubSerialEN"];
+                this.columnImageName = base.Columns["ImageName"];
+                this.columnLevel = base.Columns["Level"];
+                this.columnlang_id = base.Columns["lang_id"];
+                this.columnRemark = base.Columns["Remark"];
+                this.columnDisplayOrder = base.Columns["DisplayOrder"];
+                this.columnIsDisPlay = base.Columns["IsDisPlay"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4302,6 +5598,18 @@ namespace AlteVan {
                 base.Columns.Add(this.columnSubSerial);
                 this.columnSubSerialEN = new global::System.Data.DataColumn("SubSerialEN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSubSerialEN);
+                this.columnImageName = new global::System.Data.DataColumn("ImageName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnImageName);
+                this.columnLevel = new global::System.Data.DataColumn("Level", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLevel);
+                this.columnlang_id = new global::System.Data.DataColumn("lang_id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnlang_id);
+                this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRemark);
+                this.columnDisplayOrder = new global::System.Data.DataColumn("DisplayOrder", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDisplayOrder);
+                this.columnIsDisPlay = new global::System.Data.DataColumn("IsDisPlay", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsDisPlay);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -4405,6 +5713,102 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string ImageName {
+                get {
+                    try {
+                        return ((string)(this[this.tableIndoorSerial.ImageNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ImageName\' in table \'IndoorSerial\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIndoorSerial.ImageNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Level {
+                get {
+                    try {
+                        return ((int)(this[this.tableIndoorSerial.LevelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Level\' in table \'IndoorSerial\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIndoorSerial.LevelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int lang_id {
+                get {
+                    try {
+                        return ((int)(this[this.tableIndoorSerial.lang_idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'lang_id\' in table \'IndoorSerial\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIndoorSerial.lang_idColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Remark {
+                get {
+                    try {
+                        return ((string)(this[this.tableIndoorSerial.RemarkColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Remark\' in table \'IndoorSerial\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIndoorSerial.RemarkColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int DisplayOrder {
+                get {
+                    try {
+                        return ((int)(this[this.tableIndoorSerial.DisplayOrderColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DisplayOrder\' in table \'IndoorSerial\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIndoorSerial.DisplayOrderColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsDisPlay {
+                get {
+                    try {
+                        return ((int)(this[this.tableIndoorSerial.IsDisPlayColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsDisPlay\' in table \'IndoorSerial\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIndoorSerial.IsDisPlayColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsSerialNull() {
                 return this.IsNull(this.tableIndoorSerial.SerialColumn);
             }
@@ -4437,6 +5841,78 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetSubSerialENNull() {
                 this[this.tableIndoorSerial.SubSerialENColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsImageNameNull() {
+                return this.IsNull(this.tableIndoorSerial.ImageNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetImageNameNull() {
+                this[this.tableIndoorSerial.ImageNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLevelNull() {
+                return this.IsNull(this.tableIndoorSerial.LevelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLevelNull() {
+                this[this.tableIndoorSerial.LevelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool Islang_idNull() {
+                return this.IsNull(this.tableIndoorSerial.lang_idColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void Setlang_idNull() {
+                this[this.tableIndoorSerial.lang_idColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRemarkNull() {
+                return this.IsNull(this.tableIndoorSerial.RemarkColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRemarkNull() {
+                this[this.tableIndoorSerial.RemarkColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDisplayOrderNull() {
+                return this.IsNull(this.tableIndoorSerial.DisplayOrderColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDisplayOrderNull() {
+                this[this.tableIndoorSerial.DisplayOrderColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsDisPlayNull() {
+                return this.IsNull(this.tableIndoorSerial.IsDisPlayColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsDisPlayNull() {
+                this[this.tableIndoorSerial.IsDisPlayColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -5250,9 +6726,13 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnAreaId;
+            
             private global::System.Data.DataColumn columnIdusName;
             
             private global::System.Data.DataColumn columnOdusName;
+            
+            private global::System.Data.DataColumn columnIsRecommend;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -5290,6 +6770,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AreaIdColumn {
+                get {
+                    return this.columnAreaId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn IdusNameColumn {
                 get {
                     return this.columnIdusName;
@@ -5301,6 +6789,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn OdusNameColumn {
                 get {
                     return this.columnOdusName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsRecommendColumn {
+                get {
+                    return this.columnIsRecommend;
                 }
             }
             
@@ -5352,8 +6848,10 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnAreaId = base.Columns["AreaId"];
                 this.columnIdusName = base.Columns["IdusName"];
                 this.columnOdusName = base.Columns["OdusName"];
+                this.columnIsRecommend = base.Columns["IsRecommend"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5361,10 +6859,14 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaId);
                 this.columnIdusName = new global::System.Data.DataColumn("IdusName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIdusName);
                 this.columnOdusName = new global::System.Data.DataColumn("OdusName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOdusName);
+                this.columnIsRecommend = new global::System.Data.DataColumn("IsRecommend", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsRecommend);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -5420,6 +6922,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int AreaId {
+                get {
+                    try {
+                        return ((int)(this[this.tableOdusRecommend.AreaIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaId\' in table \'OdusRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusRecommend.AreaIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string IdusName {
                 get {
                     try {
@@ -5452,6 +6970,34 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRecommend {
+                get {
+                    try {
+                        return ((bool)(this[this.tableOdusRecommend.IsRecommendColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsRecommend\' in table \'OdusRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusRecommend.IsRecommendColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAreaIdNull() {
+                return this.IsNull(this.tableOdusRecommend.AreaIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAreaIdNull() {
+                this[this.tableOdusRecommend.AreaIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsIdusNameNull() {
                 return this.IsNull(this.tableOdusRecommend.IdusNameColumn);
             }
@@ -5472,6 +7018,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetOdusNameNull() {
                 this[this.tableOdusRecommend.OdusNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsRecommendNull() {
+                return this.IsNull(this.tableOdusRecommend.IsRecommendColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsRecommendNull() {
+                this[this.tableOdusRecommend.IsRecommendColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -5759,21 +7317,23 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnCapacityMax;
-            
-            private global::System.Data.DataColumn columnCapacityMin;
-            
-            private global::System.Data.DataColumn columnDefaultPressure;
-            
-            private global::System.Data.DataColumn columnHz;
-            
             private global::System.Data.DataColumn columnIdusPressureId;
-            
-            private global::System.Data.DataColumn columnIndoorSerialId;
             
             private global::System.Data.DataColumn columnModel;
             
+            private global::System.Data.DataColumn columnDefaultPressure;
+            
             private global::System.Data.DataColumn columnPressure_Optional;
+            
+            private global::System.Data.DataColumn columnCapacityMin;
+            
+            private global::System.Data.DataColumn columnCapacityMax;
+            
+            private global::System.Data.DataColumn columnDesctiption;
+            
+            private global::System.Data.DataColumn columnIndoorSerialId;
+            
+            private global::System.Data.DataColumn columnHz;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -5811,49 +7371,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CapacityMaxColumn {
-                get {
-                    return this.columnCapacityMax;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CapacityMinColumn {
-                get {
-                    return this.columnCapacityMin;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn DefaultPressureColumn {
-                get {
-                    return this.columnDefaultPressure;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn HzColumn {
-                get {
-                    return this.columnHz;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn IdusPressureIdColumn {
                 get {
                     return this.columnIdusPressureId;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn IndoorSerialIdColumn {
-                get {
-                    return this.columnIndoorSerialId;
                 }
             }
             
@@ -5867,9 +7387,57 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DefaultPressureColumn {
+                get {
+                    return this.columnDefaultPressure;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn Pressure_OptionalColumn {
                 get {
                     return this.columnPressure_Optional;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityMinColumn {
+                get {
+                    return this.columnCapacityMin;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityMaxColumn {
+                get {
+                    return this.columnCapacityMax;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DesctiptionColumn {
+                get {
+                    return this.columnDesctiption;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IndoorSerialIdColumn {
+                get {
+                    return this.columnIndoorSerialId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn HzColumn {
+                get {
+                    return this.columnHz;
                 }
             }
             
@@ -5921,14 +7489,15 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnCapacityMax = base.Columns["CapacityMax"];
-                this.columnCapacityMin = base.Columns["CapacityMin"];
-                this.columnDefaultPressure = base.Columns["DefaultPressure"];
-                this.columnHz = base.Columns["Hz"];
                 this.columnIdusPressureId = base.Columns["IdusPressureId"];
-                this.columnIndoorSerialId = base.Columns["IndoorSerialId"];
                 this.columnModel = base.Columns["Model"];
+                this.columnDefaultPressure = base.Columns["DefaultPressure"];
                 this.columnPressure_Optional = base.Columns["Pressure_Optional"];
+                this.columnCapacityMin = base.Columns["CapacityMin"];
+                this.columnCapacityMax = base.Columns["CapacityMax"];
+                this.columnDesctiption = base.Columns["Desctiption"];
+                this.columnIndoorSerialId = base.Columns["IndoorSerialId"];
+                this.columnHz = base.Columns["Hz"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5936,22 +7505,24 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnCapacityMax = new global::System.Data.DataColumn("CapacityMax", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCapacityMax);
-                this.columnCapacityMin = new global::System.Data.DataColumn("CapacityMin", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCapacityMin);
-                this.columnDefaultPressure = new global::System.Data.DataColumn("DefaultPressure", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDefaultPressure);
-                this.columnHz = new global::System.Data.DataColumn("Hz", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHz);
                 this.columnIdusPressureId = new global::System.Data.DataColumn("IdusPressureId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIdusPressureId);
-                this.columnIndoorSerialId = new global::System.Data.DataColumn("IndoorSerialId", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnIndoorSerialId);
                 this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnModel);
+                this.columnDefaultPressure = new global::System.Data.DataColumn("DefaultPressure", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDefaultPressure);
                 this.columnPressure_Optional = new global::System.Data.DataColumn("Pressure_Optional", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPressure_Optional);
+                this.columnCapacityMin = new global::System.Data.DataColumn("CapacityMin", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacityMin);
+                this.columnCapacityMax = new global::System.Data.DataColumn("CapacityMax", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacityMax);
+                this.columnDesctiption = new global::System.Data.DataColumn("Desctiption", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDesctiption);
+                this.columnIndoorSerialId = new global::System.Data.DataColumn("IndoorSerialId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIndoorSerialId);
+                this.columnHz = new global::System.Data.DataColumn("Hz", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHz);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -6007,70 +7578,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double CapacityMax {
-                get {
-                    try {
-                        return ((double)(this[this.tableIdusPressureItem.CapacityMaxColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'CapacityMax\' in table \'IdusPressureItem\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableIdusPressureItem.CapacityMaxColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double CapacityMin {
-                get {
-                    try {
-                        return ((double)(this[this.tableIdusPressureItem.CapacityMinColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'CapacityMin\' in table \'IdusPressureItem\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableIdusPressureItem.CapacityMinColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string DefaultPressure {
-                get {
-                    try {
-                        return ((string)(this[this.tableIdusPressureItem.DefaultPressureColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'DefaultPressure\' in table \'IdusPressureItem\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableIdusPressureItem.DefaultPressureColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Hz {
-                get {
-                    try {
-                        return ((double)(this[this.tableIdusPressureItem.HzColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Hz\' in table \'IdusPressureItem\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableIdusPressureItem.HzColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public int IdusPressureId {
                 get {
                     try {
@@ -6082,22 +7589,6 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableIdusPressureItem.IdusPressureIdColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int IndoorSerialId {
-                get {
-                    try {
-                        return ((int)(this[this.tableIdusPressureItem.IndoorSerialIdColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'IndoorSerialId\' in table \'IdusPressureItem\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableIdusPressureItem.IndoorSerialIdColumn] = value;
                 }
             }
             
@@ -6119,6 +7610,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string DefaultPressure {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusPressureItem.DefaultPressureColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DefaultPressure\' in table \'IdusPressureItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusPressureItem.DefaultPressureColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string Pressure_Optional {
                 get {
                     try {
@@ -6135,50 +7642,82 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCapacityMaxNull() {
-                return this.IsNull(this.tableIdusPressureItem.CapacityMaxColumn);
+            public double CapacityMin {
+                get {
+                    try {
+                        return ((double)(this[this.tableIdusPressureItem.CapacityMinColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CapacityMin\' in table \'IdusPressureItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusPressureItem.CapacityMinColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCapacityMaxNull() {
-                this[this.tableIdusPressureItem.CapacityMaxColumn] = global::System.Convert.DBNull;
+            public double CapacityMax {
+                get {
+                    try {
+                        return ((double)(this[this.tableIdusPressureItem.CapacityMaxColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CapacityMax\' in table \'IdusPressureItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusPressureItem.CapacityMaxColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCapacityMinNull() {
-                return this.IsNull(this.tableIdusPressureItem.CapacityMinColumn);
+            public string Desctiption {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusPressureItem.DesctiptionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Desctiption\' in table \'IdusPressureItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusPressureItem.DesctiptionColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCapacityMinNull() {
-                this[this.tableIdusPressureItem.CapacityMinColumn] = global::System.Convert.DBNull;
+            public int IndoorSerialId {
+                get {
+                    try {
+                        return ((int)(this[this.tableIdusPressureItem.IndoorSerialIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IndoorSerialId\' in table \'IdusPressureItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusPressureItem.IndoorSerialIdColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsDefaultPressureNull() {
-                return this.IsNull(this.tableIdusPressureItem.DefaultPressureColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetDefaultPressureNull() {
-                this[this.tableIdusPressureItem.DefaultPressureColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsHzNull() {
-                return this.IsNull(this.tableIdusPressureItem.HzColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetHzNull() {
-                this[this.tableIdusPressureItem.HzColumn] = global::System.Convert.DBNull;
+            public double Hz {
+                get {
+                    try {
+                        return ((double)(this[this.tableIdusPressureItem.HzColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Hz\' in table \'IdusPressureItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusPressureItem.HzColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6195,18 +7734,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsIndoorSerialIdNull() {
-                return this.IsNull(this.tableIdusPressureItem.IndoorSerialIdColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetIndoorSerialIdNull() {
-                this[this.tableIdusPressureItem.IndoorSerialIdColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsModelNull() {
                 return this.IsNull(this.tableIdusPressureItem.ModelColumn);
             }
@@ -6219,6 +7746,18 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDefaultPressureNull() {
+                return this.IsNull(this.tableIdusPressureItem.DefaultPressureColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDefaultPressureNull() {
+                this[this.tableIdusPressureItem.DefaultPressureColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsPressure_OptionalNull() {
                 return this.IsNull(this.tableIdusPressureItem.Pressure_OptionalColumn);
             }
@@ -6227,6 +7766,66 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetPressure_OptionalNull() {
                 this[this.tableIdusPressureItem.Pressure_OptionalColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityMinNull() {
+                return this.IsNull(this.tableIdusPressureItem.CapacityMinColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityMinNull() {
+                this[this.tableIdusPressureItem.CapacityMinColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityMaxNull() {
+                return this.IsNull(this.tableIdusPressureItem.CapacityMaxColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityMaxNull() {
+                this[this.tableIdusPressureItem.CapacityMaxColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDesctiptionNull() {
+                return this.IsNull(this.tableIdusPressureItem.DesctiptionColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDesctiptionNull() {
+                this[this.tableIdusPressureItem.DesctiptionColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIndoorSerialIdNull() {
+                return this.IsNull(this.tableIdusPressureItem.IndoorSerialIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIndoorSerialIdNull() {
+                this[this.tableIdusPressureItem.IndoorSerialIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsHzNull() {
+                return this.IsNull(this.tableIdusPressureItem.HzColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetHzNull() {
+                this[this.tableIdusPressureItem.HzColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -7812,13 +9411,13 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnAreaID;
-            
             private global::System.Data.DataColumn columnAreaId;
+            
+            private global::System.Data.DataColumn columnModel;
             
             private global::System.Data.DataColumn columnIsRecommend;
             
-            private global::System.Data.DataColumn columnModel;
+            private global::System.Data.DataColumn columnPressure;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -7856,17 +9455,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn AreaIDColumn {
+            public global::System.Data.DataColumn AreaIdColumn {
                 get {
-                    return this.columnAreaID;
+                    return this.columnAreaId;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn AreaIdColumn {
+            public global::System.Data.DataColumn ModelColumn {
                 get {
-                    return this.columnAreaId;
+                    return this.columnModel;
                 }
             }
             
@@ -7880,9 +9479,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ModelColumn {
+            public global::System.Data.DataColumn PressureColumn {
                 get {
-                    return this.columnModel;
+                    return this.columnPressure;
                 }
             }
             
@@ -7934,10 +9533,10 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnAreaID = base.Columns["AreaID"];
                 this.columnAreaId = base.Columns["AreaId"];
-                this.columnIsRecommend = base.Columns["IsRecommend"];
                 this.columnModel = base.Columns["Model"];
+                this.columnIsRecommend = base.Columns["IsRecommend"];
+                this.columnPressure = base.Columns["Pressure"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7945,14 +9544,14 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnAreaID);
                 this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAreaId);
-                this.columnIsRecommend = new global::System.Data.DataColumn("IsRecommend", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnIsRecommend);
                 this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnModel);
+                this.columnIsRecommend = new global::System.Data.DataColumn("IsRecommend", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsRecommend);
+                this.columnPressure = new global::System.Data.DataColumn("Pressure", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPressure);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -8008,22 +9607,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int AreaID {
-                get {
-                    try {
-                        return ((int)(this[this.tableNewWindPressure.AreaIDColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'AreaID\' in table \'NewWindPressure\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableNewWindPressure.AreaIDColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public int AreaId {
                 get {
                     try {
@@ -8035,22 +9618,6 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableNewWindPressure.AreaIdColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsRecommend {
-                get {
-                    try {
-                        return ((bool)(this[this.tableNewWindPressure.IsRecommendColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'IsRecommend\' in table \'NewWindPressure\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableNewWindPressure.IsRecommendColumn] = value;
                 }
             }
             
@@ -8072,14 +9639,34 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsAreaIDNull() {
-                return this.IsNull(this.tableNewWindPressure.AreaIDColumn);
+            public bool IsRecommend {
+                get {
+                    try {
+                        return ((bool)(this[this.tableNewWindPressure.IsRecommendColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsRecommend\' in table \'NewWindPressure\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNewWindPressure.IsRecommendColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetAreaIDNull() {
-                this[this.tableNewWindPressure.AreaIDColumn] = global::System.Convert.DBNull;
+            public double Pressure {
+                get {
+                    try {
+                        return ((double)(this[this.tableNewWindPressure.PressureColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Pressure\' in table \'NewWindPressure\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNewWindPressure.PressureColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -8096,6 +9683,18 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsModelNull() {
+                return this.IsNull(this.tableNewWindPressure.ModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetModelNull() {
+                this[this.tableNewWindPressure.ModelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsIsRecommendNull() {
                 return this.IsNull(this.tableNewWindPressure.IsRecommendColumn);
             }
@@ -8108,14 +9707,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsModelNull() {
-                return this.IsNull(this.tableNewWindPressure.ModelColumn);
+            public bool IsPressureNull() {
+                return this.IsNull(this.tableNewWindPressure.PressureColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetModelNull() {
-                this[this.tableNewWindPressure.ModelColumn] = global::System.Convert.DBNull;
+            public void SetPressureNull() {
+                this[this.tableNewWindPressure.PressureColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -8132,9 +9731,15 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnControlNameEN;
             
-            private global::System.Data.DataColumn columnMaxFloorCount;
+            private global::System.Data.DataColumn columnModel;
+            
+            private global::System.Data.DataColumn columnUnitType;
+            
+            private global::System.Data.DataColumn columnAreaID;
             
             private global::System.Data.DataColumn columnMaxIdusCount;
+            
+            private global::System.Data.DataColumn columnMaxFloorCount;
             
             private global::System.Data.DataColumn columnPicName;
             
@@ -8196,9 +9801,25 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn MaxFloorCountColumn {
+            public global::System.Data.DataColumn ModelColumn {
                 get {
-                    return this.columnMaxFloorCount;
+                    return this.columnModel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn UnitTypeColumn {
+                get {
+                    return this.columnUnitType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AreaIDColumn {
+                get {
+                    return this.columnAreaID;
                 }
             }
             
@@ -8207,6 +9828,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn MaxIdusCountColumn {
                 get {
                     return this.columnMaxIdusCount;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxFloorCountColumn {
+                get {
+                    return this.columnMaxFloorCount;
                 }
             }
             
@@ -8292,8 +9921,11 @@ namespace AlteVan {
                 this.columnID = base.Columns["ID"];
                 this.columnControlNameCN = base.Columns["ControlNameCN"];
                 this.columnControlNameEN = base.Columns["ControlNameEN"];
-                this.columnMaxFloorCount = base.Columns["MaxFloorCount"];
+                this.columnModel = base.Columns["Model"];
+                this.columnUnitType = base.Columns["UnitType"];
+                this.columnAreaID = base.Columns["AreaID"];
                 this.columnMaxIdusCount = base.Columns["MaxIdusCount"];
+                this.columnMaxFloorCount = base.Columns["MaxFloorCount"];
                 this.columnPicName = base.Columns["PicName"];
                 this.columnRemarkCN = base.Columns["RemarkCN"];
                 this.columnRemarkEN = base.Columns["RemarkEN"];
@@ -8309,10 +9941,16 @@ namespace AlteVan {
                 base.Columns.Add(this.columnControlNameCN);
                 this.columnControlNameEN = new global::System.Data.DataColumn("ControlNameEN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnControlNameEN);
-                this.columnMaxFloorCount = new global::System.Data.DataColumn("MaxFloorCount", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMaxFloorCount);
+                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModel);
+                this.columnUnitType = new global::System.Data.DataColumn("UnitType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUnitType);
+                this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaID);
                 this.columnMaxIdusCount = new global::System.Data.DataColumn("MaxIdusCount", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMaxIdusCount);
+                this.columnMaxFloorCount = new global::System.Data.DataColumn("MaxFloorCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxFloorCount);
                 this.columnPicName = new global::System.Data.DataColumn("PicName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPicName);
                 this.columnRemarkCN = new global::System.Data.DataColumn("RemarkCN", typeof(string), null, global::System.Data.MappingType.Element);
@@ -8408,17 +10046,49 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int MaxFloorCount {
+            public string Model {
                 get {
                     try {
-                        return ((int)(this[this.tableCentralControl.MaxFloorCountColumn]));
+                        return ((string)(this[this.tableCentralControl.ModelColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'MaxFloorCount\' in table \'CentralControl\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'CentralControl\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCentralControl.MaxFloorCountColumn] = value;
+                    this[this.tableCentralControl.ModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int UnitType {
+                get {
+                    try {
+                        return ((int)(this[this.tableCentralControl.UnitTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'UnitType\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.UnitTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int AreaID {
+                get {
+                    try {
+                        return ((int)(this[this.tableCentralControl.AreaIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaID\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.AreaIDColumn] = value;
                 }
             }
             
@@ -8435,6 +10105,22 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableCentralControl.MaxIdusCountColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int MaxFloorCount {
+                get {
+                    try {
+                        return ((int)(this[this.tableCentralControl.MaxFloorCountColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxFloorCount\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.MaxFloorCountColumn] = value;
                 }
             }
             
@@ -8528,14 +10214,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsMaxFloorCountNull() {
-                return this.IsNull(this.tableCentralControl.MaxFloorCountColumn);
+            public bool IsModelNull() {
+                return this.IsNull(this.tableCentralControl.ModelColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetMaxFloorCountNull() {
-                this[this.tableCentralControl.MaxFloorCountColumn] = global::System.Convert.DBNull;
+            public void SetModelNull() {
+                this[this.tableCentralControl.ModelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsUnitTypeNull() {
+                return this.IsNull(this.tableCentralControl.UnitTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetUnitTypeNull() {
+                this[this.tableCentralControl.UnitTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAreaIDNull() {
+                return this.IsNull(this.tableCentralControl.AreaIDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAreaIDNull() {
+                this[this.tableCentralControl.AreaIDColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -8548,6 +10258,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetMaxIdusCountNull() {
                 this[this.tableCentralControl.MaxIdusCountColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxFloorCountNull() {
+                return this.IsNull(this.tableCentralControl.MaxFloorCountColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxFloorCountNull() {
+                this[this.tableCentralControl.MaxFloorCountColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -8612,6 +10334,12 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnIndoorSerialId;
             
+            private global::System.Data.DataColumn columnRemark;
+            
+            private global::System.Data.DataColumn columnAreaID;
+            
+            private global::System.Data.DataColumn columnType;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public IdusPressureDataTable() {
@@ -8659,6 +10387,30 @@ namespace AlteVan {
             public global::System.Data.DataColumn IndoorSerialIdColumn {
                 get {
                     return this.columnIndoorSerialId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RemarkColumn {
+                get {
+                    return this.columnRemark;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AreaIDColumn {
+                get {
+                    return this.columnAreaID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TypeColumn {
+                get {
+                    return this.columnType;
                 }
             }
             
@@ -8712,6 +10464,9 @@ namespace AlteVan {
                 this.columnID = base.Columns["ID"];
                 this.columnDisPlay = base.Columns["DisPlay"];
                 this.columnIndoorSerialId = base.Columns["IndoorSerialId"];
+                this.columnRemark = base.Columns["Remark"];
+                this.columnAreaID = base.Columns["AreaID"];
+                this.columnType = base.Columns["Type"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -8723,6 +10478,12 @@ namespace AlteVan {
                 base.Columns.Add(this.columnDisPlay);
                 this.columnIndoorSerialId = new global::System.Data.DataColumn("IndoorSerialId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIndoorSerialId);
+                this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRemark);
+                this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaID);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -8810,6 +10571,54 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Remark {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusPressure.RemarkColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Remark\' in table \'IdusPressure\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusPressure.RemarkColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int AreaID {
+                get {
+                    try {
+                        return ((int)(this[this.tableIdusPressure.AreaIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaID\' in table \'IdusPressure\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusPressure.AreaIDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Type {
+                get {
+                    try {
+                        return ((int)(this[this.tableIdusPressure.TypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'IdusPressure\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusPressure.TypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsDisPlayNull() {
                 return this.IsNull(this.tableIdusPressure.DisPlayColumn);
             }
@@ -8830,6 +10639,42 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetIndoorSerialIdNull() {
                 this[this.tableIdusPressure.IndoorSerialIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRemarkNull() {
+                return this.IsNull(this.tableIdusPressure.RemarkColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRemarkNull() {
+                this[this.tableIdusPressure.RemarkColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAreaIDNull() {
+                return this.IsNull(this.tableIdusPressure.AreaIDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAreaIDNull() {
+                this[this.tableIdusPressure.AreaIDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableIdusPressure.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableIdusPressure.TypeColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -11898,6 +13743,8 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnOdusName;
+            
             private global::System.Data.DataColumn columnPictureName;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -11931,6 +13778,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OdusNameColumn {
+                get {
+                    return this.columnOdusName;
                 }
             }
             
@@ -11990,6 +13845,7 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnOdusName = base.Columns["OdusName"];
                 this.columnPictureName = base.Columns["PictureName"];
             }
             
@@ -11998,6 +13854,8 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnOdusName = new global::System.Data.DataColumn("OdusName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdusName);
                 this.columnPictureName = new global::System.Data.DataColumn("PictureName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPictureName);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -12055,6 +13913,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OdusName {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusImportParameter.OdusNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OdusName\' in table \'OdusImportParameter\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusImportParameter.OdusNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string PictureName {
                 get {
                     try {
@@ -12067,6 +13941,18 @@ namespace AlteVan {
                 set {
                     this[this.tableOdusImportParameter.PictureNameColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOdusNameNull() {
+                return this.IsNull(this.tableOdusImportParameter.OdusNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOdusNameNull() {
+                this[this.tableOdusImportParameter.OdusNameColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -12091,6 +13977,26 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnAreaID;
+            
+            private global::System.Data.DataColumn columnName;
+            
+            private global::System.Data.DataColumn columnNameCN;
+            
+            private global::System.Data.DataColumn columnNameCustomer;
+            
+            private global::System.Data.DataColumn columnSeriesName;
+            
+            private global::System.Data.DataColumn columnClass;
+            
+            private global::System.Data.DataColumn columnFreq;
+            
+            private global::System.Data.DataColumn columnFuncType;
+            
+            private global::System.Data.DataColumn columnCoolCap;
+            
+            private global::System.Data.DataColumn columnHeatCap;
+            
             private global::System.Data.DataColumn columnAddRefrigerant;
             
             private global::System.Data.DataColumn columnAdjSurPres;
@@ -12101,13 +14007,9 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnBreaker;
             
-            private global::System.Data.DataColumn columnClass;
-            
             private global::System.Data.DataColumn columnComment;
             
             private global::System.Data.DataColumn columnConMethod;
-            
-            private global::System.Data.DataColumn columnCoolCap;
             
             private global::System.Data.DataColumn columnCorrOne;
             
@@ -12125,15 +14027,9 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnFan_Power;
             
-            private global::System.Data.DataColumn columnFreq;
-            
-            private global::System.Data.DataColumn columnFuncType;
-            
             private global::System.Data.DataColumn columnGPipe_Unit;
             
             private global::System.Data.DataColumn columnGasPipeDia;
-            
-            private global::System.Data.DataColumn columnHeatCap;
             
             private global::System.Data.DataColumn columnHeight;
             
@@ -12150,12 +14046,6 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnMOP;
             
             private global::System.Data.DataColumn columnModel;
-            
-            private global::System.Data.DataColumn columnName;
-            
-            private global::System.Data.DataColumn columnNameCN;
-            
-            private global::System.Data.DataColumn columnNameCustomer;
             
             private global::System.Data.DataColumn columnNoise;
             
@@ -12174,8 +14064,6 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnPhases;
             
             private global::System.Data.DataColumn columnRefrigerant;
-            
-            private global::System.Data.DataColumn columnSeriesName;
             
             private global::System.Data.DataColumn columnStaSurPres;
             
@@ -12231,6 +14119,86 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AreaIDColumn {
+                get {
+                    return this.columnAreaID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameColumn {
+                get {
+                    return this.columnName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameCNColumn {
+                get {
+                    return this.columnNameCN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameCustomerColumn {
+                get {
+                    return this.columnNameCustomer;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SeriesNameColumn {
+                get {
+                    return this.columnSeriesName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ClassColumn {
+                get {
+                    return this.columnClass;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FreqColumn {
+                get {
+                    return this.columnFreq;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FuncTypeColumn {
+                get {
+                    return this.columnFuncType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CoolCapColumn {
+                get {
+                    return this.columnCoolCap;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn HeatCapColumn {
+                get {
+                    return this.columnHeatCap;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn AddRefrigerantColumn {
                 get {
                     return this.columnAddRefrigerant;
@@ -12271,14 +14239,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ClassColumn {
-                get {
-                    return this.columnClass;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn CommentColumn {
                 get {
                     return this.columnComment;
@@ -12290,14 +14250,6 @@ namespace AlteVan {
             public global::System.Data.DataColumn ConMethodColumn {
                 get {
                     return this.columnConMethod;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CoolCapColumn {
-                get {
-                    return this.columnCoolCap;
                 }
             }
             
@@ -12367,22 +14319,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn FreqColumn {
-                get {
-                    return this.columnFreq;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn FuncTypeColumn {
-                get {
-                    return this.columnFuncType;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn GPipe_UnitColumn {
                 get {
                     return this.columnGPipe_Unit;
@@ -12394,14 +14330,6 @@ namespace AlteVan {
             public global::System.Data.DataColumn GasPipeDiaColumn {
                 get {
                     return this.columnGasPipeDia;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn HeatCapColumn {
-                get {
-                    return this.columnHeatCap;
                 }
             }
             
@@ -12466,30 +14394,6 @@ namespace AlteVan {
             public global::System.Data.DataColumn ModelColumn {
                 get {
                     return this.columnModel;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn NameColumn {
-                get {
-                    return this.columnName;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn NameCNColumn {
-                get {
-                    return this.columnNameCN;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn NameCustomerColumn {
-                get {
-                    return this.columnNameCustomer;
                 }
             }
             
@@ -12562,14 +14466,6 @@ namespace AlteVan {
             public global::System.Data.DataColumn RefrigerantColumn {
                 get {
                     return this.columnRefrigerant;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn SeriesNameColumn {
-                get {
-                    return this.columnSeriesName;
                 }
             }
             
@@ -12693,15 +14589,23 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnAreaID = base.Columns["AreaID"];
+                this.columnName = base.Columns["Name"];
+                this.columnNameCN = base.Columns["NameCN"];
+                this.columnNameCustomer = base.Columns["NameCustomer"];
+                this.columnSeriesName = base.Columns["SeriesName"];
+                this.columnClass = base.Columns["Class"];
+                this.columnFreq = base.Columns["Freq"];
+                this.columnFuncType = base.Columns["FuncType"];
+                this.columnCoolCap = base.Columns["CoolCap"];
+                this.columnHeatCap = base.Columns["HeatCap"];
                 this.columnAddRefrigerant = base.Columns["AddRefrigerant"];
                 this.columnAdjSurPres = base.Columns["AdjSurPres"];
                 this.columnAiHeatPower = base.Columns["AiHeatPower"];
                 this.columnAiHeat_Curr = base.Columns["AiHeat_Curr"];
                 this.columnBreaker = base.Columns["Breaker"];
-                this.columnClass = base.Columns["Class"];
                 this.columnComment = base.Columns["Comment"];
                 this.columnConMethod = base.Columns["ConMethod"];
-                this.columnCoolCap = base.Columns["CoolCap"];
                 this.columnCorrOne = base.Columns["CorrOne"];
                 this.columnDPipe_Unit = base.Columns["DPipe_Unit"];
                 this.columnDrPipeODia = base.Columns["DrPipeODia"];
@@ -12710,11 +14614,8 @@ namespace AlteVan {
                 this.columnDrain_pipeThic = base.Columns["Drain_pipeThic"];
                 this.columnFan_Curr = base.Columns["Fan_Curr"];
                 this.columnFan_Power = base.Columns["Fan_Power"];
-                this.columnFreq = base.Columns["Freq"];
-                this.columnFuncType = base.Columns["FuncType"];
                 this.columnGPipe_Unit = base.Columns["GPipe_Unit"];
                 this.columnGasPipeDia = base.Columns["GasPipeDia"];
-                this.columnHeatCap = base.Columns["HeatCap"];
                 this.columnHeight = base.Columns["Height"];
                 this.columnHighPressure = base.Columns["HighPressure"];
                 this.columnKit_Line = base.Columns["Kit_Line"];
@@ -12723,9 +14624,6 @@ namespace AlteVan {
                 this.columnMCA = base.Columns["MCA"];
                 this.columnMOP = base.Columns["MOP"];
                 this.columnModel = base.Columns["Model"];
-                this.columnName = base.Columns["Name"];
-                this.columnNameCN = base.Columns["NameCN"];
-                this.columnNameCustomer = base.Columns["NameCustomer"];
                 this.columnNoise = base.Columns["Noise"];
                 this.columnPDF_Name = base.Columns["PDF_Name"];
                 this.columnPLineCount = base.Columns["PLineCount"];
@@ -12735,7 +14633,6 @@ namespace AlteVan {
                 this.columnPacDim_W = base.Columns["PacDim_W"];
                 this.columnPhases = base.Columns["Phases"];
                 this.columnRefrigerant = base.Columns["Refrigerant"];
-                this.columnSeriesName = base.Columns["SeriesName"];
                 this.columnStaSurPres = base.Columns["StaSurPres"];
                 this.columnStatic_Pressure = base.Columns["Static_Pressure"];
                 this.columnVolt = base.Columns["Volt"];
@@ -12752,6 +14649,26 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnNameCN = new global::System.Data.DataColumn("NameCN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNameCN);
+                this.columnNameCustomer = new global::System.Data.DataColumn("NameCustomer", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNameCustomer);
+                this.columnSeriesName = new global::System.Data.DataColumn("SeriesName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeriesName);
+                this.columnClass = new global::System.Data.DataColumn("Class", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnClass);
+                this.columnFreq = new global::System.Data.DataColumn("Freq", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreq);
+                this.columnFuncType = new global::System.Data.DataColumn("FuncType", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFuncType);
+                this.columnCoolCap = new global::System.Data.DataColumn("CoolCap", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoolCap);
+                this.columnHeatCap = new global::System.Data.DataColumn("HeatCap", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHeatCap);
                 this.columnAddRefrigerant = new global::System.Data.DataColumn("AddRefrigerant", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAddRefrigerant);
                 this.columnAdjSurPres = new global::System.Data.DataColumn("AdjSurPres", typeof(double), null, global::System.Data.MappingType.Element);
@@ -12762,14 +14679,10 @@ namespace AlteVan {
                 base.Columns.Add(this.columnAiHeat_Curr);
                 this.columnBreaker = new global::System.Data.DataColumn("Breaker", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBreaker);
-                this.columnClass = new global::System.Data.DataColumn("Class", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnClass);
                 this.columnComment = new global::System.Data.DataColumn("Comment", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnComment);
                 this.columnConMethod = new global::System.Data.DataColumn("ConMethod", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnConMethod);
-                this.columnCoolCap = new global::System.Data.DataColumn("CoolCap", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCoolCap);
                 this.columnCorrOne = new global::System.Data.DataColumn("CorrOne", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCorrOne);
                 this.columnDPipe_Unit = new global::System.Data.DataColumn("DPipe_Unit", typeof(string), null, global::System.Data.MappingType.Element);
@@ -12786,16 +14699,10 @@ namespace AlteVan {
                 base.Columns.Add(this.columnFan_Curr);
                 this.columnFan_Power = new global::System.Data.DataColumn("Fan_Power", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFan_Power);
-                this.columnFreq = new global::System.Data.DataColumn("Freq", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFreq);
-                this.columnFuncType = new global::System.Data.DataColumn("FuncType", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFuncType);
                 this.columnGPipe_Unit = new global::System.Data.DataColumn("GPipe_Unit", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGPipe_Unit);
                 this.columnGasPipeDia = new global::System.Data.DataColumn("GasPipeDia", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGasPipeDia);
-                this.columnHeatCap = new global::System.Data.DataColumn("HeatCap", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHeatCap);
                 this.columnHeight = new global::System.Data.DataColumn("Height", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHeight);
                 this.columnHighPressure = new global::System.Data.DataColumn("HighPressure", typeof(double), null, global::System.Data.MappingType.Element);
@@ -12812,12 +14719,6 @@ namespace AlteVan {
                 base.Columns.Add(this.columnMOP);
                 this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnModel);
-                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnName);
-                this.columnNameCN = new global::System.Data.DataColumn("NameCN", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNameCN);
-                this.columnNameCustomer = new global::System.Data.DataColumn("NameCustomer", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNameCustomer);
                 this.columnNoise = new global::System.Data.DataColumn("Noise", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNoise);
                 this.columnPDF_Name = new global::System.Data.DataColumn("PDF_Name", typeof(string), null, global::System.Data.MappingType.Element);
@@ -12836,8 +14737,6 @@ namespace AlteVan {
                 base.Columns.Add(this.columnPhases);
                 this.columnRefrigerant = new global::System.Data.DataColumn("Refrigerant", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRefrigerant);
-                this.columnSeriesName = new global::System.Data.DataColumn("SeriesName", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSeriesName);
                 this.columnStaSurPres = new global::System.Data.DataColumn("StaSurPres", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnStaSurPres);
                 this.columnStatic_Pressure = new global::System.Data.DataColumn("Static_Pressure", typeof(string), null, global::System.Data.MappingType.Element);
@@ -12906,6 +14805,166 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableidus.IDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int AreaID {
+                get {
+                    try {
+                        return ((int)(this[this.tableidus.AreaIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaID\' in table \'idus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus.AreaIDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Name {
+                get {
+                    try {
+                        return ((string)(this[this.tableidus.NameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'idus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus.NameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string NameCN {
+                get {
+                    try {
+                        return ((string)(this[this.tableidus.NameCNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'NameCN\' in table \'idus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus.NameCNColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string NameCustomer {
+                get {
+                    try {
+                        return ((string)(this[this.tableidus.NameCustomerColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'NameCustomer\' in table \'idus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus.NameCustomerColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string SeriesName {
+                get {
+                    try {
+                        return ((string)(this[this.tableidus.SeriesNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesName\' in table \'idus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus.SeriesNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Class {
+                get {
+                    try {
+                        return ((string)(this[this.tableidus.ClassColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Class\' in table \'idus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus.ClassColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Freq {
+                get {
+                    try {
+                        return ((double)(this[this.tableidus.FreqColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Freq\' in table \'idus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus.FreqColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double FuncType {
+                get {
+                    try {
+                        return ((double)(this[this.tableidus.FuncTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'FuncType\' in table \'idus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus.FuncTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double CoolCap {
+                get {
+                    try {
+                        return ((double)(this[this.tableidus.CoolCapColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CoolCap\' in table \'idus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus.CoolCapColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double HeatCap {
+                get {
+                    try {
+                        return ((double)(this[this.tableidus.HeatCapColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'HeatCap\' in table \'idus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus.HeatCapColumn] = value;
                 }
             }
             
@@ -12991,22 +15050,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Class {
-                get {
-                    try {
-                        return ((string)(this[this.tableidus.ClassColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Class\' in table \'idus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableidus.ClassColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string Comment {
                 get {
                     try {
@@ -13034,22 +15077,6 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableidus.ConMethodColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double CoolCap {
-                get {
-                    try {
-                        return ((double)(this[this.tableidus.CoolCapColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'CoolCap\' in table \'idus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableidus.CoolCapColumn] = value;
                 }
             }
             
@@ -13183,38 +15210,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Freq {
-                get {
-                    try {
-                        return ((double)(this[this.tableidus.FreqColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Freq\' in table \'idus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableidus.FreqColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double FuncType {
-                get {
-                    try {
-                        return ((double)(this[this.tableidus.FuncTypeColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'FuncType\' in table \'idus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableidus.FuncTypeColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string GPipe_Unit {
                 get {
                     try {
@@ -13242,22 +15237,6 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableidus.GasPipeDiaColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double HeatCap {
-                get {
-                    try {
-                        return ((double)(this[this.tableidus.HeatCapColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'HeatCap\' in table \'idus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableidus.HeatCapColumn] = value;
                 }
             }
             
@@ -13386,54 +15365,6 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableidus.ModelColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Name {
-                get {
-                    try {
-                        return ((string)(this[this.tableidus.NameColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'idus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableidus.NameColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string NameCN {
-                get {
-                    try {
-                        return ((string)(this[this.tableidus.NameCNColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'NameCN\' in table \'idus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableidus.NameCNColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string NameCustomer {
-                get {
-                    try {
-                        return ((string)(this[this.tableidus.NameCustomerColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'NameCustomer\' in table \'idus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableidus.NameCustomerColumn] = value;
                 }
             }
             
@@ -13583,22 +15514,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string SeriesName {
-                get {
-                    try {
-                        return ((string)(this[this.tableidus.SeriesNameColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesName\' in table \'idus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableidus.SeriesNameColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public double StaSurPres {
                 get {
                     try {
@@ -13743,6 +15658,126 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAreaIDNull() {
+                return this.IsNull(this.tableidus.AreaIDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAreaIDNull() {
+                this[this.tableidus.AreaIDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameNull() {
+                return this.IsNull(this.tableidus.NameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameNull() {
+                this[this.tableidus.NameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameCNNull() {
+                return this.IsNull(this.tableidus.NameCNColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameCNNull() {
+                this[this.tableidus.NameCNColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameCustomerNull() {
+                return this.IsNull(this.tableidus.NameCustomerColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameCustomerNull() {
+                this[this.tableidus.NameCustomerColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSeriesNameNull() {
+                return this.IsNull(this.tableidus.SeriesNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSeriesNameNull() {
+                this[this.tableidus.SeriesNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsClassNull() {
+                return this.IsNull(this.tableidus.ClassColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetClassNull() {
+                this[this.tableidus.ClassColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFreqNull() {
+                return this.IsNull(this.tableidus.FreqColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFreqNull() {
+                this[this.tableidus.FreqColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFuncTypeNull() {
+                return this.IsNull(this.tableidus.FuncTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFuncTypeNull() {
+                this[this.tableidus.FuncTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCoolCapNull() {
+                return this.IsNull(this.tableidus.CoolCapColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCoolCapNull() {
+                this[this.tableidus.CoolCapColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsHeatCapNull() {
+                return this.IsNull(this.tableidus.HeatCapColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetHeatCapNull() {
+                this[this.tableidus.HeatCapColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsAddRefrigerantNull() {
                 return this.IsNull(this.tableidus.AddRefrigerantColumn);
             }
@@ -13803,18 +15838,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsClassNull() {
-                return this.IsNull(this.tableidus.ClassColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetClassNull() {
-                this[this.tableidus.ClassColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsCommentNull() {
                 return this.IsNull(this.tableidus.CommentColumn);
             }
@@ -13835,18 +15858,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetConMethodNull() {
                 this[this.tableidus.ConMethodColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCoolCapNull() {
-                return this.IsNull(this.tableidus.CoolCapColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCoolCapNull() {
-                this[this.tableidus.CoolCapColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -13947,30 +15958,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsFreqNull() {
-                return this.IsNull(this.tableidus.FreqColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetFreqNull() {
-                this[this.tableidus.FreqColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsFuncTypeNull() {
-                return this.IsNull(this.tableidus.FuncTypeColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetFuncTypeNull() {
-                this[this.tableidus.FuncTypeColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsGPipe_UnitNull() {
                 return this.IsNull(this.tableidus.GPipe_UnitColumn);
             }
@@ -13991,18 +15978,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetGasPipeDiaNull() {
                 this[this.tableidus.GasPipeDiaColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsHeatCapNull() {
-                return this.IsNull(this.tableidus.HeatCapColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetHeatCapNull() {
-                this[this.tableidus.HeatCapColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -14099,42 +16074,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetModelNull() {
                 this[this.tableidus.ModelColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsNameNull() {
-                return this.IsNull(this.tableidus.NameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetNameNull() {
-                this[this.tableidus.NameColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsNameCNNull() {
-                return this.IsNull(this.tableidus.NameCNColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetNameCNNull() {
-                this[this.tableidus.NameCNColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsNameCustomerNull() {
-                return this.IsNull(this.tableidus.NameCustomerColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetNameCustomerNull() {
-                this[this.tableidus.NameCustomerColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -14243,18 +16182,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetRefrigerantNull() {
                 this[this.tableidus.RefrigerantColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsSeriesNameNull() {
-                return this.IsNull(this.tableidus.SeriesNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetSeriesNameNull() {
-                this[this.tableidus.SeriesNameColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -14527,6 +16454,28 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnAreaID;
+            
+            private global::System.Data.DataColumn columnName;
+            
+            private global::System.Data.DataColumn columnNameCN;
+            
+            private global::System.Data.DataColumn columnSeriesName;
+            
+            private global::System.Data.DataColumn columnFreq;
+            
+            private global::System.Data.DataColumn columnFuncType;
+            
+            private global::System.Data.DataColumn columnVolt;
+            
+            private global::System.Data.DataColumn columnPhases;
+            
+            private global::System.Data.DataColumn columnCoolCap;
+            
+            private global::System.Data.DataColumn columnHeatCap;
+            
+            private global::System.Data.DataColumn columnIsCN;
+            
             private global::System.Data.DataColumn columnBreaker;
             
             private global::System.Data.DataColumn columnClimate;
@@ -14539,17 +16488,11 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnCon_Boards;
             
-            private global::System.Data.DataColumn columnCoolCap;
-            
             private global::System.Data.DataColumn columnCtrlMode;
             
             private global::System.Data.DataColumn columnDimInstall;
             
             private global::System.Data.DataColumn columnFitTFA;
-            
-            private global::System.Data.DataColumn columnFreq;
-            
-            private global::System.Data.DataColumn columnFuncType;
             
             private global::System.Data.DataColumn columnGPipe_Unit;
             
@@ -14557,11 +16500,7 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnHPGasPipeDia;
             
-            private global::System.Data.DataColumn columnHeatCap;
-            
             private global::System.Data.DataColumn columnHeight;
-            
-            private global::System.Data.DataColumn columnIsCN;
             
             private global::System.Data.DataColumn columnIsHeat;
             
@@ -14587,10 +16526,6 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnMoisture_pro;
             
-            private global::System.Data.DataColumn columnName;
-            
-            private global::System.Data.DataColumn columnNameCN;
-            
             private global::System.Data.DataColumn columnNameCustomer;
             
             private global::System.Data.DataColumn columnNoise;
@@ -14604,8 +16539,6 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnPacDim_H;
             
             private global::System.Data.DataColumn columnPacDim_W;
-            
-            private global::System.Data.DataColumn columnPhases;
             
             private global::System.Data.DataColumn columnPic_Name;
             
@@ -14621,11 +16554,7 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnRefrigerant;
             
-            private global::System.Data.DataColumn columnSeriesName;
-            
             private global::System.Data.DataColumn columnTypeFAC;
-            
-            private global::System.Data.DataColumn columnVolt;
             
             private global::System.Data.DataColumn columnWeight;
             
@@ -14664,6 +16593,94 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AreaIDColumn {
+                get {
+                    return this.columnAreaID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameColumn {
+                get {
+                    return this.columnName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameCNColumn {
+                get {
+                    return this.columnNameCN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SeriesNameColumn {
+                get {
+                    return this.columnSeriesName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FreqColumn {
+                get {
+                    return this.columnFreq;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FuncTypeColumn {
+                get {
+                    return this.columnFuncType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn VoltColumn {
+                get {
+                    return this.columnVolt;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PhasesColumn {
+                get {
+                    return this.columnPhases;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CoolCapColumn {
+                get {
+                    return this.columnCoolCap;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn HeatCapColumn {
+                get {
+                    return this.columnHeatCap;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsCNColumn {
+                get {
+                    return this.columnIsCN;
                 }
             }
             
@@ -14717,14 +16734,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CoolCapColumn {
-                get {
-                    return this.columnCoolCap;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn CtrlModeColumn {
                 get {
                     return this.columnCtrlMode;
@@ -14744,22 +16753,6 @@ namespace AlteVan {
             public global::System.Data.DataColumn FitTFAColumn {
                 get {
                     return this.columnFitTFA;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn FreqColumn {
-                get {
-                    return this.columnFreq;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn FuncTypeColumn {
-                get {
-                    return this.columnFuncType;
                 }
             }
             
@@ -14789,25 +16782,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn HeatCapColumn {
-                get {
-                    return this.columnHeatCap;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn HeightColumn {
                 get {
                     return this.columnHeight;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn IsCNColumn {
-                get {
-                    return this.columnIsCN;
                 }
             }
             
@@ -14909,22 +16886,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn NameColumn {
-                get {
-                    return this.columnName;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn NameCNColumn {
-                get {
-                    return this.columnNameCN;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn NameCustomerColumn {
                 get {
                     return this.columnNameCustomer;
@@ -14976,14 +16937,6 @@ namespace AlteVan {
             public global::System.Data.DataColumn PacDim_WColumn {
                 get {
                     return this.columnPacDim_W;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn PhasesColumn {
-                get {
-                    return this.columnPhases;
                 }
             }
             
@@ -15045,25 +16998,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn SeriesNameColumn {
-                get {
-                    return this.columnSeriesName;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn TypeFACColumn {
                 get {
                     return this.columnTypeFAC;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn VoltColumn {
-                get {
-                    return this.columnVolt;
                 }
             }
             
@@ -15139,24 +17076,30 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnAreaID = base.Columns["AreaID"];
+                this.columnName = base.Columns["Name"];
+                this.columnNameCN = base.Columns["NameCN"];
+                this.columnSeriesName = base.Columns["SeriesName"];
+                this.columnFreq = base.Columns["Freq"];
+                this.columnFuncType = base.Columns["FuncType"];
+                this.columnVolt = base.Columns["Volt"];
+                this.columnPhases = base.Columns["Phases"];
+                this.columnCoolCap = base.Columns["CoolCap"];
+                this.columnHeatCap = base.Columns["HeatCap"];
+                this.columnIsCN = base.Columns["IsCN"];
                 this.columnBreaker = base.Columns["Breaker"];
                 this.columnClimate = base.Columns["Climate"];
                 this.columnComponents = base.Columns["Components"];
                 this.columnCompressor = base.Columns["Compressor"];
                 this.columnConMethod = base.Columns["ConMethod"];
                 this.columnCon_Boards = base.Columns["Con_Boards"];
-                this.columnCoolCap = base.Columns["CoolCap"];
                 this.columnCtrlMode = base.Columns["CtrlMode"];
                 this.columnDimInstall = base.Columns["DimInstall"];
                 this.columnFitTFA = base.Columns["FitTFA"];
-                this.columnFreq = base.Columns["Freq"];
-                this.columnFuncType = base.Columns["FuncType"];
                 this.columnGPipe_Unit = base.Columns["GPipe_Unit"];
                 this.columnGasPipeDia = base.Columns["GasPipeDia"];
                 this.columnHPGasPipeDia = base.Columns["HPGasPipeDia"];
-                this.columnHeatCap = base.Columns["HeatCap"];
                 this.columnHeight = base.Columns["Height"];
-                this.columnIsCN = base.Columns["IsCN"];
                 this.columnIsHeat = base.Columns["IsHeat"];
                 this.columnLength = base.Columns["Length"];
                 this.columnLiPipeDia = base.Columns["LiPipeDia"];
@@ -15169,8 +17112,6 @@ namespace AlteVan {
                 this.columnMaxIDUs = base.Columns["MaxIDUs"];
                 this.columnModulesBranchName = base.Columns["ModulesBranchName"];
                 this.columnMoisture_pro = base.Columns["Moisture_pro"];
-                this.columnName = base.Columns["Name"];
-                this.columnNameCN = base.Columns["NameCN"];
                 this.columnNameCustomer = base.Columns["NameCustomer"];
                 this.columnNoise = base.Columns["Noise"];
                 this.columnPLineCount = base.Columns["PLineCount"];
@@ -15178,7 +17119,6 @@ namespace AlteVan {
                 this.columnPacDim_D = base.Columns["PacDim_D"];
                 this.columnPacDim_H = base.Columns["PacDim_H"];
                 this.columnPacDim_W = base.Columns["PacDim_W"];
-                this.columnPhases = base.Columns["Phases"];
                 this.columnPic_Name = base.Columns["Pic_Name"];
                 this.columnRatedCoCurr = base.Columns["RatedCoCurr"];
                 this.columnRatedCoPower = base.Columns["RatedCoPower"];
@@ -15186,9 +17126,7 @@ namespace AlteVan {
                 this.columnRatedHtPower = base.Columns["RatedHtPower"];
                 this.columnRefVol = base.Columns["RefVol"];
                 this.columnRefrigerant = base.Columns["Refrigerant"];
-                this.columnSeriesName = base.Columns["SeriesName"];
                 this.columnTypeFAC = base.Columns["TypeFAC"];
-                this.columnVolt = base.Columns["Volt"];
                 this.columnWeight = base.Columns["Weight"];
                 this.columnWidth = base.Columns["Width"];
                 this.columnsType = base.Columns["sType"];
@@ -15199,6 +17137,28 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnNameCN = new global::System.Data.DataColumn("NameCN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNameCN);
+                this.columnSeriesName = new global::System.Data.DataColumn("SeriesName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeriesName);
+                this.columnFreq = new global::System.Data.DataColumn("Freq", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreq);
+                this.columnFuncType = new global::System.Data.DataColumn("FuncType", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFuncType);
+                this.columnVolt = new global::System.Data.DataColumn("Volt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVolt);
+                this.columnPhases = new global::System.Data.DataColumn("Phases", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPhases);
+                this.columnCoolCap = new global::System.Data.DataColumn("CoolCap", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoolCap);
+                this.columnHeatCap = new global::System.Data.DataColumn("HeatCap", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHeatCap);
+                this.columnIsCN = new global::System.Data.DataColumn("IsCN", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsCN);
                 this.columnBreaker = new global::System.Data.DataColumn("Breaker", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBreaker);
                 this.columnClimate = new global::System.Data.DataColumn("Climate", typeof(string), null, global::System.Data.MappingType.Element);
@@ -15211,30 +17171,20 @@ namespace AlteVan {
                 base.Columns.Add(this.columnConMethod);
                 this.columnCon_Boards = new global::System.Data.DataColumn("Con_Boards", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCon_Boards);
-                this.columnCoolCap = new global::System.Data.DataColumn("CoolCap", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCoolCap);
                 this.columnCtrlMode = new global::System.Data.DataColumn("CtrlMode", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCtrlMode);
                 this.columnDimInstall = new global::System.Data.DataColumn("DimInstall", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDimInstall);
                 this.columnFitTFA = new global::System.Data.DataColumn("FitTFA", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFitTFA);
-                this.columnFreq = new global::System.Data.DataColumn("Freq", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFreq);
-                this.columnFuncType = new global::System.Data.DataColumn("FuncType", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFuncType);
                 this.columnGPipe_Unit = new global::System.Data.DataColumn("GPipe_Unit", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGPipe_Unit);
                 this.columnGasPipeDia = new global::System.Data.DataColumn("GasPipeDia", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGasPipeDia);
                 this.columnHPGasPipeDia = new global::System.Data.DataColumn("HPGasPipeDia", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHPGasPipeDia);
-                this.columnHeatCap = new global::System.Data.DataColumn("HeatCap", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHeatCap);
                 this.columnHeight = new global::System.Data.DataColumn("Height", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHeight);
-                this.columnIsCN = new global::System.Data.DataColumn("IsCN", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnIsCN);
                 this.columnIsHeat = new global::System.Data.DataColumn("IsHeat", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsHeat);
                 this.columnLength = new global::System.Data.DataColumn("Length", typeof(string), null, global::System.Data.MappingType.Element);
@@ -15259,10 +17209,6 @@ namespace AlteVan {
                 base.Columns.Add(this.columnModulesBranchName);
                 this.columnMoisture_pro = new global::System.Data.DataColumn("Moisture_pro", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMoisture_pro);
-                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnName);
-                this.columnNameCN = new global::System.Data.DataColumn("NameCN", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNameCN);
                 this.columnNameCustomer = new global::System.Data.DataColumn("NameCustomer", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNameCustomer);
                 this.columnNoise = new global::System.Data.DataColumn("Noise", typeof(double), null, global::System.Data.MappingType.Element);
@@ -15277,8 +17223,6 @@ namespace AlteVan {
                 base.Columns.Add(this.columnPacDim_H);
                 this.columnPacDim_W = new global::System.Data.DataColumn("PacDim_W", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPacDim_W);
-                this.columnPhases = new global::System.Data.DataColumn("Phases", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPhases);
                 this.columnPic_Name = new global::System.Data.DataColumn("Pic_Name", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPic_Name);
                 this.columnRatedCoCurr = new global::System.Data.DataColumn("RatedCoCurr", typeof(double), null, global::System.Data.MappingType.Element);
@@ -15293,12 +17237,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnRefVol);
                 this.columnRefrigerant = new global::System.Data.DataColumn("Refrigerant", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRefrigerant);
-                this.columnSeriesName = new global::System.Data.DataColumn("SeriesName", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSeriesName);
                 this.columnTypeFAC = new global::System.Data.DataColumn("TypeFAC", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTypeFAC);
-                this.columnVolt = new global::System.Data.DataColumn("Volt", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnVolt);
                 this.columnWeight = new global::System.Data.DataColumn("Weight", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWeight);
                 this.columnWidth = new global::System.Data.DataColumn("Width", typeof(string), null, global::System.Data.MappingType.Element);
@@ -15355,6 +17295,182 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableodus.IDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int AreaID {
+                get {
+                    try {
+                        return ((int)(this[this.tableodus.AreaIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaID\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.AreaIDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Name {
+                get {
+                    try {
+                        return ((string)(this[this.tableodus.NameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.NameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string NameCN {
+                get {
+                    try {
+                        return ((string)(this[this.tableodus.NameCNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'NameCN\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.NameCNColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string SeriesName {
+                get {
+                    try {
+                        return ((string)(this[this.tableodus.SeriesNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesName\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.SeriesNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Freq {
+                get {
+                    try {
+                        return ((double)(this[this.tableodus.FreqColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Freq\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.FreqColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double FuncType {
+                get {
+                    try {
+                        return ((double)(this[this.tableodus.FuncTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'FuncType\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.FuncTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Volt {
+                get {
+                    try {
+                        return ((string)(this[this.tableodus.VoltColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Volt\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.VoltColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Phases {
+                get {
+                    try {
+                        return ((double)(this[this.tableodus.PhasesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Phases\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.PhasesColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double CoolCap {
+                get {
+                    try {
+                        return ((double)(this[this.tableodus.CoolCapColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CoolCap\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.CoolCapColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double HeatCap {
+                get {
+                    try {
+                        return ((double)(this[this.tableodus.HeatCapColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'HeatCap\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.HeatCapColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsCN {
+                get {
+                    try {
+                        return ((int)(this[this.tableodus.IsCNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsCN\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.IsCNColumn] = value;
                 }
             }
             
@@ -15456,22 +17572,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double CoolCap {
-                get {
-                    try {
-                        return ((double)(this[this.tableodus.CoolCapColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'CoolCap\' in table \'odus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus.CoolCapColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public double CtrlMode {
                 get {
                     try {
@@ -15515,38 +17615,6 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableodus.FitTFAColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Freq {
-                get {
-                    try {
-                        return ((double)(this[this.tableodus.FreqColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Freq\' in table \'odus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus.FreqColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string FuncType {
-                get {
-                    try {
-                        return ((string)(this[this.tableodus.FuncTypeColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'FuncType\' in table \'odus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus.FuncTypeColumn] = value;
                 }
             }
             
@@ -15600,22 +17668,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double HeatCap {
-                get {
-                    try {
-                        return ((double)(this[this.tableodus.HeatCapColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'HeatCap\' in table \'odus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus.HeatCapColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string Height {
                 get {
                     try {
@@ -15627,22 +17679,6 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableodus.HeightColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int IsCN {
-                get {
-                    try {
-                        return ((int)(this[this.tableodus.IsCNColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'IsCN\' in table \'odus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus.IsCNColumn] = value;
                 }
             }
             
@@ -15840,38 +17876,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Name {
-                get {
-                    try {
-                        return ((string)(this[this.tableodus.NameColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'odus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus.NameColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string NameCN {
-                get {
-                    try {
-                        return ((string)(this[this.tableodus.NameCNColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'NameCN\' in table \'odus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus.NameCNColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string NameCustomer {
                 get {
                     try {
@@ -15979,22 +17983,6 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableodus.PacDim_WColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Phases {
-                get {
-                    try {
-                        return ((double)(this[this.tableodus.PhasesColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Phases\' in table \'odus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus.PhasesColumn] = value;
                 }
             }
             
@@ -16112,22 +18100,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string SeriesName {
-                get {
-                    try {
-                        return ((string)(this[this.tableodus.SeriesNameColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesName\' in table \'odus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus.SeriesNameColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public int TypeFAC {
                 get {
                     try {
@@ -16139,22 +18111,6 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableodus.TypeFACColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Volt {
-                get {
-                    try {
-                        return ((string)(this[this.tableodus.VoltColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Volt\' in table \'odus\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus.VoltColumn] = value;
                 }
             }
             
@@ -16204,6 +18160,138 @@ namespace AlteVan {
                 set {
                     this[this.tableodus.sTypeColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAreaIDNull() {
+                return this.IsNull(this.tableodus.AreaIDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAreaIDNull() {
+                this[this.tableodus.AreaIDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameNull() {
+                return this.IsNull(this.tableodus.NameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameNull() {
+                this[this.tableodus.NameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameCNNull() {
+                return this.IsNull(this.tableodus.NameCNColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameCNNull() {
+                this[this.tableodus.NameCNColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSeriesNameNull() {
+                return this.IsNull(this.tableodus.SeriesNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSeriesNameNull() {
+                this[this.tableodus.SeriesNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFreqNull() {
+                return this.IsNull(this.tableodus.FreqColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFreqNull() {
+                this[this.tableodus.FreqColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFuncTypeNull() {
+                return this.IsNull(this.tableodus.FuncTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFuncTypeNull() {
+                this[this.tableodus.FuncTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsVoltNull() {
+                return this.IsNull(this.tableodus.VoltColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetVoltNull() {
+                this[this.tableodus.VoltColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPhasesNull() {
+                return this.IsNull(this.tableodus.PhasesColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPhasesNull() {
+                this[this.tableodus.PhasesColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCoolCapNull() {
+                return this.IsNull(this.tableodus.CoolCapColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCoolCapNull() {
+                this[this.tableodus.CoolCapColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsHeatCapNull() {
+                return this.IsNull(this.tableodus.HeatCapColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetHeatCapNull() {
+                this[this.tableodus.HeatCapColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsCNNull() {
+                return this.IsNull(this.tableodus.IsCNColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsCNNull() {
+                this[this.tableodus.IsCNColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -16280,18 +18368,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCoolCapNull() {
-                return this.IsNull(this.tableodus.CoolCapColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCoolCapNull() {
-                this[this.tableodus.CoolCapColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsCtrlModeNull() {
                 return this.IsNull(this.tableodus.CtrlModeColumn);
             }
@@ -16324,30 +18400,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetFitTFANull() {
                 this[this.tableodus.FitTFAColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsFreqNull() {
-                return this.IsNull(this.tableodus.FreqColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetFreqNull() {
-                this[this.tableodus.FreqColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsFuncTypeNull() {
-                return this.IsNull(this.tableodus.FuncTypeColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetFuncTypeNull() {
-                this[this.tableodus.FuncTypeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -16388,18 +18440,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsHeatCapNull() {
-                return this.IsNull(this.tableodus.HeatCapColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetHeatCapNull() {
-                this[this.tableodus.HeatCapColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsHeightNull() {
                 return this.IsNull(this.tableodus.HeightColumn);
             }
@@ -16408,18 +18448,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetHeightNull() {
                 this[this.tableodus.HeightColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsIsCNNull() {
-                return this.IsNull(this.tableodus.IsCNColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetIsCNNull() {
-                this[this.tableodus.IsCNColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -16568,30 +18596,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsNameNull() {
-                return this.IsNull(this.tableodus.NameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetNameNull() {
-                this[this.tableodus.NameColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsNameCNNull() {
-                return this.IsNull(this.tableodus.NameCNColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetNameCNNull() {
-                this[this.tableodus.NameCNColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsNameCustomerNull() {
                 return this.IsNull(this.tableodus.NameCustomerColumn);
             }
@@ -16672,18 +18676,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetPacDim_WNull() {
                 this[this.tableodus.PacDim_WColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsPhasesNull() {
-                return this.IsNull(this.tableodus.PhasesColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetPhasesNull() {
-                this[this.tableodus.PhasesColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -16772,18 +18764,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsSeriesNameNull() {
-                return this.IsNull(this.tableodus.SeriesNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetSeriesNameNull() {
-                this[this.tableodus.SeriesNameColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsTypeFACNull() {
                 return this.IsNull(this.tableodus.TypeFACColumn);
             }
@@ -16792,18 +18772,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetTypeFACNull() {
                 this[this.tableodus.TypeFACColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsVoltNull() {
-                return this.IsNull(this.tableodus.VoltColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetVoltNull() {
-                this[this.tableodus.VoltColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -17583,6 +19551,10 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnType;
+            
+            private global::System.Data.DataColumn columnSeriesId;
+            
             private global::System.Data.DataColumn columnAreaId;
             
             private global::System.Data.DataColumn columnFunType;
@@ -17620,6 +19592,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TypeColumn {
+                get {
+                    return this.columnType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SeriesIdColumn {
+                get {
+                    return this.columnSeriesId;
                 }
             }
             
@@ -17695,6 +19683,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnType = base.Columns["Type"];
+                this.columnSeriesId = base.Columns["SeriesId"];
                 this.columnAreaId = base.Columns["AreaId"];
                 this.columnFunType = base.Columns["FunType"];
                 this.columnIsEnabled = base.Columns["IsEnabled"];
@@ -17705,6 +19695,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
+                this.columnSeriesId = new global::System.Data.DataColumn("SeriesId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeriesId);
                 this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAreaId);
                 this.columnFunType = new global::System.Data.DataColumn("FunType", typeof(int), null, global::System.Data.MappingType.Element);
@@ -17766,6 +19760,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Type {
+                get {
+                    try {
+                        return ((int)(this[this.tableDisplaySeries.TypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'DisplaySeries\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDisplaySeries.TypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SeriesId {
+                get {
+                    try {
+                        return ((int)(this[this.tableDisplaySeries.SeriesIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesId\' in table \'DisplaySeries\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDisplaySeries.SeriesIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public int AreaId {
                 get {
                     try {
@@ -17810,6 +19836,30 @@ namespace AlteVan {
                 set {
                     this[this.tableDisplaySeries.IsEnabledColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableDisplaySeries.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableDisplaySeries.TypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSeriesIdNull() {
+                return this.IsNull(this.tableDisplaySeries.SeriesIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSeriesIdNull() {
+                this[this.tableDisplaySeries.SeriesIdColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -21544,35 +23594,41 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnCap_Switch;
+            private global::System.Data.DataColumn columnAreaID;
             
-            private global::System.Data.DataColumn columnCapacity;
-            
-            private global::System.Data.DataColumn columnCoolCap;
-            
-            private global::System.Data.DataColumn columnCoolCap_Max;
-            
-            private global::System.Data.DataColumn columnCoolCap_Min;
-            
-            private global::System.Data.DataColumn columnCorrOne;
-            
-            private global::System.Data.DataColumn columnCubage_Max;
-            
-            private global::System.Data.DataColumn columnCubage_Min;
-            
-            private global::System.Data.DataColumn columnHeatCap;
-            
-            private global::System.Data.DataColumn columnHeatCap_Max;
-            
-            private global::System.Data.DataColumn columnHeatCap_Min;
-            
-            private global::System.Data.DataColumn columnIsComponent;
+            private global::System.Data.DataColumn columnName;
             
             private global::System.Data.DataColumn columnModel;
             
-            private global::System.Data.DataColumn columnWindVol_Max;
+            private global::System.Data.DataColumn columnCoolCap;
+            
+            private global::System.Data.DataColumn columnHeatCap;
+            
+            private global::System.Data.DataColumn columnCoolCap_Min;
+            
+            private global::System.Data.DataColumn columnCoolCap_Max;
+            
+            private global::System.Data.DataColumn columnHeatCap_Min;
+            
+            private global::System.Data.DataColumn columnHeatCap_Max;
             
             private global::System.Data.DataColumn columnWindVol_Min;
+            
+            private global::System.Data.DataColumn columnWindVol_Max;
+            
+            private global::System.Data.DataColumn columnCubage_Min;
+            
+            private global::System.Data.DataColumn columnCubage_Max;
+            
+            private global::System.Data.DataColumn columnCapacity;
+            
+            private global::System.Data.DataColumn columnCap_Switch;
+            
+            private global::System.Data.DataColumn columnCorrOne;
+            
+            private global::System.Data.DataColumn columnLine_Cur;
+            
+            private global::System.Data.DataColumn columnIsComponent;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -21610,97 +23666,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn Cap_SwitchColumn {
+            public global::System.Data.DataColumn AreaIDColumn {
                 get {
-                    return this.columnCap_Switch;
+                    return this.columnAreaID;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CapacityColumn {
+            public global::System.Data.DataColumn NameColumn {
                 get {
-                    return this.columnCapacity;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CoolCapColumn {
-                get {
-                    return this.columnCoolCap;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CoolCap_MaxColumn {
-                get {
-                    return this.columnCoolCap_Max;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CoolCap_MinColumn {
-                get {
-                    return this.columnCoolCap_Min;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CorrOneColumn {
-                get {
-                    return this.columnCorrOne;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn Cubage_MaxColumn {
-                get {
-                    return this.columnCubage_Max;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn Cubage_MinColumn {
-                get {
-                    return this.columnCubage_Min;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn HeatCapColumn {
-                get {
-                    return this.columnHeatCap;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn HeatCap_MaxColumn {
-                get {
-                    return this.columnHeatCap_Max;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn HeatCap_MinColumn {
-                get {
-                    return this.columnHeatCap_Min;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn IsComponentColumn {
-                get {
-                    return this.columnIsComponent;
+                    return this.columnName;
                 }
             }
             
@@ -21714,9 +23690,49 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn WindVol_MaxColumn {
+            public global::System.Data.DataColumn CoolCapColumn {
                 get {
-                    return this.columnWindVol_Max;
+                    return this.columnCoolCap;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn HeatCapColumn {
+                get {
+                    return this.columnHeatCap;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CoolCap_MinColumn {
+                get {
+                    return this.columnCoolCap_Min;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CoolCap_MaxColumn {
+                get {
+                    return this.columnCoolCap_Max;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn HeatCap_MinColumn {
+                get {
+                    return this.columnHeatCap_Min;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn HeatCap_MaxColumn {
+                get {
+                    return this.columnHeatCap_Max;
                 }
             }
             
@@ -21725,6 +23741,70 @@ namespace AlteVan {
             public global::System.Data.DataColumn WindVol_MinColumn {
                 get {
                     return this.columnWindVol_Min;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn WindVol_MaxColumn {
+                get {
+                    return this.columnWindVol_Max;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Cubage_MinColumn {
+                get {
+                    return this.columnCubage_Min;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Cubage_MaxColumn {
+                get {
+                    return this.columnCubage_Max;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityColumn {
+                get {
+                    return this.columnCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Cap_SwitchColumn {
+                get {
+                    return this.columnCap_Switch;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CorrOneColumn {
+                get {
+                    return this.columnCorrOne;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Line_CurColumn {
+                get {
+                    return this.columnLine_Cur;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsComponentColumn {
+                get {
+                    return this.columnIsComponent;
                 }
             }
             
@@ -21776,21 +23856,24 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnCap_Switch = base.Columns["Cap_Switch"];
-                this.columnCapacity = base.Columns["Capacity"];
-                this.columnCoolCap = base.Columns["CoolCap"];
-                this.columnCoolCap_Max = base.Columns["CoolCap_Max"];
-                this.columnCoolCap_Min = base.Columns["CoolCap_Min"];
-                this.columnCorrOne = base.Columns["CorrOne"];
-                this.columnCubage_Max = base.Columns["Cubage_Max"];
-                this.columnCubage_Min = base.Columns["Cubage_Min"];
-                this.columnHeatCap = base.Columns["HeatCap"];
-                this.columnHeatCap_Max = base.Columns["HeatCap_Max"];
-                this.columnHeatCap_Min = base.Columns["HeatCap_Min"];
-                this.columnIsComponent = base.Columns["IsComponent"];
+                this.columnAreaID = base.Columns["AreaID"];
+                this.columnName = base.Columns["Name"];
                 this.columnModel = base.Columns["Model"];
-                this.columnWindVol_Max = base.Columns["WindVol_Max"];
+                this.columnCoolCap = base.Columns["CoolCap"];
+                this.columnHeatCap = base.Columns["HeatCap"];
+                this.columnCoolCap_Min = base.Columns["CoolCap_Min"];
+                this.columnCoolCap_Max = base.Columns["CoolCap_Max"];
+                this.columnHeatCap_Min = base.Columns["HeatCap_Min"];
+                this.columnHeatCap_Max = base.Columns["HeatCap_Max"];
                 this.columnWindVol_Min = base.Columns["WindVol_Min"];
+                this.columnWindVol_Max = base.Columns["WindVol_Max"];
+                this.columnCubage_Min = base.Columns["Cubage_Min"];
+                this.columnCubage_Max = base.Columns["Cubage_Max"];
+                this.columnCapacity = base.Columns["Capacity"];
+                this.columnCap_Switch = base.Columns["Cap_Switch"];
+                this.columnCorrOne = base.Columns["CorrOne"];
+                this.columnLine_Cur = base.Columns["Line_Cur"];
+                this.columnIsComponent = base.Columns["IsComponent"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -21798,36 +23881,42 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnCap_Switch = new global::System.Data.DataColumn("Cap_Switch", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCap_Switch);
-                this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCapacity);
-                this.columnCoolCap = new global::System.Data.DataColumn("CoolCap", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCoolCap);
-                this.columnCoolCap_Max = new global::System.Data.DataColumn("CoolCap_Max", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCoolCap_Max);
-                this.columnCoolCap_Min = new global::System.Data.DataColumn("CoolCap_Min", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCoolCap_Min);
-                this.columnCorrOne = new global::System.Data.DataColumn("CorrOne", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCorrOne);
-                this.columnCubage_Max = new global::System.Data.DataColumn("Cubage_Max", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCubage_Max);
-                this.columnCubage_Min = new global::System.Data.DataColumn("Cubage_Min", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCubage_Min);
-                this.columnHeatCap = new global::System.Data.DataColumn("HeatCap", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHeatCap);
-                this.columnHeatCap_Max = new global::System.Data.DataColumn("HeatCap_Max", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHeatCap_Max);
-                this.columnHeatCap_Min = new global::System.Data.DataColumn("HeatCap_Min", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHeatCap_Min);
-                this.columnIsComponent = new global::System.Data.DataColumn("IsComponent", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnIsComponent);
+                this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
                 this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnModel);
-                this.columnWindVol_Max = new global::System.Data.DataColumn("WindVol_Max", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnWindVol_Max);
+                this.columnCoolCap = new global::System.Data.DataColumn("CoolCap", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoolCap);
+                this.columnHeatCap = new global::System.Data.DataColumn("HeatCap", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHeatCap);
+                this.columnCoolCap_Min = new global::System.Data.DataColumn("CoolCap_Min", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoolCap_Min);
+                this.columnCoolCap_Max = new global::System.Data.DataColumn("CoolCap_Max", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoolCap_Max);
+                this.columnHeatCap_Min = new global::System.Data.DataColumn("HeatCap_Min", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHeatCap_Min);
+                this.columnHeatCap_Max = new global::System.Data.DataColumn("HeatCap_Max", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHeatCap_Max);
                 this.columnWindVol_Min = new global::System.Data.DataColumn("WindVol_Min", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWindVol_Min);
+                this.columnWindVol_Max = new global::System.Data.DataColumn("WindVol_Max", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnWindVol_Max);
+                this.columnCubage_Min = new global::System.Data.DataColumn("Cubage_Min", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCubage_Min);
+                this.columnCubage_Max = new global::System.Data.DataColumn("Cubage_Max", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCubage_Max);
+                this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacity);
+                this.columnCap_Switch = new global::System.Data.DataColumn("Cap_Switch", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCap_Switch);
+                this.columnCorrOne = new global::System.Data.DataColumn("CorrOne", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCorrOne);
+                this.columnLine_Cur = new global::System.Data.DataColumn("Line_Cur", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLine_Cur);
+                this.columnIsComponent = new global::System.Data.DataColumn("IsComponent", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsComponent);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -21883,193 +23972,33 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Cap_Switch {
+            public int AreaID {
                 get {
                     try {
-                        return ((string)(this[this.tableKITModel.Cap_SwitchColumn]));
+                        return ((int)(this[this.tableKITModel.AreaIDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Cap_Switch\' in table \'KITModel\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaID\' in table \'KITModel\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableKITModel.Cap_SwitchColumn] = value;
+                    this[this.tableKITModel.AreaIDColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Capacity {
+            public string Name {
                 get {
                     try {
-                        return ((double)(this[this.tableKITModel.CapacityColumn]));
+                        return ((string)(this[this.tableKITModel.NameColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Capacity\' in table \'KITModel\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'KITModel\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableKITModel.CapacityColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double CoolCap {
-                get {
-                    try {
-                        return ((double)(this[this.tableKITModel.CoolCapColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'CoolCap\' in table \'KITModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableKITModel.CoolCapColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double CoolCap_Max {
-                get {
-                    try {
-                        return ((double)(this[this.tableKITModel.CoolCap_MaxColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'CoolCap_Max\' in table \'KITModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableKITModel.CoolCap_MaxColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double CoolCap_Min {
-                get {
-                    try {
-                        return ((double)(this[this.tableKITModel.CoolCap_MinColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'CoolCap_Min\' in table \'KITModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableKITModel.CoolCap_MinColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string CorrOne {
-                get {
-                    try {
-                        return ((string)(this[this.tableKITModel.CorrOneColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'CorrOne\' in table \'KITModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableKITModel.CorrOneColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Cubage_Max {
-                get {
-                    try {
-                        return ((double)(this[this.tableKITModel.Cubage_MaxColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Cubage_Max\' in table \'KITModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableKITModel.Cubage_MaxColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Cubage_Min {
-                get {
-                    try {
-                        return ((double)(this[this.tableKITModel.Cubage_MinColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Cubage_Min\' in table \'KITModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableKITModel.Cubage_MinColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double HeatCap {
-                get {
-                    try {
-                        return ((double)(this[this.tableKITModel.HeatCapColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'HeatCap\' in table \'KITModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableKITModel.HeatCapColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double HeatCap_Max {
-                get {
-                    try {
-                        return ((double)(this[this.tableKITModel.HeatCap_MaxColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'HeatCap_Max\' in table \'KITModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableKITModel.HeatCap_MaxColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double HeatCap_Min {
-                get {
-                    try {
-                        return ((double)(this[this.tableKITModel.HeatCap_MinColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'HeatCap_Min\' in table \'KITModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableKITModel.HeatCap_MinColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsComponent {
-                get {
-                    try {
-                        return ((bool)(this[this.tableKITModel.IsComponentColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'IsComponent\' in table \'KITModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableKITModel.IsComponentColumn] = value;
+                    this[this.tableKITModel.NameColumn] = value;
                 }
             }
             
@@ -22091,17 +24020,97 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double WindVol_Max {
+            public double CoolCap {
                 get {
                     try {
-                        return ((double)(this[this.tableKITModel.WindVol_MaxColumn]));
+                        return ((double)(this[this.tableKITModel.CoolCapColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'WindVol_Max\' in table \'KITModel\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'CoolCap\' in table \'KITModel\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableKITModel.WindVol_MaxColumn] = value;
+                    this[this.tableKITModel.CoolCapColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double HeatCap {
+                get {
+                    try {
+                        return ((double)(this[this.tableKITModel.HeatCapColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'HeatCap\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.HeatCapColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double CoolCap_Min {
+                get {
+                    try {
+                        return ((double)(this[this.tableKITModel.CoolCap_MinColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CoolCap_Min\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.CoolCap_MinColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double CoolCap_Max {
+                get {
+                    try {
+                        return ((double)(this[this.tableKITModel.CoolCap_MaxColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CoolCap_Max\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.CoolCap_MaxColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double HeatCap_Min {
+                get {
+                    try {
+                        return ((double)(this[this.tableKITModel.HeatCap_MinColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'HeatCap_Min\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.HeatCap_MinColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double HeatCap_Max {
+                get {
+                    try {
+                        return ((double)(this[this.tableKITModel.HeatCap_MaxColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'HeatCap_Max\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.HeatCap_MaxColumn] = value;
                 }
             }
             
@@ -22123,146 +24132,154 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCap_SwitchNull() {
-                return this.IsNull(this.tableKITModel.Cap_SwitchColumn);
+            public double WindVol_Max {
+                get {
+                    try {
+                        return ((double)(this[this.tableKITModel.WindVol_MaxColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'WindVol_Max\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.WindVol_MaxColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCap_SwitchNull() {
-                this[this.tableKITModel.Cap_SwitchColumn] = global::System.Convert.DBNull;
+            public double Cubage_Min {
+                get {
+                    try {
+                        return ((double)(this[this.tableKITModel.Cubage_MinColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Cubage_Min\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.Cubage_MinColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCapacityNull() {
-                return this.IsNull(this.tableKITModel.CapacityColumn);
+            public double Cubage_Max {
+                get {
+                    try {
+                        return ((double)(this[this.tableKITModel.Cubage_MaxColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Cubage_Max\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.Cubage_MaxColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCapacityNull() {
-                this[this.tableKITModel.CapacityColumn] = global::System.Convert.DBNull;
+            public double Capacity {
+                get {
+                    try {
+                        return ((double)(this[this.tableKITModel.CapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Capacity\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.CapacityColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCoolCapNull() {
-                return this.IsNull(this.tableKITModel.CoolCapColumn);
+            public string Cap_Switch {
+                get {
+                    try {
+                        return ((string)(this[this.tableKITModel.Cap_SwitchColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Cap_Switch\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.Cap_SwitchColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCoolCapNull() {
-                this[this.tableKITModel.CoolCapColumn] = global::System.Convert.DBNull;
+            public string CorrOne {
+                get {
+                    try {
+                        return ((string)(this[this.tableKITModel.CorrOneColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CorrOne\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.CorrOneColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCoolCap_MaxNull() {
-                return this.IsNull(this.tableKITModel.CoolCap_MaxColumn);
+            public string Line_Cur {
+                get {
+                    try {
+                        return ((string)(this[this.tableKITModel.Line_CurColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Line_Cur\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.Line_CurColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCoolCap_MaxNull() {
-                this[this.tableKITModel.CoolCap_MaxColumn] = global::System.Convert.DBNull;
+            public bool IsComponent {
+                get {
+                    try {
+                        return ((bool)(this[this.tableKITModel.IsComponentColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsComponent\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.IsComponentColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCoolCap_MinNull() {
-                return this.IsNull(this.tableKITModel.CoolCap_MinColumn);
+            public bool IsAreaIDNull() {
+                return this.IsNull(this.tableKITModel.AreaIDColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCoolCap_MinNull() {
-                this[this.tableKITModel.CoolCap_MinColumn] = global::System.Convert.DBNull;
+            public void SetAreaIDNull() {
+                this[this.tableKITModel.AreaIDColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCorrOneNull() {
-                return this.IsNull(this.tableKITModel.CorrOneColumn);
+            public bool IsNameNull() {
+                return this.IsNull(this.tableKITModel.NameColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCorrOneNull() {
-                this[this.tableKITModel.CorrOneColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCubage_MaxNull() {
-                return this.IsNull(this.tableKITModel.Cubage_MaxColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCubage_MaxNull() {
-                this[this.tableKITModel.Cubage_MaxColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCubage_MinNull() {
-                return this.IsNull(this.tableKITModel.Cubage_MinColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCubage_MinNull() {
-                this[this.tableKITModel.Cubage_MinColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsHeatCapNull() {
-                return this.IsNull(this.tableKITModel.HeatCapColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetHeatCapNull() {
-                this[this.tableKITModel.HeatCapColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsHeatCap_MaxNull() {
-                return this.IsNull(this.tableKITModel.HeatCap_MaxColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetHeatCap_MaxNull() {
-                this[this.tableKITModel.HeatCap_MaxColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsHeatCap_MinNull() {
-                return this.IsNull(this.tableKITModel.HeatCap_MinColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetHeatCap_MinNull() {
-                this[this.tableKITModel.HeatCap_MinColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsIsComponentNull() {
-                return this.IsNull(this.tableKITModel.IsComponentColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetIsComponentNull() {
-                this[this.tableKITModel.IsComponentColumn] = global::System.Convert.DBNull;
+            public void SetNameNull() {
+                this[this.tableKITModel.NameColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22279,14 +24296,74 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsWindVol_MaxNull() {
-                return this.IsNull(this.tableKITModel.WindVol_MaxColumn);
+            public bool IsCoolCapNull() {
+                return this.IsNull(this.tableKITModel.CoolCapColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetWindVol_MaxNull() {
-                this[this.tableKITModel.WindVol_MaxColumn] = global::System.Convert.DBNull;
+            public void SetCoolCapNull() {
+                this[this.tableKITModel.CoolCapColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsHeatCapNull() {
+                return this.IsNull(this.tableKITModel.HeatCapColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetHeatCapNull() {
+                this[this.tableKITModel.HeatCapColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCoolCap_MinNull() {
+                return this.IsNull(this.tableKITModel.CoolCap_MinColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCoolCap_MinNull() {
+                this[this.tableKITModel.CoolCap_MinColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCoolCap_MaxNull() {
+                return this.IsNull(this.tableKITModel.CoolCap_MaxColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCoolCap_MaxNull() {
+                this[this.tableKITModel.CoolCap_MaxColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsHeatCap_MinNull() {
+                return this.IsNull(this.tableKITModel.HeatCap_MinColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetHeatCap_MinNull() {
+                this[this.tableKITModel.HeatCap_MinColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsHeatCap_MaxNull() {
+                return this.IsNull(this.tableKITModel.HeatCap_MaxColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetHeatCap_MaxNull() {
+                this[this.tableKITModel.HeatCap_MaxColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22299,6 +24376,102 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetWindVol_MinNull() {
                 this[this.tableKITModel.WindVol_MinColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsWindVol_MaxNull() {
+                return this.IsNull(this.tableKITModel.WindVol_MaxColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetWindVol_MaxNull() {
+                this[this.tableKITModel.WindVol_MaxColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCubage_MinNull() {
+                return this.IsNull(this.tableKITModel.Cubage_MinColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCubage_MinNull() {
+                this[this.tableKITModel.Cubage_MinColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCubage_MaxNull() {
+                return this.IsNull(this.tableKITModel.Cubage_MaxColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCubage_MaxNull() {
+                this[this.tableKITModel.Cubage_MaxColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityNull() {
+                return this.IsNull(this.tableKITModel.CapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityNull() {
+                this[this.tableKITModel.CapacityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCap_SwitchNull() {
+                return this.IsNull(this.tableKITModel.Cap_SwitchColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCap_SwitchNull() {
+                this[this.tableKITModel.Cap_SwitchColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCorrOneNull() {
+                return this.IsNull(this.tableKITModel.CorrOneColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCorrOneNull() {
+                this[this.tableKITModel.CorrOneColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLine_CurNull() {
+                return this.IsNull(this.tableKITModel.Line_CurColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLine_CurNull() {
+                this[this.tableKITModel.Line_CurColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsComponentNull() {
+                return this.IsNull(this.tableKITModel.IsComponentColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsComponentNull() {
+                this[this.tableKITModel.IsComponentColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -22627,11 +24800,13 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnSeries_ID;
+            
             private global::System.Data.DataColumn columnName_Chinese;
             
             private global::System.Data.DataColumn columnName_English;
             
-            private global::System.Data.DataColumn columnSeries_ID;
+            private global::System.Data.DataColumn columnAreaID;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -22669,6 +24844,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Series_IDColumn {
+                get {
+                    return this.columnSeries_ID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn Name_ChineseColumn {
                 get {
                     return this.columnName_Chinese;
@@ -22685,9 +24868,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn Series_IDColumn {
+            public global::System.Data.DataColumn AreaIDColumn {
                 get {
-                    return this.columnSeries_ID;
+                    return this.columnAreaID;
                 }
             }
             
@@ -22739,9 +24922,10 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnSeries_ID = base.Columns["Series_ID"];
                 this.columnName_Chinese = base.Columns["Name_Chinese"];
                 this.columnName_English = base.Columns["Name_English"];
-                this.columnSeries_ID = base.Columns["Series_ID"];
+                this.columnAreaID = base.Columns["AreaID"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22749,12 +24933,14 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnSeries_ID = new global::System.Data.DataColumn("Series_ID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeries_ID);
                 this.columnName_Chinese = new global::System.Data.DataColumn("Name_Chinese", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnName_Chinese);
                 this.columnName_English = new global::System.Data.DataColumn("Name_English", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnName_English);
-                this.columnSeries_ID = new global::System.Data.DataColumn("Series_ID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSeries_ID);
+                this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaID);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -22810,6 +24996,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Series_ID {
+                get {
+                    try {
+                        return ((int)(this[this.tableSeries.Series_IDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Series_ID\' in table \'Series\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSeries.Series_IDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string Name_Chinese {
                 get {
                     try {
@@ -22842,18 +25044,30 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int Series_ID {
+            public int AreaID {
                 get {
                     try {
-                        return ((int)(this[this.tableSeries.Series_IDColumn]));
+                        return ((int)(this[this.tableSeries.AreaIDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Series_ID\' in table \'Series\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaID\' in table \'Series\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableSeries.Series_IDColumn] = value;
+                    this[this.tableSeries.AreaIDColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSeries_IDNull() {
+                return this.IsNull(this.tableSeries.Series_IDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSeries_IDNull() {
+                this[this.tableSeries.Series_IDColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22882,14 +25096,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsSeries_IDNull() {
-                return this.IsNull(this.tableSeries.Series_IDColumn);
+            public bool IsAreaIDNull() {
+                return this.IsNull(this.tableSeries.AreaIDColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetSeries_IDNull() {
-                this[this.tableSeries.Series_IDColumn] = global::System.Convert.DBNull;
+            public void SetAreaIDNull() {
+                this[this.tableSeries.AreaIDColumn] = global::System.Convert.DBNull;
             }
         }
         

@@ -1,0 +1,49 @@
+using System.Linq;
+using AlteVan;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    /// <summary>
+    /// The product data through 019's helpers, on the shipped db5 (made beside the tests by the OleDb stand-in).
+    /// </summary>
+    public class AlteVanTests
+    {
+        [Fact]
+        public void CapacityLookupMatchesAllFiveKeys()
+        {
+            Assert.Equal(12.0, OdusModifyHelper.GetCapByParam(1, 27, 35, 100, 1));
+            Assert.Equal(6.3, OdusModifyHelper.GetCapByParam(1, 27, 35, 50, 1));
+            Assert.Equal(13.5, OdusModifyHelper.GetCapByParam(1, 20, 7, 100, 2));
+            Assert.Equal(0, OdusModifyHelper.GetCapByParam(1, 27, 34, 100, 1));
+        }
+
+        [Fact]
+        public void OutdoorListFiltersByAreaSeriesFrequencyAndType()
+        {
+            var names = ODUSHelper.GetList(true, "1", "VS", "50", 1, true).Select(p => p.Name).ToList();
+            Assert.Equal(new[] { "VO-120W", "VO-224W", "VO-280W" }, names);
+            Assert.Empty(ODUSHelper.GetList(true, "2", "VSN", "60", 1, true));
+            Assert.Single(ODUSHelper.GetList(false, "2", "VSN", "60", 1, true));
+        }
+
+        [Fact]
+        public void ImportParameterIsWrittenReadBackAndDeleted()
+        {
+            Assert.True(OdusImportParameterHelper.AddToDB(" VO-335W ", "vo335.png"));
+            Assert.Equal("vo335.png", OdusImportParameterHelper.GetPicName("VO-335W"));
+            var row = OdusImportParameterHelper.GetData().First(p => p.OdusName.Trim() == "VO-335W");
+            Assert.True(OdusImportParameterHelper.deleteByID(row.ID));
+            Assert.Equal("-", OdusImportParameterHelper.GetPicName("VO-335W"));
+            Assert.False(OdusImportParameterHelper.deleteByID(row.ID));
+        }
+
+        [Fact]
+        public void MissingRowsGiveNullOrFalse()
+        {
+            Assert.Null(AreaHelper.GetAreaInfoByID(99));
+            Assert.Null(ODUSHelper.GetODUSByName("1", "VO-999W", 1, 50, true));
+            Assert.False(KITModelHelper.Updata(99999, "KIT-0", 1m, 1m, 0, 0, "0", false));
+        }
+    }
+}
