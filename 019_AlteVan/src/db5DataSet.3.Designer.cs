@@ -1378,6 +1378,12 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnSeriesName;
+            
+            private global::System.Data.DataColumn columnModelName;
+            
+            private global::System.Data.DataColumn columnSortId;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public modifyIDDataTable() {
@@ -1409,6 +1415,30 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SeriesNameColumn {
+                get {
+                    return this.columnSeriesName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ModelNameColumn {
+                get {
+                    return this.columnModelName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortIdColumn {
+                get {
+                    return this.columnSortId;
                 }
             }
             
@@ -1460,6 +1490,9 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnSeriesName = base.Columns["SeriesName"];
+                this.columnModelName = base.Columns["ModelName"];
+                this.columnSortId = base.Columns["SortId"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1467,6 +1500,12 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnSeriesName = new global::System.Data.DataColumn("SeriesName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeriesName);
+                this.columnModelName = new global::System.Data.DataColumn("ModelName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModelName);
+                this.columnSortId = new global::System.Data.DataColumn("SortId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSortId);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -1518,6 +1557,90 @@ namespace AlteVan {
                 set {
                     this[this.tablemodifyID.IDColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string SeriesName {
+                get {
+                    try {
+                        return ((string)(this[this.tablemodifyID.SeriesNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesName\' in table \'modifyID\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablemodifyID.SeriesNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string ModelName {
+                get {
+                    try {
+                        return ((string)(this[this.tablemodifyID.ModelNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ModelName\' in table \'modifyID\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablemodifyID.ModelNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SortId {
+                get {
+                    try {
+                        return ((int)(this[this.tablemodifyID.SortIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SortId\' in table \'modifyID\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablemodifyID.SortIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSeriesNameNull() {
+                return this.IsNull(this.tablemodifyID.SeriesNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSeriesNameNull() {
+                this[this.tablemodifyID.SeriesNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsModelNameNull() {
+                return this.IsNull(this.tablemodifyID.ModelNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetModelNameNull() {
+                this[this.tablemodifyID.ModelNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortIdNull() {
+                return this.IsNull(this.tablemodifyID.SortIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortIdNull() {
+                this[this.tablemodifyID.SortIdColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -5925,6 +6048,12 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnCapacity;
+            
+            private global::System.Data.DataColumn columnGasPipe;
+            
+            private global::System.Data.DataColumn columnLiquidPipe;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public IdusBranchTubeTieDataTable() {
@@ -5956,6 +6085,30 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityColumn {
+                get {
+                    return this.columnCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn GasPipeColumn {
+                get {
+                    return this.columnGasPipe;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn LiquidPipeColumn {
+                get {
+                    return this.columnLiquidPipe;
                 }
             }
             
@@ -6007,6 +6160,9 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnCapacity = base.Columns["Capacity"];
+                this.columnGasPipe = base.Columns["GasPipe"];
+                this.columnLiquidPipe = base.Columns["LiquidPipe"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6014,6 +6170,12 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacity);
+                this.columnGasPipe = new global::System.Data.DataColumn("GasPipe", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGasPipe);
+                this.columnLiquidPipe = new global::System.Data.DataColumn("LiquidPipe", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLiquidPipe);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -6066,6 +6228,90 @@ namespace AlteVan {
                     this[this.tableIdusBranchTubeTie.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Capacity {
+                get {
+                    try {
+                        return ((double)(this[this.tableIdusBranchTubeTie.CapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Capacity\' in table \'IdusBranchTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusBranchTubeTie.CapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string GasPipe {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusBranchTubeTie.GasPipeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'GasPipe\' in table \'IdusBranchTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusBranchTubeTie.GasPipeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string LiquidPipe {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusBranchTubeTie.LiquidPipeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'LiquidPipe\' in table \'IdusBranchTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusBranchTubeTie.LiquidPipeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityNull() {
+                return this.IsNull(this.tableIdusBranchTubeTie.CapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityNull() {
+                this[this.tableIdusBranchTubeTie.CapacityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsGasPipeNull() {
+                return this.IsNull(this.tableIdusBranchTubeTie.GasPipeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetGasPipeNull() {
+                this[this.tableIdusBranchTubeTie.GasPipeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLiquidPipeNull() {
+                return this.IsNull(this.tableIdusBranchTubeTie.LiquidPipeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLiquidPipeNull() {
+                this[this.tableIdusBranchTubeTie.LiquidPipeColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -6076,6 +6322,12 @@ namespace AlteVan {
         public partial class OdusTubeTieDataTable : global::System.Data.TypedTableBase<OdusTubeTieRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnCapacity;
+            
+            private global::System.Data.DataColumn columnGasPipe;
+            
+            private global::System.Data.DataColumn columnLiquidPipe;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -6108,6 +6360,30 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityColumn {
+                get {
+                    return this.columnCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn GasPipeColumn {
+                get {
+                    return this.columnGasPipe;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn LiquidPipeColumn {
+                get {
+                    return this.columnLiquidPipe;
                 }
             }
             
@@ -6159,6 +6435,9 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnCapacity = base.Columns["Capacity"];
+                this.columnGasPipe = base.Columns["GasPipe"];
+                this.columnLiquidPipe = base.Columns["LiquidPipe"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6166,6 +6445,12 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacity);
+                this.columnGasPipe = new global::System.Data.DataColumn("GasPipe", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGasPipe);
+                this.columnLiquidPipe = new global::System.Data.DataColumn("LiquidPipe", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLiquidPipe);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -6218,6 +6503,90 @@ namespace AlteVan {
                     this[this.tableOdusTubeTie.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Capacity {
+                get {
+                    try {
+                        return ((double)(this[this.tableOdusTubeTie.CapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Capacity\' in table \'OdusTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusTubeTie.CapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string GasPipe {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusTubeTie.GasPipeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'GasPipe\' in table \'OdusTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusTubeTie.GasPipeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string LiquidPipe {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusTubeTie.LiquidPipeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'LiquidPipe\' in table \'OdusTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusTubeTie.LiquidPipeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityNull() {
+                return this.IsNull(this.tableOdusTubeTie.CapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityNull() {
+                this[this.tableOdusTubeTie.CapacityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsGasPipeNull() {
+                return this.IsNull(this.tableOdusTubeTie.GasPipeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetGasPipeNull() {
+                this[this.tableOdusTubeTie.GasPipeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLiquidPipeNull() {
+                return this.IsNull(this.tableOdusTubeTie.LiquidPipeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLiquidPipeNull() {
+                this[this.tableOdusTubeTie.LiquidPipeColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -6229,7 +6598,15 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnSeries;
+            
             private global::System.Data.DataColumn columnOdusModel;
+            
+            private global::System.Data.DataColumn columnPressure_Optional;
+            
+            private global::System.Data.DataColumn columnDescription;
+            
+            private global::System.Data.DataColumn columnIsRecommend;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -6267,9 +6644,41 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SeriesColumn {
+                get {
+                    return this.columnSeries;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn OdusModelColumn {
                 get {
                     return this.columnOdusModel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Pressure_OptionalColumn {
+                get {
+                    return this.columnPressure_Optional;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DescriptionColumn {
+                get {
+                    return this.columnDescription;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsRecommendColumn {
+                get {
+                    return this.columnIsRecommend;
                 }
             }
             
@@ -6321,7 +6730,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnSeries = base.Columns["Series"];
                 this.columnOdusModel = base.Columns["OdusModel"];
+                this.columnPressure_Optional = base.Columns["Pressure_Optional"];
+                this.columnDescription = base.Columns["Description"];
+                this.columnIsRecommend = base.Columns["IsRecommend"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6329,8 +6742,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnSeries = new global::System.Data.DataColumn("Series", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeries);
                 this.columnOdusModel = new global::System.Data.DataColumn("OdusModel", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOdusModel);
+                this.columnPressure_Optional = new global::System.Data.DataColumn("Pressure_Optional", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPressure_Optional);
+                this.columnDescription = new global::System.Data.DataColumn("Description", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription);
+                this.columnIsRecommend = new global::System.Data.DataColumn("IsRecommend", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsRecommend);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -6386,6 +6807,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Series {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusPressure.SeriesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Series\' in table \'OdusPressure\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusPressure.SeriesColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string OdusModel {
                 get {
                     try {
@@ -6402,6 +6839,66 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Pressure_Optional {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusPressure.Pressure_OptionalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Pressure_Optional\' in table \'OdusPressure\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusPressure.Pressure_OptionalColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusPressure.DescriptionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description\' in table \'OdusPressure\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusPressure.DescriptionColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRecommend {
+                get {
+                    try {
+                        return ((bool)(this[this.tableOdusPressure.IsRecommendColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsRecommend\' in table \'OdusPressure\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusPressure.IsRecommendColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSeriesNull() {
+                return this.IsNull(this.tableOdusPressure.SeriesColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSeriesNull() {
+                this[this.tableOdusPressure.SeriesColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsOdusModelNull() {
                 return this.IsNull(this.tableOdusPressure.OdusModelColumn);
             }
@@ -6410,6 +6907,42 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetOdusModelNull() {
                 this[this.tableOdusPressure.OdusModelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPressure_OptionalNull() {
+                return this.IsNull(this.tableOdusPressure.Pressure_OptionalColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPressure_OptionalNull() {
+                this[this.tableOdusPressure.Pressure_OptionalColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescriptionNull() {
+                return this.IsNull(this.tableOdusPressure.DescriptionColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescriptionNull() {
+                this[this.tableOdusPressure.DescriptionColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsRecommendNull() {
+                return this.IsNull(this.tableOdusPressure.IsRecommendColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsRecommendNull() {
+                this[this.tableOdusPressure.IsRecommendColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -6574,6 +7107,22 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnValue;
+            
+            private global::System.Data.DataColumn columnOtherValue;
+            
+            private global::System.Data.DataColumn columnParaRangeMin;
+            
+            private global::System.Data.DataColumn columnParaRangeMax;
+            
+            private global::System.Data.DataColumn columnOtherMin;
+            
+            private global::System.Data.DataColumn columnOtherMax;
+            
+            private global::System.Data.DataColumn columnParaType;
+            
+            private global::System.Data.DataColumn columnCalculateValue;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public CalculateParameterDataTable() {
@@ -6605,6 +7154,70 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ValueColumn {
+                get {
+                    return this.columnValue;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OtherValueColumn {
+                get {
+                    return this.columnOtherValue;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ParaRangeMinColumn {
+                get {
+                    return this.columnParaRangeMin;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ParaRangeMaxColumn {
+                get {
+                    return this.columnParaRangeMax;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OtherMinColumn {
+                get {
+                    return this.columnOtherMin;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OtherMaxColumn {
+                get {
+                    return this.columnOtherMax;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ParaTypeColumn {
+                get {
+                    return this.columnParaType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CalculateValueColumn {
+                get {
+                    return this.columnCalculateValue;
                 }
             }
             
@@ -6656,6 +7269,14 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnValue = base.Columns["Value"];
+                this.columnOtherValue = base.Columns["OtherValue"];
+                this.columnParaRangeMin = base.Columns["ParaRangeMin"];
+                this.columnParaRangeMax = base.Columns["ParaRangeMax"];
+                this.columnOtherMin = base.Columns["OtherMin"];
+                this.columnOtherMax = base.Columns["OtherMax"];
+                this.columnParaType = base.Columns["ParaType"];
+                this.columnCalculateValue = base.Columns["CalculateValue"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6663,6 +7284,22 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnValue = new global::System.Data.DataColumn("Value", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnValue);
+                this.columnOtherValue = new global::System.Data.DataColumn("OtherValue", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOtherValue);
+                this.columnParaRangeMin = new global::System.Data.DataColumn("ParaRangeMin", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParaRangeMin);
+                this.columnParaRangeMax = new global::System.Data.DataColumn("ParaRangeMax", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParaRangeMax);
+                this.columnOtherMin = new global::System.Data.DataColumn("OtherMin", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOtherMin);
+                this.columnOtherMax = new global::System.Data.DataColumn("OtherMax", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOtherMax);
+                this.columnParaType = new global::System.Data.DataColumn("ParaType", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParaType);
+                this.columnCalculateValue = new global::System.Data.DataColumn("CalculateValue", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCalculateValue);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -6714,6 +7351,230 @@ namespace AlteVan {
                 set {
                     this[this.tableCalculateParameter.IDColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Value {
+                get {
+                    try {
+                        return ((string)(this[this.tableCalculateParameter.ValueColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Value\' in table \'CalculateParameter\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCalculateParameter.ValueColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OtherValue {
+                get {
+                    try {
+                        return ((string)(this[this.tableCalculateParameter.OtherValueColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OtherValue\' in table \'CalculateParameter\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCalculateParameter.OtherValueColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string ParaRangeMin {
+                get {
+                    try {
+                        return ((string)(this[this.tableCalculateParameter.ParaRangeMinColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ParaRangeMin\' in table \'CalculateParameter\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCalculateParameter.ParaRangeMinColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string ParaRangeMax {
+                get {
+                    try {
+                        return ((string)(this[this.tableCalculateParameter.ParaRangeMaxColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ParaRangeMax\' in table \'CalculateParameter\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCalculateParameter.ParaRangeMaxColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OtherMin {
+                get {
+                    try {
+                        return ((string)(this[this.tableCalculateParameter.OtherMinColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OtherMin\' in table \'CalculateParameter\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCalculateParameter.OtherMinColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OtherMax {
+                get {
+                    try {
+                        return ((string)(this[this.tableCalculateParameter.OtherMaxColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OtherMax\' in table \'CalculateParameter\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCalculateParameter.OtherMaxColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string ParaType {
+                get {
+                    try {
+                        return ((string)(this[this.tableCalculateParameter.ParaTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ParaType\' in table \'CalculateParameter\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCalculateParameter.ParaTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string CalculateValue {
+                get {
+                    try {
+                        return ((string)(this[this.tableCalculateParameter.CalculateValueColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CalculateValue\' in table \'CalculateParameter\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCalculateParameter.CalculateValueColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsValueNull() {
+                return this.IsNull(this.tableCalculateParameter.ValueColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetValueNull() {
+                this[this.tableCalculateParameter.ValueColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOtherValueNull() {
+                return this.IsNull(this.tableCalculateParameter.OtherValueColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOtherValueNull() {
+                this[this.tableCalculateParameter.OtherValueColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsParaRangeMinNull() {
+                return this.IsNull(this.tableCalculateParameter.ParaRangeMinColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetParaRangeMinNull() {
+                this[this.tableCalculateParameter.ParaRangeMinColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsParaRangeMaxNull() {
+                return this.IsNull(this.tableCalculateParameter.ParaRangeMaxColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetParaRangeMaxNull() {
+                this[this.tableCalculateParameter.ParaRangeMaxColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOtherMinNull() {
+                return this.IsNull(this.tableCalculateParameter.OtherMinColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOtherMinNull() {
+                this[this.tableCalculateParameter.OtherMinColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOtherMaxNull() {
+                return this.IsNull(this.tableCalculateParameter.OtherMaxColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOtherMaxNull() {
+                this[this.tableCalculateParameter.OtherMaxColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsParaTypeNull() {
+                return this.IsNull(this.tableCalculateParameter.ParaTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetParaTypeNull() {
+                this[this.tableCalculateParameter.ParaTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCalculateValueNull() {
+                return this.IsNull(this.tableCalculateParameter.CalculateValueColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCalculateValueNull() {
+                this[this.tableCalculateParameter.CalculateValueColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -7042,11 +7903,15 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnFuncType;
+            
+            private global::System.Data.DataColumn columnAreaId;
+            
+            private global::System.Data.DataColumn columnModel;
+            
             private global::System.Data.DataColumn columnBuildingTypeID;
             
             private global::System.Data.DataColumn columnIsRecommend;
-            
-            private global::System.Data.DataColumn columnModel;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -7084,6 +7949,30 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FuncTypeColumn {
+                get {
+                    return this.columnFuncType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AreaIdColumn {
+                get {
+                    return this.columnAreaId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ModelColumn {
+                get {
+                    return this.columnModel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn BuildingTypeIDColumn {
                 get {
                     return this.columnBuildingTypeID;
@@ -7095,14 +7984,6 @@ namespace AlteVan {
             public global::System.Data.DataColumn IsRecommendColumn {
                 get {
                     return this.columnIsRecommend;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ModelColumn {
-                get {
-                    return this.columnModel;
                 }
             }
             
@@ -7154,9 +8035,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnFuncType = base.Columns["FuncType"];
+                this.columnAreaId = base.Columns["AreaId"];
+                this.columnModel = base.Columns["Model"];
                 this.columnBuildingTypeID = base.Columns["BuildingTypeID"];
                 this.columnIsRecommend = base.Columns["IsRecommend"];
-                this.columnModel = base.Columns["Model"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7164,12 +8047,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnFuncType = new global::System.Data.DataColumn("FuncType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFuncType);
+                this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaId);
+                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModel);
                 this.columnBuildingTypeID = new global::System.Data.DataColumn("BuildingTypeID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBuildingTypeID);
                 this.columnIsRecommend = new global::System.Data.DataColumn("IsRecommend", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsRecommend);
-                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnModel);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -7225,6 +8112,54 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int FuncType {
+                get {
+                    try {
+                        return ((int)(this[this.tableOdusSeriesRecommend.FuncTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'FuncType\' in table \'OdusSeriesRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusSeriesRecommend.FuncTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int AreaId {
+                get {
+                    try {
+                        return ((int)(this[this.tableOdusSeriesRecommend.AreaIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaId\' in table \'OdusSeriesRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusSeriesRecommend.AreaIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Model {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusSeriesRecommend.ModelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'OdusSeriesRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusSeriesRecommend.ModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string BuildingTypeID {
                 get {
                     try {
@@ -7257,18 +8192,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Model {
-                get {
-                    try {
-                        return ((string)(this[this.tableOdusSeriesRecommend.ModelColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'OdusSeriesRecommend\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableOdusSeriesRecommend.ModelColumn] = value;
-                }
+            public bool IsFuncTypeNull() {
+                return this.IsNull(this.tableOdusSeriesRecommend.FuncTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFuncTypeNull() {
+                this[this.tableOdusSeriesRecommend.FuncTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAreaIdNull() {
+                return this.IsNull(this.tableOdusSeriesRecommend.AreaIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAreaIdNull() {
+                this[this.tableOdusSeriesRecommend.AreaIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsModelNull() {
+                return this.IsNull(this.tableOdusSeriesRecommend.ModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetModelNull() {
+                this[this.tableOdusSeriesRecommend.ModelColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7293,18 +8248,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetIsRecommendNull() {
                 this[this.tableOdusSeriesRecommend.IsRecommendColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsModelNull() {
-                return this.IsNull(this.tableOdusSeriesRecommend.ModelColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetModelNull() {
-                this[this.tableOdusSeriesRecommend.ModelColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -7840,6 +8783,8 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnOutDBT_H;
             
+            private global::System.Data.DataColumn columnCoefficient;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public FrostingCoefficientDataTable() {
@@ -7879,6 +8824,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn OutDBT_HColumn {
                 get {
                     return this.columnOutDBT_H;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CoefficientColumn {
+                get {
+                    return this.columnCoefficient;
                 }
             }
             
@@ -7931,6 +8884,7 @@ namespace AlteVan {
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
                 this.columnOutDBT_H = base.Columns["OutDBT_H"];
+                this.columnCoefficient = base.Columns["Coefficient"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7940,6 +8894,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnID);
                 this.columnOutDBT_H = new global::System.Data.DataColumn("OutDBT_H", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOutDBT_H);
+                this.columnCoefficient = new global::System.Data.DataColumn("Coefficient", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoefficient);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -8011,6 +8967,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Coefficient {
+                get {
+                    try {
+                        return ((double)(this[this.tableFrostingCoefficient.CoefficientColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Coefficient\' in table \'FrostingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFrostingCoefficient.CoefficientColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsOutDBT_HNull() {
                 return this.IsNull(this.tableFrostingCoefficient.OutDBT_HColumn);
             }
@@ -8019,6 +8991,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetOutDBT_HNull() {
                 this[this.tableFrostingCoefficient.OutDBT_HColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCoefficientNull() {
+                return this.IsNull(this.tableFrostingCoefficient.CoefficientColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCoefficientNull() {
+                this[this.tableFrostingCoefficient.CoefficientColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -8030,6 +9014,16 @@ namespace AlteVan {
         public partial class CoolingFallHeightCoefficienDataTable : global::System.Data.TypedTableBase<CoolingFallHeightCoefficienRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnSeriesType;
+            
+            private global::System.Data.DataColumn columnCapacity;
+            
+            private global::System.Data.DataColumn columnHeight;
+            
+            private global::System.Data.DataColumn columnLength;
+            
+            private global::System.Data.DataColumn columnCoefficient;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -8062,6 +9056,46 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SeriesTypeColumn {
+                get {
+                    return this.columnSeriesType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityColumn {
+                get {
+                    return this.columnCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn HeightColumn {
+                get {
+                    return this.columnHeight;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn LengthColumn {
+                get {
+                    return this.columnLength;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CoefficientColumn {
+                get {
+                    return this.columnCoefficient;
                 }
             }
             
@@ -8113,6 +9147,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnSeriesType = base.Columns["SeriesType"];
+                this.columnCapacity = base.Columns["Capacity"];
+                this.columnHeight = base.Columns["Height"];
+                this.columnLength = base.Columns["Length"];
+                this.columnCoefficient = base.Columns["Coefficient"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -8120,6 +9159,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnSeriesType = new global::System.Data.DataColumn("SeriesType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeriesType);
+                this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacity);
+                this.columnHeight = new global::System.Data.DataColumn("Height", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHeight);
+                this.columnLength = new global::System.Data.DataColumn("Length", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLength);
+                this.columnCoefficient = new global::System.Data.DataColumn("Coefficient", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoefficient);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -8172,6 +9221,146 @@ namespace AlteVan {
                     this[this.tableCoolingFallHeightCoefficien.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SeriesType {
+                get {
+                    try {
+                        return ((int)(this[this.tableCoolingFallHeightCoefficien.SeriesTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesType\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingFallHeightCoefficien.SeriesTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Capacity {
+                get {
+                    try {
+                        return ((string)(this[this.tableCoolingFallHeightCoefficien.CapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Capacity\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingFallHeightCoefficien.CapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Height {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingFallHeightCoefficien.HeightColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Height\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingFallHeightCoefficien.HeightColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Length {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingFallHeightCoefficien.LengthColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Length\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingFallHeightCoefficien.LengthColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Coefficient {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingFallHeightCoefficien.CoefficientColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Coefficient\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingFallHeightCoefficien.CoefficientColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSeriesTypeNull() {
+                return this.IsNull(this.tableCoolingFallHeightCoefficien.SeriesTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSeriesTypeNull() {
+                this[this.tableCoolingFallHeightCoefficien.SeriesTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityNull() {
+                return this.IsNull(this.tableCoolingFallHeightCoefficien.CapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityNull() {
+                this[this.tableCoolingFallHeightCoefficien.CapacityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsHeightNull() {
+                return this.IsNull(this.tableCoolingFallHeightCoefficien.HeightColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetHeightNull() {
+                this[this.tableCoolingFallHeightCoefficien.HeightColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLengthNull() {
+                return this.IsNull(this.tableCoolingFallHeightCoefficien.LengthColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLengthNull() {
+                this[this.tableCoolingFallHeightCoefficien.LengthColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCoefficientNull() {
+                return this.IsNull(this.tableCoolingFallHeightCoefficien.CoefficientColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCoefficientNull() {
+                this[this.tableCoolingFallHeightCoefficien.CoefficientColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -8182,6 +9371,16 @@ namespace AlteVan {
         public partial class HeatingMatchCoefficientDataTable : global::System.Data.TypedTableBase<HeatingMatchCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnPercent;
+            
+            private global::System.Data.DataColumn columnOutDBT;
+            
+            private global::System.Data.DataColumn columnOutWBT;
+            
+            private global::System.Data.DataColumn columnInDBT;
+            
+            private global::System.Data.DataColumn columnCoefficient;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -8214,6 +9413,46 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PercentColumn {
+                get {
+                    return this.columnPercent;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OutDBTColumn {
+                get {
+                    return this.columnOutDBT;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OutWBTColumn {
+                get {
+                    return this.columnOutWBT;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBTColumn {
+                get {
+                    return this.columnInDBT;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CoefficientColumn {
+                get {
+                    return this.columnCoefficient;
                 }
             }
             
@@ -8265,6 +9504,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnPercent = base.Columns["Percent"];
+                this.columnOutDBT = base.Columns["OutDBT"];
+                this.columnOutWBT = base.Columns["OutWBT"];
+                this.columnInDBT = base.Columns["InDBT"];
+                this.columnCoefficient = base.Columns["Coefficient"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -8272,6 +9516,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnPercent = new global::System.Data.DataColumn("Percent", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPercent);
+                this.columnOutDBT = new global::System.Data.DataColumn("OutDBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutDBT);
+                this.columnOutWBT = new global::System.Data.DataColumn("OutWBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutWBT);
+                this.columnInDBT = new global::System.Data.DataColumn("InDBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT);
+                this.columnCoefficient = new global::System.Data.DataColumn("Coefficient", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoefficient);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -8324,6 +9578,146 @@ namespace AlteVan {
                     this[this.tableHeatingMatchCoefficient.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Percent {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingMatchCoefficient.PercentColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Percent\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingMatchCoefficient.PercentColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double OutDBT {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingMatchCoefficient.OutDBTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OutDBT\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingMatchCoefficient.OutDBTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double OutWBT {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingMatchCoefficient.OutWBTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OutWBT\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingMatchCoefficient.OutWBTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingMatchCoefficient.InDBTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingMatchCoefficient.InDBTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Coefficient {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingMatchCoefficient.CoefficientColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Coefficient\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingMatchCoefficient.CoefficientColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPercentNull() {
+                return this.IsNull(this.tableHeatingMatchCoefficient.PercentColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPercentNull() {
+                this[this.tableHeatingMatchCoefficient.PercentColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutDBTNull() {
+                return this.IsNull(this.tableHeatingMatchCoefficient.OutDBTColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutDBTNull() {
+                this[this.tableHeatingMatchCoefficient.OutDBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutWBTNull() {
+                return this.IsNull(this.tableHeatingMatchCoefficient.OutWBTColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutWBTNull() {
+                this[this.tableHeatingMatchCoefficient.OutWBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBTNull() {
+                return this.IsNull(this.tableHeatingMatchCoefficient.InDBTColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBTNull() {
+                this[this.tableHeatingMatchCoefficient.InDBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCoefficientNull() {
+                return this.IsNull(this.tableHeatingMatchCoefficient.CoefficientColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCoefficientNull() {
+                this[this.tableHeatingMatchCoefficient.CoefficientColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -8334,6 +9728,16 @@ namespace AlteVan {
         public partial class CoolingMatchCoefficientDataTable : global::System.Data.TypedTableBase<CoolingMatchCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnPercent;
+            
+            private global::System.Data.DataColumn columnOutDBT;
+            
+            private global::System.Data.DataColumn columnInWBT;
+            
+            private global::System.Data.DataColumn columnInDBT;
+            
+            private global::System.Data.DataColumn columnCoefficient;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -8366,6 +9770,46 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PercentColumn {
+                get {
+                    return this.columnPercent;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OutDBTColumn {
+                get {
+                    return this.columnOutDBT;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InWBTColumn {
+                get {
+                    return this.columnInWBT;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBTColumn {
+                get {
+                    return this.columnInDBT;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CoefficientColumn {
+                get {
+                    return this.columnCoefficient;
                 }
             }
             
@@ -8417,6 +9861,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnPercent = base.Columns["Percent"];
+                this.columnOutDBT = base.Columns["OutDBT"];
+                this.columnInWBT = base.Columns["InWBT"];
+                this.columnInDBT = base.Columns["InDBT"];
+                this.columnCoefficient = base.Columns["Coefficient"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -8424,6 +9873,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnPercent = new global::System.Data.DataColumn("Percent", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPercent);
+                this.columnOutDBT = new global::System.Data.DataColumn("OutDBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutDBT);
+                this.columnInWBT = new global::System.Data.DataColumn("InWBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInWBT);
+                this.columnInDBT = new global::System.Data.DataColumn("InDBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT);
+                this.columnCoefficient = new global::System.Data.DataColumn("Coefficient", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoefficient);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -8476,6 +9935,146 @@ namespace AlteVan {
                     this[this.tableCoolingMatchCoefficient.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Percent {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingMatchCoefficient.PercentColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Percent\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingMatchCoefficient.PercentColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double OutDBT {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingMatchCoefficient.OutDBTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OutDBT\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingMatchCoefficient.OutDBTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InWBT {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingMatchCoefficient.InWBTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InWBT\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingMatchCoefficient.InWBTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingMatchCoefficient.InDBTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingMatchCoefficient.InDBTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Coefficient {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingMatchCoefficient.CoefficientColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Coefficient\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingMatchCoefficient.CoefficientColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPercentNull() {
+                return this.IsNull(this.tableCoolingMatchCoefficient.PercentColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPercentNull() {
+                this[this.tableCoolingMatchCoefficient.PercentColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutDBTNull() {
+                return this.IsNull(this.tableCoolingMatchCoefficient.OutDBTColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutDBTNull() {
+                this[this.tableCoolingMatchCoefficient.OutDBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInWBTNull() {
+                return this.IsNull(this.tableCoolingMatchCoefficient.InWBTColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInWBTNull() {
+                this[this.tableCoolingMatchCoefficient.InWBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBTNull() {
+                return this.IsNull(this.tableCoolingMatchCoefficient.InDBTColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBTNull() {
+                this[this.tableCoolingMatchCoefficient.InDBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCoefficientNull() {
+                return this.IsNull(this.tableCoolingMatchCoefficient.CoefficientColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCoefficientNull() {
+                this[this.tableCoolingMatchCoefficient.CoefficientColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -8486,6 +10085,16 @@ namespace AlteVan {
         public partial class HeatingFallHeightCoefficienDataTable : global::System.Data.TypedTableBase<HeatingFallHeightCoefficienRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnSeriesType;
+            
+            private global::System.Data.DataColumn columnCapacity;
+            
+            private global::System.Data.DataColumn columnHeight;
+            
+            private global::System.Data.DataColumn columnLength;
+            
+            private global::System.Data.DataColumn columnCoefficient;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -8518,6 +10127,46 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SeriesTypeColumn {
+                get {
+                    return this.columnSeriesType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityColumn {
+                get {
+                    return this.columnCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn HeightColumn {
+                get {
+                    return this.columnHeight;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn LengthColumn {
+                get {
+                    return this.columnLength;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CoefficientColumn {
+                get {
+                    return this.columnCoefficient;
                 }
             }
             
@@ -8569,6 +10218,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnSeriesType = base.Columns["SeriesType"];
+                this.columnCapacity = base.Columns["Capacity"];
+                this.columnHeight = base.Columns["Height"];
+                this.columnLength = base.Columns["Length"];
+                this.columnCoefficient = base.Columns["Coefficient"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -8576,6 +10230,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnSeriesType = new global::System.Data.DataColumn("SeriesType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeriesType);
+                this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacity);
+                this.columnHeight = new global::System.Data.DataColumn("Height", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHeight);
+                this.columnLength = new global::System.Data.DataColumn("Length", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLength);
+                this.columnCoefficient = new global::System.Data.DataColumn("Coefficient", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoefficient);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -8628,6 +10292,146 @@ namespace AlteVan {
                     this[this.tableHeatingFallHeightCoefficien.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SeriesType {
+                get {
+                    try {
+                        return ((int)(this[this.tableHeatingFallHeightCoefficien.SeriesTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesType\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingFallHeightCoefficien.SeriesTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Capacity {
+                get {
+                    try {
+                        return ((string)(this[this.tableHeatingFallHeightCoefficien.CapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Capacity\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingFallHeightCoefficien.CapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Height {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingFallHeightCoefficien.HeightColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Height\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingFallHeightCoefficien.HeightColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Length {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingFallHeightCoefficien.LengthColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Length\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingFallHeightCoefficien.LengthColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Coefficient {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingFallHeightCoefficien.CoefficientColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Coefficient\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingFallHeightCoefficien.CoefficientColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSeriesTypeNull() {
+                return this.IsNull(this.tableHeatingFallHeightCoefficien.SeriesTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSeriesTypeNull() {
+                this[this.tableHeatingFallHeightCoefficien.SeriesTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityNull() {
+                return this.IsNull(this.tableHeatingFallHeightCoefficien.CapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityNull() {
+                this[this.tableHeatingFallHeightCoefficien.CapacityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsHeightNull() {
+                return this.IsNull(this.tableHeatingFallHeightCoefficien.HeightColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetHeightNull() {
+                this[this.tableHeatingFallHeightCoefficien.HeightColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLengthNull() {
+                return this.IsNull(this.tableHeatingFallHeightCoefficien.LengthColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLengthNull() {
+                this[this.tableHeatingFallHeightCoefficien.LengthColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCoefficientNull() {
+                return this.IsNull(this.tableHeatingFallHeightCoefficien.CoefficientColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCoefficientNull() {
+                this[this.tableHeatingFallHeightCoefficien.CoefficientColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -8639,11 +10443,19 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnIsCooling;
+            
+            private global::System.Data.DataColumn columnOutDBT;
+            
+            private global::System.Data.DataColumn columnOutWBT;
+            
             private global::System.Data.DataColumn columnInDBT;
+            
+            private global::System.Data.DataColumn columnInWBT;
             
             private global::System.Data.DataColumn columnInRelativeHumidity;
             
-            private global::System.Data.DataColumn columnOutDBT;
+            private global::System.Data.DataColumn columnFuncType;
             
             private global::System.Data.DataColumn columnOutRelativeHumidity;
             
@@ -8683,9 +10495,41 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsCoolingColumn {
+                get {
+                    return this.columnIsCooling;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OutDBTColumn {
+                get {
+                    return this.columnOutDBT;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OutWBTColumn {
+                get {
+                    return this.columnOutWBT;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn InDBTColumn {
                 get {
                     return this.columnInDBT;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InWBTColumn {
+                get {
+                    return this.columnInWBT;
                 }
             }
             
@@ -8699,9 +10543,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn OutDBTColumn {
+            public global::System.Data.DataColumn FuncTypeColumn {
                 get {
-                    return this.columnOutDBT;
+                    return this.columnFuncType;
                 }
             }
             
@@ -8761,9 +10605,13 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnInDBT = base.Columns["InDBT"];
-                this.columnInRelativeHumidity = base.Columns["InRelativeHumidity"];
+                this.columnIsCooling = base.Columns["IsCooling"];
                 this.columnOutDBT = base.Columns["OutDBT"];
+                this.columnOutWBT = base.Columns["OutWBT"];
+                this.columnInDBT = base.Columns["InDBT"];
+                this.columnInWBT = base.Columns["InWBT"];
+                this.columnInRelativeHumidity = base.Columns["InRelativeHumidity"];
+                this.columnFuncType = base.Columns["FuncType"];
                 this.columnOutRelativeHumidity = base.Columns["OutRelativeHumidity"];
             }
             
@@ -8772,12 +10620,20 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnInDBT = new global::System.Data.DataColumn("InDBT", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnInDBT);
-                this.columnInRelativeHumidity = new global::System.Data.DataColumn("InRelativeHumidity", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnInRelativeHumidity);
+                this.columnIsCooling = new global::System.Data.DataColumn("IsCooling", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsCooling);
                 this.columnOutDBT = new global::System.Data.DataColumn("OutDBT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOutDBT);
+                this.columnOutWBT = new global::System.Data.DataColumn("OutWBT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutWBT);
+                this.columnInDBT = new global::System.Data.DataColumn("InDBT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT);
+                this.columnInWBT = new global::System.Data.DataColumn("InWBT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInWBT);
+                this.columnInRelativeHumidity = new global::System.Data.DataColumn("InRelativeHumidity", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInRelativeHumidity);
+                this.columnFuncType = new global::System.Data.DataColumn("FuncType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFuncType);
                 this.columnOutRelativeHumidity = new global::System.Data.DataColumn("OutRelativeHumidity", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOutRelativeHumidity);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -8835,33 +10691,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string InDBT {
+            public int IsCooling {
                 get {
                     try {
-                        return ((string)(this[this.tableDesignCondition.InDBTColumn]));
+                        return ((int)(this[this.tableDesignCondition.IsCoolingColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT\' in table \'DesignCondition\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsCooling\' in table \'DesignCondition\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableDesignCondition.InDBTColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string InRelativeHumidity {
-                get {
-                    try {
-                        return ((string)(this[this.tableDesignCondition.InRelativeHumidityColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'InRelativeHumidity\' in table \'DesignCondition\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableDesignCondition.InRelativeHumidityColumn] = value;
+                    this[this.tableDesignCondition.IsCoolingColumn] = value;
                 }
             }
             
@@ -8883,6 +10723,86 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OutWBT {
+                get {
+                    try {
+                        return ((string)(this[this.tableDesignCondition.OutWBTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OutWBT\' in table \'DesignCondition\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDesignCondition.OutWBTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string InDBT {
+                get {
+                    try {
+                        return ((string)(this[this.tableDesignCondition.InDBTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT\' in table \'DesignCondition\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDesignCondition.InDBTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string InWBT {
+                get {
+                    try {
+                        return ((string)(this[this.tableDesignCondition.InWBTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InWBT\' in table \'DesignCondition\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDesignCondition.InWBTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string InRelativeHumidity {
+                get {
+                    try {
+                        return ((string)(this[this.tableDesignCondition.InRelativeHumidityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InRelativeHumidity\' in table \'DesignCondition\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDesignCondition.InRelativeHumidityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int FuncType {
+                get {
+                    try {
+                        return ((int)(this[this.tableDesignCondition.FuncTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'FuncType\' in table \'DesignCondition\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDesignCondition.FuncTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string OutRelativeHumidity {
                 get {
                     try {
@@ -8899,6 +10819,42 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsCoolingNull() {
+                return this.IsNull(this.tableDesignCondition.IsCoolingColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsCoolingNull() {
+                this[this.tableDesignCondition.IsCoolingColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutDBTNull() {
+                return this.IsNull(this.tableDesignCondition.OutDBTColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutDBTNull() {
+                this[this.tableDesignCondition.OutDBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutWBTNull() {
+                return this.IsNull(this.tableDesignCondition.OutWBTColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutWBTNull() {
+                this[this.tableDesignCondition.OutWBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsInDBTNull() {
                 return this.IsNull(this.tableDesignCondition.InDBTColumn);
             }
@@ -8907,6 +10863,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetInDBTNull() {
                 this[this.tableDesignCondition.InDBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInWBTNull() {
+                return this.IsNull(this.tableDesignCondition.InWBTColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInWBTNull() {
+                this[this.tableDesignCondition.InWBTColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -8923,14 +10891,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsOutDBTNull() {
-                return this.IsNull(this.tableDesignCondition.OutDBTColumn);
+            public bool IsFuncTypeNull() {
+                return this.IsNull(this.tableDesignCondition.FuncTypeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetOutDBTNull() {
-                this[this.tableDesignCondition.OutDBTColumn] = global::System.Convert.DBNull;
+            public void SetFuncTypeNull() {
+                this[this.tableDesignCondition.FuncTypeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -8954,6 +10922,12 @@ namespace AlteVan {
         public partial class IdusRecommendDataTable : global::System.Data.TypedTableBase<IdusRecommendRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnAreaId;
+            
+            private global::System.Data.DataColumn columnIdusName;
+            
+            private global::System.Data.DataColumn columnIsRecommend;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -8986,6 +10960,30 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AreaIdColumn {
+                get {
+                    return this.columnAreaId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IdusNameColumn {
+                get {
+                    return this.columnIdusName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsRecommendColumn {
+                get {
+                    return this.columnIsRecommend;
                 }
             }
             
@@ -9037,6 +11035,9 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnAreaId = base.Columns["AreaId"];
+                this.columnIdusName = base.Columns["IdusName"];
+                this.columnIsRecommend = base.Columns["IsRecommend"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -9044,6 +11045,12 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaId);
+                this.columnIdusName = new global::System.Data.DataColumn("IdusName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIdusName);
+                this.columnIsRecommend = new global::System.Data.DataColumn("IsRecommend", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsRecommend);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -9096,6 +11103,90 @@ namespace AlteVan {
                     this[this.tableIdusRecommend.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int AreaId {
+                get {
+                    try {
+                        return ((int)(this[this.tableIdusRecommend.AreaIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaId\' in table \'IdusRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusRecommend.AreaIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string IdusName {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusRecommend.IdusNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IdusName\' in table \'IdusRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusRecommend.IdusNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRecommend {
+                get {
+                    try {
+                        return ((bool)(this[this.tableIdusRecommend.IsRecommendColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsRecommend\' in table \'IdusRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusRecommend.IsRecommendColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAreaIdNull() {
+                return this.IsNull(this.tableIdusRecommend.AreaIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAreaIdNull() {
+                this[this.tableIdusRecommend.AreaIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIdusNameNull() {
+                return this.IsNull(this.tableIdusRecommend.IdusNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIdusNameNull() {
+                this[this.tableIdusRecommend.IdusNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsRecommendNull() {
+                return this.IsNull(this.tableIdusRecommend.IsRecommendColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsRecommendNull() {
+                this[this.tableIdusRecommend.IsRecommendColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -9106,6 +11197,40 @@ namespace AlteVan {
         public partial class CoolingCoefficientDataTable : global::System.Data.TypedTableBase<CoolingCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnRelativeHumidity;
+            
+            private global::System.Data.DataColumn columnOutDBT;
+            
+            private global::System.Data.DataColumn columnInDBT_19;
+            
+            private global::System.Data.DataColumn columnInDBT_20;
+            
+            private global::System.Data.DataColumn columnInDBT_21;
+            
+            private global::System.Data.DataColumn columnInDBT_22;
+            
+            private global::System.Data.DataColumn columnInDBT_23;
+            
+            private global::System.Data.DataColumn columnInDBT_24;
+            
+            private global::System.Data.DataColumn columnInDBT_25;
+            
+            private global::System.Data.DataColumn columnInDBT_26;
+            
+            private global::System.Data.DataColumn columnInDBT_27;
+            
+            private global::System.Data.DataColumn columnInDBT_28;
+            
+            private global::System.Data.DataColumn columnInDBT_29;
+            
+            private global::System.Data.DataColumn columnInDBT_30;
+            
+            private global::System.Data.DataColumn columnInDBT_31;
+            
+            private global::System.Data.DataColumn columnInDBT_32;
+            
+            private global::System.Data.DataColumn columnInDBT_33;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -9138,6 +11263,142 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RelativeHumidityColumn {
+                get {
+                    return this.columnRelativeHumidity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OutDBTColumn {
+                get {
+                    return this.columnOutDBT;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_19Column {
+                get {
+                    return this.columnInDBT_19;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_20Column {
+                get {
+                    return this.columnInDBT_20;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_21Column {
+                get {
+                    return this.columnInDBT_21;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_22Column {
+                get {
+                    return this.columnInDBT_22;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_23Column {
+                get {
+                    return this.columnInDBT_23;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_24Column {
+                get {
+                    return this.columnInDBT_24;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_25Column {
+                get {
+                    return this.columnInDBT_25;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_26Column {
+                get {
+                    return this.columnInDBT_26;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_27Column {
+                get {
+                    return this.columnInDBT_27;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_28Column {
+                get {
+                    return this.columnInDBT_28;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_29Column {
+                get {
+                    return this.columnInDBT_29;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_30Column {
+                get {
+                    return this.columnInDBT_30;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_31Column {
+                get {
+                    return this.columnInDBT_31;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_32Column {
+                get {
+                    return this.columnInDBT_32;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_33Column {
+                get {
+                    return this.columnInDBT_33;
                 }
             }
             
@@ -9189,6 +11450,23 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnRelativeHumidity = base.Columns["RelativeHumidity"];
+                this.columnOutDBT = base.Columns["OutDBT"];
+                this.columnInDBT_19 = base.Columns["InDBT_19"];
+                this.columnInDBT_20 = base.Columns["InDBT_20"];
+                this.columnInDBT_21 = base.Columns["InDBT_21"];
+                this.columnInDBT_22 = base.Columns["InDBT_22"];
+                this.columnInDBT_23 = base.Columns["InDBT_23"];
+                this.columnInDBT_24 = base.Columns["InDBT_24"];
+                this.columnInDBT_25 = base.Columns["InDBT_25"];
+                this.columnInDBT_26 = base.Columns["InDBT_26"];
+                this.columnInDBT_27 = base.Columns["InDBT_27"];
+                this.columnInDBT_28 = base.Columns["InDBT_28"];
+                this.columnInDBT_29 = base.Columns["InDBT_29"];
+                this.columnInDBT_30 = base.Columns["InDBT_30"];
+                this.columnInDBT_31 = base.Columns["InDBT_31"];
+                this.columnInDBT_32 = base.Columns["InDBT_32"];
+                this.columnInDBT_33 = base.Columns["InDBT_33"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -9196,6 +11474,40 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnRelativeHumidity = new global::System.Data.DataColumn("RelativeHumidity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRelativeHumidity);
+                this.columnOutDBT = new global::System.Data.DataColumn("OutDBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutDBT);
+                this.columnInDBT_19 = new global::System.Data.DataColumn("InDBT_19", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_19);
+                this.columnInDBT_20 = new global::System.Data.DataColumn("InDBT_20", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_20);
+                this.columnInDBT_21 = new global::System.Data.DataColumn("InDBT_21", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_21);
+                this.columnInDBT_22 = new global::System.Data.DataColumn("InDBT_22", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_22);
+                this.columnInDBT_23 = new global::System.Data.DataColumn("InDBT_23", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_23);
+                this.columnInDBT_24 = new global::System.Data.DataColumn("InDBT_24", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_24);
+                this.columnInDBT_25 = new global::System.Data.DataColumn("InDBT_25", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_25);
+                this.columnInDBT_26 = new global::System.Data.DataColumn("InDBT_26", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_26);
+                this.columnInDBT_27 = new global::System.Data.DataColumn("InDBT_27", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_27);
+                this.columnInDBT_28 = new global::System.Data.DataColumn("InDBT_28", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_28);
+                this.columnInDBT_29 = new global::System.Data.DataColumn("InDBT_29", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_29);
+                this.columnInDBT_30 = new global::System.Data.DataColumn("InDBT_30", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_30);
+                this.columnInDBT_31 = new global::System.Data.DataColumn("InDBT_31", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_31);
+                this.columnInDBT_32 = new global::System.Data.DataColumn("InDBT_32", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_32);
+                this.columnInDBT_33 = new global::System.Data.DataColumn("InDBT_33", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_33);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -9248,6 +11560,482 @@ namespace AlteVan {
                     this[this.tableCoolingCoefficient.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double RelativeHumidity {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.RelativeHumidityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'RelativeHumidity\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.RelativeHumidityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double OutDBT {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.OutDBTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OutDBT\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.OutDBTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_19 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_19Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_19\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_19Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_20 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_20Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_20\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_20Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_21 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_21Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_21\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_21Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_22 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_22Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_22\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_22Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_23 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_23Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_23\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_23Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_24 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_24Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_24\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_24Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_25 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_25Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_25\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_25Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_26 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_26Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_26\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_26Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_27 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_27Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_27\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_27Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_28 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_28Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_28\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_28Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_29 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_29Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_29\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_29Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_30 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_30Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_30\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_30Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_31 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_31Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_31\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_31Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_32 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_32Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_32\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_32Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_33 {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingCoefficient.InDBT_33Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_33\' in table \'CoolingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingCoefficient.InDBT_33Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRelativeHumidityNull() {
+                return this.IsNull(this.tableCoolingCoefficient.RelativeHumidityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRelativeHumidityNull() {
+                this[this.tableCoolingCoefficient.RelativeHumidityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutDBTNull() {
+                return this.IsNull(this.tableCoolingCoefficient.OutDBTColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutDBTNull() {
+                this[this.tableCoolingCoefficient.OutDBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_19Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_19Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_19Null() {
+                this[this.tableCoolingCoefficient.InDBT_19Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_20Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_20Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_20Null() {
+                this[this.tableCoolingCoefficient.InDBT_20Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_21Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_21Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_21Null() {
+                this[this.tableCoolingCoefficient.InDBT_21Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_22Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_22Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_22Null() {
+                this[this.tableCoolingCoefficient.InDBT_22Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_23Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_23Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_23Null() {
+                this[this.tableCoolingCoefficient.InDBT_23Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_24Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_24Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_24Null() {
+                this[this.tableCoolingCoefficient.InDBT_24Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_25Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_25Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_25Null() {
+                this[this.tableCoolingCoefficient.InDBT_25Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_26Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_26Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_26Null() {
+                this[this.tableCoolingCoefficient.InDBT_26Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_27Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_27Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_27Null() {
+                this[this.tableCoolingCoefficient.InDBT_27Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_28Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_28Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_28Null() {
+                this[this.tableCoolingCoefficient.InDBT_28Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_29Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_29Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_29Null() {
+                this[this.tableCoolingCoefficient.InDBT_29Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_30Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_30Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_30Null() {
+                this[this.tableCoolingCoefficient.InDBT_30Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_31Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_31Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_31Null() {
+                this[this.tableCoolingCoefficient.InDBT_31Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_32Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_32Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_32Null() {
+                this[this.tableCoolingCoefficient.InDBT_32Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_33Null() {
+                return this.IsNull(this.tableCoolingCoefficient.InDBT_33Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_33Null() {
+                this[this.tableCoolingCoefficient.InDBT_33Column] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -9258,6 +12046,28 @@ namespace AlteVan {
         public partial class HeatingCoefficientDataTable : global::System.Data.TypedTableBase<HeatingCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnRelativeHumidity;
+            
+            private global::System.Data.DataColumn columnOutDBT;
+            
+            private global::System.Data.DataColumn columnInDBT_15;
+            
+            private global::System.Data.DataColumn columnInDBT_16;
+            
+            private global::System.Data.DataColumn columnInDBT_17;
+            
+            private global::System.Data.DataColumn columnInDBT_18;
+            
+            private global::System.Data.DataColumn columnInDBT_19;
+            
+            private global::System.Data.DataColumn columnInDBT_20;
+            
+            private global::System.Data.DataColumn columnInDBT_21;
+            
+            private global::System.Data.DataColumn columnInDBT_22;
+            
+            private global::System.Data.DataColumn columnInDBT_23;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -9290,6 +12100,94 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RelativeHumidityColumn {
+                get {
+                    return this.columnRelativeHumidity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OutDBTColumn {
+                get {
+                    return this.columnOutDBT;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_15Column {
+                get {
+                    return this.columnInDBT_15;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_16Column {
+                get {
+                    return this.columnInDBT_16;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_17Column {
+                get {
+                    return this.columnInDBT_17;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_18Column {
+                get {
+                    return this.columnInDBT_18;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_19Column {
+                get {
+                    return this.columnInDBT_19;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_20Column {
+                get {
+                    return this.columnInDBT_20;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_21Column {
+                get {
+                    return this.columnInDBT_21;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_22Column {
+                get {
+                    return this.columnInDBT_22;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn InDBT_23Column {
+                get {
+                    return this.columnInDBT_23;
                 }
             }
             
@@ -9341,6 +12239,17 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnRelativeHumidity = base.Columns["RelativeHumidity"];
+                this.columnOutDBT = base.Columns["OutDBT"];
+                this.columnInDBT_15 = base.Columns["InDBT_15"];
+                this.columnInDBT_16 = base.Columns["InDBT_16"];
+                this.columnInDBT_17 = base.Columns["InDBT_17"];
+                this.columnInDBT_18 = base.Columns["InDBT_18"];
+                this.columnInDBT_19 = base.Columns["InDBT_19"];
+                this.columnInDBT_20 = base.Columns["InDBT_20"];
+                this.columnInDBT_21 = base.Columns["InDBT_21"];
+                this.columnInDBT_22 = base.Columns["InDBT_22"];
+                this.columnInDBT_23 = base.Columns["InDBT_23"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -9348,6 +12257,28 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnRelativeHumidity = new global::System.Data.DataColumn("RelativeHumidity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRelativeHumidity);
+                this.columnOutDBT = new global::System.Data.DataColumn("OutDBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutDBT);
+                this.columnInDBT_15 = new global::System.Data.DataColumn("InDBT_15", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_15);
+                this.columnInDBT_16 = new global::System.Data.DataColumn("InDBT_16", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_16);
+                this.columnInDBT_17 = new global::System.Data.DataColumn("InDBT_17", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_17);
+                this.columnInDBT_18 = new global::System.Data.DataColumn("InDBT_18", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_18);
+                this.columnInDBT_19 = new global::System.Data.DataColumn("InDBT_19", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_19);
+                this.columnInDBT_20 = new global::System.Data.DataColumn("InDBT_20", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_20);
+                this.columnInDBT_21 = new global::System.Data.DataColumn("InDBT_21", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_21);
+                this.columnInDBT_22 = new global::System.Data.DataColumn("InDBT_22", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_22);
+                this.columnInDBT_23 = new global::System.Data.DataColumn("InDBT_23", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInDBT_23);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -9399,6 +12330,314 @@ namespace AlteVan {
                 set {
                     this[this.tableHeatingCoefficient.IDColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double RelativeHumidity {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingCoefficient.RelativeHumidityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'RelativeHumidity\' in table \'HeatingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingCoefficient.RelativeHumidityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double OutDBT {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingCoefficient.OutDBTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OutDBT\' in table \'HeatingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingCoefficient.OutDBTColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_15 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingCoefficient.InDBT_15Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_15\' in table \'HeatingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingCoefficient.InDBT_15Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_16 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingCoefficient.InDBT_16Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_16\' in table \'HeatingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingCoefficient.InDBT_16Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_17 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingCoefficient.InDBT_17Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_17\' in table \'HeatingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingCoefficient.InDBT_17Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_18 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingCoefficient.InDBT_18Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_18\' in table \'HeatingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingCoefficient.InDBT_18Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_19 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingCoefficient.InDBT_19Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_19\' in table \'HeatingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingCoefficient.InDBT_19Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_20 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingCoefficient.InDBT_20Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_20\' in table \'HeatingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingCoefficient.InDBT_20Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_21 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingCoefficient.InDBT_21Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_21\' in table \'HeatingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingCoefficient.InDBT_21Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_22 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingCoefficient.InDBT_22Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_22\' in table \'HeatingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingCoefficient.InDBT_22Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double InDBT_23 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingCoefficient.InDBT_23Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'InDBT_23\' in table \'HeatingCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingCoefficient.InDBT_23Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRelativeHumidityNull() {
+                return this.IsNull(this.tableHeatingCoefficient.RelativeHumidityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRelativeHumidityNull() {
+                this[this.tableHeatingCoefficient.RelativeHumidityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutDBTNull() {
+                return this.IsNull(this.tableHeatingCoefficient.OutDBTColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutDBTNull() {
+                this[this.tableHeatingCoefficient.OutDBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_15Null() {
+                return this.IsNull(this.tableHeatingCoefficient.InDBT_15Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_15Null() {
+                this[this.tableHeatingCoefficient.InDBT_15Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_16Null() {
+                return this.IsNull(this.tableHeatingCoefficient.InDBT_16Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_16Null() {
+                this[this.tableHeatingCoefficient.InDBT_16Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_17Null() {
+                return this.IsNull(this.tableHeatingCoefficient.InDBT_17Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_17Null() {
+                this[this.tableHeatingCoefficient.InDBT_17Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_18Null() {
+                return this.IsNull(this.tableHeatingCoefficient.InDBT_18Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_18Null() {
+                this[this.tableHeatingCoefficient.InDBT_18Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_19Null() {
+                return this.IsNull(this.tableHeatingCoefficient.InDBT_19Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_19Null() {
+                this[this.tableHeatingCoefficient.InDBT_19Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_20Null() {
+                return this.IsNull(this.tableHeatingCoefficient.InDBT_20Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_20Null() {
+                this[this.tableHeatingCoefficient.InDBT_20Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_21Null() {
+                return this.IsNull(this.tableHeatingCoefficient.InDBT_21Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_21Null() {
+                this[this.tableHeatingCoefficient.InDBT_21Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_22Null() {
+                return this.IsNull(this.tableHeatingCoefficient.InDBT_22Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_22Null() {
+                this[this.tableHeatingCoefficient.InDBT_22Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsInDBT_23Null() {
+                return this.IsNull(this.tableHeatingCoefficient.InDBT_23Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetInDBT_23Null() {
+                this[this.tableHeatingCoefficient.InDBT_23Column] = global::System.Convert.DBNull;
             }
         }
         
@@ -10687,6 +13926,16 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnName;
+            
+            private global::System.Data.DataColumn columnSeriesName;
+            
+            private global::System.Data.DataColumn columnFuncType;
+            
+            private global::System.Data.DataColumn columnFreq;
+            
+            private global::System.Data.DataColumn columnVolt;
+            
             private global::System.Data.DataColumn columnBreaker;
             
             private global::System.Data.DataColumn columnClimate;
@@ -10706,10 +13955,6 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnDimInstall;
             
             private global::System.Data.DataColumn columnFitTFA;
-            
-            private global::System.Data.DataColumn columnFreq;
-            
-            private global::System.Data.DataColumn columnFuncType;
             
             private global::System.Data.DataColumn columnGPipe_Unit;
             
@@ -10740,8 +13985,6 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnModulesBranchName;
             
             private global::System.Data.DataColumn columnMoisture_pro;
-            
-            private global::System.Data.DataColumn columnName;
             
             private global::System.Data.DataColumn columnNameCN;
             
@@ -10776,10 +14019,6 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnRefVol;
             
             private global::System.Data.DataColumn columnRefrigerant;
-            
-            private global::System.Data.DataColumn columnSeriesName;
-            
-            private global::System.Data.DataColumn columnVolt;
             
             private global::System.Data.DataColumn columnWeight;
             
@@ -10816,6 +14055,46 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameColumn {
+                get {
+                    return this.columnName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SeriesNameColumn {
+                get {
+                    return this.columnSeriesName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FuncTypeColumn {
+                get {
+                    return this.columnFuncType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FreqColumn {
+                get {
+                    return this.columnFreq;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn VoltColumn {
+                get {
+                    return this.columnVolt;
                 }
             }
             
@@ -10896,22 +14175,6 @@ namespace AlteVan {
             public global::System.Data.DataColumn FitTFAColumn {
                 get {
                     return this.columnFitTFA;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn FreqColumn {
-                get {
-                    return this.columnFreq;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn FuncTypeColumn {
-                get {
-                    return this.columnFuncType;
                 }
             }
             
@@ -11032,14 +14295,6 @@ namespace AlteVan {
             public global::System.Data.DataColumn Moisture_proColumn {
                 get {
                     return this.columnMoisture_pro;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn NameColumn {
-                get {
-                    return this.columnName;
                 }
             }
             
@@ -11181,22 +14436,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn SeriesNameColumn {
-                get {
-                    return this.columnSeriesName;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn VoltColumn {
-                get {
-                    return this.columnVolt;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn WeightColumn {
                 get {
                     return this.columnWeight;
@@ -11259,6 +14498,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnName = base.Columns["Name"];
+                this.columnSeriesName = base.Columns["SeriesName"];
+                this.columnFuncType = base.Columns["FuncType"];
+                this.columnFreq = base.Columns["Freq"];
+                this.columnVolt = base.Columns["Volt"];
                 this.columnBreaker = base.Columns["Breaker"];
                 this.columnClimate = base.Columns["Climate"];
                 this.columnComponents = base.Columns["Components"];
@@ -11269,8 +14513,6 @@ namespace AlteVan {
                 this.columnCtrlMode = base.Columns["CtrlMode"];
                 this.columnDimInstall = base.Columns["DimInstall"];
                 this.columnFitTFA = base.Columns["FitTFA"];
-                this.columnFreq = base.Columns["Freq"];
-                this.columnFuncType = base.Columns["FuncType"];
                 this.columnGPipe_Unit = base.Columns["GPipe_Unit"];
                 this.columnGasPipeDia = base.Columns["GasPipeDia"];
                 this.columnHPGasPipeDia = base.Columns["HPGasPipeDia"];
@@ -11286,7 +14528,6 @@ namespace AlteVan {
                 this.columnMaxIDUs = base.Columns["MaxIDUs"];
                 this.columnModulesBranchName = base.Columns["ModulesBranchName"];
                 this.columnMoisture_pro = base.Columns["Moisture_pro"];
-                this.columnName = base.Columns["Name"];
                 this.columnNameCN = base.Columns["NameCN"];
                 this.columnNameCustomer = base.Columns["NameCustomer"];
                 this.columnNoise = base.Columns["Noise"];
@@ -11304,8 +14545,6 @@ namespace AlteVan {
                 this.columnRatedHtPower = base.Columns["RatedHtPower"];
                 this.columnRefVol = base.Columns["RefVol"];
                 this.columnRefrigerant = base.Columns["Refrigerant"];
-                this.columnSeriesName = base.Columns["SeriesName"];
-                this.columnVolt = base.Columns["Volt"];
                 this.columnWeight = base.Columns["Weight"];
                 this.columnWidth = base.Columns["Width"];
             }
@@ -11315,6 +14554,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnSeriesName = new global::System.Data.DataColumn("SeriesName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeriesName);
+                this.columnFuncType = new global::System.Data.DataColumn("FuncType", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFuncType);
+                this.columnFreq = new global::System.Data.DataColumn("Freq", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreq);
+                this.columnVolt = new global::System.Data.DataColumn("Volt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVolt);
                 this.columnBreaker = new global::System.Data.DataColumn("Breaker", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBreaker);
                 this.columnClimate = new global::System.Data.DataColumn("Climate", typeof(string), null, global::System.Data.MappingType.Element);
@@ -11335,10 +14584,6 @@ namespace AlteVan {
                 base.Columns.Add(this.columnDimInstall);
                 this.columnFitTFA = new global::System.Data.DataColumn("FitTFA", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFitTFA);
-                this.columnFreq = new global::System.Data.DataColumn("Freq", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFreq);
-                this.columnFuncType = new global::System.Data.DataColumn("FuncType", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFuncType);
                 this.columnGPipe_Unit = new global::System.Data.DataColumn("GPipe_Unit", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGPipe_Unit);
                 this.columnGasPipeDia = new global::System.Data.DataColumn("GasPipeDia", typeof(string), null, global::System.Data.MappingType.Element);
@@ -11369,8 +14614,6 @@ namespace AlteVan {
                 base.Columns.Add(this.columnModulesBranchName);
                 this.columnMoisture_pro = new global::System.Data.DataColumn("Moisture_pro", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMoisture_pro);
-                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnName);
                 this.columnNameCN = new global::System.Data.DataColumn("NameCN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNameCN);
                 this.columnNameCustomer = new global::System.Data.DataColumn("NameCustomer", typeof(string), null, global::System.Data.MappingType.Element);
@@ -11405,10 +14648,6 @@ namespace AlteVan {
                 base.Columns.Add(this.columnRefVol);
                 this.columnRefrigerant = new global::System.Data.DataColumn("Refrigerant", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRefrigerant);
-                this.columnSeriesName = new global::System.Data.DataColumn("SeriesName", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSeriesName);
-                this.columnVolt = new global::System.Data.DataColumn("Volt", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnVolt);
                 this.columnWeight = new global::System.Data.DataColumn("Weight", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWeight);
                 this.columnWidth = new global::System.Data.DataColumn("Width", typeof(string), null, global::System.Data.MappingType.Element);
@@ -11463,6 +14702,86 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableodus_im.IDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Name {
+                get {
+                    try {
+                        return ((string)(this[this.tableodus_im.NameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'odus_im\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus_im.NameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string SeriesName {
+                get {
+                    try {
+                        return ((string)(this[this.tableodus_im.SeriesNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesName\' in table \'odus_im\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus_im.SeriesNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string FuncType {
+                get {
+                    try {
+                        return ((string)(this[this.tableodus_im.FuncTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'FuncType\' in table \'odus_im\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus_im.FuncTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Freq {
+                get {
+                    try {
+                        return ((string)(this[this.tableodus_im.FreqColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Freq\' in table \'odus_im\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus_im.FreqColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Volt {
+                get {
+                    try {
+                        return ((string)(this[this.tableodus_im.VoltColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Volt\' in table \'odus_im\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus_im.VoltColumn] = value;
                 }
             }
             
@@ -11623,38 +14942,6 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableodus_im.FitTFAColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Freq {
-                get {
-                    try {
-                        return ((string)(this[this.tableodus_im.FreqColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Freq\' in table \'odus_im\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus_im.FreqColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string FuncType {
-                get {
-                    try {
-                        return ((string)(this[this.tableodus_im.FuncTypeColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'FuncType\' in table \'odus_im\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus_im.FuncTypeColumn] = value;
                 }
             }
             
@@ -11895,22 +15182,6 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableodus_im.Moisture_proColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Name {
-                get {
-                    try {
-                        return ((string)(this[this.tableodus_im.NameColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'odus_im\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus_im.NameColumn] = value;
                 }
             }
             
@@ -12188,38 +15459,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string SeriesName {
-                get {
-                    try {
-                        return ((string)(this[this.tableodus_im.SeriesNameColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesName\' in table \'odus_im\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus_im.SeriesNameColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Volt {
-                get {
-                    try {
-                        return ((string)(this[this.tableodus_im.VoltColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Volt\' in table \'odus_im\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableodus_im.VoltColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string Weight {
                 get {
                     try {
@@ -12248,6 +15487,66 @@ namespace AlteVan {
                 set {
                     this[this.tableodus_im.WidthColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameNull() {
+                return this.IsNull(this.tableodus_im.NameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameNull() {
+                this[this.tableodus_im.NameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSeriesNameNull() {
+                return this.IsNull(this.tableodus_im.SeriesNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSeriesNameNull() {
+                this[this.tableodus_im.SeriesNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFuncTypeNull() {
+                return this.IsNull(this.tableodus_im.FuncTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFuncTypeNull() {
+                this[this.tableodus_im.FuncTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFreqNull() {
+                return this.IsNull(this.tableodus_im.FreqColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFreqNull() {
+                this[this.tableodus_im.FreqColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsVoltNull() {
+                return this.IsNull(this.tableodus_im.VoltColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetVoltNull() {
+                this[this.tableodus_im.VoltColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -12368,30 +15667,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetFitTFANull() {
                 this[this.tableodus_im.FitTFAColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsFreqNull() {
-                return this.IsNull(this.tableodus_im.FreqColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetFreqNull() {
-                this[this.tableodus_im.FreqColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsFuncTypeNull() {
-                return this.IsNull(this.tableodus_im.FuncTypeColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetFuncTypeNull() {
-                this[this.tableodus_im.FuncTypeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -12572,18 +15847,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetMoisture_proNull() {
                 this[this.tableodus_im.Moisture_proColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsNameNull() {
-                return this.IsNull(this.tableodus_im.NameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetNameNull() {
-                this[this.tableodus_im.NameColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -12792,30 +16055,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsSeriesNameNull() {
-                return this.IsNull(this.tableodus_im.SeriesNameColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetSeriesNameNull() {
-                this[this.tableodus_im.SeriesNameColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsVoltNull() {
-                return this.IsNull(this.tableodus_im.VoltColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetVoltNull() {
-                this[this.tableodus_im.VoltColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsWeightNull() {
                 return this.IsNull(this.tableodus_im.WeightColumn);
             }
@@ -12848,6 +16087,22 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnAttributeName;
+            
+            private global::System.Data.DataColumn columnAttributeZH;
+            
+            private global::System.Data.DataColumn columnAttributeEN;
+            
+            private global::System.Data.DataColumn columnType;
+            
+            private global::System.Data.DataColumn columnIsMetric;
+            
+            private global::System.Data.DataColumn columnSortNumber;
+            
+            private global::System.Data.DataColumn columnTransType;
+            
+            private global::System.Data.DataColumn columnSplitString;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public AttibuteSetingDataTable() {
@@ -12879,6 +16134,70 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AttributeNameColumn {
+                get {
+                    return this.columnAttributeName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AttributeZHColumn {
+                get {
+                    return this.columnAttributeZH;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AttributeENColumn {
+                get {
+                    return this.columnAttributeEN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TypeColumn {
+                get {
+                    return this.columnType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsMetricColumn {
+                get {
+                    return this.columnIsMetric;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortNumberColumn {
+                get {
+                    return this.columnSortNumber;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TransTypeColumn {
+                get {
+                    return this.columnTransType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SplitStringColumn {
+                get {
+                    return this.columnSplitString;
                 }
             }
             
@@ -12930,6 +16249,14 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnAttributeName = base.Columns["AttributeName"];
+                this.columnAttributeZH = base.Columns["AttributeZH"];
+                this.columnAttributeEN = base.Columns["AttributeEN"];
+                this.columnType = base.Columns["Type"];
+                this.columnIsMetric = base.Columns["IsMetric"];
+                this.columnSortNumber = base.Columns["SortNumber"];
+                this.columnTransType = base.Columns["TransType"];
+                this.columnSplitString = base.Columns["SplitString"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -12937,6 +16264,22 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnAttributeName = new global::System.Data.DataColumn("AttributeName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAttributeName);
+                this.columnAttributeZH = new global::System.Data.DataColumn("AttributeZH", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAttributeZH);
+                this.columnAttributeEN = new global::System.Data.DataColumn("AttributeEN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAttributeEN);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
+                this.columnIsMetric = new global::System.Data.DataColumn("IsMetric", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsMetric);
+                this.columnSortNumber = new global::System.Data.DataColumn("SortNumber", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSortNumber);
+                this.columnTransType = new global::System.Data.DataColumn("TransType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTransType);
+                this.columnSplitString = new global::System.Data.DataColumn("SplitString", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSplitString);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -12989,6 +16332,230 @@ namespace AlteVan {
                     this[this.tableAttibuteSeting.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string AttributeName {
+                get {
+                    try {
+                        return ((string)(this[this.tableAttibuteSeting.AttributeNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AttributeName\' in table \'AttibuteSeting\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAttibuteSeting.AttributeNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string AttributeZH {
+                get {
+                    try {
+                        return ((string)(this[this.tableAttibuteSeting.AttributeZHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AttributeZH\' in table \'AttibuteSeting\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAttibuteSeting.AttributeZHColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string AttributeEN {
+                get {
+                    try {
+                        return ((string)(this[this.tableAttibuteSeting.AttributeENColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AttributeEN\' in table \'AttibuteSeting\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAttibuteSeting.AttributeENColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Type {
+                get {
+                    try {
+                        return ((int)(this[this.tableAttibuteSeting.TypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'AttibuteSeting\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAttibuteSeting.TypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMetric {
+                get {
+                    try {
+                        return ((bool)(this[this.tableAttibuteSeting.IsMetricColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsMetric\' in table \'AttibuteSeting\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAttibuteSeting.IsMetricColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SortNumber {
+                get {
+                    try {
+                        return ((int)(this[this.tableAttibuteSeting.SortNumberColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SortNumber\' in table \'AttibuteSeting\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAttibuteSeting.SortNumberColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int TransType {
+                get {
+                    try {
+                        return ((int)(this[this.tableAttibuteSeting.TransTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'TransType\' in table \'AttibuteSeting\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAttibuteSeting.TransTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string SplitString {
+                get {
+                    try {
+                        return ((string)(this[this.tableAttibuteSeting.SplitStringColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SplitString\' in table \'AttibuteSeting\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAttibuteSeting.SplitStringColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAttributeNameNull() {
+                return this.IsNull(this.tableAttibuteSeting.AttributeNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAttributeNameNull() {
+                this[this.tableAttibuteSeting.AttributeNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAttributeZHNull() {
+                return this.IsNull(this.tableAttibuteSeting.AttributeZHColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAttributeZHNull() {
+                this[this.tableAttibuteSeting.AttributeZHColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAttributeENNull() {
+                return this.IsNull(this.tableAttibuteSeting.AttributeENColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAttributeENNull() {
+                this[this.tableAttibuteSeting.AttributeENColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableAttibuteSeting.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableAttibuteSeting.TypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsMetricNull() {
+                return this.IsNull(this.tableAttibuteSeting.IsMetricColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsMetricNull() {
+                this[this.tableAttibuteSeting.IsMetricColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortNumberNull() {
+                return this.IsNull(this.tableAttibuteSeting.SortNumberColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortNumberNull() {
+                this[this.tableAttibuteSeting.SortNumberColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTransTypeNull() {
+                return this.IsNull(this.tableAttibuteSeting.TransTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTransTypeNull() {
+                this[this.tableAttibuteSeting.TransTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSplitStringNull() {
+                return this.IsNull(this.tableAttibuteSeting.SplitStringColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSplitStringNull() {
+                this[this.tableAttibuteSeting.SplitStringColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -13000,11 +16567,19 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnArea_ID;
+            
+            private global::System.Data.DataColumn columnMaxCapacity;
+            
+            private global::System.Data.DataColumn columnIdusCapacity;
+            
+            private global::System.Data.DataColumn columnMinCapacity;
+            
             private global::System.Data.DataColumn columnConductingSectional;
             
             private global::System.Data.DataColumn columnGroundSectional;
             
-            private global::System.Data.DataColumn columnIdusCapacity;
+            private global::System.Data.DataColumn columnType;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -13042,6 +16617,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Area_IDColumn {
+                get {
+                    return this.columnArea_ID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxCapacityColumn {
+                get {
+                    return this.columnMaxCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IdusCapacityColumn {
+                get {
+                    return this.columnIdusCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MinCapacityColumn {
+                get {
+                    return this.columnMinCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn ConductingSectionalColumn {
                 get {
                     return this.columnConductingSectional;
@@ -13058,9 +16665,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn IdusCapacityColumn {
+            public global::System.Data.DataColumn TypeColumn {
                 get {
-                    return this.columnIdusCapacity;
+                    return this.columnType;
                 }
             }
             
@@ -13112,9 +16719,13 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnArea_ID = base.Columns["Area_ID"];
+                this.columnMaxCapacity = base.Columns["MaxCapacity"];
+                this.columnIdusCapacity = base.Columns["IdusCapacity"];
+                this.columnMinCapacity = base.Columns["MinCapacity"];
                 this.columnConductingSectional = base.Columns["ConductingSectional"];
                 this.columnGroundSectional = base.Columns["GroundSectional"];
-                this.columnIdusCapacity = base.Columns["IdusCapacity"];
+                this.columnType = base.Columns["Type"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -13122,12 +16733,20 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnArea_ID = new global::System.Data.DataColumn("Area_ID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnArea_ID);
+                this.columnMaxCapacity = new global::System.Data.DataColumn("MaxCapacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxCapacity);
+                this.columnIdusCapacity = new global::System.Data.DataColumn("IdusCapacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIdusCapacity);
+                this.columnMinCapacity = new global::System.Data.DataColumn("MinCapacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMinCapacity);
                 this.columnConductingSectional = new global::System.Data.DataColumn("ConductingSectional", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnConductingSectional);
                 this.columnGroundSectional = new global::System.Data.DataColumn("GroundSectional", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGroundSectional);
-                this.columnIdusCapacity = new global::System.Data.DataColumn("IdusCapacity", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnIdusCapacity);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -13183,6 +16802,70 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Area_ID {
+                get {
+                    try {
+                        return ((int)(this[this.tableIdusCapacity.Area_IDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Area_ID\' in table \'IdusCapacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusCapacity.Area_IDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MaxCapacity {
+                get {
+                    try {
+                        return ((double)(this[this.tableIdusCapacity.MaxCapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxCapacity\' in table \'IdusCapacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusCapacity.MaxCapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double IdusCapacity {
+                get {
+                    try {
+                        return ((double)(this[this.tableIdusCapacity.IdusCapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IdusCapacity\' in table \'IdusCapacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusCapacity.IdusCapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MinCapacity {
+                get {
+                    try {
+                        return ((double)(this[this.tableIdusCapacity.MinCapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MinCapacity\' in table \'IdusCapacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusCapacity.MinCapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public double ConductingSectional {
                 get {
                     try {
@@ -13215,18 +16898,66 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double IdusCapacity {
+            public double Type {
                 get {
                     try {
-                        return ((double)(this[this.tableIdusCapacity.IdusCapacityColumn]));
+                        return ((double)(this[this.tableIdusCapacity.TypeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'IdusCapacity\' in table \'IdusCapacity\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'IdusCapacity\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableIdusCapacity.IdusCapacityColumn] = value;
+                    this[this.tableIdusCapacity.TypeColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsArea_IDNull() {
+                return this.IsNull(this.tableIdusCapacity.Area_IDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetArea_IDNull() {
+                this[this.tableIdusCapacity.Area_IDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxCapacityNull() {
+                return this.IsNull(this.tableIdusCapacity.MaxCapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxCapacityNull() {
+                this[this.tableIdusCapacity.MaxCapacityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIdusCapacityNull() {
+                return this.IsNull(this.tableIdusCapacity.IdusCapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIdusCapacityNull() {
+                this[this.tableIdusCapacity.IdusCapacityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMinCapacityNull() {
+                return this.IsNull(this.tableIdusCapacity.MinCapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMinCapacityNull() {
+                this[this.tableIdusCapacity.MinCapacityColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -13255,14 +16986,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsIdusCapacityNull() {
-                return this.IsNull(this.tableIdusCapacity.IdusCapacityColumn);
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableIdusCapacity.TypeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetIdusCapacityNull() {
-                this[this.tableIdusCapacity.IdusCapacityColumn] = global::System.Convert.DBNull;
+            public void SetTypeNull() {
+                this[this.tableIdusCapacity.TypeColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -13427,11 +17158,23 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnBreaker;
+            private global::System.Data.DataColumn columnName;
+            
+            private global::System.Data.DataColumn columnNameCN;
+            
+            private global::System.Data.DataColumn columnSeriesName;
+            
+            private global::System.Data.DataColumn columnFuncType;
+            
+            private global::System.Data.DataColumn columnClass;
+            
+            private global::System.Data.DataColumn columnFreq;
             
             private global::System.Data.DataColumn columnCoolCap;
             
             private global::System.Data.DataColumn columnHeatCap;
+            
+            private global::System.Data.DataColumn columnBreaker;
             
             private global::System.Data.DataColumn columnPLineDia;
             
@@ -13471,9 +17214,49 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn BreakerColumn {
+            public global::System.Data.DataColumn NameColumn {
                 get {
-                    return this.columnBreaker;
+                    return this.columnName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameCNColumn {
+                get {
+                    return this.columnNameCN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SeriesNameColumn {
+                get {
+                    return this.columnSeriesName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FuncTypeColumn {
+                get {
+                    return this.columnFuncType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ClassColumn {
+                get {
+                    return this.columnClass;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FreqColumn {
+                get {
+                    return this.columnFreq;
                 }
             }
             
@@ -13490,6 +17273,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn HeatCapColumn {
                 get {
                     return this.columnHeatCap;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn BreakerColumn {
+                get {
+                    return this.columnBreaker;
                 }
             }
             
@@ -13549,9 +17340,15 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnBreaker = base.Columns["Breaker"];
+                this.columnName = base.Columns["Name"];
+                this.columnNameCN = base.Columns["NameCN"];
+                this.columnSeriesName = base.Columns["SeriesName"];
+                this.columnFuncType = base.Columns["FuncType"];
+                this.columnClass = base.Columns["Class"];
+                this.columnFreq = base.Columns["Freq"];
                 this.columnCoolCap = base.Columns["CoolCap"];
                 this.columnHeatCap = base.Columns["HeatCap"];
+                this.columnBreaker = base.Columns["Breaker"];
                 this.columnPLineDia = base.Columns["PLineDia"];
             }
             
@@ -13560,12 +17357,24 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnBreaker = new global::System.Data.DataColumn("Breaker", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBreaker);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnNameCN = new global::System.Data.DataColumn("NameCN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNameCN);
+                this.columnSeriesName = new global::System.Data.DataColumn("SeriesName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeriesName);
+                this.columnFuncType = new global::System.Data.DataColumn("FuncType", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFuncType);
+                this.columnClass = new global::System.Data.DataColumn("Class", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnClass);
+                this.columnFreq = new global::System.Data.DataColumn("Freq", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreq);
                 this.columnCoolCap = new global::System.Data.DataColumn("CoolCap", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCoolCap);
                 this.columnHeatCap = new global::System.Data.DataColumn("HeatCap", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHeatCap);
+                this.columnBreaker = new global::System.Data.DataColumn("Breaker", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBreaker);
                 this.columnPLineDia = new global::System.Data.DataColumn("PLineDia", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPLineDia);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -13623,17 +17432,97 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Breaker {
+            public string Name {
                 get {
                     try {
-                        return ((string)(this[this.tableidus_im.BreakerColumn]));
+                        return ((string)(this[this.tableidus_im.NameColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Breaker\' in table \'idus_im\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'idus_im\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableidus_im.BreakerColumn] = value;
+                    this[this.tableidus_im.NameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string NameCN {
+                get {
+                    try {
+                        return ((string)(this[this.tableidus_im.NameCNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'NameCN\' in table \'idus_im\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus_im.NameCNColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string SeriesName {
+                get {
+                    try {
+                        return ((string)(this[this.tableidus_im.SeriesNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesName\' in table \'idus_im\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus_im.SeriesNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string FuncType {
+                get {
+                    try {
+                        return ((string)(this[this.tableidus_im.FuncTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'FuncType\' in table \'idus_im\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus_im.FuncTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Class {
+                get {
+                    try {
+                        return ((string)(this[this.tableidus_im.ClassColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Class\' in table \'idus_im\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus_im.ClassColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Freq {
+                get {
+                    try {
+                        return ((string)(this[this.tableidus_im.FreqColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Freq\' in table \'idus_im\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus_im.FreqColumn] = value;
                 }
             }
             
@@ -13671,6 +17560,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Breaker {
+                get {
+                    try {
+                        return ((string)(this[this.tableidus_im.BreakerColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Breaker\' in table \'idus_im\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableidus_im.BreakerColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public double PLineDia {
                 get {
                     try {
@@ -13687,14 +17592,74 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsBreakerNull() {
-                return this.IsNull(this.tableidus_im.BreakerColumn);
+            public bool IsNameNull() {
+                return this.IsNull(this.tableidus_im.NameColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetBreakerNull() {
-                this[this.tableidus_im.BreakerColumn] = global::System.Convert.DBNull;
+            public void SetNameNull() {
+                this[this.tableidus_im.NameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameCNNull() {
+                return this.IsNull(this.tableidus_im.NameCNColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameCNNull() {
+                this[this.tableidus_im.NameCNColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSeriesNameNull() {
+                return this.IsNull(this.tableidus_im.SeriesNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSeriesNameNull() {
+                this[this.tableidus_im.SeriesNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFuncTypeNull() {
+                return this.IsNull(this.tableidus_im.FuncTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFuncTypeNull() {
+                this[this.tableidus_im.FuncTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsClassNull() {
+                return this.IsNull(this.tableidus_im.ClassColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetClassNull() {
+                this[this.tableidus_im.ClassColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFreqNull() {
+                return this.IsNull(this.tableidus_im.FreqColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFreqNull() {
+                this[this.tableidus_im.FreqColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -13719,6 +17684,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetHeatCapNull() {
                 this[this.tableidus_im.HeatCapColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsBreakerNull() {
+                return this.IsNull(this.tableidus_im.BreakerColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetBreakerNull() {
+                this[this.tableidus_im.BreakerColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -18820,6 +22797,20 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnRoomId;
+            
+            private global::System.Data.DataColumn columnBuildingTypeId;
+            
+            private global::System.Data.DataColumn columnCapacity;
+            
+            private global::System.Data.DataColumn columnDescription;
+            
+            private global::System.Data.DataColumn columnType;
+            
+            private global::System.Data.DataColumn columnCapacityMin;
+            
+            private global::System.Data.DataColumn columnCapacityMax;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public FH_CapacityDataTable() {
@@ -18851,6 +22842,62 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RoomIdColumn {
+                get {
+                    return this.columnRoomId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn BuildingTypeIdColumn {
+                get {
+                    return this.columnBuildingTypeId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityColumn {
+                get {
+                    return this.columnCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DescriptionColumn {
+                get {
+                    return this.columnDescription;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TypeColumn {
+                get {
+                    return this.columnType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityMinColumn {
+                get {
+                    return this.columnCapacityMin;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityMaxColumn {
+                get {
+                    return this.columnCapacityMax;
                 }
             }
             
@@ -18902,6 +22949,13 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnRoomId = base.Columns["RoomId"];
+                this.columnBuildingTypeId = base.Columns["BuildingTypeId"];
+                this.columnCapacity = base.Columns["Capacity"];
+                this.columnDescription = base.Columns["Description"];
+                this.columnType = base.Columns["Type"];
+                this.columnCapacityMin = base.Columns["CapacityMin"];
+                this.columnCapacityMax = base.Columns["CapacityMax"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -18909,6 +22963,20 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnRoomId = new global::System.Data.DataColumn("RoomId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRoomId);
+                this.columnBuildingTypeId = new global::System.Data.DataColumn("BuildingTypeId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBuildingTypeId);
+                this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacity);
+                this.columnDescription = new global::System.Data.DataColumn("Description", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
+                this.columnCapacityMin = new global::System.Data.DataColumn("CapacityMin", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacityMin);
+                this.columnCapacityMax = new global::System.Data.DataColumn("CapacityMax", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacityMax);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -18961,6 +23029,202 @@ namespace AlteVan {
                     this[this.tableFH_Capacity.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int RoomId {
+                get {
+                    try {
+                        return ((int)(this[this.tableFH_Capacity.RoomIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'RoomId\' in table \'FH_Capacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFH_Capacity.RoomIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int BuildingTypeId {
+                get {
+                    try {
+                        return ((int)(this[this.tableFH_Capacity.BuildingTypeIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BuildingTypeId\' in table \'FH_Capacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFH_Capacity.BuildingTypeIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Capacity {
+                get {
+                    try {
+                        return ((double)(this[this.tableFH_Capacity.CapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Capacity\' in table \'FH_Capacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFH_Capacity.CapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description {
+                get {
+                    try {
+                        return ((string)(this[this.tableFH_Capacity.DescriptionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description\' in table \'FH_Capacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFH_Capacity.DescriptionColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Type {
+                get {
+                    try {
+                        return ((int)(this[this.tableFH_Capacity.TypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'FH_Capacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFH_Capacity.TypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double CapacityMin {
+                get {
+                    try {
+                        return ((double)(this[this.tableFH_Capacity.CapacityMinColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CapacityMin\' in table \'FH_Capacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFH_Capacity.CapacityMinColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double CapacityMax {
+                get {
+                    try {
+                        return ((double)(this[this.tableFH_Capacity.CapacityMaxColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CapacityMax\' in table \'FH_Capacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFH_Capacity.CapacityMaxColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRoomIdNull() {
+                return this.IsNull(this.tableFH_Capacity.RoomIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRoomIdNull() {
+                this[this.tableFH_Capacity.RoomIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsBuildingTypeIdNull() {
+                return this.IsNull(this.tableFH_Capacity.BuildingTypeIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetBuildingTypeIdNull() {
+                this[this.tableFH_Capacity.BuildingTypeIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityNull() {
+                return this.IsNull(this.tableFH_Capacity.CapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityNull() {
+                this[this.tableFH_Capacity.CapacityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescriptionNull() {
+                return this.IsNull(this.tableFH_Capacity.DescriptionColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescriptionNull() {
+                this[this.tableFH_Capacity.DescriptionColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableFH_Capacity.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableFH_Capacity.TypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityMinNull() {
+                return this.IsNull(this.tableFH_Capacity.CapacityMinColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityMinNull() {
+                this[this.tableFH_Capacity.CapacityMinColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityMaxNull() {
+                return this.IsNull(this.tableFH_Capacity.CapacityMaxColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityMaxNull() {
+                this[this.tableFH_Capacity.CapacityMaxColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -18971,6 +23235,16 @@ namespace AlteVan {
         public partial class HW_WaterContentDataTable : global::System.Data.TypedTableBase<HW_WaterContentRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnBuildingTypeId;
+            
+            private global::System.Data.DataColumn columnWaterContent;
+            
+            private global::System.Data.DataColumn columnMinWater;
+            
+            private global::System.Data.DataColumn columnMaxWater;
+            
+            private global::System.Data.DataColumn columnMaxUsageRate;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -19003,6 +23277,46 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn BuildingTypeIdColumn {
+                get {
+                    return this.columnBuildingTypeId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn WaterContentColumn {
+                get {
+                    return this.columnWaterContent;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MinWaterColumn {
+                get {
+                    return this.columnMinWater;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxWaterColumn {
+                get {
+                    return this.columnMaxWater;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxUsageRateColumn {
+                get {
+                    return this.columnMaxUsageRate;
                 }
             }
             
@@ -19054,6 +23368,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnBuildingTypeId = base.Columns["BuildingTypeId"];
+                this.columnWaterContent = base.Columns["WaterContent"];
+                this.columnMinWater = base.Columns["MinWater"];
+                this.columnMaxWater = base.Columns["MaxWater"];
+                this.columnMaxUsageRate = base.Columns["MaxUsageRate"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -19061,6 +23380,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnBuildingTypeId = new global::System.Data.DataColumn("BuildingTypeId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBuildingTypeId);
+                this.columnWaterContent = new global::System.Data.DataColumn("WaterContent", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnWaterContent);
+                this.columnMinWater = new global::System.Data.DataColumn("MinWater", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMinWater);
+                this.columnMaxWater = new global::System.Data.DataColumn("MaxWater", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxWater);
+                this.columnMaxUsageRate = new global::System.Data.DataColumn("MaxUsageRate", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxUsageRate);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -19113,6 +23442,146 @@ namespace AlteVan {
                     this[this.tableHW_WaterContent.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int BuildingTypeId {
+                get {
+                    try {
+                        return ((int)(this[this.tableHW_WaterContent.BuildingTypeIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BuildingTypeId\' in table \'HW_WaterContent\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterContent.BuildingTypeIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double WaterContent {
+                get {
+                    try {
+                        return ((double)(this[this.tableHW_WaterContent.WaterContentColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'WaterContent\' in table \'HW_WaterContent\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterContent.WaterContentColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int MinWater {
+                get {
+                    try {
+                        return ((int)(this[this.tableHW_WaterContent.MinWaterColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MinWater\' in table \'HW_WaterContent\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterContent.MinWaterColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int MaxWater {
+                get {
+                    try {
+                        return ((int)(this[this.tableHW_WaterContent.MaxWaterColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxWater\' in table \'HW_WaterContent\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterContent.MaxWaterColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MaxUsageRate {
+                get {
+                    try {
+                        return ((double)(this[this.tableHW_WaterContent.MaxUsageRateColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxUsageRate\' in table \'HW_WaterContent\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterContent.MaxUsageRateColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsBuildingTypeIdNull() {
+                return this.IsNull(this.tableHW_WaterContent.BuildingTypeIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetBuildingTypeIdNull() {
+                this[this.tableHW_WaterContent.BuildingTypeIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsWaterContentNull() {
+                return this.IsNull(this.tableHW_WaterContent.WaterContentColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetWaterContentNull() {
+                this[this.tableHW_WaterContent.WaterContentColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMinWaterNull() {
+                return this.IsNull(this.tableHW_WaterContent.MinWaterColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMinWaterNull() {
+                this[this.tableHW_WaterContent.MinWaterColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxWaterNull() {
+                return this.IsNull(this.tableHW_WaterContent.MaxWaterColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxWaterNull() {
+                this[this.tableHW_WaterContent.MaxWaterColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxUsageRateNull() {
+                return this.IsNull(this.tableHW_WaterContent.MaxUsageRateColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxUsageRateNull() {
+                this[this.tableHW_WaterContent.MaxUsageRateColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -19124,11 +23593,23 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnOutdoor_ID;
+            
             private global::System.Data.DataColumn columnName_Chinese;
             
-            private global::System.Data.DataColumn columnRemark;
+            private global::System.Data.DataColumn columnName_English;
+            
+            private global::System.Data.DataColumn columnAreaID;
+            
+            private global::System.Data.DataColumn columnOdusSeries;
+            
+            private global::System.Data.DataColumn columnIsStandard;
+            
+            private global::System.Data.DataColumn columnDisplayOrder;
             
             private global::System.Data.DataColumn columnVoltage;
+            
+            private global::System.Data.DataColumn columnRemark;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -19166,6 +23647,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Outdoor_IDColumn {
+                get {
+                    return this.columnOutdoor_ID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn Name_ChineseColumn {
                 get {
                     return this.columnName_Chinese;
@@ -19174,9 +23663,41 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn RemarkColumn {
+            public global::System.Data.DataColumn Name_EnglishColumn {
                 get {
-                    return this.columnRemark;
+                    return this.columnName_English;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AreaIDColumn {
+                get {
+                    return this.columnAreaID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OdusSeriesColumn {
+                get {
+                    return this.columnOdusSeries;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsStandardColumn {
+                get {
+                    return this.columnIsStandard;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DisplayOrderColumn {
+                get {
+                    return this.columnDisplayOrder;
                 }
             }
             
@@ -19185,6 +23706,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn VoltageColumn {
                 get {
                     return this.columnVoltage;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RemarkColumn {
+                get {
+                    return this.columnRemark;
                 }
             }
             
@@ -19236,9 +23765,15 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnOutdoor_ID = base.Columns["Outdoor_ID"];
                 this.columnName_Chinese = base.Columns["Name_Chinese"];
-                this.columnRemark = base.Columns["Remark"];
+                this.columnName_English = base.Columns["Name_English"];
+                this.columnAreaID = base.Columns["AreaID"];
+                this.columnOdusSeries = base.Columns["OdusSeries"];
+                this.columnIsStandard = base.Columns["IsStandard"];
+                this.columnDisplayOrder = base.Columns["DisplayOrder"];
                 this.columnVoltage = base.Columns["Voltage"];
+                this.columnRemark = base.Columns["Remark"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -19246,12 +23781,24 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnOutdoor_ID = new global::System.Data.DataColumn("Outdoor_ID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutdoor_ID);
                 this.columnName_Chinese = new global::System.Data.DataColumn("Name_Chinese", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnName_Chinese);
-                this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRemark);
+                this.columnName_English = new global::System.Data.DataColumn("Name_English", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName_English);
+                this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaID);
+                this.columnOdusSeries = new global::System.Data.DataColumn("OdusSeries", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdusSeries);
+                this.columnIsStandard = new global::System.Data.DataColumn("IsStandard", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsStandard);
+                this.columnDisplayOrder = new global::System.Data.DataColumn("DisplayOrder", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDisplayOrder);
                 this.columnVoltage = new global::System.Data.DataColumn("Voltage", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVoltage);
+                this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRemark);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -19307,6 +23854,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Outdoor_ID {
+                get {
+                    try {
+                        return ((int)(this[this.tableOutdoor.Outdoor_IDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Outdoor_ID\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.Outdoor_IDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string Name_Chinese {
                 get {
                     try {
@@ -19323,17 +23886,81 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Remark {
+            public string Name_English {
                 get {
                     try {
-                        return ((string)(this[this.tableOutdoor.RemarkColumn]));
+                        return ((string)(this[this.tableOutdoor.Name_EnglishColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Remark\' in table \'Outdoor\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name_English\' in table \'Outdoor\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableOutdoor.RemarkColumn] = value;
+                    this[this.tableOutdoor.Name_EnglishColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int AreaID {
+                get {
+                    try {
+                        return ((int)(this[this.tableOutdoor.AreaIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaID\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.AreaIDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OdusSeries {
+                get {
+                    try {
+                        return ((string)(this[this.tableOutdoor.OdusSeriesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OdusSeries\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.OdusSeriesColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsStandard {
+                get {
+                    try {
+                        return ((int)(this[this.tableOutdoor.IsStandardColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsStandard\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.IsStandardColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int DisplayOrder {
+                get {
+                    try {
+                        return ((int)(this[this.tableOutdoor.DisplayOrderColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DisplayOrder\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.DisplayOrderColumn] = value;
                 }
             }
             
@@ -19355,6 +23982,34 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Remark {
+                get {
+                    try {
+                        return ((string)(this[this.tableOutdoor.RemarkColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Remark\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.RemarkColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutdoor_IDNull() {
+                return this.IsNull(this.tableOutdoor.Outdoor_IDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutdoor_IDNull() {
+                this[this.tableOutdoor.Outdoor_IDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsName_ChineseNull() {
                 return this.IsNull(this.tableOutdoor.Name_ChineseColumn);
             }
@@ -19367,14 +24022,62 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsRemarkNull() {
-                return this.IsNull(this.tableOutdoor.RemarkColumn);
+            public bool IsName_EnglishNull() {
+                return this.IsNull(this.tableOutdoor.Name_EnglishColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetRemarkNull() {
-                this[this.tableOutdoor.RemarkColumn] = global::System.Convert.DBNull;
+            public void SetName_EnglishNull() {
+                this[this.tableOutdoor.Name_EnglishColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAreaIDNull() {
+                return this.IsNull(this.tableOutdoor.AreaIDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAreaIDNull() {
+                this[this.tableOutdoor.AreaIDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOdusSeriesNull() {
+                return this.IsNull(this.tableOutdoor.OdusSeriesColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOdusSeriesNull() {
+                this[this.tableOutdoor.OdusSeriesColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsStandardNull() {
+                return this.IsNull(this.tableOutdoor.IsStandardColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsStandardNull() {
+                this[this.tableOutdoor.IsStandardColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDisplayOrderNull() {
+                return this.IsNull(this.tableOutdoor.DisplayOrderColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDisplayOrderNull() {
+                this[this.tableOutdoor.DisplayOrderColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -19388,6 +24091,18 @@ namespace AlteVan {
             public void SetVoltageNull() {
                 this[this.tableOutdoor.VoltageColumn] = global::System.Convert.DBNull;
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRemarkNull() {
+                return this.IsNull(this.tableOutdoor.RemarkColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRemarkNull() {
+                this[this.tableOutdoor.RemarkColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -19398,6 +24113,14 @@ namespace AlteVan {
         public partial class SysCheckItemDataTable : global::System.Data.TypedTableBase<SysCheckItemRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnCheckID;
+            
+            private global::System.Data.DataColumn columnSortNumber;
+            
+            private global::System.Data.DataColumn columnItemCN;
+            
+            private global::System.Data.DataColumn columnItemEN;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -19430,6 +24153,38 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CheckIDColumn {
+                get {
+                    return this.columnCheckID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortNumberColumn {
+                get {
+                    return this.columnSortNumber;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ItemCNColumn {
+                get {
+                    return this.columnItemCN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ItemENColumn {
+                get {
+                    return this.columnItemEN;
                 }
             }
             
@@ -19481,6 +24236,10 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnCheckID = base.Columns["CheckID"];
+                this.columnSortNumber = base.Columns["SortNumber"];
+                this.columnItemCN = base.Columns["ItemCN"];
+                this.columnItemEN = base.Columns["ItemEN"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -19488,6 +24247,14 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnCheckID = new global::System.Data.DataColumn("CheckID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCheckID);
+                this.columnSortNumber = new global::System.Data.DataColumn("SortNumber", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSortNumber);
+                this.columnItemCN = new global::System.Data.DataColumn("ItemCN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnItemCN);
+                this.columnItemEN = new global::System.Data.DataColumn("ItemEN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnItemEN);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -19539,6 +24306,118 @@ namespace AlteVan {
                 set {
                     this[this.tableSysCheckItem.IDColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int CheckID {
+                get {
+                    try {
+                        return ((int)(this[this.tableSysCheckItem.CheckIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'CheckID\' in table \'SysCheckItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheckItem.CheckIDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SortNumber {
+                get {
+                    try {
+                        return ((int)(this[this.tableSysCheckItem.SortNumberColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SortNumber\' in table \'SysCheckItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheckItem.SortNumberColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string ItemCN {
+                get {
+                    try {
+                        return ((string)(this[this.tableSysCheckItem.ItemCNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ItemCN\' in table \'SysCheckItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheckItem.ItemCNColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string ItemEN {
+                get {
+                    try {
+                        return ((string)(this[this.tableSysCheckItem.ItemENColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ItemEN\' in table \'SysCheckItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheckItem.ItemENColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCheckIDNull() {
+                return this.IsNull(this.tableSysCheckItem.CheckIDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCheckIDNull() {
+                this[this.tableSysCheckItem.CheckIDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortNumberNull() {
+                return this.IsNull(this.tableSysCheckItem.SortNumberColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortNumberNull() {
+                this[this.tableSysCheckItem.SortNumberColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsItemCNNull() {
+                return this.IsNull(this.tableSysCheckItem.ItemCNColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetItemCNNull() {
+                this[this.tableSysCheckItem.ItemCNColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsItemENNull() {
+                return this.IsNull(this.tableSysCheckItem.ItemENColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetItemENNull() {
+                this[this.tableSysCheckItem.ItemENColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -19908,6 +24787,10 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnLangID;
+            
+            private global::System.Data.DataColumn columnName;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public LanguageTypeDataTable() {
@@ -19939,6 +24822,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn LangIDColumn {
+                get {
+                    return this.columnLangID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameColumn {
+                get {
+                    return this.columnName;
                 }
             }
             
@@ -19990,6 +24889,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnLangID = base.Columns["LangID"];
+                this.columnName = base.Columns["Name"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -19997,6 +24898,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnLangID = new global::System.Data.DataColumn("LangID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLangID);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -20049,6 +24954,62 @@ namespace AlteVan {
                     this[this.tableLanguageType.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int LangID {
+                get {
+                    try {
+                        return ((int)(this[this.tableLanguageType.LangIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'LangID\' in table \'LanguageType\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLanguageType.LangIDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Name {
+                get {
+                    try {
+                        return ((string)(this[this.tableLanguageType.NameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'LanguageType\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLanguageType.NameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLangIDNull() {
+                return this.IsNull(this.tableLanguageType.LangIDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLangIDNull() {
+                this[this.tableLanguageType.LangIDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameNull() {
+                return this.IsNull(this.tableLanguageType.NameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameNull() {
+                this[this.tableLanguageType.NameColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -20059,6 +25020,16 @@ namespace AlteVan {
         public partial class FunTypeDataTable : global::System.Data.TypedTableBase<FunTypeRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnAreaId;
+            
+            private global::System.Data.DataColumn columnFunTypeId;
+            
+            private global::System.Data.DataColumn columnFunTypeNameCN;
+            
+            private global::System.Data.DataColumn columnFunTypeNameEN;
+            
+            private global::System.Data.DataColumn columnIsDisPlay;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -20091,6 +25062,46 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AreaIdColumn {
+                get {
+                    return this.columnAreaId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FunTypeIdColumn {
+                get {
+                    return this.columnFunTypeId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FunTypeNameCNColumn {
+                get {
+                    return this.columnFunTypeNameCN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FunTypeNameENColumn {
+                get {
+                    return this.columnFunTypeNameEN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsDisPlayColumn {
+                get {
+                    return this.columnIsDisPlay;
                 }
             }
             
@@ -20142,6 +25153,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnAreaId = base.Columns["AreaId"];
+                this.columnFunTypeId = base.Columns["FunTypeId"];
+                this.columnFunTypeNameCN = base.Columns["FunTypeNameCN"];
+                this.columnFunTypeNameEN = base.Columns["FunTypeNameEN"];
+                this.columnIsDisPlay = base.Columns["IsDisPlay"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -20149,6 +25165,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaId);
+                this.columnFunTypeId = new global::System.Data.DataColumn("FunTypeId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFunTypeId);
+                this.columnFunTypeNameCN = new global::System.Data.DataColumn("FunTypeNameCN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFunTypeNameCN);
+                this.columnFunTypeNameEN = new global::System.Data.DataColumn("FunTypeNameEN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFunTypeNameEN);
+                this.columnIsDisPlay = new global::System.Data.DataColumn("IsDisPlay", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsDisPlay);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -20201,6 +25227,146 @@ namespace AlteVan {
                     this[this.tableFunType.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int AreaId {
+                get {
+                    try {
+                        return ((int)(this[this.tableFunType.AreaIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaId\' in table \'FunType\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFunType.AreaIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int FunTypeId {
+                get {
+                    try {
+                        return ((int)(this[this.tableFunType.FunTypeIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'FunTypeId\' in table \'FunType\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFunType.FunTypeIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string FunTypeNameCN {
+                get {
+                    try {
+                        return ((string)(this[this.tableFunType.FunTypeNameCNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'FunTypeNameCN\' in table \'FunType\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFunType.FunTypeNameCNColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string FunTypeNameEN {
+                get {
+                    try {
+                        return ((string)(this[this.tableFunType.FunTypeNameENColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'FunTypeNameEN\' in table \'FunType\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFunType.FunTypeNameENColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsDisPlay {
+                get {
+                    try {
+                        return ((int)(this[this.tableFunType.IsDisPlayColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsDisPlay\' in table \'FunType\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFunType.IsDisPlayColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAreaIdNull() {
+                return this.IsNull(this.tableFunType.AreaIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAreaIdNull() {
+                this[this.tableFunType.AreaIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFunTypeIdNull() {
+                return this.IsNull(this.tableFunType.FunTypeIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFunTypeIdNull() {
+                this[this.tableFunType.FunTypeIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFunTypeNameCNNull() {
+                return this.IsNull(this.tableFunType.FunTypeNameCNColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFunTypeNameCNNull() {
+                this[this.tableFunType.FunTypeNameCNColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFunTypeNameENNull() {
+                return this.IsNull(this.tableFunType.FunTypeNameENColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFunTypeNameENNull() {
+                this[this.tableFunType.FunTypeNameENColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsDisPlayNull() {
+                return this.IsNull(this.tableFunType.IsDisPlayColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsDisPlayNull() {
+                this[this.tableFunType.IsDisPlayColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -20214,6 +25380,8 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnLangID;
             
+            private global::System.Data.DataColumn columnRegionID;
+            
             private global::System.Data.DataColumn columnMaxInDBT;
             
             private global::System.Data.DataColumn columnMaxOutDBT;
@@ -20221,8 +25389,6 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnMinInDBT;
             
             private global::System.Data.DataColumn columnMinOutDBT;
-            
-            private global::System.Data.DataColumn columnRegionID;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -20268,6 +25434,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RegionIDColumn {
+                get {
+                    return this.columnRegionID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn MaxInDBTColumn {
                 get {
                     return this.columnMaxInDBT;
@@ -20295,14 +25469,6 @@ namespace AlteVan {
             public global::System.Data.DataColumn MinOutDBTColumn {
                 get {
                     return this.columnMinOutDBT;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn RegionIDColumn {
-                get {
-                    return this.columnRegionID;
                 }
             }
             
@@ -20355,11 +25521,11 @@ namespace AlteVan {
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
                 this.columnLangID = base.Columns["LangID"];
+                this.columnRegionID = base.Columns["RegionID"];
                 this.columnMaxInDBT = base.Columns["MaxInDBT"];
                 this.columnMaxOutDBT = base.Columns["MaxOutDBT"];
                 this.columnMinInDBT = base.Columns["MinInDBT"];
                 this.columnMinOutDBT = base.Columns["MinOutDBT"];
-                this.columnRegionID = base.Columns["RegionID"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -20369,6 +25535,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnID);
                 this.columnLangID = new global::System.Data.DataColumn("LangID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLangID);
+                this.columnRegionID = new global::System.Data.DataColumn("RegionID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRegionID);
                 this.columnMaxInDBT = new global::System.Data.DataColumn("MaxInDBT", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMaxInDBT);
                 this.columnMaxOutDBT = new global::System.Data.DataColumn("MaxOutDBT", typeof(double), null, global::System.Data.MappingType.Element);
@@ -20377,8 +25545,6 @@ namespace AlteVan {
                 base.Columns.Add(this.columnMinInDBT);
                 this.columnMinOutDBT = new global::System.Data.DataColumn("MinOutDBT", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMinOutDBT);
-                this.columnRegionID = new global::System.Data.DataColumn("RegionID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRegionID);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -20450,6 +25616,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int RegionID {
+                get {
+                    try {
+                        return ((int)(this[this.tableOdusDesignCondition.RegionIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'RegionID\' in table \'OdusDesignCondition\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusDesignCondition.RegionIDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public double MaxInDBT {
                 get {
                     try {
@@ -20514,22 +25696,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int RegionID {
-                get {
-                    try {
-                        return ((int)(this[this.tableOdusDesignCondition.RegionIDColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'RegionID\' in table \'OdusDesignCondition\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableOdusDesignCondition.RegionIDColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsLangIDNull() {
                 return this.IsNull(this.tableOdusDesignCondition.LangIDColumn);
             }
@@ -20538,6 +25704,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetLangIDNull() {
                 this[this.tableOdusDesignCondition.LangIDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRegionIDNull() {
+                return this.IsNull(this.tableOdusDesignCondition.RegionIDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRegionIDNull() {
+                this[this.tableOdusDesignCondition.RegionIDColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -20587,18 +25765,6 @@ namespace AlteVan {
             public void SetMinOutDBTNull() {
                 this[this.tableOdusDesignCondition.MinOutDBTColumn] = global::System.Convert.DBNull;
             }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsRegionIDNull() {
-                return this.IsNull(this.tableOdusDesignCondition.RegionIDColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetRegionIDNull() {
-                this[this.tableOdusDesignCondition.RegionIDColumn] = global::System.Convert.DBNull;
-            }
         }
         
         /// <summary>
@@ -20609,6 +25775,10 @@ namespace AlteVan {
         public partial class CoefficientSHDataTable : global::System.Data.TypedTableBase<CoefficientSHRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnSerial;
+            
+            private global::System.Data.DataColumn columnGroupID;
             
             private global::System.Data.DataColumn columnCapacity;
             
@@ -20646,8 +25816,6 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnOdoor_DBT;
             
-            private global::System.Data.DataColumn columnSerial;
-            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public CoefficientSHDataTable() {
@@ -20679,6 +25847,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SerialColumn {
+                get {
+                    return this.columnSerial;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn GroupIDColumn {
+                get {
+                    return this.columnGroupID;
                 }
             }
             
@@ -20828,14 +26012,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn SerialColumn {
-                get {
-                    return this.columnSerial;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -20882,6 +26058,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnSerial = base.Columns["Serial"];
+                this.columnGroupID = base.Columns["GroupID"];
                 this.columnCapacity = base.Columns["Capacity"];
                 this.columnI_RelHumid = base.Columns["I_RelHumid"];
                 this.columnInDBT_20 = base.Columns["InDBT_20"];
@@ -20900,7 +26078,6 @@ namespace AlteVan {
                 this.columnInDBT_33 = base.Columns["InDBT_33"];
                 this.columnInDBT_34 = base.Columns["InDBT_34"];
                 this.columnOdoor_DBT = base.Columns["Odoor_DBT"];
-                this.columnSerial = base.Columns["Serial"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -20908,6 +26085,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnSerial = new global::System.Data.DataColumn("Serial", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSerial);
+                this.columnGroupID = new global::System.Data.DataColumn("GroupID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGroupID);
                 this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCapacity);
                 this.columnI_RelHumid = new global::System.Data.DataColumn("I_RelHumid", typeof(double), null, global::System.Data.MappingType.Element);
@@ -20944,8 +26125,6 @@ namespace AlteVan {
                 base.Columns.Add(this.columnInDBT_34);
                 this.columnOdoor_DBT = new global::System.Data.DataColumn("Odoor_DBT", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOdoor_DBT);
-                this.columnSerial = new global::System.Data.DataColumn("Serial", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSerial);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -20996,6 +26175,38 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableCoefficientSH.IDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Serial {
+                get {
+                    try {
+                        return ((string)(this[this.tableCoefficientSH.SerialColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Serial\' in table \'CoefficientSH\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoefficientSH.SerialColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int GroupID {
+                get {
+                    try {
+                        return ((int)(this[this.tableCoefficientSH.GroupIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'GroupID\' in table \'CoefficientSH\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoefficientSH.GroupIDColumn] = value;
                 }
             }
             
@@ -21289,18 +26500,26 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Serial {
-                get {
-                    try {
-                        return ((string)(this[this.tableCoefficientSH.SerialColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Serial\' in table \'CoefficientSH\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableCoefficientSH.SerialColumn] = value;
-                }
+            public bool IsSerialNull() {
+                return this.IsNull(this.tableCoefficientSH.SerialColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSerialNull() {
+                this[this.tableCoefficientSH.SerialColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsGroupIDNull() {
+                return this.IsNull(this.tableCoefficientSH.GroupIDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetGroupIDNull() {
+                this[this.tableCoefficientSH.GroupIDColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -21518,18 +26737,6 @@ namespace AlteVan {
             public void SetOdoor_DBTNull() {
                 this[this.tableCoefficientSH.Odoor_DBTColumn] = global::System.Convert.DBNull;
             }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsSerialNull() {
-                return this.IsNull(this.tableCoefficientSH.SerialColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetSerialNull() {
-                this[this.tableCoefficientSH.SerialColumn] = global::System.Convert.DBNull;
-            }
         }
         
         /// <summary>
@@ -21541,7 +26748,13 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnClass;
+            
+            private global::System.Data.DataColumn columnName;
+            
             private global::System.Data.DataColumn columnNameCustomer;
+            
+            private global::System.Data.DataColumn columnVolume;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -21579,9 +26792,33 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ClassColumn {
+                get {
+                    return this.columnClass;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameColumn {
+                get {
+                    return this.columnName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn NameCustomerColumn {
                 get {
                     return this.columnNameCustomer;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn VolumeColumn {
+                get {
+                    return this.columnVolume;
                 }
             }
             
@@ -21633,7 +26870,10 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnClass = base.Columns["Class"];
+                this.columnName = base.Columns["Name"];
                 this.columnNameCustomer = base.Columns["NameCustomer"];
+                this.columnVolume = base.Columns["Volume"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -21641,8 +26881,14 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnClass = new global::System.Data.DataColumn("Class", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnClass);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
                 this.columnNameCustomer = new global::System.Data.DataColumn("NameCustomer", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNameCustomer);
+                this.columnVolume = new global::System.Data.DataColumn("Volume", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVolume);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -21698,6 +26944,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Class {
+                get {
+                    try {
+                        return ((int)(this[this.tableHW_WaterTank.ClassColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Class\' in table \'HW_WaterTank\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterTank.ClassColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Name {
+                get {
+                    try {
+                        return ((string)(this[this.tableHW_WaterTank.NameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'HW_WaterTank\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterTank.NameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string NameCustomer {
                 get {
                     try {
@@ -21714,6 +26992,46 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Volume {
+                get {
+                    try {
+                        return ((double)(this[this.tableHW_WaterTank.VolumeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Volume\' in table \'HW_WaterTank\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterTank.VolumeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsClassNull() {
+                return this.IsNull(this.tableHW_WaterTank.ClassColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetClassNull() {
+                this[this.tableHW_WaterTank.ClassColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameNull() {
+                return this.IsNull(this.tableHW_WaterTank.NameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameNull() {
+                this[this.tableHW_WaterTank.NameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsNameCustomerNull() {
                 return this.IsNull(this.tableHW_WaterTank.NameCustomerColumn);
             }
@@ -21722,6 +27040,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetNameCustomerNull() {
                 this[this.tableHW_WaterTank.NameCustomerColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsVolumeNull() {
+                return this.IsNull(this.tableHW_WaterTank.VolumeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetVolumeNull() {
+                this[this.tableHW_WaterTank.VolumeColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -21733,6 +27063,14 @@ namespace AlteVan {
         public partial class HW_GeneratorDataTable : global::System.Data.TypedTableBase<HW_GeneratorRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnType;
+            
+            private global::System.Data.DataColumn columnFreq;
+            
+            private global::System.Data.DataColumn columnIsCN;
+            
+            private global::System.Data.DataColumn columnName;
             
             private global::System.Data.DataColumn columnNameCustomer;
             
@@ -21767,6 +27105,38 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TypeColumn {
+                get {
+                    return this.columnType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FreqColumn {
+                get {
+                    return this.columnFreq;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsCNColumn {
+                get {
+                    return this.columnIsCN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameColumn {
+                get {
+                    return this.columnName;
                 }
             }
             
@@ -21826,6 +27196,10 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnType = base.Columns["Type"];
+                this.columnFreq = base.Columns["Freq"];
+                this.columnIsCN = base.Columns["IsCN"];
+                this.columnName = base.Columns["Name"];
                 this.columnNameCustomer = base.Columns["NameCustomer"];
             }
             
@@ -21834,6 +27208,14 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
+                this.columnFreq = new global::System.Data.DataColumn("Freq", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreq);
+                this.columnIsCN = new global::System.Data.DataColumn("IsCN", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsCN);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
                 this.columnNameCustomer = new global::System.Data.DataColumn("NameCustomer", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNameCustomer);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -21891,6 +27273,70 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Type {
+                get {
+                    try {
+                        return ((int)(this[this.tableHW_Generator.TypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'HW_Generator\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_Generator.TypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Freq {
+                get {
+                    try {
+                        return ((double)(this[this.tableHW_Generator.FreqColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Freq\' in table \'HW_Generator\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_Generator.FreqColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsCN {
+                get {
+                    try {
+                        return ((int)(this[this.tableHW_Generator.IsCNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsCN\' in table \'HW_Generator\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_Generator.IsCNColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Name {
+                get {
+                    try {
+                        return ((string)(this[this.tableHW_Generator.NameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'HW_Generator\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_Generator.NameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string NameCustomer {
                 get {
                     try {
@@ -21903,6 +27349,54 @@ namespace AlteVan {
                 set {
                     this[this.tableHW_Generator.NameCustomerColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableHW_Generator.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableHW_Generator.TypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFreqNull() {
+                return this.IsNull(this.tableHW_Generator.FreqColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFreqNull() {
+                this[this.tableHW_Generator.FreqColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsCNNull() {
+                return this.IsNull(this.tableHW_Generator.IsCNColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsCNNull() {
+                this[this.tableHW_Generator.IsCNColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameNull() {
+                return this.IsNull(this.tableHW_Generator.NameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameNull() {
+                this[this.tableHW_Generator.NameColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -21926,6 +27420,12 @@ namespace AlteVan {
         public partial class HW_WaterTank_OdusDataTable : global::System.Data.TypedTableBase<HW_WaterTank_OdusRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnWaterTankModel;
+            
+            private global::System.Data.DataColumn columnOdusModel;
+            
+            private global::System.Data.DataColumn columnIsCollocation;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -21958,6 +27458,30 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn WaterTankModelColumn {
+                get {
+                    return this.columnWaterTankModel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OdusModelColumn {
+                get {
+                    return this.columnOdusModel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsCollocationColumn {
+                get {
+                    return this.columnIsCollocation;
                 }
             }
             
@@ -22009,6 +27533,9 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnWaterTankModel = base.Columns["WaterTankModel"];
+                this.columnOdusModel = base.Columns["OdusModel"];
+                this.columnIsCollocation = base.Columns["IsCollocation"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22016,6 +27543,12 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnWaterTankModel = new global::System.Data.DataColumn("WaterTankModel", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnWaterTankModel);
+                this.columnOdusModel = new global::System.Data.DataColumn("OdusModel", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdusModel);
+                this.columnIsCollocation = new global::System.Data.DataColumn("IsCollocation", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsCollocation);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -22067,6 +27600,90 @@ namespace AlteVan {
                 set {
                     this[this.tableHW_WaterTank_Odus.IDColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string WaterTankModel {
+                get {
+                    try {
+                        return ((string)(this[this.tableHW_WaterTank_Odus.WaterTankModelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'WaterTankModel\' in table \'HW_WaterTank_Odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterTank_Odus.WaterTankModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OdusModel {
+                get {
+                    try {
+                        return ((string)(this[this.tableHW_WaterTank_Odus.OdusModelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OdusModel\' in table \'HW_WaterTank_Odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterTank_Odus.OdusModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsCollocation {
+                get {
+                    try {
+                        return ((int)(this[this.tableHW_WaterTank_Odus.IsCollocationColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsCollocation\' in table \'HW_WaterTank_Odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterTank_Odus.IsCollocationColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsWaterTankModelNull() {
+                return this.IsNull(this.tableHW_WaterTank_Odus.WaterTankModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetWaterTankModelNull() {
+                this[this.tableHW_WaterTank_Odus.WaterTankModelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOdusModelNull() {
+                return this.IsNull(this.tableHW_WaterTank_Odus.OdusModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOdusModelNull() {
+                this[this.tableHW_WaterTank_Odus.OdusModelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsCollocationNull() {
+                return this.IsNull(this.tableHW_WaterTank_Odus.IsCollocationColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsCollocationNull() {
+                this[this.tableHW_WaterTank_Odus.IsCollocationColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -22231,6 +27848,8 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnWaterTankModel;
+            
             private global::System.Data.DataColumn columnPipeModel;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22264,6 +27883,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn WaterTankModelColumn {
+                get {
+                    return this.columnWaterTankModel;
                 }
             }
             
@@ -22323,6 +27950,7 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnWaterTankModel = base.Columns["WaterTankModel"];
                 this.columnPipeModel = base.Columns["PipeModel"];
             }
             
@@ -22331,6 +27959,8 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnWaterTankModel = new global::System.Data.DataColumn("WaterTankModel", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnWaterTankModel);
                 this.columnPipeModel = new global::System.Data.DataColumn("PipeModel", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPipeModel);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -22388,6 +28018,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string WaterTankModel {
+                get {
+                    try {
+                        return ((string)(this[this.tableHW_WaterPipe.WaterTankModelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'WaterTankModel\' in table \'HW_WaterPipe\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterPipe.WaterTankModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string PipeModel {
                 get {
                     try {
@@ -22400,6 +28046,18 @@ namespace AlteVan {
                 set {
                     this[this.tableHW_WaterPipe.PipeModelColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsWaterTankModelNull() {
+                return this.IsNull(this.tableHW_WaterPipe.WaterTankModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetWaterTankModelNull() {
+                this[this.tableHW_WaterPipe.WaterTankModelColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22423,6 +28081,10 @@ namespace AlteVan {
         public partial class HW_WaterTankMaxQtyDataTable : global::System.Data.TypedTableBase<HW_WaterTankMaxQtyRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnOdusModel;
+            
+            private global::System.Data.DataColumn columnMaxQty;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -22455,6 +28117,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OdusModelColumn {
+                get {
+                    return this.columnOdusModel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxQtyColumn {
+                get {
+                    return this.columnMaxQty;
                 }
             }
             
@@ -22506,6 +28184,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnOdusModel = base.Columns["OdusModel"];
+                this.columnMaxQty = base.Columns["MaxQty"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22513,6 +28193,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnOdusModel = new global::System.Data.DataColumn("OdusModel", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdusModel);
+                this.columnMaxQty = new global::System.Data.DataColumn("MaxQty", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxQty);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -22565,6 +28249,62 @@ namespace AlteVan {
                     this[this.tableHW_WaterTankMaxQty.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OdusModel {
+                get {
+                    try {
+                        return ((string)(this[this.tableHW_WaterTankMaxQty.OdusModelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OdusModel\' in table \'HW_WaterTankMaxQty\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterTankMaxQty.OdusModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int MaxQty {
+                get {
+                    try {
+                        return ((int)(this[this.tableHW_WaterTankMaxQty.MaxQtyColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxQty\' in table \'HW_WaterTankMaxQty\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterTankMaxQty.MaxQtyColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOdusModelNull() {
+                return this.IsNull(this.tableHW_WaterTankMaxQty.OdusModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOdusModelNull() {
+                this[this.tableHW_WaterTankMaxQty.OdusModelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxQtyNull() {
+                return this.IsNull(this.tableHW_WaterTankMaxQty.MaxQtyColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxQtyNull() {
+                this[this.tableHW_WaterTankMaxQty.MaxQtyColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -22576,9 +28316,9 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnOdusModel;
-            
             private global::System.Data.DataColumn columnType;
+            
+            private global::System.Data.DataColumn columnOdusModel;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -22616,17 +28356,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn OdusModelColumn {
+            public global::System.Data.DataColumn TypeColumn {
                 get {
-                    return this.columnOdusModel;
+                    return this.columnType;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn TypeColumn {
+            public global::System.Data.DataColumn OdusModelColumn {
                 get {
-                    return this.columnType;
+                    return this.columnOdusModel;
                 }
             }
             
@@ -22678,8 +28418,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnOdusModel = base.Columns["OdusModel"];
                 this.columnType = base.Columns["Type"];
+                this.columnOdusModel = base.Columns["OdusModel"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22687,10 +28427,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnOdusModel = new global::System.Data.DataColumn("OdusModel", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnOdusModel);
                 this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnType);
+                this.columnOdusModel = new global::System.Data.DataColumn("OdusModel", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdusModel);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -22746,22 +28486,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string OdusModel {
-                get {
-                    try {
-                        return ((string)(this[this.tableRefrigerantModel.OdusModelColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'OdusModel\' in table \'RefrigerantModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRefrigerantModel.OdusModelColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public int Type {
                 get {
                     try {
@@ -22778,14 +28502,18 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsOdusModelNull() {
-                return this.IsNull(this.tableRefrigerantModel.OdusModelColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetOdusModelNull() {
-                this[this.tableRefrigerantModel.OdusModelColumn] = global::System.Convert.DBNull;
+            public string OdusModel {
+                get {
+                    try {
+                        return ((string)(this[this.tableRefrigerantModel.OdusModelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OdusModel\' in table \'RefrigerantModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRefrigerantModel.OdusModelColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22799,6 +28527,18 @@ namespace AlteVan {
             public void SetTypeNull() {
                 this[this.tableRefrigerantModel.TypeColumn] = global::System.Convert.DBNull;
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOdusModelNull() {
+                return this.IsNull(this.tableRefrigerantModel.OdusModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOdusModelNull() {
+                this[this.tableRefrigerantModel.OdusModelColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -22809,6 +28549,12 @@ namespace AlteVan {
         public partial class OdusLimitCapacityDataTable : global::System.Data.TypedTableBase<OdusLimitCapacityRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnModel;
+            
+            private global::System.Data.DataColumn columnMinCapacity;
+            
+            private global::System.Data.DataColumn columnMaxCapacity;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -22841,6 +28587,30 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ModelColumn {
+                get {
+                    return this.columnModel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MinCapacityColumn {
+                get {
+                    return this.columnMinCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxCapacityColumn {
+                get {
+                    return this.columnMaxCapacity;
                 }
             }
             
@@ -22892,6 +28662,9 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnModel = base.Columns["Model"];
+                this.columnMinCapacity = base.Columns["MinCapacity"];
+                this.columnMaxCapacity = base.Columns["MaxCapacity"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22899,6 +28672,12 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModel);
+                this.columnMinCapacity = new global::System.Data.DataColumn("MinCapacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMinCapacity);
+                this.columnMaxCapacity = new global::System.Data.DataColumn("MaxCapacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxCapacity);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -22951,6 +28730,90 @@ namespace AlteVan {
                     this[this.tableOdusLimitCapacity.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Model {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusLimitCapacity.ModelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'OdusLimitCapacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusLimitCapacity.ModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MinCapacity {
+                get {
+                    try {
+                        return ((double)(this[this.tableOdusLimitCapacity.MinCapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MinCapacity\' in table \'OdusLimitCapacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusLimitCapacity.MinCapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MaxCapacity {
+                get {
+                    try {
+                        return ((double)(this[this.tableOdusLimitCapacity.MaxCapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxCapacity\' in table \'OdusLimitCapacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusLimitCapacity.MaxCapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsModelNull() {
+                return this.IsNull(this.tableOdusLimitCapacity.ModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetModelNull() {
+                this[this.tableOdusLimitCapacity.ModelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMinCapacityNull() {
+                return this.IsNull(this.tableOdusLimitCapacity.MinCapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMinCapacityNull() {
+                this[this.tableOdusLimitCapacity.MinCapacityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxCapacityNull() {
+                return this.IsNull(this.tableOdusLimitCapacity.MaxCapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxCapacityNull() {
+                this[this.tableOdusLimitCapacity.MaxCapacityColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -22961,6 +28824,10 @@ namespace AlteVan {
         public partial class IdusImportParameterDataTable : global::System.Data.TypedTableBase<IdusImportParameterRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnIdusName;
+            
+            private global::System.Data.DataColumn columnPictureName;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -22993,6 +28860,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IdusNameColumn {
+                get {
+                    return this.columnIdusName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PictureNameColumn {
+                get {
+                    return this.columnPictureName;
                 }
             }
             
@@ -23044,6 +28927,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnIdusName = base.Columns["IdusName"];
+                this.columnPictureName = base.Columns["PictureName"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -23051,6 +28936,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnIdusName = new global::System.Data.DataColumn("IdusName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIdusName);
+                this.columnPictureName = new global::System.Data.DataColumn("PictureName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPictureName);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -23103,6 +28992,62 @@ namespace AlteVan {
                     this[this.tableIdusImportParameter.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string IdusName {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusImportParameter.IdusNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IdusName\' in table \'IdusImportParameter\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusImportParameter.IdusNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string PictureName {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusImportParameter.PictureNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'PictureName\' in table \'IdusImportParameter\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusImportParameter.PictureNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIdusNameNull() {
+                return this.IsNull(this.tableIdusImportParameter.IdusNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIdusNameNull() {
+                this[this.tableIdusImportParameter.IdusNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPictureNameNull() {
+                return this.IsNull(this.tableIdusImportParameter.PictureNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPictureNameNull() {
+                this[this.tableIdusImportParameter.PictureNameColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -23113,6 +29058,10 @@ namespace AlteVan {
         public partial class AccessoryDataTable : global::System.Data.TypedTableBase<AccessoryRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnAreaId;
+            
+            private global::System.Data.DataColumn columnIsFan;
             
             private global::System.Data.DataColumn columnBPLX;
             
@@ -23161,6 +29110,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AreaIdColumn {
+                get {
+                    return this.columnAreaId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsFanColumn {
+                get {
+                    return this.columnIsFan;
                 }
             }
             
@@ -23276,6 +29241,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnAreaId = base.Columns["AreaId"];
+                this.columnIsFan = base.Columns["IsFan"];
                 this.columnBPLX = base.Columns["BPLX"];
                 this.columnBPXH = base.Columns["BPXH"];
                 this.columnBPXHCustomer = base.Columns["BPXHCustomer"];
@@ -23291,6 +29258,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaId);
+                this.columnIsFan = new global::System.Data.DataColumn("IsFan", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsFan);
                 this.columnBPLX = new global::System.Data.DataColumn("BPLX", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBPLX);
                 this.columnBPXH = new global::System.Data.DataColumn("BPXH", typeof(string), null, global::System.Data.MappingType.Element);
@@ -23357,6 +29328,38 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableAccessory.IDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int AreaId {
+                get {
+                    try {
+                        return ((int)(this[this.tableAccessory.AreaIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaId\' in table \'Accessory\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAccessory.AreaIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsFan {
+                get {
+                    try {
+                        return ((int)(this[this.tableAccessory.IsFanColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsFan\' in table \'Accessory\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAccessory.IsFanColumn] = value;
                 }
             }
             
@@ -23486,6 +29489,30 @@ namespace AlteVan {
                 set {
                     this[this.tableAccessory.YKCustomerColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAreaIdNull() {
+                return this.IsNull(this.tableAccessory.AreaIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAreaIdNull() {
+                this[this.tableAccessory.AreaIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsFanNull() {
+                return this.IsNull(this.tableAccessory.IsFanColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsFanNull() {
+                this[this.tableAccessory.IsFanColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -24484,13 +30511,19 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnAreaId;
+            
             private global::System.Data.DataColumn columnBranchModel;
             
             private global::System.Data.DataColumn columnLoadMax;
             
             private global::System.Data.DataColumn columnLoadMin;
             
+            private global::System.Data.DataColumn columnSplitCount;
+            
             private global::System.Data.DataColumn columnType;
+            
+            private global::System.Data.DataColumn columnOdusModels;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -24528,6 +30561,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn AreaIdColumn {
+                get {
+                    return this.columnAreaId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn BranchModelColumn {
                 get {
                     return this.columnBranchModel;
@@ -24552,9 +30593,25 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SplitCountColumn {
+                get {
+                    return this.columnSplitCount;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn TypeColumn {
                 get {
                     return this.columnType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OdusModelsColumn {
+                get {
+                    return this.columnOdusModels;
                 }
             }
             
@@ -24606,10 +30663,13 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnAreaId = base.Columns["AreaId"];
                 this.columnBranchModel = base.Columns["BranchModel"];
                 this.columnLoadMax = base.Columns["LoadMax"];
                 this.columnLoadMin = base.Columns["LoadMin"];
+                this.columnSplitCount = base.Columns["SplitCount"];
                 this.columnType = base.Columns["Type"];
+                this.columnOdusModels = base.Columns["OdusModels"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -24617,14 +30677,20 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaId);
                 this.columnBranchModel = new global::System.Data.DataColumn("BranchModel", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBranchModel);
                 this.columnLoadMax = new global::System.Data.DataColumn("LoadMax", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLoadMax);
                 this.columnLoadMin = new global::System.Data.DataColumn("LoadMin", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLoadMin);
+                this.columnSplitCount = new global::System.Data.DataColumn("SplitCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSplitCount);
                 this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnType);
+                this.columnOdusModels = new global::System.Data.DataColumn("OdusModels", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdusModels);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -24680,6 +30746,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int AreaId {
+                get {
+                    try {
+                        return ((int)(this[this.tableBranchModel.AreaIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaId\' in table \'BranchModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBranchModel.AreaIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string BranchModel {
                 get {
                     try {
@@ -24728,6 +30810,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SplitCount {
+                get {
+                    try {
+                        return ((int)(this[this.tableBranchModel.SplitCountColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SplitCount\' in table \'BranchModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBranchModel.SplitCountColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public int Type {
                 get {
                     try {
@@ -24740,6 +30838,34 @@ namespace AlteVan {
                 set {
                     this[this.tableBranchModel.TypeColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OdusModels {
+                get {
+                    try {
+                        return ((string)(this[this.tableBranchModel.OdusModelsColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OdusModels\' in table \'BranchModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBranchModel.OdusModelsColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsAreaIdNull() {
+                return this.IsNull(this.tableBranchModel.AreaIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetAreaIdNull() {
+                this[this.tableBranchModel.AreaIdColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -24780,6 +30906,18 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSplitCountNull() {
+                return this.IsNull(this.tableBranchModel.SplitCountColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSplitCountNull() {
+                this[this.tableBranchModel.SplitCountColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsTypeNull() {
                 return this.IsNull(this.tableBranchModel.TypeColumn);
             }
@@ -24788,6 +30926,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetTypeNull() {
                 this[this.tableBranchModel.TypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOdusModelsNull() {
+                return this.IsNull(this.tableBranchModel.OdusModelsColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOdusModelsNull() {
+                this[this.tableBranchModel.OdusModelsColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -25420,6 +31570,10 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnModel;
+            
+            private global::System.Data.DataColumn columnCap_Switch;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public AHUCheckDataTable() {
@@ -25451,6 +31605,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ModelColumn {
+                get {
+                    return this.columnModel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Cap_SwitchColumn {
+                get {
+                    return this.columnCap_Switch;
                 }
             }
             
@@ -25502,6 +31672,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnModel = base.Columns["Model"];
+                this.columnCap_Switch = base.Columns["Cap_Switch"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -25509,6 +31681,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModel);
+                this.columnCap_Switch = new global::System.Data.DataColumn("Cap_Switch", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCap_Switch);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -25561,6 +31737,62 @@ namespace AlteVan {
                     this[this.tableAHUCheck.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Model {
+                get {
+                    try {
+                        return ((string)(this[this.tableAHUCheck.ModelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'AHUCheck\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAHUCheck.ModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Cap_Switch {
+                get {
+                    try {
+                        return ((string)(this[this.tableAHUCheck.Cap_SwitchColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Cap_Switch\' in table \'AHUCheck\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAHUCheck.Cap_SwitchColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsModelNull() {
+                return this.IsNull(this.tableAHUCheck.ModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetModelNull() {
+                this[this.tableAHUCheck.ModelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCap_SwitchNull() {
+                return this.IsNull(this.tableAHUCheck.Cap_SwitchColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCap_SwitchNull() {
+                this[this.tableAHUCheck.Cap_SwitchColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -25574,21 +31806,21 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnAreaId;
             
-            private global::System.Data.DataColumn columnBreaker;
+            private global::System.Data.DataColumn columnModel;
             
             private global::System.Data.DataColumn columnFrequency;
             
-            private global::System.Data.DataColumn columnModel;
+            private global::System.Data.DataColumn columnSplitCount;
             
             private global::System.Data.DataColumn columnOduType;
+            
+            private global::System.Data.DataColumn columnBreaker;
+            
+            private global::System.Data.DataColumn columnVoltage;
             
             private global::System.Data.DataColumn columnPLineCount;
             
             private global::System.Data.DataColumn columnPLineDia;
-            
-            private global::System.Data.DataColumn columnSplitCount;
-            
-            private global::System.Data.DataColumn columnVoltage;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -25634,9 +31866,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn BreakerColumn {
+            public global::System.Data.DataColumn ModelColumn {
                 get {
-                    return this.columnBreaker;
+                    return this.columnModel;
                 }
             }
             
@@ -25650,9 +31882,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ModelColumn {
+            public global::System.Data.DataColumn SplitCountColumn {
                 get {
-                    return this.columnModel;
+                    return this.columnSplitCount;
                 }
             }
             
@@ -25661,6 +31893,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn OduTypeColumn {
                 get {
                     return this.columnOduType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn BreakerColumn {
+                get {
+                    return this.columnBreaker;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn VoltageColumn {
+                get {
+                    return this.columnVoltage;
                 }
             }
             
@@ -25677,22 +31925,6 @@ namespace AlteVan {
             public global::System.Data.DataColumn PLineDiaColumn {
                 get {
                     return this.columnPLineDia;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn SplitCountColumn {
-                get {
-                    return this.columnSplitCount;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn VoltageColumn {
-                get {
-                    return this.columnVoltage;
                 }
             }
             
@@ -25745,14 +31977,14 @@ namespace AlteVan {
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
                 this.columnAreaId = base.Columns["AreaId"];
-                this.columnBreaker = base.Columns["Breaker"];
-                this.columnFrequency = base.Columns["Frequency"];
                 this.columnModel = base.Columns["Model"];
+                this.columnFrequency = base.Columns["Frequency"];
+                this.columnSplitCount = base.Columns["SplitCount"];
                 this.columnOduType = base.Columns["OduType"];
+                this.columnBreaker = base.Columns["Breaker"];
+                this.columnVoltage = base.Columns["Voltage"];
                 this.columnPLineCount = base.Columns["PLineCount"];
                 this.columnPLineDia = base.Columns["PLineDia"];
-                this.columnSplitCount = base.Columns["SplitCount"];
-                this.columnVoltage = base.Columns["Voltage"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -25762,22 +31994,22 @@ namespace AlteVan {
                 base.Columns.Add(this.columnID);
                 this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAreaId);
-                this.columnBreaker = new global::System.Data.DataColumn("Breaker", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBreaker);
-                this.columnFrequency = new global::System.Data.DataColumn("Frequency", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFrequency);
                 this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnModel);
+                this.columnFrequency = new global::System.Data.DataColumn("Frequency", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFrequency);
+                this.columnSplitCount = new global::System.Data.DataColumn("SplitCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSplitCount);
                 this.columnOduType = new global::System.Data.DataColumn("OduType", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOduType);
+                this.columnBreaker = new global::System.Data.DataColumn("Breaker", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBreaker);
+                this.columnVoltage = new global::System.Data.DataColumn("Voltage", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVoltage);
                 this.columnPLineCount = new global::System.Data.DataColumn("PLineCount", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPLineCount);
                 this.columnPLineDia = new global::System.Data.DataColumn("PLineDia", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPLineDia);
-                this.columnSplitCount = new global::System.Data.DataColumn("SplitCount", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSplitCount);
-                this.columnVoltage = new global::System.Data.DataColumn("Voltage", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnVoltage);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -25849,38 +32081,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Breaker {
-                get {
-                    try {
-                        return ((string)(this[this.tableModeConverterModel.BreakerColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Breaker\' in table \'ModeConverterModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableModeConverterModel.BreakerColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Frequency {
-                get {
-                    try {
-                        return ((double)(this[this.tableModeConverterModel.FrequencyColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Frequency\' in table \'ModeConverterModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableModeConverterModel.FrequencyColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string Model {
                 get {
                     try {
@@ -25897,6 +32097,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Frequency {
+                get {
+                    try {
+                        return ((int)(this[this.tableModeConverterModel.FrequencyColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Frequency\' in table \'ModeConverterModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterModel.FrequencyColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SplitCount {
+                get {
+                    try {
+                        return ((int)(this[this.tableModeConverterModel.SplitCountColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SplitCount\' in table \'ModeConverterModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterModel.SplitCountColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string OduType {
                 get {
                     try {
@@ -25908,6 +32140,38 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableModeConverterModel.OduTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Breaker {
+                get {
+                    try {
+                        return ((string)(this[this.tableModeConverterModel.BreakerColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Breaker\' in table \'ModeConverterModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterModel.BreakerColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Voltage {
+                get {
+                    try {
+                        return ((string)(this[this.tableModeConverterModel.VoltageColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Voltage\' in table \'ModeConverterModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableModeConverterModel.VoltageColumn] = value;
                 }
             }
             
@@ -25945,38 +32209,6 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int SplitCount {
-                get {
-                    try {
-                        return ((int)(this[this.tableModeConverterModel.SplitCountColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'SplitCount\' in table \'ModeConverterModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableModeConverterModel.SplitCountColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Voltage {
-                get {
-                    try {
-                        return ((string)(this[this.tableModeConverterModel.VoltageColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Voltage\' in table \'ModeConverterModel\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableModeConverterModel.VoltageColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsAreaIdNull() {
                 return this.IsNull(this.tableModeConverterModel.AreaIdColumn);
             }
@@ -25985,30 +32217,6 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetAreaIdNull() {
                 this[this.tableModeConverterModel.AreaIdColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsBreakerNull() {
-                return this.IsNull(this.tableModeConverterModel.BreakerColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetBreakerNull() {
-                this[this.tableModeConverterModel.BreakerColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsFrequencyNull() {
-                return this.IsNull(this.tableModeConverterModel.FrequencyColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetFrequencyNull() {
-                this[this.tableModeConverterModel.FrequencyColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -26025,6 +32233,30 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFrequencyNull() {
+                return this.IsNull(this.tableModeConverterModel.FrequencyColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFrequencyNull() {
+                this[this.tableModeConverterModel.FrequencyColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSplitCountNull() {
+                return this.IsNull(this.tableModeConverterModel.SplitCountColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSplitCountNull() {
+                this[this.tableModeConverterModel.SplitCountColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsOduTypeNull() {
                 return this.IsNull(this.tableModeConverterModel.OduTypeColumn);
             }
@@ -26033,6 +32265,30 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetOduTypeNull() {
                 this[this.tableModeConverterModel.OduTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsBreakerNull() {
+                return this.IsNull(this.tableModeConverterModel.BreakerColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetBreakerNull() {
+                this[this.tableModeConverterModel.BreakerColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsVoltageNull() {
+                return this.IsNull(this.tableModeConverterModel.VoltageColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetVoltageNull() {
+                this[this.tableModeConverterModel.VoltageColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -26058,30 +32314,6 @@ namespace AlteVan {
             public void SetPLineDiaNull() {
                 this[this.tableModeConverterModel.PLineDiaColumn] = global::System.Convert.DBNull;
             }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsSplitCountNull() {
-                return this.IsNull(this.tableModeConverterModel.SplitCountColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetSplitCountNull() {
-                this[this.tableModeConverterModel.SplitCountColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsVoltageNull() {
-                return this.IsNull(this.tableModeConverterModel.VoltageColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetVoltageNull() {
-                this[this.tableModeConverterModel.VoltageColumn] = global::System.Convert.DBNull;
-            }
         }
         
         /// <summary>
@@ -26092,6 +32324,8 @@ namespace AlteVan {
         public partial class SysCheckDataTable : global::System.Data.TypedTableBase<SysCheckRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnModel;
             
             private global::System.Data.DataColumn columnType;
             
@@ -26126,6 +32360,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ModelColumn {
+                get {
+                    return this.columnModel;
                 }
             }
             
@@ -26185,6 +32427,7 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnModel = base.Columns["Model"];
                 this.columnType = base.Columns["Type"];
             }
             
@@ -26193,6 +32436,8 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModel);
                 this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnType);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -26250,6 +32495,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Model {
+                get {
+                    try {
+                        return ((string)(this[this.tableSysCheck.ModelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'SysCheck\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheck.ModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public int Type {
                 get {
                     try {
@@ -26262,6 +32523,18 @@ namespace AlteVan {
                 set {
                     this[this.tableSysCheck.TypeColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsModelNull() {
+                return this.IsNull(this.tableSysCheck.ModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetModelNull() {
+                this[this.tableSysCheck.ModelColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -26285,6 +32558,12 @@ namespace AlteVan {
         public partial class PipingThicknessDataTable : global::System.Data.TypedTableBase<PipingThicknessRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnCaliber;
+            
+            private global::System.Data.DataColumn columnThickness;
+            
+            private global::System.Data.DataColumn columnType;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -26317,6 +32596,30 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CaliberColumn {
+                get {
+                    return this.columnCaliber;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ThicknessColumn {
+                get {
+                    return this.columnThickness;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TypeColumn {
+                get {
+                    return this.columnType;
                 }
             }
             
@@ -26368,6 +32671,9 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnCaliber = base.Columns["Caliber"];
+                this.columnThickness = base.Columns["Thickness"];
+                this.columnType = base.Columns["Type"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -26375,6 +32681,12 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnCaliber = new global::System.Data.DataColumn("Caliber", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCaliber);
+                this.columnThickness = new global::System.Data.DataColumn("Thickness", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnThickness);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -26427,6 +32739,90 @@ namespace AlteVan {
                     this[this.tablePipingThickness.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Caliber {
+                get {
+                    try {
+                        return ((string)(this[this.tablePipingThickness.CaliberColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Caliber\' in table \'PipingThickness\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePipingThickness.CaliberColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Thickness {
+                get {
+                    try {
+                        return ((double)(this[this.tablePipingThickness.ThicknessColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Thickness\' in table \'PipingThickness\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePipingThickness.ThicknessColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Type {
+                get {
+                    try {
+                        return ((string)(this[this.tablePipingThickness.TypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'PipingThickness\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePipingThickness.TypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCaliberNull() {
+                return this.IsNull(this.tablePipingThickness.CaliberColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCaliberNull() {
+                this[this.tablePipingThickness.CaliberColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsThicknessNull() {
+                return this.IsNull(this.tablePipingThickness.ThicknessColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetThicknessNull() {
+                this[this.tablePipingThickness.ThicknessColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tablePipingThickness.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tablePipingThickness.TypeColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
@@ -26437,6 +32833,12 @@ namespace AlteVan {
         public partial class MaxIDUConnCountDataTable : global::System.Data.TypedTableBase<MaxIDUConnCountRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnSeriesType;
+            
+            private global::System.Data.DataColumn columnCapacity;
+            
+            private global::System.Data.DataColumn columnMaxCount;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -26469,6 +32871,30 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SeriesTypeColumn {
+                get {
+                    return this.columnSeriesType;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapacityColumn {
+                get {
+                    return this.columnCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxCountColumn {
+                get {
+                    return this.columnMaxCount;
                 }
             }
             
@@ -26520,6 +32946,9 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnSeriesType = base.Columns["SeriesType"];
+                this.columnCapacity = base.Columns["Capacity"];
+                this.columnMaxCount = base.Columns["MaxCount"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -26527,6 +32956,12 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnSeriesType = new global::System.Data.DataColumn("SeriesType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSeriesType);
+                this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCapacity);
+                this.columnMaxCount = new global::System.Data.DataColumn("MaxCount", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxCount);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -26578,6 +33013,90 @@ namespace AlteVan {
                 set {
                     this[this.tableMaxIDUConnCount.IDColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SeriesType {
+                get {
+                    try {
+                        return ((int)(this[this.tableMaxIDUConnCount.SeriesTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesType\' in table \'MaxIDUConnCount\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMaxIDUConnCount.SeriesTypeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Capacity {
+                get {
+                    try {
+                        return ((double)(this[this.tableMaxIDUConnCount.CapacityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Capacity\' in table \'MaxIDUConnCount\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMaxIDUConnCount.CapacityColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int MaxCount {
+                get {
+                    try {
+                        return ((int)(this[this.tableMaxIDUConnCount.MaxCountColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxCount\' in table \'MaxIDUConnCount\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMaxIDUConnCount.MaxCountColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSeriesTypeNull() {
+                return this.IsNull(this.tableMaxIDUConnCount.SeriesTypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSeriesTypeNull() {
+                this[this.tableMaxIDUConnCount.SeriesTypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapacityNull() {
+                return this.IsNull(this.tableMaxIDUConnCount.CapacityColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapacityNull() {
+                this[this.tableMaxIDUConnCount.CapacityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxCountNull() {
+                return this.IsNull(this.tableMaxIDUConnCount.MaxCountColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxCountNull() {
+                this[this.tableMaxIDUConnCount.MaxCountColumn] = global::System.Convert.DBNull;
             }
         }
     }

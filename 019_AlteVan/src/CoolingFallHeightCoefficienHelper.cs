@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using AlteVan.db5DataSetTableAdapters;
+
+/// <summary>
+/// 制冷落差修正系数表对数据库操作的封装函数。
+/// </summary>
+namespace AlteVan
+{
+    public class CoolingFallHeightCoefficienHelper
+    {
+        private static readonly CoolingFallHeightCoefficienTableAdapter adapter = new CoolingFallHeightCoefficienTableAdapter();
+
+        public static DataTable GetDataByType(int seriesType)
+        {
+            DataTable table = adapter.GetData();
+            DataTable result = table.Clone();
+            foreach (DataRow row in table.Select("SeriesType=" + seriesType))
+                result.ImportRow(row);
+            return result;
+        }
+
+        /// <summary>
+        /// 导入前要删除的行：该系列中符合条件的
+        /// </summary>
+        public static DataTable GetToDeleteData(int seriesType, string whereCriteria)
+        {
+            DataTable table = adapter.GetData();
+            DataTable result = table.Clone();
+            string filter = "SeriesType=" + seriesType + (string.IsNullOrEmpty(whereCriteria) ? "" : " and (" + whereCriteria + ")");
+            foreach (DataRow row in table.Select(filter))
+                result.ImportRow(row);
+            return result;
+        }
+
+    }
+}

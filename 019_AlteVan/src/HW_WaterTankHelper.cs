@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using AlteVan.db5DataSetTableAdapters;
+
+/// <summary>
+/// 热水水箱表对数据库操作的封装函数。
+/// </summary>
+namespace AlteVan
+{
+    public class HW_WaterTankHelper
+    {
+        private static readonly HW_WaterTankTableAdapter adapter = new HW_WaterTankTableAdapter();
+        private static readonly HW_WaterTank_OdusTableAdapter odusAdapter = new HW_WaterTank_OdusTableAdapter();
+
+        public static db5DataSet.HW_WaterTankRow GetFirstRow()
+        {
+            return adapter.GetData().FirstOrDefault();
+        }
+
+        public static List<db5DataSet.HW_WaterTankRow> GetDataByClass(int areaClass)
+        {
+            return adapter.GetData().Where(p => p.Class == areaClass).ToList();
+        }
+
+        public static List<db5DataSet.HW_WaterTank_OdusRow> GetWaterTankOdus()
+        {
+            return odusAdapter.GetData().ToList();
+        }
+
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using AlteVan.db5DataSetTableAdapters;
+
+/// <summary>
+/// 制热配比修正系数表对数据库操作的封装函数。
+/// </summary>
+namespace AlteVan
+{
+    public class HeatingMatchCoefficientHelper
+    {
+        private static readonly HeatingMatchCoefficientTableAdapter adapter = new HeatingMatchCoefficientTableAdapter();
+
+        public static db5DataSet.HeatingMatchCoefficientDataTable GetHeatingMatchCoefficient()
+        {
+            return adapter.GetData();
+        }
+
+        /// <summary>
+        /// 配比不小于 percent 的第一档系数；没有时为 1
+        /// </summary>
+        public static double GetHeatingMatchCoefficient(double percent, double outDBT, double outWBT, double inDBT)
+        {
+            db5DataSet.HeatingMatchCoefficientRow row = adapter.GetData().Where(p => p.OutDBT == outDBT && p.InDBT == inDBT && p.Percent >= percent).OrderBy(p => p.Percent).FirstOrDefault();
+            return row == null ? 1 : row.Coefficient;
+        }
+
+    }
+}

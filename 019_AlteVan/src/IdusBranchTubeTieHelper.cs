@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using AlteVan.db5DataSetTableAdapters;
+
+/// <summary>
+/// 室内机支管配管表对数据库操作的封装函数。
+/// </summary>
+namespace AlteVan
+{
+    public class IdusBranchTubeTieHelper
+    {
+        private static readonly IdusBranchTubeTieTableAdapter adapter = new IdusBranchTubeTieTableAdapter();
+
+        public static db5DataSet.IdusBranchTubeTieDataTable GetIdusBranchTubeTie()
+        {
+            return adapter.GetData();
+        }
+
+    }
+}

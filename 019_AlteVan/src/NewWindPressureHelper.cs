@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using AlteVan.db5DataSetTableAdapters;
+
+/// <summary>
+/// 新风机静压表对数据库操作的封装函数。
+/// </summary>
+namespace AlteVan
+{
+    public class NewWindPressureHelper
+    {
+        private static readonly NewWindPressureTableAdapter adapter = new NewWindPressureTableAdapter();
+
+        public static List<db5DataSet.NewWindPressureRow> Get()
+        {
+            return adapter.GetData().ToList();
+        }
+
+    }
+}

@@ -1,0 +1,392 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Data.OleDb;
+
+namespace AlteVan.db5DataSetTableAdapters
+{
+    [DesignerCategory("code")]
+    [Designer("Microsoft.VSDesigner.DataSource.Design.TableAdapterDesigner, Microsoft.VSDesigner, Version=10.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+    [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
+    [DataObject(true)]
+    [ToolboxItem(true)]
+    public class CalculateParameterTableAdapter : Component
+    {
+        private OleDbDataAdapter _adapter;
+        private OleDbConnection _connection;
+        private OleDbTransaction _transaction;
+        private OleDbCommand[] _commandCollection;
+        private bool _clearBeforeFill;
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        public CalculateParameterTableAdapter()
+        {
+            this.ClearBeforeFill = true;
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        protected internal OleDbDataAdapter Adapter
+        {
+            get
+            {
+                if ((this._adapter == null))
+                {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        internal OleDbConnection Connection
+        {
+            get
+            {
+                if ((this._connection == null))
+                {
+                    this.InitConnection();
+                }
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if ((this.Adapter.InsertCommand != null))
+                {
+                    this.Adapter.InsertCommand.Connection = value;
+                }
+                if ((this.Adapter.DeleteCommand != null))
+                {
+                    this.Adapter.DeleteCommand.Connection = value;
+                }
+                if ((this.Adapter.UpdateCommand != null))
+                {
+                    this.Adapter.UpdateCommand.Connection = value;
+                }
+                for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1))
+                {
+                    if ((this.CommandCollection[i] != null))
+                    {
+                        this.CommandCollection[i].Connection = value;
+                    }
+                }
+            }
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        internal OleDbTransaction Transaction
+        {
+            get
+            {
+                return this._transaction;
+            }
+            set
+            {
+                this._transaction = value;
+                for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1))
+                {
+                    this.CommandCollection[i].Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) && (this.Adapter.DeleteCommand != null)))
+                {
+                    this.Adapter.DeleteCommand.Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) && (this.Adapter.InsertCommand != null)))
+                {
+                    this.Adapter.InsertCommand.Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) && (this.Adapter.UpdateCommand != null)))
+                {
+                    this.Adapter.UpdateCommand.Transaction = this._transaction;
+                }
+            }
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        protected OleDbCommand[] CommandCollection
+        {
+            get
+            {
+                if ((this._commandCollection == null))
+                {
+                    this.InitCommandCollection();
+                }
+                return this._commandCollection;
+            }
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        public bool ClearBeforeFill
+        {
+            get
+            {
+                return this._clearBeforeFill;
+            }
+            set
+            {
+                this._clearBeforeFill = value;
+            }
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        private void InitAdapter()
+        {
+            this._adapter = new OleDbDataAdapter();
+            System.Data.Common.DataTableMapping tableMapping = new System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "CalculateParameter";
+            tableMapping.ColumnMappings.Add("ID", "ID");
+            tableMapping.ColumnMappings.Add("Value", "Value");
+            tableMapping.ColumnMappings.Add("OtherValue", "OtherValue");
+            tableMapping.ColumnMappings.Add("ParaRangeMin", "ParaRangeMin");
+            tableMapping.ColumnMappings.Add("ParaRangeMax", "ParaRangeMax");
+            tableMapping.ColumnMappings.Add("OtherMin", "OtherMin");
+            tableMapping.ColumnMappings.Add("OtherMax", "OtherMax");
+            tableMapping.ColumnMappings.Add("ParaType", "ParaType");
+            tableMapping.ColumnMappings.Add("CalculateValue", "CalculateValue");
+            this._adapter.TableMappings.Add(tableMapping);
+
+            this._adapter.DeleteCommand = new OleDbCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM `CalculateParameter` WHERE (`ID` = ?)";
+            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
+
+            this._adapter.InsertCommand = new OleDbCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `CalculateParameter` (`Value`, `OtherValue`, `ParaRangeMin`, `ParaRangeMax`, `OtherMin`, `OtherMax`, `ParaType`, `CalculateValue`) VALUES (?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandType = CommandType.Text;
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Value", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Value", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OtherValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherValue", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ParaRangeMin", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaRangeMin", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ParaRangeMax", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaRangeMax", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OtherMin", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherMin", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OtherMax", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherMax", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ParaType", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaType", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("CalculateValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CalculateValue", DataRowVersion.Current, false, null));
+
+            this._adapter.UpdateCommand = new OleDbCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE `CalculateParameter` SET `Value` = ?, `OtherValue` = ?, `ParaRangeMin` = ?, `ParaRangeMax` = ?, `OtherMin` = ?, `OtherMax` = ?, `ParaType` = ?, `CalculateValue` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandType = CommandType.Text;
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Value", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Value", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OtherValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherValue", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ParaRangeMin", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaRangeMin", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ParaRangeMax", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaRangeMax", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OtherMin", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherMin", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OtherMax", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherMax", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ParaType", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaType", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("CalculateValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CalculateValue", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        private void InitConnection()
+        {
+            this._connection = new OleDbConnection();
+            this._connection.ConnectionString = AlteVan.Properties.Settings.Default.db5ConnectionString;
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        private void InitCommandCollection()
+        {
+            this._commandCollection = new OleDbCommand[2];
+            this._commandCollection[0] = new OleDbCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT ID, Value, OtherValue, ParaRangeMin, ParaRangeMax, OtherMin, OtherMax, ParaType, CalculateValue FROM CalculateParameter";
+            this._commandCollection[0].CommandType = CommandType.Text;
+            this._commandCollection[1] = new OleDbCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "DELETE FROM `CalculateParameter` WHERE (`ID` = ?)";
+            this._commandCollection[1].CommandType = CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Current, false, null));
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
+        [DataObjectMethod(DataObjectMethodType.Fill, true)]
+        public virtual int Fill(db5DataSet.CalculateParameterDataTable dataTable)
+        {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            if ((this.ClearBeforeFill == true))
+            {
+                dataTable.Clear();
+            }
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
+        [DataObjectMethod(DataObjectMethodType.Select, true)]
+        public virtual db5DataSet.CalculateParameterDataTable GetData()
+        {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            db5DataSet.CalculateParameterDataTable dataTable = new db5DataSet.CalculateParameterDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
+        [DataObjectMethod(DataObjectMethodType.Delete, false)]
+        public virtual int DeleteById(int ID)
+        {
+            OleDbCommand command = this.CommandCollection[1];
+            command.Parameters[0].Value = ((ID));
+            OleDbConnection connection = command.Connection;
+            ConnectionState previousConnectionState = connection.State;
+            if (((connection.State & ConnectionState.Open) != ConnectionState.Open))
+            {
+                connection.Open();
+            }
+            try
+            {
+                int returnValue = command.ExecuteNonQuery();
+                return returnValue;
+            }
+            finally
+            {
+                if ((previousConnectionState == ConnectionState.Closed))
+                {
+                    connection.Close();
+                }
+            }
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
+        public virtual int Update(db5DataSet.CalculateParameterDataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
+        public virtual int Update(db5DataSet dataSet)
+        {
+            return this.Adapter.Update(dataSet, "CalculateParameter");
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
+        public virtual int Update(DataRow dataRow)
+        {
+            return this.Adapter.Update(new DataRow[] { dataRow });
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
+        public virtual int Update(DataRow[] dataRows)
+        {
+            return this.Adapter.Update(dataRows);
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
+        [DataObjectMethod(DataObjectMethodType.Insert, true)]
+        public virtual int Insert(string Value, string OtherValue, string ParaRangeMin, string ParaRangeMax, string OtherMin, string OtherMax, string ParaType, string CalculateValue)
+        {
+            OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
+            if ((Value == null))
+            {
+                parameters[0].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[0].Value = ((Value));
+            }
+            if ((OtherValue == null))
+            {
+                parameters[1].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[1].Value = ((OtherValue));
+            }
+            if ((ParaRangeMin == null))
+            {
+                parameters[2].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[2].Value = ((ParaRangeMin));
+            }
+            if ((ParaRangeMax == null))
+            {
+                parameters[3].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[3].Value = ((ParaRangeMax));
+            }
+            if ((OtherMin == null))
+            {
+                parameters[4].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[4].Value = ((OtherMin));
+            }
+            if ((OtherMax == null))
+            {
+                parameters[5].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[5].Value = ((OtherMax));
+            }
+            if ((ParaType == null))
+            {
+                parameters[6].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[6].Value = ((ParaType));
+            }
+            if ((CalculateValue == null))
+            {
+                parameters[7].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[7].Value = ((CalculateValue));
+            }
+            OleDbConnection connection = this.Adapter.InsertCommand.Connection;
+            ConnectionState previousConnectionState = connection.State;
+            if (((connection.State & ConnectionState.Open) != ConnectionState.Open))
+            {
+                connection.Open();
+            }
+            try
+            {
+                int returnValue = this.Adapter.InsertCommand.ExecuteNonQuery();
+                return returnValue;
+            }
+            finally
+            {
+                if ((previousConnectionState == ConnectionState.Closed))
+                {
+                    connection.Close();
+                }
+            }
+        }
+    }
+}
