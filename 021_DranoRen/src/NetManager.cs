@@ -1,5 +1,6 @@
 using DranoRen.ServiceFacade;
 using System.ServiceModel.Web;
+using System.Configuration;
 
 namespace DranoRen
 {
@@ -13,7 +14,10 @@ namespace DranoRen
         {
         }
 
-        public static string M_ServerUri = "";
+        /// <summary>
+        /// The service address, "http://host:port/", from the ServerUri application setting.
+        /// </summary>
+        public static string M_ServerUri = ConfigurationManager.AppSettings["ServerUri"] ?? "";
         public static bool IsTest = true;
         public static bool NetworkStates = false;
         public static string M_FileNameOrg = "";

@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using DranoRen;
+using DranoRen.ServiceEntity;
+using DranoRen.ServiceFacade;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    /// <summary>
+    /// The program's sign-in and service calls against the stand-in server (stubs/Server), which
+    /// each test starts on a free port with a folder of its own holding one user.
+    /// </summary>
+    public class ServerTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
+        private readonly int port = FreePort();
+        private readonly StandInServer.Host host;
+
+        public ServerTests()
+        {
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "users.txt"), "anna\tsecret\n");
+            host = new StandInServer.Host(port, folder);
+            host.Start();
+            NetManager.M_ServerUri = "http://127.0.0.1:" + port + "/";
+            ServiceBase.Face = null;
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+            ServiceBase.Face = null;
+            Directory.Delete(folder, true);
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int free = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return free;
+        }
+
+        [Fact]
+        public void ProjectFileUploadedAsTheProgramDoesComesBackOnDownload()
+        {
+            // the record as FileMag.UpdateProject builds it
+            ProjectData proData = new ProjectData();
+            proData.UserName = "anna";
+            proData.ProjectName = "Villa";
+            XmlConfigProvider<ProjectData> helper = new XmlConfigProvider<ProjectData>("", XmlResourceType.StringStream);
+            helper.SetConfig(proData);
+            UploadFileData upload = new UploadFileData();
+            upload.FileFolder = "ProjectFiles";
+            upload.Extension = ".ghs";
+            upload.DataXML = helper.XmlString;
+            upload.FileData = new MemoryStream(Encoding.UTF8.GetBytes("project bytes"));
+
+            ServiceBase.Face.UploadFile(upload);
+
+            string stored = Directory.GetFiles(Path.Combine(folder, "files", "ProjectFiles"), "*.ghs")[0];
+            string guid = Path.GetFileNameWithoutExtension(stored);
+            Assert.Contains("<ProjectName>Villa</ProjectName>", File.ReadAllText(Path.Combine(Path.GetDirectoryName(stored), guid + ".xml")));
+            DownloadFileData request = new DownloadFileData();
+            request.FileGUID = guid;
+            request.Extension = ".ghs";
+            request.FileData = new MemoryStream();
+            DownloadFileData answer = ServiceBase.Face.DownloadFile(request);
+            Assert.Equal("project bytes", new StreamReader(answer.FileData).ReadToEnd());
+        }
+
+        [Fact]
+        public void OfflineSignInTakesOnlyThePasswordOfAnEarlierOnlineSignIn()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xml", "LoginSetting.xml");
+            if (File.Exists(file))
+            {
+                File.Delete(file);
+            }
+            try
+            {
+                Assert.False(LoginHelper.IsVolidLocalUser("anna", "secret"));
+                // as FrmLogon.CheckUser_Online records an accepted sign-in
+                LoginHelper.SaveLoginSetting("anna", "secret", LoginHelper.GetGUID("anna"), DateTime.Now.ToString());
+                Assert.True(LoginHelper.IsVolidLocalUser("anna", "secret"));
+                Assert.False(LoginHelper.IsVolidLocalUser("anna", "Secret"));
+                Assert.False(LoginHelper.IsVolidLocalUser("bob", "secret"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
