@@ -17,7 +17,8 @@ namespace VALVAFEN.CAD2015
         #region AutoCAD属性
 
         private object obj_ModelSpace;
-        private AutoCADConnector cad;
+        // This version's connector, or another version's (each has Application and Dispose).
+        private dynamic cad;
         public object obj_MText;
 
         /// <summary>插件的ProId
@@ -97,6 +98,25 @@ namespace VALVAFEN.CAD2015
         {
             OpenCad();
         }
+
+        /// <summary>
+        /// The helper of another AutoCAD version: this drawing code with that version's ProgIDs and
+        /// the connector that Connect gives.
+        /// </summary>
+        protected AutoCadHelper(string apptionProgid, string dbxProId)
+        {
+            ApptionProgid = apptionProgid;
+            proId = dbxProId;
+            OpenCad();
+        }
+
+        /// <summary>
+        /// Attaches to the running application through this version's connector.
+        /// </summary>
+        protected virtual IDisposable Connect(string progId)
+        {
+            return new AutoCADConnector(progId);
+        }
         #region 打开新的AutoCAD
 
 
@@ -108,7 +128,7 @@ namespace VALVAFEN.CAD2015
         {
             try
             {
-                cad = new AutoCADConnector(ApptionProgid);
+                cad = Connect(ApptionProgid);
                 obj_Acad = cad.Application;
                 obj_Acad.Visible = true;
 

@@ -43,7 +43,16 @@ namespace BaseCAD
         Cooling = 1,  //冷器
         Electricity = 2,  //电器
         Earth = 3,  //土建
-        Control = 4 //控制
+        Control = 4, //控制
+        /// <summary>
+        /// The export's own layers follow, by their position in the drawing's layer table: the
+        /// units with their values, the connection and control lines, the piping with its
+        /// branches, and the wiring of the units.
+        /// </summary>
+        VALUE = 5,
+        CNT = 6,
+        HeatPipe = 7,
+        UNIT = 8
     }
     /// <summary>
     /// the base class where the draw tool invokes the interface

@@ -1,0 +1,20 @@
+using System;
+
+namespace VALVAFEN.CAD2012
+{
+    /// <summary>
+    /// The AutoCAD 2012 helper: the 2015 helper's drawing code with the 2012 ProgIDs and
+    /// the connector of this folder, AutoCAD 2010's (this version has no folder of its own).
+    /// </summary>
+    public class AutoCadHelper : VALVAFEN.CAD2015.AutoCadHelper
+    {
+        public AutoCadHelper() : base("AutoCAD.Application.18.2", "ObjectDBX.AxDbDocument.18")
+        {
+        }
+
+        protected override IDisposable Connect(string progId)
+        {
+            return new VALVAFEN.CAD2010.AutoCADConnector(progId);
+        }
+    }
+}
