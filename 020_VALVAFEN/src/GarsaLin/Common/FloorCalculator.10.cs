@@ -254,7 +254,7 @@ namespace GarsaLin.Common
                                         FloorId = floor.FloorId,
                                         FloorName = floor.FloorName,
                                         Content = szMsg,
-                                        UnitType = (int)VALVAFEN.Enum.CUnitType.IDU,
+                                        UnitType = (int)VALVAFEN.Common.UnitType.idus,
                                     });
                                     bRet = false;
                                 }

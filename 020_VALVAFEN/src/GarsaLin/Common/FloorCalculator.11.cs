@@ -348,7 +348,7 @@ namespace GarsaLin.Common
                 BranchUnit buTemp = bxItem;
 
                 //取得機組上所有IDAC能力總合
-                db = GetBranchUnitkW(_Floor, (int)HeatCoolFlag.Cooling, buTemp, true);
+                db = GetBranchUnitkW(_Floor, (int)HeatingCool.Cool, buTemp, true);
                 // IsHeatPump 3 picks between the mode-convert branch and the heat-recovery branch.
                 // 4 is the water type. Every other value uses Abnormal_Branch.
                 if (_Floor.IsHeatPump == 3)
@@ -393,7 +393,7 @@ namespace GarsaLin.Common
             {
                 BranchUnit buTemp = bxItem;
                 //負載不可以超過指定能力
-                if (IsOverLimitForEveryBranch(_Floor, (int)HeatCoolFlag.Cooling, buTemp, dLimitCap, true))
+                if (IsOverLimitForEveryBranch(_Floor, (int)HeatingCool.Cool, buTemp, dLimitCap, true))
                 {
                     strLimitMessage = buTemp.UnitFlag + ":" + VALVAFEN.Comm.Localization.GetShonMsg("24060").FormatWith(new object[] { string.Concat(dLimitCap.ToOutputUnit(UnitCode.CapacityUnit, false), UnitConversion.GetUnitSymbol(UnitCode.CapacityUnit)) });
                     buTemp.ErrorMsg.Add(new VALVAFEN.Room.UnitErrorMsg()
@@ -418,7 +418,7 @@ namespace GarsaLin.Common
 
                 //設定機型
                 nConnectPoint = buTemp.connectPointList.Count;
-                db = GetBranchTUnitkW(_Floor, (int)HeatCoolFlag.Cooling, buTemp, true);//冷氣
+                db = GetBranchTUnitkW(_Floor, (int)HeatingCool.Cool, buTemp, true);//冷氣
                 // Covers counts of 5 to 7. A count of 8, or 4 and below, matches neither branch
                 // and leaves the model and errors unchanged.
                 if (4 < nConnectPoint && nConnectPoint < 8)//2/3/4 分歧
@@ -598,11 +598,11 @@ namespace GarsaLin.Common
                         else
                         {
 
-                            if (heatingCool == (int)HeatCoolFlag.Cooling)
+                            if (heatingCool == (int)HeatingCool.Cool)
                             {
                                 totalPower += GetIDACKw(_Floor, true, cpValue);
                             }
-                            else if (heatingCool == (int)HeatCoolFlag.Heating)
+                            else if (heatingCool == (int)HeatingCool.Heat)
                             {
                                 totalPower += GetIDACKw(_Floor, false, cpValue);
                             }
@@ -629,11 +629,11 @@ namespace GarsaLin.Common
                         }
                         else
                         {
-                            if (heatingCool == (int)HeatCoolFlag.Cooling)
+                            if (heatingCool == (int)HeatingCool.Cool)
                             {
                                 totalPower += GetBranchKw(_Floor, true, cpValue);
                             }
-                            else if (heatingCool == (int)HeatCoolFlag.Heating)
+                            else if (heatingCool == (int)HeatingCool.Heat)
                             {
                                 totalPower += GetBranchKw(_Floor, false, cpValue);
                             }
@@ -660,11 +660,11 @@ namespace GarsaLin.Common
                         }
                         else
                         {
-                            if (heatingCool == (int)HeatCoolFlag.Cooling)
+                            if (heatingCool == (int)HeatingCool.Cool)
                             {
                                 totalPower += GetBranchTKw(_Floor, true, cpValue);
                             }
-                            else if (heatingCool == (int)HeatCoolFlag.Heating)
+                            else if (heatingCool == (int)HeatingCool.Heat)
                             {
                                 totalPower += GetBranchTKw(_Floor, false, cpValue);
                             }
@@ -691,11 +691,11 @@ namespace GarsaLin.Common
                         }
                         else
                         {
-                            if (heatingCool == (int)HeatCoolFlag.Cooling)
+                            if (heatingCool == (int)HeatingCool.Cool)
                             {
                                 totalPower += GetModeConvertKw(_Floor, true, cpValue);
                             }
-                            else if (heatingCool == (int)HeatCoolFlag.Heating)
+                            else if (heatingCool == (int)HeatingCool.Heat)
                             {
                                 totalPower += GetModeConvertKw(_Floor, false, cpValue);
                             }
@@ -773,11 +773,11 @@ namespace GarsaLin.Common
                         else
                         {
 
-                            if (heatingCool == (int)HeatCoolFlag.Cooling)
+                            if (heatingCool == (int)HeatingCool.Cool)
                             {
                                 totalPower += GetIDACKw(_Floor, true, cpValue);
                             }
-                            else if (heatingCool == (int)HeatCoolFlag.Heating)
+                            else if (heatingCool == (int)HeatingCool.Heat)
                             {
                                 totalPower += GetIDACKw(_Floor, false, cpValue);
                             }
@@ -805,11 +805,11 @@ namespace GarsaLin.Common
                         }
                         else
                         {
-                            if (heatingCool == (int)HeatCoolFlag.Cooling)
+                            if (heatingCool == (int)HeatingCool.Cool)
                             {
                                 totalPower += GetModeConvertKw(_Floor, true, cpValue);
                             }
-                            else if (heatingCool == (int)HeatCoolFlag.Heating)
+                            else if (heatingCool == (int)HeatingCool.Heat)
                             {
                                 totalPower += GetModeConvertKw(_Floor, false, cpValue);
                             }
@@ -869,12 +869,12 @@ namespace GarsaLin.Common
                         {
                             switch (heatingCool)
                             {
-                                case (int)HeatCoolFlag.Cooling:
+                                case (int)HeatingCool.Cool:
                                     {
                                         totalPower = GetIDACKw(_Floor, true, cpValue);
                                         break;
                                     }
-                                case (int)HeatCoolFlag.Heating:
+                                case (int)HeatingCool.Heat:
                                     {
                                         totalPower = GetIDACKw(_Floor, false, cpValue);
                                         break;

@@ -13,7 +13,7 @@ using AlteVan;
 using VALVAFEN.Comm;
 using System.Windows.Forms;
 using AlteVan.db5DataSetTableAdapters;
-using VALVAFEN.Common.LocalSetting;
+using static VALVAFEN.Common.LocalSetting;
 using DranoRen;
 
 

@@ -9,7 +9,6 @@ using GarsaLin.Common;
 using AlteVan;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
-using AlteVan.DbAccess;
 
 namespace VALVAFEN.ACSystem
 {

@@ -65,5 +65,9 @@ namespace VALVAFEN.ACSystem
         /// 出风方向
         /// </summary>
         public DirectionEnum fanDirection { get { return _fanDirection; } set { _fanDirection = value; } }
+        /// <summary>
+        /// 同一房间内各室内机连接点的错开量
+        /// </summary>
+        public int PointOffSet { get; set; }
     }
 }

@@ -1,5 +1,4 @@
 using VALVAFEN.ACSystem;
-using VALVAFEN.Main;
 using VALVAFEN.Room;
 using GarsaLin.Common;
 using System;
@@ -8,7 +7,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Timers;
-using System.Ext;
 
 
 namespace VALVAFEN.ModelView

@@ -1,6 +1,5 @@
 using VALVAFEN.ACSystem;
 using System;
-using System.Ext;
 
 namespace VALVAFEN.ModelView
 {

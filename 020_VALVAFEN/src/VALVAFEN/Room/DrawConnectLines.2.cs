@@ -45,7 +45,7 @@ namespace VALVAFEN.Room
                 {
                     // Names from the list that have no matching connect point on this unit are
                     // silently skipped.
-                    var p = unit.connectPointList.Find(p1 => p1.positionName == item);
+                    var p = unit.connectPointList.Find(p1 => p1.Position == item);
                     if (p != null)
                     {
                         // Visibility culling only applies to partial repaints, and only when the

@@ -8,8 +8,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.ModelView;
 using VALVAFEN.UndoSupport;
 using GarsaLin.Common;
-using VALVAFEN.DAL;
-using VALVAFEN.Logic;
 using VALVAFEN.Draw;
 namespace VALVAFEN.Room
 {
@@ -21,7 +19,7 @@ namespace VALVAFEN.Room
         /// <summary>
         /// 当前外机的墙面上门保存数据
         /// </summary>
-        private static Dictionary<int, List<DAL.DoorUnit>> saveDoorForWall = new Dictionary<int, List<DoorUnit>>();
+        private static Dictionary<int, List<DoorUnit>> saveDoorForWall = new Dictionary<int, List<DoorUnit>>();
         /// <summary>
         /// 墙面是否整齐的保存数据
         /// </summary>

@@ -230,7 +230,7 @@ namespace VALVAFEN.Room
             try
             {
                 //清空现有的错误提示
-                IxdaRa.BurthenCalc.MaterialList.Clear();
+                BurthenCalc.MaterialList.Clear();
 
                 VALVAFEN.Project.ListViewMag.materialInfo.Clear();
 

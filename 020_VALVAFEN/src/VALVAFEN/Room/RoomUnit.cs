@@ -46,7 +46,7 @@ namespace VALVAFEN.Room
         /// <summary>
         /// 面积
         /// </summary>
-        public double Area { get; set; }
+        public float Area { get; set; }
         #endregion
 
         #region 房间信息
