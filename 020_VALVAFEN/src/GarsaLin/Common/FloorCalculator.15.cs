@@ -305,7 +305,7 @@ namespace GarsaLin.Common
                         FloorId = floor.FloorId,
                         FloorName = floor.FloorName,
                         Content = msg,
-                        UnitType = VALVAFEN.Common.UnitType.odus
+                        UnitType = (int)VALVAFEN.Common.UnitType.odus
                     });
                     result = false;
                 }
@@ -341,7 +341,7 @@ namespace GarsaLin.Common
                         FloorId = floor.FloorId,
                         FloorName = floor.FloorName,
                         Content = msg,
-                        UnitType = VALVAFEN.Common.UnitType.idus
+                        UnitType = (int)VALVAFEN.Common.UnitType.idus
                     });
                     result = false;
                 }
@@ -541,7 +541,7 @@ namespace GarsaLin.Common
                             FloorId = floor.FloorId,
                             FloorName = floor.FloorName,
                             Content = msg,
-                            UnitType = VALVAFEN.Common.UnitType.waterTank
+                            UnitType = (int)VALVAFEN.Common.UnitType.waterTank
                         });
                         flag = false;
                     }
@@ -613,9 +613,9 @@ namespace GarsaLin.Common
                         {
                             foreach (TranslatorUnit translator in floor.TranslatorUnitList)
                             {
-                                // Connect points are compared by reference to find the unit that
-                                // owns the tail point.
-                                if (translator.connectPointList.Exists(c => c == cpEntrance.tailUnit))
+                                // The tail keeps the id of the connect point it is joined to, which
+                                // finds the unit that owns that point.
+                                if (translator.connectPointList.Exists(c => c.ConnectPointID == cpEntrance.tailUnit.conUnitGUID))
                                 {
                                     // The first tank with a resolvable upstream unit decides the
                                     // result; later tanks are not examined.
@@ -629,7 +629,7 @@ namespace GarsaLin.Common
                             foreach (var chidGenerator in floor.GeneratorUntiList)
                             {
                                 generator = chidGenerator;
-                                if (generator.connectPointList.Exists(c => c == cpEntrance.tailUnit))
+                                if (generator.connectPointList.Exists(c => c.ConnectPointID == cpEntrance.tailUnit.conUnitGUID))
                                 {
                                     fallheight = Math.Abs(generator.FallHeight - item.FallHeight);
                                     return VALVAFEN.Common.Utiltity.ConvertDouble(fallheight, 2);
@@ -648,7 +648,7 @@ namespace GarsaLin.Common
                                     foreach (var chidGenerator in floor.GeneratorUntiList)
                                     {
                                         generator = chidGenerator;
-                                        if (generator.connectPointList.Exists(c => c == cpEntrance1.tailUnit))
+                                        if (generator.connectPointList.Exists(c => c.ConnectPointID == cpEntrance1.tailUnit.conUnitGUID))
                                         {
                                             fallheight = Math.Abs(generator.FallHeight - item.FallHeight);
                                             return VALVAFEN.Common.Utiltity.ConvertDouble(fallheight, 2);
@@ -690,7 +690,7 @@ namespace GarsaLin.Common
                     {
                         foreach (TranslatorUnit translator in floor.TranslatorUnitList)
                         {
-                            if (translator.connectPointList.Exists(c => c == cpEntrance.tailUnit))
+                            if (translator.connectPointList.Exists(c => c.ConnectPointID == cpEntrance.tailUnit.conUnitGUID))
                             {
                                 if (Math.Abs(translator.FallHeight - item.FallHeight) > maxValue)
                                 {
@@ -704,7 +704,7 @@ namespace GarsaLin.Common
                         foreach (var chidGenerator in floor.GeneratorUntiList)
                         {
                             generator = chidGenerator;
-                            if (generator.connectPointList.Exists(c => c == cpEntrance.tailUnit))
+                            if (generator.connectPointList.Exists(c => c.ConnectPointID == cpEntrance.tailUnit.conUnitGUID))
                             {
                                 if (Math.Abs(generator.FallHeight - item.FallHeight) > maxValue)
                                 {
@@ -723,7 +723,7 @@ namespace GarsaLin.Common
                                 foreach (var chidGenerator in floor.GeneratorUntiList)
                                 {
                                     generator = chidGenerator;
-                                    if (generator.connectPointList.Exists(c => c == cpEntrance1.tailUnit))
+                                    if (generator.connectPointList.Exists(c => c.ConnectPointID == cpEntrance1.tailUnit.conUnitGUID))
                                     {
                                         if (Math.Abs(generator.FallHeight - item.FallHeight) > maxValue)
                                         {

@@ -669,9 +669,9 @@ namespace GarsaLin.Common
         /// <param name="project"></param>
         public static void CheckModeConvertWhenConnect(Floor _Floor, ProjectInfo project)
         {
-            // Mode converters are validated only on free-cooling or heat-pump floors, and only
-            // when a project is given.
-            if (project != null && _Floor.IsHeatPump == (int)EDACType.EDT_FREE_COOLING_OR_HEAT_PUMP)
+            // Mode converters are validated only on heat-recovery floors (each unit cools or heats
+            // freely), and only when a project is given.
+            if (project != null && _Floor.IsHeatPump == (int)VALVAFEN.Common.FunType.HeatRecovery)
             {
                 foreach (var unit in _Floor.ModeConvertUnitList)
                 {
@@ -836,8 +836,8 @@ namespace GarsaLin.Common
         public static bool ValidIdusModeConvert(Floor _Floor, ProjectInfo currProject)
         {
             bool result = true;
-            // Only heat-pump or free-cooling floors are checked. Other floors always return true.
-            if (_Floor.IsHeatPump == (int)EDACType.EDT_FREE_COOLING_OR_HEAT_PUMP)
+            // Only heat-recovery floors are checked. Other floors always return true.
+            if (_Floor.IsHeatPump == (int)VALVAFEN.Common.FunType.HeatRecovery)
             {
                 foreach (var room in _Floor.AllRoomUnit)
                 {

@@ -135,7 +135,7 @@ namespace GarsaLin.Common
                         FloorId = _Floor.FloorId,
                         FloorName = _Floor.FloorName,
                         Content = shon,
-                        UnitType = UnitType.odus
+                        UnitType = (int)UnitType.odus
                     });
                     return;
                 }
