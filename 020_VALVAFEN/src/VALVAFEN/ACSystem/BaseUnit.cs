@@ -2,6 +2,7 @@ using System;
 
 using System.Collections.Generic;
 using System.Drawing;
+using System.Xml.Serialization;
 using VALVAFEN.Room;
 
 namespace VALVAFEN.ACSystem
@@ -9,7 +10,11 @@ namespace VALVAFEN.ACSystem
     /// <summary>
     /// A unit drawn on the layout canvas: a rectangle with its top-left at Origin, Width along X
     /// and Length along Y. Clone below is shallow, so check it before adding reference-type fields.
+    /// XmlInclude lets XmlSerializer write the floor's mixed unit list (Floor.FloorAllUnitList).
     /// </summary>
+    [XmlInclude(typeof(RoomUnit)), XmlInclude(typeof(IDACUnit)), XmlInclude(typeof(ODACUnit)), XmlInclude(typeof(BranchUnit)),
+     XmlInclude(typeof(BranchGUnit)), XmlInclude(typeof(ModeConvertUnit)), XmlInclude(typeof(GeneratorUnti)), XmlInclude(typeof(TranslatorUnit)),
+     XmlInclude(typeof(WaterTankUnit)), XmlInclude(typeof(WaterPipeLinkUnit)), XmlInclude(typeof(RadiantFloorHeatingUnit))]
     public class BaseUnit: ICloneable
     {
         private string mstrUnitFlag = "";

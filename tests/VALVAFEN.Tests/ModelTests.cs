@@ -1,0 +1,143 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using GarsaLin.Common;
+using VALVAFEN.ACSystem;
+using VALVAFEN.ModelView;
+using VALVAFEN.Project;
+using VALVAFEN.Room;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    /// <summary>
+    /// The design model (project, floor, rooms, units) through FileMag and the rules its classes hold.
+    /// </summary>
+    public class ModelTests
+    {
+        /// <summary>
+        /// A floor "F1" with a 4 m x 3 m living room holding one indoor unit, a bedroom, and one outdoor unit.
+        /// </summary>
+        private static ProjectInfo NewProject(out Floor floor)
+        {
+            ProjectInfo project = new ProjectInfo { ProjectName = "ModelTest", OwnerName = "Owner" };
+            project.ThePerson.Name = "Designer";
+            floor = new Floor { FloorName = "F1", Num = 1 };
+
+            RoomUnit living = new RoomUnit { Num = 1, strRoomName = "客厅", UnitFlag = "客厅", lengthA = 160, lengthB = 120 };
+            living.Origin = new Point(100, 100);
+            living.CoolBurthen = 3.2f;
+            living.CoolCharge = 3.2f;
+            IDACUnit idac = new IDACUnit { Name = "IDU-28", CoolCap = 2.8, SystemNum = "客厅_IDU_1", Num = 1 };
+            idac.connectPointList.Add(new ConnectPoint { Position = "entrance" });
+            living.IDACUnitList.Add(idac);
+            living.ListViewIDUS.Add(new View_IDUS(idac, project, floor, living));
+            RoomUnit bedroom = new RoomUnit { Num = 2, strRoomName = "卧室", UnitFlag = "卧室", lengthA = 120, lengthB = 120 };
+            floor.AllRoomUnit.Add(living);
+            floor.AllRoomUnit.Add(bedroom);
+
+            floor.ODACUnitList.Add(new ODACUnit { Name = "VO-120W", SystemNum = "F1_1", Num = 1, CoolCap = 12 });
+            project.AllFloor.Add(floor);
+            return project;
+        }
+
+        [Fact]
+        public void ProjectSavedByFileMagOpensAgainIntact()
+        {
+            Floor floor;
+            ProjectInfo project = NewProject(out floor);
+            string file = Path.Combine(Path.GetTempPath(), "ModelTest_" + Guid.NewGuid().ToString("N") + ".ghs");
+            try
+            {
+                FileMag.SaveProjectWithPath(project, file);
+                Assert.True(File.Exists(file));
+                // The file is encrypted, so the project name does not show in it as plain text.
+                Assert.DoesNotContain("ModelTest", File.ReadAllText(file));
+
+                ProjectInfo opened = FileMag.OpenProject(file);
+
+                Assert.NotNull(opened);
+                Assert.Equal("ModelTest", opened.ProjectName);
+                Assert.Equal("Designer", opened.ThePerson.Name);
+                Floor f = Assert.Single(opened.AllFloor);
+                Assert.Equal("F1", f.FloorName);
+                Assert.Equal(floor.FloorId, f.FloorId);
+                Assert.Equal(new[] { "客厅", "卧室" }, f.AllRoomUnit.Select(r => r.strRoomName).ToArray());
+                RoomUnit living = f.AllRoomUnit[0];
+                Assert.Equal(3.2f, living.CoolCharge);
+                IDACUnit idac = Assert.Single(living.IDACUnitList);
+                Assert.Equal(floor.AllRoomUnit[0].IDACUnitList[0].UnitId, idac.UnitId);
+                Assert.Equal("IDU-28", idac.Name);
+                Assert.Equal("entrance", Assert.Single(idac.connectPointList).Position);
+                Assert.Equal(idac.UnitId, Assert.Single(living.ListViewIDUS).IN_Unit.UnitId);
+                ODACUnit odac = Assert.Single(f.ODACUnitList);
+                Assert.Equal("VO-120W", odac.Name);
+                Assert.Equal("F1_1", odac.SystemNum);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void CopiedFloorIsAnEqualButSeparateFloor()
+        {
+            Floor floor;
+            NewProject(out floor);
+
+            Floor copy = FileMag.CopyFloor(floor);
+
+            Assert.NotNull(copy);
+            Assert.NotSame(floor, copy);
+            Assert.Equal(floor.FloorName, copy.FloorName);
+            Assert.Equal(2, copy.AllRoomUnit.Count);
+            Assert.Equal("VO-120W", Assert.Single(copy.ODACUnitList).Name);
+            Assert.Equal("IDU-28", copy.AllRoomUnit[0].IDACUnitList[0].Name);
+            // Changing the copy leaves the source floor as it was.
+            copy.AllRoomUnit[0].IDACUnitList.Clear();
+            copy.ODACUnitList[0].Name = "VO-224W";
+            Assert.Single(floor.AllRoomUnit[0].IDACUnitList);
+            Assert.Equal("VO-120W", floor.ODACUnitList[0].Name);
+        }
+
+        [Fact]
+        public void RoomAreaComesFromItsDrawing()
+        {
+            Floor floor;
+            NewProject(out floor);
+            RoomUnit living = floor.AllRoomUnit[0];
+
+            // 160 x 120 plan units of 25 mm: 4 m x 3 m.
+            DrawRoomUnit.NewDrawRoom(living);
+            living.Init();
+            Assert.Equal(12f, living.Area, 2);
+
+            // An L-shaped room is drawn as two rectangles, 4 m x 1 m and 3 m x 1 m.
+            RoomUnit lRoom = new RoomUnit { RoomType = RoomTypeEnum.LForm, lengthA = 160, lengthB = 120, lengthC = 80, lengthD = 40 };
+            DrawRoomUnit.NewDrawRoom(lRoom);
+            lRoom.Init();
+            Assert.Equal(2, lRoom.AllDrawBase.Count);
+            Assert.Equal(7f, lRoom.Area, 2);
+        }
+
+        [Fact]
+        public void UnconnectedIndoorUnitShowsOneErrorUntilConnected()
+        {
+            Floor floor;
+            NewProject(out floor);
+            IDACUnit idac = floor.AllRoomUnit[0].IDACUnitList[0];
+
+            Assert.False(CheckVolidHelper.CheckIdusPoint(floor, floor.ErrorMsg));
+            Assert.Equal(22042, Assert.Single(idac.ErrorMsg).Id);
+            // Checking again replaces the message instead of adding a second one.
+            Assert.False(CheckVolidHelper.CheckIdusPoint(floor, floor.ErrorMsg));
+            Assert.Single(idac.ErrorMsg);
+
+            idac.connectPointList[0].tailUnit.tailPoint = new Point(300, 120);
+            Assert.True(CheckVolidHelper.CheckIdusPoint(floor, floor.ErrorMsg));
+            Assert.Empty(idac.ErrorMsg);
+        }
+    }
+}
