@@ -538,6 +538,9 @@ namespace VALVAFEN
                 tsmiRedo.Enabled = false;
                 ProjectUndo.Clear();
                 ktvProjectInfo.Nodes.Clear();
+                //缩放比列表与房间工具箱
+                BindScaling();
+                ToolBox_LoadRoom();
             }
             catch (Exception ex)
             {

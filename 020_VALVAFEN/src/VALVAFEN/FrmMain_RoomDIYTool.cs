@@ -80,6 +80,7 @@ namespace VALVAFEN
                 pnl_Room.Controls.Clear();
 
                 nameArrRoom.Add("建筑结构");
+                nameArrRoom.Add("我的户型");
 
                 //初始化图元工具栏
                 for (int x = 1; x < nameArrRoom.Count + 1; x++)//绑定建筑结构房间中的各种形状，添加到房间列表hash中
@@ -154,6 +155,11 @@ namespace VALVAFEN
                 pnl.Controls.Add(lvSel);
                 lvSel.Dock = DockStyle.Fill;
                 table.Add("建筑结构", pnl);
+
+                Panel pnlTemplet = new Panel();//样板间（我的户型）
+                ListView lvTemplet = TempletBindLVSelect();
+                pnlTemplet.Controls.Add(lvTemplet);
+                table.Add("我的户型", pnlTemplet);
                 return table;//返回建筑房间的列表
             }
             catch (Exception ex)
