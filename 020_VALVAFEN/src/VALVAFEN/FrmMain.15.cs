@@ -99,6 +99,46 @@ namespace VALVAFEN
         }
         #endregion
 
+        #region IUndoHandler
+        /// <summary>
+        /// 撤销一条命令：按命令的记录在当前项目的当前楼层上改回
+        /// </summary>
+        public void Undo(UndoCommand cmd)
+        {
+            if (cmd is AddCommand)
+            {
+                AddCommand addCmd = (AddCommand)cmd;
+                addCmd.undoAddPerform(addCmd, currProject, currChooseFloor, ref isMatching);
+            }
+            else if (cmd is DeleteCommand)
+            {
+                DeleteCommand delCmd = (DeleteCommand)cmd;
+                delCmd.UndoDeletePerform(delCmd, currProject, currChooseFloor, ref isMatching);
+            }
+            DrawConnectLines.isGetConLineAgain = true;
+            tfNeedPaint = true;
+        }
+
+        /// <summary>
+        /// 重做一条命令
+        /// </summary>
+        public void Redo(UndoCommand cmd)
+        {
+            if (cmd is AddCommand)
+            {
+                AddCommand addCmd = (AddCommand)cmd;
+                addCmd.redoAddPerform(addCmd, currProject, currChooseFloor, ref isMatching);
+            }
+            else if (cmd is DeleteCommand)
+            {
+                DeleteCommand delCmd = (DeleteCommand)cmd;
+                delCmd.RedoDeletePerform(delCmd, currProject, currChooseFloor, ref isMatching);
+            }
+            DrawConnectLines.isGetConLineAgain = true;
+            tfNeedPaint = true;
+        }
+        #endregion
+
         #region 缩放
         /// <summary>
         /// 恢复100%比例
@@ -165,7 +205,7 @@ namespace VALVAFEN
         }
 
         /// <summary>
-        /// 复制当前系统：整层深拷贝，新编号与新名称，名称在FrmFloor中确认
+        /// 复制当前系统：整层深拷贝（取自项目的深拷贝），新编号与新名称，名称在FrmFloor中确认
         /// </summary>
         private void kcmFloorCopy_Click(object sender, EventArgs e)
         {
@@ -175,7 +215,9 @@ namespace VALVAFEN
                 {
                     return;
                 }
-                Floor floor = currChooseFloor.DeepClone();
+                // The project's deep copy holds a copy of every floor; the copy of this one is taken
+                Project.ProjectInfo copyProject = currProject.Clone() as Project.ProjectInfo;
+                Floor floor = copyProject.AllFloor.Find(f => f.FloorId == currChooseFloor.FloorId);
                 floor.FloorId = Guid.NewGuid();
                 floor.Num = GetNextFloorNum();
                 floor.FloorName = currChooseFloor.FloorName + "_" + floor.Num;

@@ -560,7 +560,7 @@ namespace VALVAFEN
                 #region 判断是否权限控制界面
                 // The user is read before the permission and message steps below, which run only
                 // when software update is enabled.
-                myUser = ServiceFacade.UserBase.User;
+                myUser = DranoRen.ServiceFacade.UserBase.User;
 
                 if (ConfigHelperManager.GetSorftUpdate())
                 {
