@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarsaLin.Common;
+using VALVAFEN.ACSystem;
+using VALVAFEN.Forms;
+using VALVAFEN.ModelView;
+using VALVAFEN.Project;
+using VALVAFEN.Room;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    /// <summary>
+    /// The main window's jobs run through FrmMain's own handlers, as its menus call them (under
+    /// Xvfb). The modal dialogs they open are answered from a timer on the same thread.
+    /// </summary>
+    public class MainWindowTests
+    {
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, Members).GetValue(owner);
+        }
+
+        private static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, Members).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs answer on the first modal form that matches, once it is open.
+        /// </summary>
+        private static void WhenShown(Func<Form, bool> match, Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.Modal && match(f));
+                if (form != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    answer(form);
+                }
+            };
+            timer.Start();
+        }
+
+        private static void WhenShown<T>(Action<T> answer) where T : Form
+        {
+            WhenShown(f => f is T, f => answer((T)f));
+        }
+
+        private static void AnswerMessageBox(DialogResult result)
+        {
+            WhenShown(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = result);
+        }
+
+        private static FrmMain OpenMainWindow()
+        {
+            FrmMain frm = new FrmMain();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        /// <summary>
+        /// A new project through its settings dialog, named P1; it comes with its first system.
+        /// </summary>
+        private static ProjectInfo NewProject(FrmMain frm)
+        {
+            WhenShown<FrmProjectSetting>(f =>
+            {
+                ((Control)Field(f, "txtProjectName")).Text = "P1";
+                Click(f, "btnOk_Click");
+            });
+            Click(frm, "kcmProjectNew_Click");
+            return (ProjectInfo)Field(frm, "currProject");
+        }
+
+        [Fact]
+        public void StartShowsTheZoomListAndTheRoomTool()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                ComboBox zoom = (ComboBox)Field(frm, "cmbScaling");
+                Assert.Equal(21, zoom.Items.Count);
+                Assert.Equal("100%", ((VALVAFEN.Common.ListItem)zoom.SelectedItem).Text);
+
+                Click(frm, "btnAdd_Click");
+                Click(frm, "btnScale_Click");
+                Assert.Equal(1.0f, (float)Field(frm, "Scaling"));
+
+                // the room tool: building shapes and the saved templates, one button each
+                Panel roomTool = (Panel)Field(frm, "pnl_Room");
+                Assert.Equal(new[] { "建筑结构", "我的户型" }, roomTool.Controls.OfType<Button>().Select(b => b.Text).ToArray());
+            }
+        }
+
+        [Fact]
+        public void SystemsAreAddedCopiedRenamedAndDeleted()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                ProjectInfo project = NewProject(frm);
+                Assert.Equal("P1", project.ProjectName);
+                Floor first = Assert.Single(project.AllFloor);
+                TreeView tree = (TreeView)Field(frm, "ktvProjectInfo");
+                Assert.Equal("P1", tree.Nodes[0].Text);
+
+                WhenShown<FrmFloor>(f =>
+                {
+                    ((Control)Field(f, "txtFloorName")).Text = "Copy";
+                    Click(f, "kbOK_Click");
+                });
+                Click(frm, "kcmFloorCopy_Click");
+                Assert.Equal(2, project.AllFloor.Count);
+                Floor copy = project.AllFloor[1];
+                Assert.Equal("Copy", copy.FloorName);
+                Assert.NotEqual(first.Num, copy.Num);
+                Assert.NotEqual(first.FloorId, copy.FloorId);
+                Assert.Same(copy, View_Common.CurrentFloor);
+                Assert.Equal(new[] { first.FloorName, "Copy" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+
+                // a name that another system holds is refused; the dialog stays open until cancelled
+                WhenShown<FrmFloor>(f =>
+                {
+                    ((Control)Field(f, "txtFloorName")).Text = first.FloorName;
+                    AnswerMessageBox(DialogResult.OK);
+                    Click(f, "kbOK_Click");
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                Click(frm, "kcmFloorEdit_Click");
+                Assert.Equal("Copy", copy.FloorName);
+
+                WhenShown<FrmFloor>(f =>
+                {
+                    ((Control)Field(f, "txtFloorName")).Text = "Renamed";
+                    Click(f, "kbOK_Click");
+                });
+                Click(frm, "kcmFloorEdit_Click");
+                Assert.Equal("Renamed", copy.FloorName);
+                Assert.Equal("Renamed", tree.Nodes[0].Nodes[1].Text);
+
+                AnswerMessageBox(DialogResult.Yes);
+                Click(frm, "kcmFloorDelete_Click");
+                Assert.Same(first, Assert.Single(project.AllFloor));
+                Assert.Same(first, Field(frm, "currChooseFloor"));
+                Assert.Single(tree.Nodes[0].Nodes.Cast<TreeNode>());
+            }
+        }
+
+        [Fact]
+        public void UndoAndRedoFollowTheFloorsHistory()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                NewProject(frm);
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+                RoomUnit room = new RoomUnit();
+                floor.AllRoomUnit.Add(room);
+
+                // the room as a drop adds a unit: recorded on the floor's undo manager
+                VALVAFEN.UndoSupport.UndoManager undo = (VALVAFEN.UndoSupport.UndoManager)Field(frm, "m_undoManager");
+                frm.GetType().GetMethod("AddUnit_Undo", Members).Invoke(frm, new object[] { undo, room });
+                frm.GetType().GetMethod("UpdateUndoType", Members).Invoke(frm, null);
+                Assert.True(((ToolStripMenuItem)Field(frm, "tsmiUndo")).Enabled);
+                Assert.False(((ToolStripMenuItem)Field(frm, "tsmiRedo")).Enabled);
+
+                Click(frm, "picUndo_Click");
+                Assert.DoesNotContain(room, floor.AllRoomUnit);
+                Assert.False(((ToolStripMenuItem)Field(frm, "tsmiUndo")).Enabled);
+                Assert.True(((ToolStripMenuItem)Field(frm, "tsmiRedo")).Enabled);
+
+                Click(frm, "picRedo_Click");
+                Assert.Single(floor.AllRoomUnit, r => r.UnitId == room.UnitId);
+                Assert.True(((ToolStripMenuItem)Field(frm, "tsmiUndo")).Enabled);
+            }
+        }
+
+        [Fact]
+        public void SystemCheckMarksEachUnconnectedIndoorUnitOnce()
+        {
+            Floor floor = new Floor { FloorName = "S1" };
+            RoomUnit room = new RoomUnit();
+            IDACUnit open = new IDACUnit();
+            IDACUnit linked = new IDACUnit();
+            open.connectPointList.Add(new ConnectPoint());
+            ConnectPoint point = new ConnectPoint();
+            point.tailUnit = new CorrespondUnit { tailPoint = new Point(10, 20) };
+            linked.connectPointList.Add(point);
+            foreach (IDACUnit idu in new[] { open, linked })
+            {
+                room.IDACUnitList.Add(idu);
+                room.ListViewIDUS.Add(new View_IDUS(idu));
+            }
+            floor.AllRoomUnit.Add(room);
+
+            List<UnitErrorMsg> errors = new List<UnitErrorMsg>();
+            Assert.False(CheckVolidHelper.CheckIdusPoint(floor, errors));
+            // a second check replaces the unit's message instead of adding another
+            Assert.False(CheckVolidHelper.CheckIdusPoint(floor, errors));
+            Assert.Equal(22042, Assert.Single(open.ErrorMsg).Id);
+            Assert.Empty(linked.ErrorMsg);
+            Assert.All(errors, e => Assert.Equal(floor.FloorId, e.FloorId));
+            Assert.False(CheckVolidHelper.CheckRoomError(floor));
+
+            open.connectPointList.Clear();
+            Assert.True(CheckVolidHelper.CheckIdusPoint(floor, new List<UnitErrorMsg>()));
+            Assert.Empty(open.ErrorMsg);
+        }
+
+        [Fact]
+        public void MoreThanThirtyIndoorUnitsIsOverTheLimit()
+        {
+            Floor floor = new Floor();
+            RoomUnit room = new RoomUnit();
+            floor.AllRoomUnit.Add(room);
+            for (int i = 0; i < 30; i++)
+            {
+                room.ListViewIDUS.Add(new View_IDUS(new IDACUnit()));
+            }
+            Assert.False(CheckVolidHelper.CheckIDUCountOver30(floor));
+            room.ListViewIDUS.Add(new View_IDUS(new IDACUnit()));
+            Assert.True(CheckVolidHelper.CheckIDUCountOver30(floor));
+        }
+    }
+}
