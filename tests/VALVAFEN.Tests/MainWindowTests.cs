@@ -229,5 +229,26 @@ namespace VALVAFEN.Tests
             room.ListViewIDUS.Add(new View_IDUS(new IDACUnit()));
             Assert.True(CheckVolidHelper.CheckIDUCountOver30(floor));
         }
+        [Fact]
+        public void PipeSizingReadsTheCapacityFromTheModelName()
+        {
+            string area = VALVAFEN.Common.LocalSetting.SettingPar.AREA;
+            try
+            {
+                VALVAFEN.Common.LocalSetting.SettingPar.AREA = "1";
+                // tenths of a kW; digits after the slash are no part of it
+                Assert.Equal(28.0, PipingHelper.GetUnitCap("XX-280W/Y12"), 6);
+                // "(U)" names carry kBtu/h
+                Assert.Equal(96 / 3.412, PipingHelper.GetUnitCap("XX-96(U)"), 6);
+                Assert.Equal(0, PipingHelper.GetUnitCap(""));
+                VALVAFEN.Common.LocalSetting.SettingPar.AREA = "2";
+                Assert.Equal(28.0 * 3.412, PipingHelper.GetUnitCap("XX-280W/Y12"), 6);
+                Assert.Equal(96, PipingHelper.GetUnitCap("XX-96(U)"), 6);
+            }
+            finally
+            {
+                VALVAFEN.Common.LocalSetting.SettingPar.AREA = area;
+            }
+        }
     }
 }
