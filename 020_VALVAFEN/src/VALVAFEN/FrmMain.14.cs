@@ -7,19 +7,11 @@ using System.Linq;
 
 using VALVAFEN.UndoSupport;
 using VALVAFEN.ACSystem;
-using VALVAFEN.Pipe;
 using VALVAFEN.ModelView;
 using VALVAFEN.Comm;
 using ReserveInfo;
-using VALVAFEN.ACLib;
-using GMVCADShell;
 using VALVAFEN.Project;
-using VALVAFEN.SettingFrom;
-using DxfDeviceSupportedPlot;
-using PlotCadEntity;
 using VALVAFEN.Room;
-using VALVAFEN.SystemMgr;
-using VALVAFEN.ACSystem.GroupUnit;
 using VALVAFEN.Common;
 
 namespace VALVAFEN

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using VALVAFEN.ACSystem;
-using VALVAFEN.Control;
 using VALVAFEN.Draw;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
@@ -12,8 +11,6 @@ using VALVAFEN.Forms;
 using VALVAFEN.Comm;
 using VALVAFEN.UndoSupport;
 using VALVAFEN.ModelView;
-using VALVAFEN.Task;
-using VALVAFEN.WaterV2;
 namespace VALVAFEN
 {
     public partial class FrmMain : Form, IUndoHandler

@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using GarsaLin.Forms;
-using GarsaLin.DataPrint.Page;
 using GarsaLin.Common;
 using VALVAFEN.Common;
-using VALVAFEN.Common.ShapeEx;
 using VALVAFEN.Room;
 using VALVAFEN.Comm;
-using GMVAC.Tool;
-using GMVAC.Properties;
 
 namespace VALVAFEN
 {

@@ -8,26 +8,15 @@ using System.Data.SqlClient;
 using VALVAFEN.Forms;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
-using VALVAFEN.RoundVent;
 using VALVAFEN.ModelView;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
-using VALVAFEN.Control;
-using VALVAFEN.Component;
 using VALVAFEN.UndoSupport;
 using System.Resources;
-using GarsaLin.Printer;
 using GarsaLin.Common;
-using VALVAFENCommand.Common;
-using VALVAFENCommand.Saver;
-using VALVAFENCommand.Reader;
-using VALVAFEN.ComponentControl;
-using VALVAFEN.WaterHeatRecovery;
 using GarsaLin;
 using System.ServiceModel;
-using VALVAFENWebService;
-using GarsaLin.Map;
 
 namespace VALVAFEN
 {

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using VALVAFEN.ACSystem;
-using VALVAFEN.Model;
 using VALVAFEN.Room;
 using VALVAFEN.Common;
 using VALVAFEN.UndoSupport;
@@ -18,9 +17,6 @@ using VALVAFEN.Comm;
 using VALVAFEN.Project;
 using VALVAFEN.ModelView;
 using VALVAFEN.CAD;
-using VRF.CommonData.VRFData.ProjectData;
-using VRF.Statistic.Bill;
-using VALVAFEN.ModelView.View_Object;
 using DranoRen.ServiceFacade.DataSyncSrv.Models;
 using DranoRen.ServiceFacade;
 

@@ -19,14 +19,9 @@ using ReserveInfo;
 using DranoRen;
 using DranoRen.ServiceEntity;
 
-using VRF.Control;
-using VRF.CAD.Update;
 using System.Collections;
 
 using System.ServiceModel.Channels;
-using VALVAFEN.Updater;
-using VALVAFEN.SendMsgManager;
-using VALVAFEN.FormEx;
 using System.ServiceModel;
 
 namespace VALVAFEN

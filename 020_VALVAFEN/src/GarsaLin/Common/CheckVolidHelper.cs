@@ -4,7 +4,6 @@ using System.Linq;
 using VALVAFEN.Room;
 using VALVAFEN.Comm;
 using VALVAFEN.ACSystem;
-using VALVAFEN.Calculation;
 using VALVAFEN.Common;
 using AlteVan.db5DataSetTableAdapters;
 using AlteVan;

@@ -1,13 +1,10 @@
 using VALVAFEN;
 using VALVAFEN.Common;
-using VALVAFEN.Image;
 using VALVAFEN.ModelView;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
 using IxdaRa;
-using GMVCAD;
 using AlteVan;
-using VALVAFENHelper;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using VALVAFEN.Room;
-using VALVAFEN.Templet;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,25 +1,9 @@
 using VALVAFEN;
 using VALVAFEN.ACSystem;
-using VALVAFEN.ACSystem.Controller;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
-using VALVAFEN.CommUnit;
-using VALVAFEN.DataManage;
-using VALVAFEN.DataMAS;
-using VALVAFEN.DXF;
-using VALVAFEN.INI;
-using VALVAFEN.KATablerpt;
-using VALVAFEN.KATablerpt.IDU;
-using VALVAFEN.KATablerpt.ODU;
-using VALVAFEN.KATablerpt.Piping;
-using VALVAFEN.Maths;
 using VALVAFEN.ModelView;
-using VALVAFEN.MySys;
-using VALVAFEN.Properties;
-using VALVAFEN.Report;
 using VALVAFEN.Room;
-using VALVAFEN.Square;
-using VALVAFENControl;
 using AlteVan;
 using AlteVan.db5DataSetTableAdapters;
 using VALVAFENServer;
@@ -322,7 +306,7 @@ namespace GarsaLin.Common
                         FloorId = floor.FloorId,
                         FloorName = floor.FloorName,
                         Content = msg,
-                        UnitType = VALVAFEN.Common.UnitType.odus
+                        UnitType = (int)VALVAFEN.Common.UnitType.odus
                     });
                     result = false;
                 }
@@ -358,7 +342,7 @@ namespace GarsaLin.Common
                         FloorId = floor.FloorId,
                         FloorName = floor.FloorName,
                         Content = msg,
-                        UnitType = VALVAFEN.Common.UnitType.idus
+                        UnitType = (int)VALVAFEN.Common.UnitType.idus
                     });
                     result = false;
                 }
@@ -558,7 +542,7 @@ namespace GarsaLin.Common
                             FloorId = floor.FloorId,
                             FloorName = floor.FloorName,
                             Content = msg,
-                            UnitType = VALVAFEN.Common.UnitType.waterTank
+                            UnitType = (int)VALVAFEN.Common.UnitType.waterTank
                         });
                         flag = false;
                     }

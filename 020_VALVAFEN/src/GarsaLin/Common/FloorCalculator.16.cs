@@ -8,20 +8,11 @@ using VALVAFEN.Comm;
 using VALVAFEN.Room;
 using GarsaLin.Test;
 using VALVAFEN.ACSystem;
-using VALVAFEN.FormulaModel;
 using VALVAFEN;
 using VALVAFEN.ModelView;
-using GMVCAD;
 using System.Data;
-using VRF.RoomInfo;
 using System.Windows.Threading;
-using VALVAFENControl;
-using VALVAFENCommunication;
-using VALVAFEN.File;
 using VALVAFEN.Common;
-using VALVAFEN.Data;
-using VALVAFEN.Product;
-using GMVCU.Report;
 
 namespace GarsaLin.Common
 {

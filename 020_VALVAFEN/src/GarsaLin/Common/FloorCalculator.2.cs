@@ -6,16 +6,14 @@ using System.Xml.Linq;
 using VALVAFEN;
 using VALVAFEN.Common;
 using VALVAFEN.Project;
-using VALVAFEN.Core;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Room;
 using VALVAFEN.ModelView;
 using AlteVan;
 using VALVAFEN.Comm;
-using GarsaLin.ProjectPanel;
 using System.Windows.Forms;
 using AlteVan.db5DataSetTableAdapters;
-using VALVAFEN.Common.LocalSetting;
+using static VALVAFEN.Common.LocalSetting;
 using DranoRen;
 
 

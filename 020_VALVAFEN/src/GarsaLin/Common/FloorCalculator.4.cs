@@ -6,7 +6,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Project;
 using VALVAFEN.ModelView;
-using VALVAFEN.Parameter;
 using System.Data;
 using AlteVan.db5DataSetTableAdapters;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using VALVAFEN.Comm;
 using VALVAFEN.Common;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
-using VALVAFEN.Selector;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -365,7 +365,7 @@ namespace GarsaLin.Common
                                 {
                                     strTemp = DrawConnectLines.GetNumbCNByEn(strTemp);
                                 }
-                                string errorMsg = unit.UnitFlag + strTemp + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24016"), VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
+                                string errorMsg = unit.UnitFlag + strTemp + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24016"), ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
                                 result = false;
                                 // A 24016 message is added only if no existing 24016 message
                                 // already contains this text. The same branch is therefore not
@@ -440,7 +440,7 @@ namespace GarsaLin.Common
                                     strTemp = DrawConnectLines.GetNumbCNByEn(strTemp);
                                 }
                                 string errorMsg = unit.UnitFlag + strTemp + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24017"),
-                                    VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeB, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
+                                    ObjectExtensions.ToOutputUnit(dblModeB, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
                                 result = false;
                                 unit.ErrorMsg.Add(new UnitErrorMsg()
                                 {
@@ -475,7 +475,7 @@ namespace GarsaLin.Common
                                 strTemp = DrawConnectLines.GetNumbCNByEn(strTemp);
                             }
                             string errorMsg = unit.UnitFlag + strTemp + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24016"),
-                                VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
+                                ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
                             result = false;
                             UnitErrorMsg errorInfo = unit.ErrorMsg.Find(p => p.Id == 24016);
                             if (errorInfo != null)
@@ -520,7 +520,7 @@ namespace GarsaLin.Common
                                 strTemp = DrawConnectLines.GetNumbCNByEn(strTemp);
                             }
                             string errorMsg = unit.UnitFlag + strTemp + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24016"),
-                                VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
+                                ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
                             if (errorInfo != null)
                             {
                                 if (errorInfo.Content.Contains(errorMsg))
@@ -538,7 +538,7 @@ namespace GarsaLin.Common
                 if (dblTotalKw > dblModeA)
                 {
                     string errorMsg = unit.UnitFlag + string
-                        .Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
+                        .Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
                     result = false;
                     // At most one 24031 message is kept per converter. A stale one still holds the
                     // old limit text.
@@ -568,7 +568,7 @@ namespace GarsaLin.Common
                 if (dblTotalKw > dblModeB)
                 {
                     string errorMsg = unit.UnitFlag + string
-                        .Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeB, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
+                        .Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), ObjectExtensions.ToOutputUnit(dblModeB, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
                     result = false;
                     if (!unit.ErrorMsg.Any(p => p.Id == 24031))
                     {
@@ -596,7 +596,7 @@ namespace GarsaLin.Common
                 if (dblTotalKw > dblModeC)
                 {
                     string errorMsg = unit.UnitFlag + string
-                        .Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeC, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
+                        .Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), ObjectExtensions.ToOutputUnit(dblModeC, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
                     result = false;
                     if (!unit.ErrorMsg.Any(p => p.Id == 24031))
                     {
@@ -624,7 +624,7 @@ namespace GarsaLin.Common
                 if (dblTotalKw > dblModeD)
                 {
                     string errorMsg = unit.UnitFlag + string
-                        .Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeD, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
+                        .Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), ObjectExtensions.ToOutputUnit(dblModeD, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
                     result = false;
                     if (!unit.ErrorMsg.Any(p => p.Id == 24031))
                     {
@@ -685,10 +685,10 @@ namespace GarsaLin.Common
             // The limits are converted to the display unit here, while the branch sums use inputs
             // with the last flag false. The comparison therefore relies on those sums being in the
             // same unit.
-            double dblModeA = VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(14.2, VALVAFEN.Comm.UnitCode.CapacityUnit, true);
-            double dblModeB = VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(28.0, VALVAFEN.Comm.UnitCode.CapacityUnit, true);
-            double dblModeC = VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(45, VALVAFEN.Comm.UnitCode.CapacityUnit, true);
-            double dblModeD = VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(68, VALVAFEN.Comm.UnitCode.CapacityUnit, true);
+            double dblModeA = ObjectExtensions.ToOutputUnit(14.2, UnitCode.CapacityUnit, true);
+            double dblModeB = ObjectExtensions.ToOutputUnit(28.0, UnitCode.CapacityUnit, true);
+            double dblModeC = ObjectExtensions.ToOutputUnit(45, UnitCode.CapacityUnit, true);
+            double dblModeD = ObjectExtensions.ToOutputUnit(68, UnitCode.CapacityUnit, true);
             LocalUnits localUnitSymbol = UnitConversion.GetUnitSymbol();
             // Unlike AutoCheckModeConvert, this method never removes old messages, so repeated
             // calls accumulate duplicates.
@@ -732,7 +732,7 @@ namespace GarsaLin.Common
                                     strTemp = DrawConnectLines.GetNumbCNByEn(strTemp);
                                 }
                                 string errorMsg = strTemp + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24017"),
-                                    VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeB, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
+                                    ObjectExtensions.ToOutputUnit(dblModeB, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
                                 unit.ErrorMsg.Add(new UnitErrorMsg()
                                 {
                                     Id = 24017,
@@ -754,7 +754,7 @@ namespace GarsaLin.Common
                                     strTemp = DrawConnectLines.GetNumbCNByEn(strTemp);
                                 }
                                 string errorMsg = strTemp + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24016"),
-                                    VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
+                                    ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false) + localUnitSymbol.CapacityUnitStr);
                                 unit.ErrorMsg.Add(new UnitErrorMsg()
                                 {
                                     Id = 24016,
@@ -775,7 +775,7 @@ namespace GarsaLin.Common
                     {
                         // This message omits the capacity unit symbol that the
                         // AutoCheckModeConvert text appends.
-                        string errorMsg = unit.UnitFlag + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false));
+                        string errorMsg = unit.UnitFlag + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), ObjectExtensions.ToOutputUnit(dblModeA, UnitCode.CapacityUnit, false));
                         unit.ErrorMsg.Add(new UnitErrorMsg()
                         {
                             Id = 24031,
@@ -790,7 +790,7 @@ namespace GarsaLin.Common
                 {
                     if (dblTotalKw > dblModeB)
                     {
-                        string errorMsg = unit.UnitFlag + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeB, UnitCode.CapacityUnit, false));
+                        string errorMsg = unit.UnitFlag + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), ObjectExtensions.ToOutputUnit(dblModeB, UnitCode.CapacityUnit, false));
                         unit.ErrorMsg.Add(new UnitErrorMsg()
                         {
                             Id = 24031,
@@ -805,7 +805,7 @@ namespace GarsaLin.Common
                 {
                     if (dblTotalKw > dblModeC)
                     {
-                        string errorMsg = unit.UnitFlag + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeC, UnitCode.CapacityUnit, false));
+                        string errorMsg = unit.UnitFlag + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), ObjectExtensions.ToOutputUnit(dblModeC, UnitCode.CapacityUnit, false));
                         unit.ErrorMsg.Add(new UnitErrorMsg()
                         {
                             Id = 24031,
@@ -820,7 +820,7 @@ namespace GarsaLin.Common
                 {
                     if (dblTotalKw > dblModeD)
                     {
-                        string errorMsg = unit.UnitFlag + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), VALVAFEN.Comm.ObjectExtensions.ToOutputUnit(dblModeD, UnitCode.CapacityUnit, false));
+                        string errorMsg = unit.UnitFlag + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("24031"), ObjectExtensions.ToOutputUnit(dblModeD, UnitCode.CapacityUnit, false));
                         unit.ErrorMsg.Add(new UnitErrorMsg()
                         {
                             Id = 24031,

@@ -3,7 +3,6 @@ using System.Linq;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Comm;
-using VALVAFEN.Calculator;
 
 namespace GarsaLin.Common
 {

@@ -2,19 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VALVAFEN.ACSystem;
-using GMVACCore;
 using VALVAFEN.Common;
 using System.Windows.Forms;
-using VALVAFEN.Prism;
 using VALVAFEN.Room;
 using VALVAFEN;
 using VALVAFEN.Comm;
 using VALVAFEN.ModelView;
-using VALVAFEN.MyException;
 using VALVAFEN.Project;
-using GarsaLin.UIForm;
-using ACPipingValidation;
-using VALVAFEN.ACSystem.Unit;
 
 namespace GarsaLin.Common
 {

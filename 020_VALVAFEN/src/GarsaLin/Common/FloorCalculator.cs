@@ -6,8 +6,6 @@ using System.Diagnostics;
 
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
-using VALVAFEN.CalcModel;
-using VALVAFEN.Equipment;
 using VALVAFEN.ModelView;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
@@ -137,7 +135,7 @@ namespace GarsaLin.Common
                         FloorId = _Floor.FloorId,
                         FloorName = _Floor.FloorName,
                         Content = shon,
-                        UnitType = UnitType.odus
+                        UnitType = (int)UnitType.odus
                     });
                     return;
                 }

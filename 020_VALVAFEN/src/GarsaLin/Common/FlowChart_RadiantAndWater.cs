@@ -6,7 +6,6 @@ using System.Xml.XPath;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.ModelView;
-using MCDCPlus;
 
 
 namespace GarsaLin.Common

@@ -3,7 +3,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
-using MCDCPlus;
 using VALVAFEN.ModelView;
 using VALVAFEN;
 

@@ -1,4 +1,3 @@
-using GMVAPI;
 
 namespace GarsaLin.Common
 {

@@ -12,9 +12,7 @@ using VALVAFEN.ACSystem;
 using GarsaLin.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.ModelView;
-using VALVAFEN.Unit;
 using System.Data;
-using VALVAFEN.Block;
 
 namespace GarsaLin.Common
 {

@@ -8,17 +8,12 @@ using System.Data.SqlClient;
 using VALVAFEN.ModelView;
 using VALVAFEN;
 using AlteVan;
-using VRFACLib;
-using VALVAFEN.AC;
 using VALVAFEN.Room;
 using VALVAFEN.Comm;
 using VALVAFEN.Project;
 using System.Data.OleDb;
-using GMVCAD;
-using VRFControl;
 
 
-using VRFWCFService;
 
 using NPOI.XSSF;
 using NPOI.XSSF.UserModel;
@@ -30,7 +25,6 @@ using NPOI.HSSF;
 using NPOI.HSSF.Util;
 using NPOI.SS.Util;
 using VALVAFEN.Common;
-using VALVAFEN.ModelView.Calc;
 
 namespace GarsaLin.Common
 {

@@ -15,17 +15,11 @@ using System.IO;
 using System.Data;
 using VALVAFEN.Forms;
 using VALVAFEN.ModelView;
-using VALVAFEN.CalculatorCore.Business.IdacIdus;
-using VALVAFEN.CalculatorCore.Business;
 using VALVAFEN.Project;
 using VALVAFEN.ACSystem;
-using VALVAFEN.CalculatorCore.Business.Configer;
-using VALVAFEN.CalculatorCore.Domain;
 using VALVAFEN.Room;
-using VALVAFEN.Currency;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
-using VALVAFEN.CalculatorCore.Business.SystemSetter;
 namespace GarsaLin.Common
 {
     public partial class NPOIHelper

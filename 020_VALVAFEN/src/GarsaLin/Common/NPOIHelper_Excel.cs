@@ -1,27 +1,11 @@
+using System;
 using VALVAFEN;
 using GarsaLin.Common;
-using VALVAFENControl;
 using AlteVan;
-using VALVAFENGeneralSelectors;
-using ValvafenHelper;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using System.Windows.Forms;
-using VRF.FormVersion.Selector;
-using VRF.Library;
-using ACLibATCO;
-using VALVAFEN.Resources;
 using static VALVAFEN.ProjectModel;
-using VALVAFEN.Model;
-using VALVAFEN.Core.Tag;
-using VRF.Resources.ValvafenCommon;
-using VRF.Resources.ValvafenDBAccess;
-using VRF.Resources.FormVersion;
-using VRF.Resources.ValvafenControl;
-using VALVAFEN.Core.EngConfig;
-using VALVAFEN.Core.Target;
-using BlackboardHb.ThinkB.CommonDriver;
-using BlackboardHb.Thinkb.Driver.Utils;
 
 namespace GarsaLin.Common
 {

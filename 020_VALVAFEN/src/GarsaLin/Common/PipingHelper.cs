@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using VALVAFEN.ModelView;
 using VALVAFEN.ACSystem;
-using VALVAFEN.ACBusiness;
 using VALVAFEN.Room;
 using AlteVan;
 using VALVAFEN.Project;

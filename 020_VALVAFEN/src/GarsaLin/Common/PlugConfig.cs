@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using VALVAFEN;
 using IxdaRa;
-using GMVAPI;
 using AlteVan;
 using GarsaLin.ACSystem;
 using VALVAFEN.Common;

@@ -1,5 +1,4 @@
 using System;
-using VRF.Control;
 using System.Windows.Forms;
 namespace GarsaLin.Common
 {

@@ -7,10 +7,8 @@ using GarsaLin.Common;
 using VALVAFEN.Project;
 using VALVAFEN.Comm;
 using AlteVan.db5DataSetTableAdapters;
-using VALVAFENControl.Project;
 
 using System.Windows.Forms;
-using VALVAFENControl;
 
 
 namespace GarsaLin.Project

@@ -1,14 +1,12 @@
+using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using VALVAFEN;
-using VALVAFEN.Model;
 using VALVAFEN.ModelView;
 using VALVAFEN.Room;
-using VALVAFEN.Tool;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using AlteVan;
-using VRFACLib;
 using GarsaLin.Common;
 
 namespace GarsaLin.Project

@@ -11,17 +11,14 @@ using iTextSharp.text.pdf;
 using iTextSharp.text.pdf.parser;
 using VALVAFEN;
 using VALVAFEN.Comm;
-using VALVAFEN.Model;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
 using System.Reflection;
 using VALVAFEN.Project;
-using VALVAFENPublication;
 
 using VALVAFENServer;
 using AlteVan;
 
-using GMVCAD;
 using NPOI;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;

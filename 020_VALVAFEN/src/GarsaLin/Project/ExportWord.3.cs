@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Linq;
 
 using NPOI.XWPF.UserModel;
-using VALVAFEN.Unit;
 using NPOI.XWPF.Model;
 
 namespace GarsaLin.Project

@@ -1,8 +1,5 @@
 using System;
-using VALVAFEN.Product;
 using GarsaLin.Common;
-using GarsaLin.DbModel;
-using GarsaLin.UserControl1;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using System.Windows.Forms;

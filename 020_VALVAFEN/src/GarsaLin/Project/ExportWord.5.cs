@@ -18,8 +18,6 @@ using VALVAFEN.Room;
 using VALVAFEN.ModelView;
 using AlteVan;
 using GarsaLin.Common;
-using GarsaLin.Common.Comm;
-using Star.Application.Copyright;
 using NPOI.XWPF.Extractor;
 using System.Diagnostics.Eventing.Reader;
 

@@ -1,8 +1,6 @@
+using System;
 using VALVAFEN.ModelView;
 using GarsaLin.Common;
-using GarsaLin.Print;
-using GarsaLin.Room;
-using GarsaLin.Room.ViewModel;
 using AlteVan.db5DataSetTableAdapters;
 using NPOI.SS.UserModel;
 using NPOI.XWPF.UserModel;

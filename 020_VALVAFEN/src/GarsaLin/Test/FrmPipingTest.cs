@@ -7,13 +7,10 @@ using System.IO;
 using System.Xml.Linq;
 using System.Xml;
 using GarsaLin.Common;
-using GarsaLin.PipingHelper;
 using System.ComponentModel;
 using System.Reflection;
-using VRF.ACTran;
 using VALVAFEN.ModelView;
 using VALVAFEN.Room;
-using VALVAFEN.Tran;
 using VALVAFEN.Project;
 
 namespace GarsaLin.Test

@@ -12,12 +12,9 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.ModelView;
 using VALVAFEN.Common;
 using GarsaLin.Common;
-using GarsaLin.Common.QueryHelper;
 using BaseCAD;
-using VRFCAD.AutoCad;
 using System.Xml.Linq;
 using System.IO;
-using VRFCAD;
 
 namespace VALVAFEN.Comm
 {

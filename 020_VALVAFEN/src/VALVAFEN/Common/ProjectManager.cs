@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.Windows.Forms;
 using VALVAFEN.Room;
-using VALVAFENCommand;
 using System.Drawing;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Project;

@@ -13,7 +13,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.UIUtil;
 using VALVAFEN.ControlEx;
 using VALVAFEN.Common;
-using VALVAFEN.Control;
 using VALVAFEN.Comm;
 
 namespace VALVAFEN.Forms

@@ -1,18 +1,13 @@
 namespace VALVAFEN.Forms
 {
-    using ACSystem;
-    using Common;
     using IxdaRa;
     using AlteVan;
     using AlteVan.db5DataSetTableAdapters;
     using DranoRen;
-    using ModelView;
-    using Models;
     using System;
     using System.Data;
     using System.Resources;
     using System.Windows.Forms;
-    using UIUtil;
 
     public partial class FrmIDAC : MyForm
     {

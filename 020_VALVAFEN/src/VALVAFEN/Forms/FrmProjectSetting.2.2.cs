@@ -7,11 +7,9 @@ using AlteVan.Model;
 using VALVAFEN.ModelView;
 using AlteVan.db5DataSetTableAdapters;
 using VALVAFEN.Common;
-using VALVAFEN.DbUtility;
 using VALVAFEN.ModelView;
 using GarsaLin.Common;
 using VALVAFEN.ACSystem;
-using GarsaLin.ACClass;
 using AlteVan.Model;
 
 namespace VALVAFEN.Forms

@@ -12,7 +12,6 @@ using System.IO;
 using AlteVan.ProjectTableAdapters;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
-using VALVAFEN.Unit;
 using VALVAFEN.UIUtil;
 
 namespace VALVAFEN.Forms

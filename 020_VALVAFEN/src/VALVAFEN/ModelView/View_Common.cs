@@ -20,7 +20,6 @@ using VALVAFEN.ACSystem;
 using GarsaLin;
 using GarsaLin.Common;
 using VALVAFEN.Project;
-using GMVCAD;
 using System.Text.RegularExpressions;
 using VALVAFEN.Comm;
 #endregion

@@ -1,5 +1,4 @@
 using VALVAFEN.ACSystem;
-using VALVAFEN.Main;
 using VALVAFEN.Room;
 using GarsaLin.Common;
 using System;

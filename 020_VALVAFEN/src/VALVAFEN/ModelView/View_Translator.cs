@@ -1,5 +1,3 @@
-using VRF.UnitCase;
-using VALVAFEN.Main;
 
 namespace VALVAFEN.ModelView
 {

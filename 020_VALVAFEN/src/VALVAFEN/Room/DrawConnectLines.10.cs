@@ -1,7 +1,6 @@
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using IxdaRa;
-using VALVAFENDrawUtils;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

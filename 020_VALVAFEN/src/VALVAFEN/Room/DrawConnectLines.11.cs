@@ -3,16 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using GMVCAD;
 using GarsaLin;
-using GMVACService;
-using GMVACUI;
 using GarsaLin.Common;
-using GMVACModel;
-using GMVCAD.Common;
 using VALVAFEN;
 using VALVAFEN.Comm;
-using GarsaLin.UCProjectExplorer;
 using VALVAFEN.Room;
 using System.Xml.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -24,7 +18,6 @@ using System.ServiceModel;
 using DranoRen.DranoRenReference;
 using System.Media;
 using System.Runtime.InteropServices;
-using VALVAFENSelector;
 
 namespace VALVAFEN.Room
 {

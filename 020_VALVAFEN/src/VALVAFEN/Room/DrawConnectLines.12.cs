@@ -5,9 +5,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.Project;
 using GarsaLin.Common;
 using System.Linq;
-using VALVAFEN.Room.SlopingRoof;
-using VALVAFEN.Room.Stair;
-using VALVAFEN.Room.Aux;
 
 namespace VALVAFEN.Room
 {

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Project;
-using VALVAFEN.Device;
 using VALVAFEN.ModelView;
 using VALVAFEN.UndoSupport;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
-using VALVAFEN.ManageProject.Common;
 using GarsaLin.Common;
 
 namespace VALVAFEN.Room

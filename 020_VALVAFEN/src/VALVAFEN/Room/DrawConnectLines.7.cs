@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using VALVAFEN.ACSystem;
-using VRFCAD;
 using VALVAFEN.Project;
 using VALVAFEN.Common;
 

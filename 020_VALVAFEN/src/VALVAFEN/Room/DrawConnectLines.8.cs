@@ -1,7 +1,6 @@
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Project;
-using VALVAFEN.Unit;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -6,7 +6,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.Project;
 using VALVAFEN.Common;
 using VALVAFEN.ModelView;
-using VALVAFEN.ConstantData;
 using System.Windows.Forms;
 using VALVAFEN.UndoSupport;
 namespace VALVAFEN.Room

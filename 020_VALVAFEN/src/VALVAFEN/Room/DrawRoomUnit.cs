@@ -8,8 +8,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.ModelView;
 using VALVAFEN.UndoSupport;
 using GarsaLin.Common;
-using VALVAFEN.DAL;
-using VALVAFEN.Logic;
 using VALVAFEN.Draw;
 namespace VALVAFEN.Room
 {

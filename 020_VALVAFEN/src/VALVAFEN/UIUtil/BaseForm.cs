@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using VALVAFEN.UIUtil.Util;
 using VALVAFEN.Comm;
 namespace VALVAFEN.UIUtil
 {
@@ -16,7 +15,7 @@ namespace VALVAFEN.UIUtil
             InitializeComponent();
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        protected virtual void button4_Click(object sender, EventArgs e)
         {
             this.Close();
         }

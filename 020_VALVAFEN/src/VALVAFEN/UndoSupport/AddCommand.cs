@@ -29,6 +29,11 @@ namespace VALVAFEN.UndoSupport
         /// The lists are kept by reference, so changes the caller makes later alter what undo and
         /// redo replay.
         /// </summary>
+        public void SetUndoTarget(List<object> lstData)
+        {
+            SetUndoTarget(lstData, null, null, null, null, null);
+        }
+
         public void SetUndoTarget(List<object> lstData, List<UndoConnectPoint> lstLineAdd, List<UndoConnectPoint> lstLineDelete, List<BaseUnit> unitAdd, List<BaseUnit> lstUnitDelete, RoomUnit room)
         {
             this.m_beforeData = lstData;
