@@ -172,7 +172,6 @@ namespace Autodesk.AutoCAD.Interop.Common
         double[] start = new double[3], end = new double[3];
         public object StartPoint { get { return (double[])start.Clone(); } set { start = Pt.Of(value); } }
         public object EndPoint { get { return (double[])end.Clone(); } set { end = Pt.Of(value); } }
-        public double Length => Math.Sqrt(Math.Pow(end[0] - start[0], 2) + Math.Pow(end[1] - start[1], 2) + Math.Pow(end[2] - start[2], 2));
         internal override void Transform(Func<double[], double[]> map, double scale, double angle) { start = map(start); end = map(end); }
     }
 
@@ -259,7 +258,6 @@ namespace Autodesk.AutoCAD.Interop.Common
         public object ExtLine1Point { get { return (double[])ext1.Clone(); } set { ext1 = Pt.Of(value); } }
         public object ExtLine2Point { get { return (double[])ext2.Clone(); } set { ext2 = Pt.Of(value); } }
         public object TextPosition { get { return (double[])text.Clone(); } set { text = Pt.Of(value); } }
-        public double Measurement => Math.Sqrt(Math.Pow(ext2[0] - ext1[0], 2) + Math.Pow(ext2[1] - ext1[1], 2) + Math.Pow(ext2[2] - ext1[2], 2));
         public double TextHeight { get; set; } = 2.5;
         public double ArrowheadSize { get; set; } = 2.5;
         public AcDimLUnits UnitsFormat { get; set; } = AcDimLUnits.acDimLDecimal;
@@ -279,7 +277,6 @@ namespace Autodesk.AutoCAD.Interop.Common
         public double YScaleFactor { get; set; } = 1;
         public double ZScaleFactor { get; set; } = 1;
         public double Rotation { get; set; }
-        public bool HasAttributes => Attributes.Count > 0;
 
         internal override void Transform(Func<double[], double[]> map, double scale, double angle)
         {
@@ -351,6 +348,18 @@ namespace Autodesk.AutoCAD.Interop.Common
             merged = merged.Select(m => (int[])m.Clone()).ToList();
         }
 
+        /// <summary>Row heights, column widths and cell texts, for the drawing file.</summary>
+        internal string[] Save() => new[] { string.Join(",", rowHeights.Select(h => h.ToString("R", CultureInfo.InvariantCulture))), string.Join(",", columnWidths.Select(w => w.ToString("R", CultureInfo.InvariantCulture))) }
+            .Concat(texts.Select(kv => kv.Key.Item1 + "," + kv.Key.Item2 + "," + kv.Value)).ToArray();
+
+        internal void Load(string[] fields)
+        {
+            rowHeights = fields[0].Split(',').Select(h => double.Parse(h, CultureInfo.InvariantCulture)).ToList();
+            columnWidths = fields[1].Split(',').Select(w => double.Parse(w, CultureInfo.InvariantCulture)).ToList();
+            foreach (var cell in fields.Skip(2).Select(f => f.Split(new[] { ',' }, 3)))
+                texts[Tuple.Create(int.Parse(cell[0]), int.Parse(cell[1]))] = cell[2];
+        }
+
         Tuple<int, int> Cell(int row, int col)
         {
             if (row < 0 || row >= Rows || col < 0 || col >= Columns) throw Fail.Call("cell " + row + "," + col + " is outside the table");
@@ -384,12 +393,9 @@ namespace Autodesk.AutoCAD.Interop.Common
                 if ((rowTypes & (int)type) != 0) textHeights[type] = textHeight;
         }
 
-        public double GetTextHeight(AcRowType rowType) => textHeights.TryGetValue(rowType, out var h) ? h : 0.18;
         public void SetText(int row, int col, string text) { texts[Cell(row, col)] = text; }
-        public string GetText(int row, int col) => texts.TryGetValue(Cell(row, col), out var t) ? t : "";
         public void SetCellFormat(int row, int col, string format) { formats[Cell(row, col)] = format; }
         public void SetCellAlignment(int row, int col, AcCellAlignment cellAlignment) { alignments[Cell(row, col)] = cellAlignment; }
-        public AcCellAlignment GetCellAlignment(int row, int col) => alignments.TryGetValue(Cell(row, col), out var a) ? a : AcCellAlignment.acTopLeft;
         public AcadAcCmColor GetCellContentColor(int row, int col) => new AcadAcCmColor { ColorIndex = contentColors.TryGetValue(Cell(row, col), out var c) ? c : AcColor.acByBlock };
         public void SetCellContentColor(int row, int col, AcadAcCmColor color) { contentColors[Cell(row, col)] = color.ColorIndex; }
 
@@ -411,8 +417,6 @@ namespace Autodesk.AutoCAD.Interop.Common
         {
             merged.RemoveAll(m => m[0] <= maxRow && m[1] >= minRow && m[2] <= maxCol && m[3] >= minCol);
         }
-
-        public bool IsMergedCell(int row, int col) => merged.Any(m => m[0] <= row && row <= m[1] && m[2] <= col && col <= m[3]);
 
         /// <summary>Inserts rows before index row (Rows appends them), moving the contents of the rows below.</summary>
         public void InsertRows(int row, double rowHeight, int rows)
@@ -563,7 +567,7 @@ namespace Autodesk.AutoCAD.Interop.Common
     public class AcadLineType
     {
         public string Name { get; internal set; }
-        public string Description { get; internal set; }
+        internal string Description;
     }
 
     public class AcadLineTypes
@@ -597,13 +601,12 @@ namespace Autodesk.AutoCAD.Interop.Common
     public class AcadTextStyle
     {
         public string Name { get; internal set; } = "Standard";
-        public string TypeFace { get; private set; } = "";
-        public bool Bold { get; private set; }
-        public bool Italic { get; private set; }
+        string typeFace = "";
+        bool bold, italic;
 
         public void SetFont(string typeFace, bool bold, bool italic, int charset, int pitchAndFamily)
         {
-            TypeFace = typeFace; Bold = bold; Italic = italic;
+            this.typeFace = typeFace; this.bold = bold; this.italic = italic;
         }
     }
 
@@ -612,10 +615,7 @@ namespace Autodesk.AutoCAD.Interop.Common
         public string Name { get; internal set; } = "Standard";
     }
 
-    public class AcadUCS
-    {
-        public string Name { get; internal set; }
-    }
+    public class AcadUCS { }
 
     public class AcadUCSs
     {
@@ -653,8 +653,7 @@ namespace Autodesk.AutoCAD.Interop.Common
         public AcadUCSs UserCoordinateSystems { get; } = new AcadUCSs();
         public AcadTextStyle ActiveTextStyle { get; set; } = new AcadTextStyle();
         public AcadDimStyle ActiveDimStyle { get; set; } = new AcadDimStyle();
-        public string Name { get; protected set; } = "Drawing1.dwg";
-        public string FullName { get; protected set; } = "";
+        internal string Name = "Drawing1.dwg";
 
         AcadLayer activeLayer;
         public AcadLayer ActiveLayer
@@ -699,7 +698,6 @@ namespace Autodesk.AutoCAD.Interop.Common
         public void SaveAs(string fileName)
         {
             DrawingFile.Write(this, fileName);
-            FullName = Path.GetFullPath(fileName);
             Name = Path.GetFileName(fileName);
         }
 
@@ -713,7 +711,6 @@ namespace Autodesk.AutoCAD.Interop.Common
             Linetypes.List.RemoveRange(3, Linetypes.List.Count - 3);
             ActiveLayer = Layers.List[0];
             DrawingFile.Read(this, fileName);
-            FullName = Path.GetFullPath(fileName);
             Name = Path.GetFileName(fileName);
         }
     }
@@ -723,7 +720,7 @@ namespace Autodesk.AutoCAD.Interop.Common
 
     /// <summary>
     /// The stand-in's drawing file: one line per layer, linetype, block and entity, each entity
-    /// with its settable properties (points as x,y,z). Table cell contents are not kept.
+    /// with its settable properties (points as x,y,z); a table's rows, columns and texts.
     /// </summary>
     static class DrawingFile
     {
@@ -758,6 +755,7 @@ namespace Autodesk.AutoCAD.Interop.Common
                     {
                         w.WriteLine(Line("ENTITY", e));
                         if (e is AcadBlockReference r) foreach (var a in r.Attributes) w.WriteLine(Line("ATTRIB", a));
+                        if (e is AcadTable t) w.WriteLine("CELLS\t" + string.Join("\t", t.Save().Select(Text)));
                     }
                 }
             }
@@ -782,6 +780,9 @@ namespace Autodesk.AutoCAD.Interop.Common
                     case "BLOCK":
                         var name = (string)Value(f[1], typeof(string));
                         block = db.Blocks.List.FirstOrDefault(b => b.Name == name) ?? db.Blocks.Add(Value(f[2], typeof(object)), name);
+                        break;
+                    case "CELLS":
+                        ((AcadTable)block.Items.Last()).Load(f.Skip(1).Select(x => (string)Value(x, typeof(string))).ToArray());
                         break;
                     case "ENTITY":
                     case "ATTRIB":

@@ -22,13 +22,11 @@ namespace Autodesk.AutoCAD.Interop
 
         public AcadApplication Application => this;
         public AcadDocuments Documents { get; }
-        public AcadDocument ActiveDocument => Documents.Active;
         public bool Visible { get; set; }
         public int Width { get; set; } = 1024;
         public int Height { get; set; } = 768;
         public int WindowLeft { get; set; }
         public int WindowTop { get; set; }
-        public bool HasQuit { get; private set; }
 
         /// <summary>Creates the side database object (ProgID ObjectDBX.AxDbDocument.N).</summary>
         public object GetInterfaceObject(string progID)
@@ -48,7 +46,6 @@ namespace Autodesk.AutoCAD.Interop
         {
             Documents.Close();
             Visible = false;
-            HasQuit = true;
         }
     }
 
@@ -160,8 +157,6 @@ namespace Autodesk.AutoCAD.Interop
         readonly List<AcadSelectionSet> list = new List<AcadSelectionSet>();
 
         internal AcadSelectionSets(AcadDocument doc) { this.doc = doc; }
-
-        public int Count => list.Count;
 
         public AcadSelectionSet Item(object index)
         {
