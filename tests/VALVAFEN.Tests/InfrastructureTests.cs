@@ -1,0 +1,72 @@
+using System;
+using GarsaLin.Common;
+using VALVAFEN.Common;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    public class InfrastructureTests
+    {
+        /// <summary>
+        /// FrmProjectSetting shows stored (metric) values with ToOutputUnit and stores typed values
+        /// with ToInputUnit(code, false, 2); FrmUnitSetting flips the UnitConversion switches.
+        /// </summary>
+        [Fact]
+        public void UnitConversionsFollowTheSwitchesBothWays()
+        {
+            try
+            {
+                Assert.Equal(27, (27.0).ToOutputUnit(UnitCode.TemperatureUnit));
+                Assert.Equal(27, Utiltity.ConvertDouble("27").ToInputUnit(UnitCode.TemperatureUnit, false, 2));
+
+                UnitConversion.m_bTemperatureC = false;
+                UnitConversion.m_bLengthM = false;
+                UnitConversion.m_bCapacityKw = false;
+
+                Assert.Equal(80.6, (27.0).ToOutputUnit(UnitCode.TemperatureUnit), 6);
+                Assert.Equal(27, Utiltity.ConvertDouble("80.6").ToInputUnit(UnitCode.TemperatureUnit, false, 2));
+                Assert.Equal(32.81, (10.0).ToOutputUnit(UnitCode.LengthUnit, false), 2);
+                Assert.Equal(10, "32.8084".ToInputUnit(UnitCode.LengthUnit, false, 2));
+                Assert.Equal(34.12, (10.0).ToOutputUnit(UnitCode.CapacityUnit));
+                // a metric limit shown against imperial entries
+                Assert.Equal(90 / 0.3048, (90).ToConstConvert(UnitCode.LengthUnit), 6);
+            }
+            finally
+            {
+                UnitConversion.m_bTemperatureC = true;
+                UnitConversion.m_bLengthM = true;
+                UnitConversion.m_bCapacityKw = true;
+            }
+        }
+
+        /// <summary>
+        /// The load calculators pick a step of a coefficient table: 1 the next step up, 2 the next
+        /// step down, nearest otherwise; values beyond the table take its end steps.
+        /// </summary>
+        [Fact]
+        public void CoefficientTableStepLookup()
+        {
+            var table = Utiltity.ArrayConvertToDatatable("20,25,30".Split(','));
+            Assert.Equal(25, Utiltity.GetValue(table, 21, 1));
+            Assert.Equal(20, Utiltity.GetValue(table, 24, 2));
+            Assert.Equal(25, Utiltity.GetValue(table, 24, Utiltity.CompareType.nearest, false));
+            Assert.Equal(30, Utiltity.GetValue(table, 35, 1));
+            Assert.Equal(20, Utiltity.GetValue(table, 10, 2));
+        }
+
+        /// <summary>
+        /// FrmRegister accepts only the code SoftMainReg.GetRMNum gives; no code is held locally,
+        /// so neither a wrong code, the machine code, nor an empty entry passes.
+        /// </summary>
+        [Fact]
+        public void RegistrationRefusesAWrongCode()
+        {
+            var reg = new SoftMainReg();
+            string machineCode = reg.GetMMNum();
+            Assert.False(string.IsNullOrEmpty(machineCode));
+            Assert.False("ABCD-1234-EF56" == reg.GetRMNum());
+            Assert.False(machineCode == reg.GetRMNum());
+            Assert.False(string.Empty == reg.GetRMNum());
+        }
+    }
+}
