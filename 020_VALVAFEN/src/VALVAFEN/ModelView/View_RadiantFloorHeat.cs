@@ -7,7 +7,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Timers;
-using System.Ext;
 
 
 namespace VALVAFEN.ModelView

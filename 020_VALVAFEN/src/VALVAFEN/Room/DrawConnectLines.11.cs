@@ -15,7 +15,6 @@ using VALVAFEN.Common;
 using System.Data.OleDb;
 using VALVAFEN.Project;
 using System.ServiceModel;
-using DranoRen.DranoRenReference;
 using System.Media;
 using System.Runtime.InteropServices;
 
