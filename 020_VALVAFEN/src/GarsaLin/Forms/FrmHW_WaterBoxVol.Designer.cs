@@ -1,0 +1,93 @@
+namespace GarsaLin.Forms
+{
+    partial class FrmHW_WaterBoxVol
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.dgvWaterBoxVol = new VALVAFEN.ControlEx.DataGridViewEx();
+            this.btnDelete = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvWaterBoxVol)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // kbCancel
+            // 
+            this.kbCancel.FlatAppearance.BorderSize = 0;
+            this.kbCancel.Location = new System.Drawing.Point(747, 365);
+            this.kbCancel.Click += new System.EventHandler(this.kbCancel_Click);
+            // 
+            // kbOK
+            // 
+            this.kbOK.FlatAppearance.BorderSize = 0;
+            this.kbOK.Location = new System.Drawing.Point(633, 365);
+            this.kbOK.Click += new System.EventHandler(this.kbOK_Click);
+            // 
+            // lblFormText
+            // 
+            this.lblFormText.Text = "热水水箱容积";
+            // 
+            // dgvWaterBoxVol
+            // 
+            this.dgvWaterBoxVol.AllowUserToOrderColumns = true;
+            this.dgvWaterBoxVol.AutoGenerateColumns = true;
+            this.dgvWaterBoxVol.BackgroundColor = System.Drawing.Color.White;
+            this.dgvWaterBoxVol.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvWaterBoxVol.FileName = null;
+            this.dgvWaterBoxVol.KeyFieldName = "ID";
+            this.dgvWaterBoxVol.Language = "lang-zh";
+            this.dgvWaterBoxVol.Location = new System.Drawing.Point(2, 46);
+            this.dgvWaterBoxVol.Name = "dgvWaterBoxVol";
+            this.dgvWaterBoxVol.PagerSize = 0;
+            this.dgvWaterBoxVol.ShowCheckBox = true;
+            this.dgvWaterBoxVol.ShowRowPost = true;
+            this.dgvWaterBoxVol.Size = new System.Drawing.Size(844, 307);
+            this.dgvWaterBoxVol.TabIndex = 11;
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.BackColor = System.Drawing.Color.Transparent;
+            this.btnDelete.BackgroundImage = global::GarsaLin.Properties.Resources.button;
+            this.btnDelete.FlatAppearance.BorderSize = 0;
+            this.btnDelete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnDelete.ForeColor = System.Drawing.Color.White;
+            this.btnDelete.Location = new System.Drawing.Point(517, 365);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(99, 39);
+            this.btnDelete.TabIndex = 17;
+            this.btnDelete.Text = "删除";
+            this.btnDelete.UseVisualStyleBackColor = false;
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // FrmHW_WaterBoxVol
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(848, 414);
+            this.Controls.Add(this.dgvWaterBoxVol);
+            this.Controls.Add(this.btnDelete);
+            this.Name = "FrmHW_WaterBoxVol";
+            this.Text = "热水水箱容积";
+            this.Load += new System.EventHandler(this.FrmHW_WaterBoxVol_Load);
+            this.Controls.SetChildIndex(this.kbOK, 0);
+            this.Controls.SetChildIndex(this.kbCancel, 0);
+            this.Controls.SetChildIndex(this.btnDelete, 0);
+            this.Controls.SetChildIndex(this.dgvWaterBoxVol, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvWaterBoxVol)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private VALVAFEN.ControlEx.DataGridViewEx dgvWaterBoxVol;
+        private System.Windows.Forms.Button btnDelete;
+    }
+}

@@ -1,0 +1,93 @@
+namespace GarsaLin.Forms
+{
+    partial class FrmHW_WaterPipe
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.dgvWaterPipe = new VALVAFEN.ControlEx.DataGridViewEx();
+            this.btnDelete = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvWaterPipe)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // kbCancel
+            // 
+            this.kbCancel.FlatAppearance.BorderSize = 0;
+            this.kbCancel.Location = new System.Drawing.Point(747, 365);
+            this.kbCancel.Click += new System.EventHandler(this.kbCancel_Click);
+            // 
+            // kbOK
+            // 
+            this.kbOK.FlatAppearance.BorderSize = 0;
+            this.kbOK.Location = new System.Drawing.Point(633, 365);
+            this.kbOK.Click += new System.EventHandler(this.kbOK_Click);
+            // 
+            // lblFormText
+            // 
+            this.lblFormText.Text = "热水水管";
+            // 
+            // dgvWaterPipe
+            // 
+            this.dgvWaterPipe.AllowUserToOrderColumns = true;
+            this.dgvWaterPipe.AutoGenerateColumns = true;
+            this.dgvWaterPipe.BackgroundColor = System.Drawing.Color.White;
+            this.dgvWaterPipe.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvWaterPipe.FileName = null;
+            this.dgvWaterPipe.KeyFieldName = "ID";
+            this.dgvWaterPipe.Language = "lang-zh";
+            this.dgvWaterPipe.Location = new System.Drawing.Point(2, 46);
+            this.dgvWaterPipe.Name = "dgvWaterPipe";
+            this.dgvWaterPipe.PagerSize = 0;
+            this.dgvWaterPipe.ShowCheckBox = true;
+            this.dgvWaterPipe.ShowRowPost = true;
+            this.dgvWaterPipe.Size = new System.Drawing.Size(844, 307);
+            this.dgvWaterPipe.TabIndex = 11;
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.BackColor = System.Drawing.Color.Transparent;
+            this.btnDelete.BackgroundImage = global::GarsaLin.Properties.Resources.button;
+            this.btnDelete.FlatAppearance.BorderSize = 0;
+            this.btnDelete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnDelete.ForeColor = System.Drawing.Color.White;
+            this.btnDelete.Location = new System.Drawing.Point(517, 365);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(99, 39);
+            this.btnDelete.TabIndex = 17;
+            this.btnDelete.Text = "删除";
+            this.btnDelete.UseVisualStyleBackColor = false;
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // FrmHW_WaterPipe
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(848, 414);
+            this.Controls.Add(this.dgvWaterPipe);
+            this.Controls.Add(this.btnDelete);
+            this.Name = "FrmHW_WaterPipe";
+            this.Text = "热水水管";
+            this.Load += new System.EventHandler(this.FrmHW_WaterPipe_Load);
+            this.Controls.SetChildIndex(this.kbOK, 0);
+            this.Controls.SetChildIndex(this.kbCancel, 0);
+            this.Controls.SetChildIndex(this.btnDelete, 0);
+            this.Controls.SetChildIndex(this.dgvWaterPipe, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvWaterPipe)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private VALVAFEN.ControlEx.DataGridViewEx dgvWaterPipe;
+        private System.Windows.Forms.Button btnDelete;
+    }
+}
