@@ -41,7 +41,7 @@ namespace GarsaLin.Forms
         /// </summary>
         void Bind()
         {
-            DataTable dt = HW_WaterTankHelper.GetWaterTankOdus();
+            DataTable dt = HW_WaterTankHelper.GetWaterTankOdusTable();
             if (dt != null)
             {
                 dgvWaterTankOdus.DataSource = dt;
