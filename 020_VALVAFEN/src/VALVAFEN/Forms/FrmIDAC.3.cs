@@ -676,7 +676,7 @@ namespace VALVAFEN.Forms
             if (tabControl1.SelectedTab.Equals(PageIdus) || tabControl1.SelectedTab.Equals(PageParameter) || tabControl1.SelectedTab.Equals(PageControler))
             {
                 // The temperature warning is raised only when the floor is in cooling mode.
-                if (!CheckVolidTemp() && CurrentFloor.HeatingCool == (int)CoolHeatType.Cool)
+                if (!CheckVolidTemp() && CurrentFloor.HeatingCool == (int)HeatingCool.Cool)
                 {
                     MessageBox.Show(Localization.GetShonMsg("6027"));
                     return;
@@ -686,12 +686,12 @@ namespace VALVAFEN.Forms
             if (tabControl1.SelectedTab.Equals(PageRoom))
             {
                 // Only the group for the floor's operating mode can be edited.
-                if (CurrentFloor.HeatingCool == (int)CoolHeatType.Cool)
+                if (CurrentFloor.HeatingCool == (int)HeatingCool.Cool)
                 {
                     gbHeat.Enabled = false;
                     gbCool.Enabled = true;
                 }
-                if (CurrentFloor.HeatingCool == (int)CoolHeatType.Heat)
+                if (CurrentFloor.HeatingCool == (int)HeatingCool.Warm)
                 {
                     gbCool.Enabled = false;
                     gbHeat.Enabled = true;

@@ -51,17 +51,17 @@ namespace VALVAFEN.Forms
             // Cooling mode shows rated/actual/sensible in txtCool. It leaves txtHeat with the
             // rated value and "/-" set above. No branch matches an unknown mode, so both boxes
             // keep that placeholder.
-            if (CurrentFloor.HeatingCool == (short)SystemHeatCoolEnum.Cooling)
+            if (CurrentFloor.HeatingCool == (short)HeatingCool.Cool)
             {
                 strCapSimulateCheck = SelectItem.CoolCap.ToOutputUnit(UnitCode.CapacityUnit).ToString("F2") + "/" + view_IDUS.ActualBurthen.ToOutputUnit(UnitCode.CapacityUnit).ToString("F2");
                 strCapSimulateCheck += "/" + view_IDUS.ActualBurthenSH.ToOutputUnit(UnitCode.CapacityUnit).ToString("F2");
                 txtCool.Text = strCapSimulateCheck;
             }
-            else if (CurrentFloor.HeatingCool == (short)SystemHeatCoolEnum.Heating)
+            else if (CurrentFloor.HeatingCool == (short)HeatingCool.Warm)
             {
                 txtHeat.Text = SelectItem.HeatCap.ToOutputUnit(UnitCode.CapacityUnit).ToString("F2") + "/" + view_IDUS.ActualBurthenH.ToOutputUnit(UnitCode.CapacityUnit).ToString("F2");
             }
-            else if (CurrentFloor.HeatingCool == (short)SystemHeatCoolEnum.Combined)
+            else if (CurrentFloor.HeatingCool == (short)HeatingCool.CoolWarm)
             {
                 txtHeat.Text = SelectItem.HeatCap.ToOutputUnit(UnitCode.CapacityUnit).ToString("F2") + "/" + view_IDUS.ActualBurthenH.ToOutputUnit(UnitCode.CapacityUnit).ToString("F2");
                 strCapSimulateCheck = SelectItem.CoolCap.ToOutputUnit(UnitCode.CapacityUnit).ToString("F2") + "/" + view_IDUS.ActualBurthen.ToOutputUnit(UnitCode.CapacityUnit).ToString("F2");
@@ -97,13 +97,13 @@ namespace VALVAFEN.Forms
             {
                 // Only the capacities relevant to the floor's mode are refreshed here. The other
                 // fields keep whatever values they held before.
-                if (heatingCool == (short)SystemHeatCoolEnum.Cooling)
+                if (heatingCool == (short)HeatingCool.Cool)
                 {
                     view_IDUS.ActualBurthen = item.CoolCap * showCoolModify;
                     double showHeatModifyIn = FloorCalculator.GetShowHeatModify_In(_Floor, view_IDUS, this.View_CurrChooseRoom);
                     view_IDUS.ActualBurthenSH = item.CoolCap * showCoolModify * showHeatModifyIn;
                 }
-                else if (heatingCool == (short)SystemHeatCoolEnum.Heating)
+                else if (heatingCool == (short)HeatingCool.Warm)
                 {
                     view_IDUS.ActualBurthenH = item.HeatCap * showHeatModify;
                 }
@@ -419,11 +419,11 @@ namespace VALVAFEN.Forms
                  newWindPressureData = NewWindPressureHelper.Get();
             } 
             #region new wind recommend [1 / [2             
-            int areaid = GarsaLin.Common.PlugConfig.GetAreaIDFromPlugConfig(View_Common.CurrentFloor);
+            int areaid = Utiltity.ConvertInt(GarsaLin.Common.PlugConfig.GetAreaIDFromPlugConfig(View_Common.CurrentFloor));
             #region 
             // Only rows for the plug-configured area are read. Recommended models are gathered in
             // table order, without duplicates.
-            List<AlteVan.db5DataSet.NewWindPressureRow> nwpR = newWindPressureData.Where(btz => btz.AreaID == areaid).ToList();
+            List<AlteVan.db5DataSet.NewWindPressureRow> nwpR = newWindPressureData.Where(btz => btz.AreaId == areaid).ToList();
             List<string> newWindModel = new List<string> { };
             foreach (var item in nwpR)
             {

@@ -65,16 +65,16 @@ namespace VALVAFEN.Forms
                 // The three checks run in sequence and the last checked button wins. With grouped
                 // radio buttons only one is set. If none is checked, HeatingCool keeps its old
                 // value.
-                CurrFloor.HeatingCool = (int)HeatingCoolEnum.制冷;
+                CurrFloor.HeatingCool = (int)HeatingCool.Cool;
             }
 
             if (this.rbtHeat.Checked)
             {
-                CurrFloor.HeatingCool = (int)HeatingCoolEnum.制热;
+                CurrFloor.HeatingCool = (int)HeatingCool.Warm;
             }
             if (this.rbt_CoolHeat.Checked)
             {
-                CurrFloor.HeatingCool = (int)HeatingCoolEnum.制冷制热;
+                CurrFloor.HeatingCool = (int)HeatingCool.CoolWarm;
             }
 
             // The value is -1 when neither load option is checked.
@@ -207,13 +207,13 @@ namespace VALVAFEN.Forms
             // text.
             switch (_CurrFloor.HeatingCool)
             {
-                case (int)HeatingCoolEnum.制冷:
+                case (int)HeatingCool.Cool:
                     tmp = Localization.GetShonMsg("6014");
                     break;
-                case (int)HeatingCoolEnum.制热:
+                case (int)HeatingCool.Warm:
                     tmp = Localization.GetShonMsg("6015");
                     break;
-                case (int)HeatingCoolEnum.制冷制热:
+                case (int)HeatingCool.CoolWarm:
                     tmp = Localization.GetShonMsg("6016");
                     break;
             }

@@ -26,15 +26,15 @@ namespace VALVAFEN.Forms
         {
             if (rbtCool.Checked == true)
             {
-                CurrFloor.HeatingCool = (int)systemType.COOL;//仅制冷
+                CurrFloor.HeatingCool = (int)HeatingCool.Cool;//仅制冷
             }
             else if (rbtHeat.Checked==true)
             {
-                CurrFloor.HeatingCool = (int)systemType.HEAT;//仅制热
+                CurrFloor.HeatingCool = (int)HeatingCool.Warm;//仅制热
             }
             else if (rbt_CoolHeat.Checked == true)
             {
-                CurrFloor.HeatingCool = (int)systemType.COOLHEAT;//制冷和制热
+                CurrFloor.HeatingCool = (int)HeatingCool.CoolWarm;//制冷和制热
             }
            
             
@@ -94,7 +94,7 @@ namespace VALVAFEN.Forms
             // The 6045 message is added when the function type is RoomCoolandHeat and not even the
             // AC+water or AC+floor combination is ticked. With AC ticked alone, fanStaticPressure
             // stays 0.
-            if (IsHeatPump == (int)unitFun.RoomCoolandHeat && fanStaticPressure == 0)
+            if (IsHeatPump == (int)FunType.HeatPumpWater && fanStaticPressure == 0)
             {
                 string erro = Localization.GetShonMsg("6045") + System.Environment.NewLine;
                 sb.Append(erro);
@@ -102,15 +102,15 @@ namespace VALVAFEN.Forms
             // In combined cooling and heating mode both range checks run and their messages are
             // joined, so one dialog lists every failing field. A HeatingCool value outside the
             // three modes adds no range messages.
-            if (_CurrFloor.HeatingCool == (int)systemType.COOL)
+            if (_CurrFloor.HeatingCool == (int)HeatingCool.Cool)
             {
                 sb.Append(CheckIsData(IsHeatPump, 0));
             }
-            else if (_CurrFloor.HeatingCool == (int)systemType.HEAT)
+            else if (_CurrFloor.HeatingCool == (int)HeatingCool.Warm)
             {
                 sb.Append(CheckIsData(IsHeatPump, 1));
             }
-            else if (_CurrFloor.HeatingCool == (int)systemType.COOLHEAT)
+            else if (_CurrFloor.HeatingCool == (int)HeatingCool.CoolWarm)
             {
                 sb.Append(CheckIsData(IsHeatPump, 0));
                 sb.Append(CheckIsData(IsHeatPump, 1));
@@ -146,11 +146,11 @@ namespace VALVAFEN.Forms
                 List<db5DataSet.DesignConditionRow> list1 = DesignConditionHelper.Getdata(IsHeatPump, 1);
                 double RelativeHumidity_C_Min = 0, RelativeHumidity_C_Max = 0, InDBT_C_Min = 0, InDBT_C_Max = 0, OutDBT_C_Min = 0, OutDBT_C_Max = 0, RelativeHumidity_H_Min = 0, RelativeHumidity_H_Max = 0, InDBT_H_Min = 0, OutDBT_H_Min = 0, inputHumidity = 0;
 
-                // The IsCool argument is compared against systemType.COOL and systemType.HEAT,
+                // The IsCool argument is compared against HeatingCool.Cool and HeatingCool.Warm,
                 // while the caller passes the literals 0 and 1, so those literals must match the
                 // enum values for either branch to run. Any other value skips both branches and
                 // yields an empty string, which the caller reads as "no problem".
-                if (IsCool == (int)systemType.COOL)
+                if (IsCool == (int)HeatingCool.Cool)
                 {
                     // Each range field in the DesignCondition row is stored as "min,max" or
                     // "min;max". Index [0] is the lower bound and [1] the upper bound, and
@@ -216,7 +216,7 @@ namespace VALVAFEN.Forms
                 }
                  
 
-                else if (IsCool == (int)systemType.HEAT)
+                else if (IsCool == (int)HeatingCool.Warm)
                 {
                     // The heating branch reads list1, the rows fetched with 1 as the second
                     // argument, while the cooling branch reads list, fetched with 0.
