@@ -50,6 +50,7 @@ namespace ReserveInfo
                 _xlatefileDoc = XDocument.Load(_latefilePath);
                 _WebConfigDoc = XDocument.Load(_WebConfigPath);
                 _UserConfiDoc = XDocument.Load(_UserConfigPath);
+                _xSignDoc = XDocument.Load(_fileSignPath);
             }
             catch (Exception ex)
             {
