@@ -193,7 +193,7 @@ namespace BurthenCalculator
                 undergroundBurthens.Add(burthen7);
                 burthen7 = new ModifyBurthen("地面", new BurthenValue(helper3.Ground, helper2.Ground, 0f), false);
                 undergroundBurthens.Add(burthen7);
-                BurthenModifyPara paras = new BurthenModifyPara(oWall, list4, dorientBurthens, flrTrnHeatBur, winSideAreaRatio, 0f, 0f, danpaceBurthens, undergroundBurthens, glassBurthens, enclsure);
+                BurthenModifyPara paras = new BurthenModifyPara(oWall, enclsure, dorientBurthens, flrTrnHeatBur, winSideAreaRatio, 0f, 0f, danpaceBurthens, undergroundBurthens, glassBurthens, list4);
                 dictionary.Add(new AreaUnitBurthen(uID, ball, paras, houseUnitBurthenDic));
             }
             return dictionary;

@@ -66,12 +66,13 @@ namespace BurthenCalculator
         }
 
         /// <summary>
-        /// The first parameter receives the city name from both callers. As written this returns
-        /// null, so S_GetBurthenHouse fails on the first room that is not a balcony.
+        /// The first parameter receives the city name from both callers: the calculator takes that
+        /// city's unit loads for the house style and the city's correction factors.
         /// </summary>
         public static RoomBurthenCalculator CreatRoomBurthenCalculator(string roomUse, string arcStyle, ETemperatureNeed temNeed)
         {
-            return null;
+            BurthenParameter paras = BurthenParameter.GetInstance();
+            return new RoomBurthenCalculator(paras.GetRoomUnitBurthenDic(roomUse, arcStyle), paras.GetUnitBurthenModifier(roomUse));
         }
     }
 }

@@ -1,0 +1,120 @@
+using System.Collections.Generic;
+using BurthenCalculator;
+using IxdaRa;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    public class BurthenCalculatorTests
+    {
+        // One area's unit loads and corrections, each with its own figures so that every
+        // correction shows in the result (cool, heat; floor heating 0).
+        private static RoomBurthenCalculator Calculator()
+        {
+            RoomUnitBurthenKeyedCollection units = new RoomUnitBurthenKeyedCollection();
+            units.Add(new RoomUnitBurthen("卧室", new BurthenValue(100f, 90f, 0f)));
+            units.Add(new RoomUnitBurthen("客厅", new BurthenValue(150f, 120f, 0f)));
+
+            List<ChooseModifyBurthen> windowRatio = new List<ChooseModifyBurthen>
+            {
+                new ChooseModifyBurthen(1, 0.3f, new BurthenValue(10f, 20f, 0f)),
+                new ChooseModifyBurthen(2, 0.5f, new BurthenValue(100f, 200f, 0f)),
+                new ChooseModifyBurthen(3, 1f, new BurthenValue(1000f, 2000f, 0f)),
+            };
+            List<ChooseModifyBurthen> height = new List<ChooseModifyBurthen>
+            {
+                new ChooseModifyBurthen(1, 2.8f, new BurthenValue(5f, 6f, 0f)),
+                new ChooseModifyBurthen(2, 3.5f, new BurthenValue(50f, 60f, 0f)),
+                new ChooseModifyBurthen(3, 100f, new BurthenValue(500f, 600f, 0f)),
+            };
+            ModifyBurthenValueKeyedCollection directions = new ModifyBurthenValueKeyedCollection
+            {
+                new ModifyBurthen("East", new BurthenValue(13f, 14f, 0f), false),
+                new ModifyBurthen("South", new BurthenValue(11f, 12f, 0f), false),
+                new ModifyBurthen("West", new BurthenValue(15f, 16f, 0f), false),
+                new ModifyBurthen("North", new BurthenValue(17f, 18f, 0f), false),
+            };
+            ModifyBurthenValueKeyedCollection glass = new ModifyBurthenValueKeyedCollection
+            {
+                new ModifyBurthen("单层", new BurthenValue(0.5f, 0.5f, 0f), true),
+                new ModifyBurthen("双层", new BurthenValue(0.2f, 0.2f, 0f), true),
+            };
+            ModifyBurthenValueKeyedCollection top = new ModifyBurthenValueKeyedCollection
+            {
+                new ModifyBurthen("非顶层", new BurthenValue(1f, 2f, 0f), false),
+            };
+            ModifyBurthenValueKeyedCollection underground = new ModifyBurthenValueKeyedCollection
+            {
+                new ModifyBurthen("非底层", new BurthenValue(3f, 4f, 0f), false),
+            };
+            BurthenModifyPara para = new BurthenModifyPara(new BurthenValue(7f, 8f, 0f), windowRatio, directions,
+                new Dictionary<string, float>(), new BurthenValue(800f, 800f, 800f), 0f, 0f, top, underground, glass, height);
+            return new RoomBurthenCalculator(units, para);
+        }
+
+        private static ArchBurthenRoom Bedroom(string use, float height, EDirection windowDirection)
+        {
+            ArchWall outwall = new ArchWall { Area = 10f, IsOutwall = true };
+            outwall.Windows.Add(new ArchWindow { Area = 2f, Direction = windowDirection, GlassLayer = "单层" });
+            ArchBurthenRoom room = new ArchBurthenRoom
+            {
+                Name = "1", Use = use, RoomNum = 1, FloorNum = 2, Area = 10f,
+                Height = height, Top = "非顶层", Underground = "非底层"
+            };
+            room.Walls.Add(outwall);
+            room.Walls.Add(new ArchWall { Area = 12f, IsOutwall = false });
+            return room;
+        }
+
+        [Fact]
+        public void FastCalculatorTakesTheRoomLoadsAsTheyStand()
+        {
+            ArchBurthenHouse house = new ArchBurthenHouse { Name = "h", LieCity = "北京", CoolOutDbTem = 33.5f };
+            house.Rooms.Add(new ArchBurthenRoom { Name = "1", Use = "阳台", RoomNum = 1, FloorNum = 1, Area = 12f, CoolBurthen = 1500f, HeatBurthen = 1200f });
+            house.Systems.Add(new BurthenSystem { AcSystemNum = "1" });
+
+            BurthenHouse result = FastBurthenCalculator.FastGetBurthenHouse(house);
+
+            BurthenRoom room = Assert.Single(result.Rooms);
+            Assert.False(room.IsInvalid);
+            Assert.Equal(1500f, room.CoolBurthen);
+            Assert.Equal(1200f, room.HeatBurthen);
+            Assert.Equal(33.5f, result.CoolOutDbTem);
+            Assert.Same(house.Systems, result.Systems);
+        }
+
+        [Fact]
+        public void RoomLoadIsUnitLoadWithCorrectionsTimesArea()
+        {
+            // 卧室 100/90, top 1/2, underground 3/4, height under 2.8: 5/6, one outwall 7/8,
+            // window ratio 0.2: 10/20 times (single glass 0.5 + 1), south window 11/12.
+            BurthenRoom room = Calculator().GetBurthenRoom(Bedroom("主卧", 2.6f, EDirection.South));
+
+            Assert.False(room.IsInvalid);
+            Assert.Equal("卧室", room.Use);
+            Assert.Equal(1420f, room.CoolBurthen, 2);
+            Assert.Equal(1520f, room.HeatBurthen, 2);
+            Assert.Equal(0f, room.FloorHeatBurthen);
+        }
+
+        [Fact]
+        public void HeightBandAndWindowDirectionChangeTheLoad()
+        {
+            // 3 m falls in the second height band (50/60); a west window takes 15/16.
+            BurthenRoom room = Calculator().GetBurthenRoom(Bedroom("书房", 3f, EDirection.West));
+
+            Assert.Equal((100 + 1 + 3 + 50 + 7 + 15 + 15) * 10f, room.CoolBurthen, 2);
+            Assert.Equal((90 + 2 + 4 + 60 + 8 + 30 + 16) * 10f, room.HeatBurthen, 2);
+        }
+
+        [Fact]
+        public void RoomOfAnUnknownUseIsInvalidWithoutLoad()
+        {
+            BurthenRoom room = Calculator().GetBurthenRoom(Bedroom("车库", 2.6f, EDirection.South));
+
+            Assert.True(room.IsInvalid);
+            Assert.Equal(0f, room.CoolBurthen);
+            Assert.Equal(0f, room.HeatBurthen);
+        }
+    }
+}
