@@ -21,9 +21,32 @@ namespace AlteVan
             return Execute(sql);
         }
 
-        public static int insertToDB(string sql)
+        /// <summary>
+        /// 一批 SQL 在一个事务里执行；有一条失败则全部撤回并返回 false
+        /// </summary>
+        public static bool insertToDB5ByBatch(List<string> sqls)
         {
-            return Execute(sql);
+            using (System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection(AlteVan.Properties.Settings.Default.db5ConnectionString))
+            {
+                connection.Open();
+                System.Data.OleDb.OleDbTransaction transaction = connection.BeginTransaction();
+                try
+                {
+                    foreach (string sql in sqls)
+                        using (System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, connection))
+                        {
+                            command.Transaction = transaction;
+                            command.ExecuteNonQuery();
+                        }
+                    transaction.Commit();
+                    return true;
+                }
+                catch (System.Data.Common.DbException)
+                {
+                    transaction.Rollback();
+                    return false;
+                }
+            }
         }
 
         private static int Execute(string sql)

@@ -38,7 +38,7 @@ namespace AlteVan
 
         public static bool Add(int areaId, string branchModel, string loadMax, string loadMin, int splitCount, int type, string odusModels)
         {
-            return adapter.Insert(areaId, branchModel, loadMax, loadMin, splitCount, type, odusModels) > 0;
+            return adapter.Insert(areaId, branchModel, branchModel, loadMax, loadMin, splitCount, type, odusModels) > 0;
         }
 
         public static bool Update(DataRow row)

@@ -23,7 +23,7 @@ namespace AlteVan
         public static double GetCoolingCoefficient(double relativeHumidity, double outDBT, string column)
         {
             db5DataSet.CoolingCoefficientDataTable table = adapter.GetData();
-            db5DataSet.CoolingCoefficientRow row = table.FirstOrDefault(p => p.RelativeHumidity == relativeHumidity && p.OutDBT == outDBT);
+            db5DataSet.CoolingCoefficientRow row = table.FirstOrDefault(p => p.I_RelHumid == relativeHumidity && p.Odoor_DBT == outDBT);
             if (row == null || !table.Columns.Contains(column) || row.IsNull(column))
                 return 0;
             return (double)row[column];

@@ -18,12 +18,12 @@ namespace AlteVan
         }
 
         /// <summary>
-        /// 配比不小于 percent 的第一档系数；没有时为 1
+        /// 室外干球、室内湿球下配比不小于 percent 的第一档能力系数（TC）；没有时为 1
         /// </summary>
         public static double GetGetCoolingMatchCoefficient(double percent, double outDBT, double inWBT, double inDBT)
         {
-            db5DataSet.CoolingMatchCoefficientRow row = adapter.GetData().Where(p => p.OutDBT == outDBT && p.InWBT == inWBT && p.Percent >= percent).OrderBy(p => p.Percent).FirstOrDefault();
-            return row == null ? 1 : row.Coefficient;
+            db5DataSet.CoolingMatchCoefficientRow row = adapter.GetData().Where(p => p.Odoor_DBT == outDBT && p.InDBT == inWBT && p.DistributionRate >= percent).OrderBy(p => p.DistributionRate).FirstOrDefault();
+            return row == null ? 1 : row.TC;
         }
 
     }

@@ -18,9 +18,12 @@ namespace AlteVan
             return adapter.GetData().FirstOrDefault();
         }
 
-        public static List<db5DataSet.HW_WaterTankRow> GetDataByClass(int areaClass)
+        public static db5DataSet.HW_WaterTankDataTable GetDataByClass(string areaClass)
         {
-            return adapter.GetData().Where(p => p.Class == areaClass).ToList();
+            db5DataSet.HW_WaterTankDataTable result = new db5DataSet.HW_WaterTankDataTable();
+            foreach (db5DataSet.HW_WaterTankRow row in adapter.GetData().Where(p => p.Class == areaClass))
+                result.ImportRow(row);
+            return result;
         }
 
         public static List<db5DataSet.HW_WaterTank_OdusRow> GetWaterTankOdus()

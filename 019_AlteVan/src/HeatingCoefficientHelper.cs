@@ -23,7 +23,7 @@ namespace AlteVan
         public static double GetHeatingCoefficent(double relativeHumidity, double outDBT, string column)
         {
             db5DataSet.HeatingCoefficientDataTable table = adapter.GetData();
-            db5DataSet.HeatingCoefficientRow row = table.FirstOrDefault(p => p.RelativeHumidity == relativeHumidity && p.OutDBT == outDBT);
+            db5DataSet.HeatingCoefficientRow row = table.FirstOrDefault(p => p.I_RelHumid == relativeHumidity && p.Odoor_DBT == outDBT);
             if (row == null || !table.Columns.Contains(column) || row.IsNull(column))
                 return 0;
             return (double)row[column];

@@ -18,12 +18,12 @@ namespace AlteVan
         }
 
         /// <summary>
-        /// 配比不小于 percent 的第一档系数；没有时为 1
+        /// 室外湿球、室内干球下配比不小于 percent 的第一档能力系数（TC）；没有时为 1
         /// </summary>
         public static double GetHeatingMatchCoefficient(double percent, double outDBT, double outWBT, double inDBT)
         {
-            db5DataSet.HeatingMatchCoefficientRow row = adapter.GetData().Where(p => p.OutDBT == outDBT && p.InDBT == inDBT && p.Percent >= percent).OrderBy(p => p.Percent).FirstOrDefault();
-            return row == null ? 1 : row.Coefficient;
+            db5DataSet.HeatingMatchCoefficientRow row = adapter.GetData().Where(p => p.Odoor_WBT == outWBT && p.InDBT == inDBT && p.DistributionRate >= percent).OrderBy(p => p.DistributionRate).FirstOrDefault();
+            return row == null ? 1 : row.TC;
         }
 
     }

@@ -12,9 +12,9 @@ namespace AlteVan
     {
         private static readonly LanguageTypeTableAdapter adapter = new LanguageTypeTableAdapter();
 
-        public static List<db5DataSet.LanguageTypeRow> GetAll()
+        public static db5DataSet.LanguageTypeDataTable GetAll()
         {
-            return adapter.GetData().ToList();
+            return adapter.GetData();
         }
 
     }

@@ -12,9 +12,9 @@ namespace AlteVan
     {
         private static readonly NewWindPressureTableAdapter adapter = new NewWindPressureTableAdapter();
 
-        public static List<db5DataSet.NewWindPressureRow> Get()
+        public static db5DataSet.NewWindPressureDataTable Get()
         {
-            return adapter.GetData().ToList();
+            return adapter.GetData();
         }
 
     }

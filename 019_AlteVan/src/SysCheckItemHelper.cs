@@ -19,7 +19,7 @@ namespace AlteVan
 
         public static List<db5DataSet.SysCheckItemRow> GetListByCheckID(int checkId)
         {
-            return adapter.GetData().Where(p => p.CheckID == checkId).OrderBy(p => p.SortNumber).ToList();
+            return adapter.GetData().Where(p => p.SysCheckId == checkId).OrderBy(p => p.SortNumber).ToList();
         }
 
         public static bool deletebyID(int id)

@@ -2071,7 +2071,7 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnlang_id;
             
-            private global::System.Data.DataColumn columnRemark;
+            private global::System.Data.DataColumn columnComment_Chinese;
             
             private global::System.Data.DataColumn columnPrimaryKey;
             
@@ -2191,9 +2191,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn RemarkColumn {
+            public global::System.Data.DataColumn Comment_ChineseColumn {
                 get {
-                    return this.columnRemark;
+                    return this.columnComment_Chinese;
                 }
             }
             
@@ -2263,7 +2263,7 @@ namespace AlteVan {
                 this.columnSortNumber = base.Columns["SortNumber"];
                 this.columnListType = base.Columns["ListType"];
                 this.columnlang_id = base.Columns["lang_id"];
-                this.columnRemark = base.Columns["Remark"];
+                this.columnComment_Chinese = base.Columns["Comment_Chinese"];
                 this.columnPrimaryKey = base.Columns["PrimaryKey"];
             }
             
@@ -2292,8 +2292,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnListType);
                 this.columnlang_id = new global::System.Data.DataColumn("lang_id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnlang_id);
-                this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRemark);
+                this.columnComment_Chinese = new global::System.Data.DataColumn("Comment_Chinese", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnComment_Chinese);
                 this.columnPrimaryKey = new global::System.Data.DataColumn("PrimaryKey", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPrimaryKey);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -2511,17 +2511,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Remark {
+            public string Comment_Chinese {
                 get {
                     try {
-                        return ((string)(this[this.tableRoom.RemarkColumn]));
+                        return ((string)(this[this.tableRoom.Comment_ChineseColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Remark\' in table \'Room\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Comment_Chinese\' in table \'Room\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableRoom.RemarkColumn] = value;
+                    this[this.tableRoom.Comment_ChineseColumn] = value;
                 }
             }
             
@@ -2663,14 +2663,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsRemarkNull() {
-                return this.IsNull(this.tableRoom.RemarkColumn);
+            public bool IsComment_ChineseNull() {
+                return this.IsNull(this.tableRoom.Comment_ChineseColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetRemarkNull() {
-                this[this.tableRoom.RemarkColumn] = global::System.Convert.DBNull;
+            public void SetComment_ChineseNull() {
+                this[this.tableRoom.Comment_ChineseColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6048,11 +6048,19 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnCapacity;
+            private global::System.Data.DataColumn columnAreaId;
             
-            private global::System.Data.DataColumn columnGasPipe;
+            private global::System.Data.DataColumn columnType;
             
-            private global::System.Data.DataColumn columnLiquidPipe;
+            private global::System.Data.DataColumn columnMinEnergy;
+            
+            private global::System.Data.DataColumn columnMaxEnergy;
+            
+            private global::System.Data.DataColumn columnLTubeDiameter;
+            
+            private global::System.Data.DataColumn columnGTubeDiameter1;
+            
+            private global::System.Data.DataColumn columnGTubeDiameter2;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -6090,25 +6098,57 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CapacityColumn {
+            public global::System.Data.DataColumn AreaIdColumn {
                 get {
-                    return this.columnCapacity;
+                    return this.columnAreaId;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn GasPipeColumn {
+            public global::System.Data.DataColumn TypeColumn {
                 get {
-                    return this.columnGasPipe;
+                    return this.columnType;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn LiquidPipeColumn {
+            public global::System.Data.DataColumn MinEnergyColumn {
                 get {
-                    return this.columnLiquidPipe;
+                    return this.columnMinEnergy;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxEnergyColumn {
+                get {
+                    return this.columnMaxEnergy;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn LTubeDiameterColumn {
+                get {
+                    return this.columnLTubeDiameter;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn GTubeDiameter1Column {
+                get {
+                    return this.columnGTubeDiameter1;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn GTubeDiameter2Column {
+                get {
+                    return this.columnGTubeDiameter2;
                 }
             }
             
@@ -6160,9 +6200,13 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnCapacity = base.Columns["Capacity"];
-                this.columnGasPipe = base.Columns["GasPipe"];
-                this.columnLiquidPipe = base.Columns["LiquidPipe"];
+                this.columnAreaId = base.Columns["AreaId"];
+                this.columnType = base.Columns["Type"];
+                this.columnMinEnergy = base.Columns["MinEnergy"];
+                this.columnMaxEnergy = base.Columns["MaxEnergy"];
+                this.columnLTubeDiameter = base.Columns["LTubeDiameter"];
+                this.columnGTubeDiameter1 = base.Columns["GTubeDiameter1"];
+                this.columnGTubeDiameter2 = base.Columns["GTubeDiameter2"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6170,12 +6214,20 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCapacity);
-                this.columnGasPipe = new global::System.Data.DataColumn("GasPipe", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnGasPipe);
-                this.columnLiquidPipe = new global::System.Data.DataColumn("LiquidPipe", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLiquidPipe);
+                this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaId);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
+                this.columnMinEnergy = new global::System.Data.DataColumn("MinEnergy", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMinEnergy);
+                this.columnMaxEnergy = new global::System.Data.DataColumn("MaxEnergy", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxEnergy);
+                this.columnLTubeDiameter = new global::System.Data.DataColumn("LTubeDiameter", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLTubeDiameter);
+                this.columnGTubeDiameter1 = new global::System.Data.DataColumn("GTubeDiameter1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGTubeDiameter1);
+                this.columnGTubeDiameter2 = new global::System.Data.DataColumn("GTubeDiameter2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGTubeDiameter2);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -6231,86 +6283,198 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Capacity {
+            public int AreaId {
                 get {
                     try {
-                        return ((double)(this[this.tableIdusBranchTubeTie.CapacityColumn]));
+                        return ((int)(this[this.tableIdusBranchTubeTie.AreaIdColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Capacity\' in table \'IdusBranchTubeTie\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaId\' in table \'IdusBranchTubeTie\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableIdusBranchTubeTie.CapacityColumn] = value;
+                    this[this.tableIdusBranchTubeTie.AreaIdColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string GasPipe {
+            public int Type {
                 get {
                     try {
-                        return ((string)(this[this.tableIdusBranchTubeTie.GasPipeColumn]));
+                        return ((int)(this[this.tableIdusBranchTubeTie.TypeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'GasPipe\' in table \'IdusBranchTubeTie\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'IdusBranchTubeTie\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableIdusBranchTubeTie.GasPipeColumn] = value;
+                    this[this.tableIdusBranchTubeTie.TypeColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string LiquidPipe {
+            public string MinEnergy {
                 get {
                     try {
-                        return ((string)(this[this.tableIdusBranchTubeTie.LiquidPipeColumn]));
+                        return ((string)(this[this.tableIdusBranchTubeTie.MinEnergyColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'LiquidPipe\' in table \'IdusBranchTubeTie\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'MinEnergy\' in table \'IdusBranchTubeTie\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableIdusBranchTubeTie.LiquidPipeColumn] = value;
+                    this[this.tableIdusBranchTubeTie.MinEnergyColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCapacityNull() {
-                return this.IsNull(this.tableIdusBranchTubeTie.CapacityColumn);
+            public string MaxEnergy {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusBranchTubeTie.MaxEnergyColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxEnergy\' in table \'IdusBranchTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusBranchTubeTie.MaxEnergyColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCapacityNull() {
-                this[this.tableIdusBranchTubeTie.CapacityColumn] = global::System.Convert.DBNull;
+            public string LTubeDiameter {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusBranchTubeTie.LTubeDiameterColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'LTubeDiameter\' in table \'IdusBranchTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusBranchTubeTie.LTubeDiameterColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsGasPipeNull() {
-                return this.IsNull(this.tableIdusBranchTubeTie.GasPipeColumn);
+            public string GTubeDiameter1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusBranchTubeTie.GTubeDiameter1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'GTubeDiameter1\' in table \'IdusBranchTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusBranchTubeTie.GTubeDiameter1Column] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetGasPipeNull() {
-                this[this.tableIdusBranchTubeTie.GasPipeColumn] = global::System.Convert.DBNull;
+            public string GTubeDiameter2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusBranchTubeTie.GTubeDiameter2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'GTubeDiameter2\' in table \'IdusBranchTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusBranchTubeTie.GTubeDiameter2Column] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsLiquidPipeNull() {
-                return this.IsNull(this.tableIdusBranchTubeTie.LiquidPipeColumn);
+            public bool IsAreaIdNull() {
+                return this.IsNull(this.tableIdusBranchTubeTie.AreaIdColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetLiquidPipeNull() {
-                this[this.tableIdusBranchTubeTie.LiquidPipeColumn] = global::System.Convert.DBNull;
+            public void SetAreaIdNull() {
+                this[this.tableIdusBranchTubeTie.AreaIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableIdusBranchTubeTie.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableIdusBranchTubeTie.TypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMinEnergyNull() {
+                return this.IsNull(this.tableIdusBranchTubeTie.MinEnergyColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMinEnergyNull() {
+                this[this.tableIdusBranchTubeTie.MinEnergyColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxEnergyNull() {
+                return this.IsNull(this.tableIdusBranchTubeTie.MaxEnergyColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxEnergyNull() {
+                this[this.tableIdusBranchTubeTie.MaxEnergyColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLTubeDiameterNull() {
+                return this.IsNull(this.tableIdusBranchTubeTie.LTubeDiameterColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLTubeDiameterNull() {
+                this[this.tableIdusBranchTubeTie.LTubeDiameterColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsGTubeDiameter1Null() {
+                return this.IsNull(this.tableIdusBranchTubeTie.GTubeDiameter1Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetGTubeDiameter1Null() {
+                this[this.tableIdusBranchTubeTie.GTubeDiameter1Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsGTubeDiameter2Null() {
+                return this.IsNull(this.tableIdusBranchTubeTie.GTubeDiameter2Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetGTubeDiameter2Null() {
+                this[this.tableIdusBranchTubeTie.GTubeDiameter2Column] = global::System.Convert.DBNull;
             }
         }
         
@@ -6323,11 +6487,19 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnCapacity;
+            private global::System.Data.DataColumn columnAreaId;
             
-            private global::System.Data.DataColumn columnGasPipe;
+            private global::System.Data.DataColumn columnType;
             
-            private global::System.Data.DataColumn columnLiquidPipe;
+            private global::System.Data.DataColumn columnMinEnergy;
+            
+            private global::System.Data.DataColumn columnMaxEnergy;
+            
+            private global::System.Data.DataColumn columnLTubeDiameter;
+            
+            private global::System.Data.DataColumn columnGTubeDiameter1;
+            
+            private global::System.Data.DataColumn columnGTubeDiameter2;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -6365,25 +6537,57 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CapacityColumn {
+            public global::System.Data.DataColumn AreaIdColumn {
                 get {
-                    return this.columnCapacity;
+                    return this.columnAreaId;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn GasPipeColumn {
+            public global::System.Data.DataColumn TypeColumn {
                 get {
-                    return this.columnGasPipe;
+                    return this.columnType;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn LiquidPipeColumn {
+            public global::System.Data.DataColumn MinEnergyColumn {
                 get {
-                    return this.columnLiquidPipe;
+                    return this.columnMinEnergy;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxEnergyColumn {
+                get {
+                    return this.columnMaxEnergy;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn LTubeDiameterColumn {
+                get {
+                    return this.columnLTubeDiameter;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn GTubeDiameter1Column {
+                get {
+                    return this.columnGTubeDiameter1;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn GTubeDiameter2Column {
+                get {
+                    return this.columnGTubeDiameter2;
                 }
             }
             
@@ -6435,9 +6639,13 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnCapacity = base.Columns["Capacity"];
-                this.columnGasPipe = base.Columns["GasPipe"];
-                this.columnLiquidPipe = base.Columns["LiquidPipe"];
+                this.columnAreaId = base.Columns["AreaId"];
+                this.columnType = base.Columns["Type"];
+                this.columnMinEnergy = base.Columns["MinEnergy"];
+                this.columnMaxEnergy = base.Columns["MaxEnergy"];
+                this.columnLTubeDiameter = base.Columns["LTubeDiameter"];
+                this.columnGTubeDiameter1 = base.Columns["GTubeDiameter1"];
+                this.columnGTubeDiameter2 = base.Columns["GTubeDiameter2"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6445,12 +6653,20 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCapacity);
-                this.columnGasPipe = new global::System.Data.DataColumn("GasPipe", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnGasPipe);
-                this.columnLiquidPipe = new global::System.Data.DataColumn("LiquidPipe", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLiquidPipe);
+                this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAreaId);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
+                this.columnMinEnergy = new global::System.Data.DataColumn("MinEnergy", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMinEnergy);
+                this.columnMaxEnergy = new global::System.Data.DataColumn("MaxEnergy", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxEnergy);
+                this.columnLTubeDiameter = new global::System.Data.DataColumn("LTubeDiameter", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLTubeDiameter);
+                this.columnGTubeDiameter1 = new global::System.Data.DataColumn("GTubeDiameter1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGTubeDiameter1);
+                this.columnGTubeDiameter2 = new global::System.Data.DataColumn("GTubeDiameter2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGTubeDiameter2);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -6506,86 +6722,198 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Capacity {
+            public int AreaId {
                 get {
                     try {
-                        return ((double)(this[this.tableOdusTubeTie.CapacityColumn]));
+                        return ((int)(this[this.tableOdusTubeTie.AreaIdColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Capacity\' in table \'OdusTubeTie\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'AreaId\' in table \'OdusTubeTie\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableOdusTubeTie.CapacityColumn] = value;
+                    this[this.tableOdusTubeTie.AreaIdColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string GasPipe {
+            public int Type {
                 get {
                     try {
-                        return ((string)(this[this.tableOdusTubeTie.GasPipeColumn]));
+                        return ((int)(this[this.tableOdusTubeTie.TypeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'GasPipe\' in table \'OdusTubeTie\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'OdusTubeTie\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableOdusTubeTie.GasPipeColumn] = value;
+                    this[this.tableOdusTubeTie.TypeColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string LiquidPipe {
+            public string MinEnergy {
                 get {
                     try {
-                        return ((string)(this[this.tableOdusTubeTie.LiquidPipeColumn]));
+                        return ((string)(this[this.tableOdusTubeTie.MinEnergyColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'LiquidPipe\' in table \'OdusTubeTie\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'MinEnergy\' in table \'OdusTubeTie\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableOdusTubeTie.LiquidPipeColumn] = value;
+                    this[this.tableOdusTubeTie.MinEnergyColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCapacityNull() {
-                return this.IsNull(this.tableOdusTubeTie.CapacityColumn);
+            public string MaxEnergy {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusTubeTie.MaxEnergyColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxEnergy\' in table \'OdusTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusTubeTie.MaxEnergyColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCapacityNull() {
-                this[this.tableOdusTubeTie.CapacityColumn] = global::System.Convert.DBNull;
+            public string LTubeDiameter {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusTubeTie.LTubeDiameterColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'LTubeDiameter\' in table \'OdusTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusTubeTie.LTubeDiameterColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsGasPipeNull() {
-                return this.IsNull(this.tableOdusTubeTie.GasPipeColumn);
+            public string GTubeDiameter1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusTubeTie.GTubeDiameter1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'GTubeDiameter1\' in table \'OdusTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusTubeTie.GTubeDiameter1Column] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetGasPipeNull() {
-                this[this.tableOdusTubeTie.GasPipeColumn] = global::System.Convert.DBNull;
+            public string GTubeDiameter2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableOdusTubeTie.GTubeDiameter2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'GTubeDiameter2\' in table \'OdusTubeTie\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusTubeTie.GTubeDiameter2Column] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsLiquidPipeNull() {
-                return this.IsNull(this.tableOdusTubeTie.LiquidPipeColumn);
+            public bool IsAreaIdNull() {
+                return this.IsNull(this.tableOdusTubeTie.AreaIdColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetLiquidPipeNull() {
-                this[this.tableOdusTubeTie.LiquidPipeColumn] = global::System.Convert.DBNull;
+            public void SetAreaIdNull() {
+                this[this.tableOdusTubeTie.AreaIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableOdusTubeTie.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableOdusTubeTie.TypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMinEnergyNull() {
+                return this.IsNull(this.tableOdusTubeTie.MinEnergyColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMinEnergyNull() {
+                this[this.tableOdusTubeTie.MinEnergyColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxEnergyNull() {
+                return this.IsNull(this.tableOdusTubeTie.MaxEnergyColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxEnergyNull() {
+                this[this.tableOdusTubeTie.MaxEnergyColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsLTubeDiameterNull() {
+                return this.IsNull(this.tableOdusTubeTie.LTubeDiameterColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetLTubeDiameterNull() {
+                this[this.tableOdusTubeTie.LTubeDiameterColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsGTubeDiameter1Null() {
+                return this.IsNull(this.tableOdusTubeTie.GTubeDiameter1Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetGTubeDiameter1Null() {
+                this[this.tableOdusTubeTie.GTubeDiameter1Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsGTubeDiameter2Null() {
+                return this.IsNull(this.tableOdusTubeTie.GTubeDiameter2Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetGTubeDiameter2Null() {
+                this[this.tableOdusTubeTie.GTubeDiameter2Column] = global::System.Convert.DBNull;
             }
         }
         
@@ -9019,11 +9347,11 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnCapacity;
             
-            private global::System.Data.DataColumn columnHeight;
+            private global::System.Data.DataColumn columnFallHeight;
             
-            private global::System.Data.DataColumn columnLength;
+            private global::System.Data.DataColumn columnPipeLength;
             
-            private global::System.Data.DataColumn columnCoefficient;
+            private global::System.Data.DataColumn columnCoefficien;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -9077,25 +9405,25 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn HeightColumn {
+            public global::System.Data.DataColumn FallHeightColumn {
                 get {
-                    return this.columnHeight;
+                    return this.columnFallHeight;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn LengthColumn {
+            public global::System.Data.DataColumn PipeLengthColumn {
                 get {
-                    return this.columnLength;
+                    return this.columnPipeLength;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CoefficientColumn {
+            public global::System.Data.DataColumn CoefficienColumn {
                 get {
-                    return this.columnCoefficient;
+                    return this.columnCoefficien;
                 }
             }
             
@@ -9149,9 +9477,9 @@ namespace AlteVan {
                 this.columnID = base.Columns["ID"];
                 this.columnSeriesType = base.Columns["SeriesType"];
                 this.columnCapacity = base.Columns["Capacity"];
-                this.columnHeight = base.Columns["Height"];
-                this.columnLength = base.Columns["Length"];
-                this.columnCoefficient = base.Columns["Coefficient"];
+                this.columnFallHeight = base.Columns["FallHeight"];
+                this.columnPipeLength = base.Columns["PipeLength"];
+                this.columnCoefficien = base.Columns["Coefficien"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -9163,12 +9491,12 @@ namespace AlteVan {
                 base.Columns.Add(this.columnSeriesType);
                 this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCapacity);
-                this.columnHeight = new global::System.Data.DataColumn("Height", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHeight);
-                this.columnLength = new global::System.Data.DataColumn("Length", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLength);
-                this.columnCoefficient = new global::System.Data.DataColumn("Coefficient", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCoefficient);
+                this.columnFallHeight = new global::System.Data.DataColumn("FallHeight", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFallHeight);
+                this.columnPipeLength = new global::System.Data.DataColumn("PipeLength", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPipeLength);
+                this.columnCoefficien = new global::System.Data.DataColumn("Coefficien", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoefficien);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -9256,49 +9584,49 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Height {
+            public double FallHeight {
                 get {
                     try {
-                        return ((double)(this[this.tableCoolingFallHeightCoefficien.HeightColumn]));
+                        return ((double)(this[this.tableCoolingFallHeightCoefficien.FallHeightColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Height\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'FallHeight\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCoolingFallHeightCoefficien.HeightColumn] = value;
+                    this[this.tableCoolingFallHeightCoefficien.FallHeightColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Length {
+            public double PipeLength {
                 get {
                     try {
-                        return ((double)(this[this.tableCoolingFallHeightCoefficien.LengthColumn]));
+                        return ((double)(this[this.tableCoolingFallHeightCoefficien.PipeLengthColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Length\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'PipeLength\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCoolingFallHeightCoefficien.LengthColumn] = value;
+                    this[this.tableCoolingFallHeightCoefficien.PipeLengthColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Coefficient {
+            public double Coefficien {
                 get {
                     try {
-                        return ((double)(this[this.tableCoolingFallHeightCoefficien.CoefficientColumn]));
+                        return ((double)(this[this.tableCoolingFallHeightCoefficien.CoefficienColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Coefficient\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Coefficien\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCoolingFallHeightCoefficien.CoefficientColumn] = value;
+                    this[this.tableCoolingFallHeightCoefficien.CoefficienColumn] = value;
                 }
             }
             
@@ -9328,38 +9656,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsHeightNull() {
-                return this.IsNull(this.tableCoolingFallHeightCoefficien.HeightColumn);
+            public bool IsFallHeightNull() {
+                return this.IsNull(this.tableCoolingFallHeightCoefficien.FallHeightColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetHeightNull() {
-                this[this.tableCoolingFallHeightCoefficien.HeightColumn] = global::System.Convert.DBNull;
+            public void SetFallHeightNull() {
+                this[this.tableCoolingFallHeightCoefficien.FallHeightColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsLengthNull() {
-                return this.IsNull(this.tableCoolingFallHeightCoefficien.LengthColumn);
+            public bool IsPipeLengthNull() {
+                return this.IsNull(this.tableCoolingFallHeightCoefficien.PipeLengthColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetLengthNull() {
-                this[this.tableCoolingFallHeightCoefficien.LengthColumn] = global::System.Convert.DBNull;
+            public void SetPipeLengthNull() {
+                this[this.tableCoolingFallHeightCoefficien.PipeLengthColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCoefficientNull() {
-                return this.IsNull(this.tableCoolingFallHeightCoefficien.CoefficientColumn);
+            public bool IsCoefficienNull() {
+                return this.IsNull(this.tableCoolingFallHeightCoefficien.CoefficienColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCoefficientNull() {
-                this[this.tableCoolingFallHeightCoefficien.CoefficientColumn] = global::System.Convert.DBNull;
+            public void SetCoefficienNull() {
+                this[this.tableCoolingFallHeightCoefficien.CoefficienColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -9372,15 +9700,15 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnPercent;
+            private global::System.Data.DataColumn columnDistributionRate;
             
-            private global::System.Data.DataColumn columnOutDBT;
-            
-            private global::System.Data.DataColumn columnOutWBT;
+            private global::System.Data.DataColumn columnOdoor_WBT;
             
             private global::System.Data.DataColumn columnInDBT;
             
-            private global::System.Data.DataColumn columnCoefficient;
+            private global::System.Data.DataColumn columnTC;
+            
+            private global::System.Data.DataColumn columnPI;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -9418,25 +9746,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn PercentColumn {
+            public global::System.Data.DataColumn DistributionRateColumn {
                 get {
-                    return this.columnPercent;
+                    return this.columnDistributionRate;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn OutDBTColumn {
+            public global::System.Data.DataColumn Odoor_WBTColumn {
                 get {
-                    return this.columnOutDBT;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn OutWBTColumn {
-                get {
-                    return this.columnOutWBT;
+                    return this.columnOdoor_WBT;
                 }
             }
             
@@ -9450,9 +9770,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CoefficientColumn {
+            public global::System.Data.DataColumn TCColumn {
                 get {
-                    return this.columnCoefficient;
+                    return this.columnTC;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PIColumn {
+                get {
+                    return this.columnPI;
                 }
             }
             
@@ -9504,11 +9832,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnPercent = base.Columns["Percent"];
-                this.columnOutDBT = base.Columns["OutDBT"];
-                this.columnOutWBT = base.Columns["OutWBT"];
+                this.columnDistributionRate = base.Columns["DistributionRate"];
+                this.columnOdoor_WBT = base.Columns["Odoor_WBT"];
                 this.columnInDBT = base.Columns["InDBT"];
-                this.columnCoefficient = base.Columns["Coefficient"];
+                this.columnTC = base.Columns["TC"];
+                this.columnPI = base.Columns["PI"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -9516,16 +9844,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnPercent = new global::System.Data.DataColumn("Percent", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPercent);
-                this.columnOutDBT = new global::System.Data.DataColumn("OutDBT", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnOutDBT);
-                this.columnOutWBT = new global::System.Data.DataColumn("OutWBT", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnOutWBT);
+                this.columnDistributionRate = new global::System.Data.DataColumn("DistributionRate", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDistributionRate);
+                this.columnOdoor_WBT = new global::System.Data.DataColumn("Odoor_WBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdoor_WBT);
                 this.columnInDBT = new global::System.Data.DataColumn("InDBT", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnInDBT);
-                this.columnCoefficient = new global::System.Data.DataColumn("Coefficient", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCoefficient);
+                this.columnTC = new global::System.Data.DataColumn("TC", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTC);
+                this.columnPI = new global::System.Data.DataColumn("PI", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPI);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -9581,49 +9909,33 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Percent {
+            public double DistributionRate {
                 get {
                     try {
-                        return ((double)(this[this.tableHeatingMatchCoefficient.PercentColumn]));
+                        return ((double)(this[this.tableHeatingMatchCoefficient.DistributionRateColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Percent\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'DistributionRate\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableHeatingMatchCoefficient.PercentColumn] = value;
+                    this[this.tableHeatingMatchCoefficient.DistributionRateColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double OutDBT {
+            public double Odoor_WBT {
                 get {
                     try {
-                        return ((double)(this[this.tableHeatingMatchCoefficient.OutDBTColumn]));
+                        return ((double)(this[this.tableHeatingMatchCoefficient.Odoor_WBTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'OutDBT\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Odoor_WBT\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableHeatingMatchCoefficient.OutDBTColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double OutWBT {
-                get {
-                    try {
-                        return ((double)(this[this.tableHeatingMatchCoefficient.OutWBTColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'OutWBT\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableHeatingMatchCoefficient.OutWBTColumn] = value;
+                    this[this.tableHeatingMatchCoefficient.Odoor_WBTColumn] = value;
                 }
             }
             
@@ -9645,54 +9957,58 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Coefficient {
+            public double TC {
                 get {
                     try {
-                        return ((double)(this[this.tableHeatingMatchCoefficient.CoefficientColumn]));
+                        return ((double)(this[this.tableHeatingMatchCoefficient.TCColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Coefficient\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'TC\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableHeatingMatchCoefficient.CoefficientColumn] = value;
+                    this[this.tableHeatingMatchCoefficient.TCColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsPercentNull() {
-                return this.IsNull(this.tableHeatingMatchCoefficient.PercentColumn);
+            public double PI {
+                get {
+                    try {
+                        return ((double)(this[this.tableHeatingMatchCoefficient.PIColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'PI\' in table \'HeatingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHeatingMatchCoefficient.PIColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetPercentNull() {
-                this[this.tableHeatingMatchCoefficient.PercentColumn] = global::System.Convert.DBNull;
+            public bool IsDistributionRateNull() {
+                return this.IsNull(this.tableHeatingMatchCoefficient.DistributionRateColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsOutDBTNull() {
-                return this.IsNull(this.tableHeatingMatchCoefficient.OutDBTColumn);
+            public void SetDistributionRateNull() {
+                this[this.tableHeatingMatchCoefficient.DistributionRateColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetOutDBTNull() {
-                this[this.tableHeatingMatchCoefficient.OutDBTColumn] = global::System.Convert.DBNull;
+            public bool IsOdoor_WBTNull() {
+                return this.IsNull(this.tableHeatingMatchCoefficient.Odoor_WBTColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsOutWBTNull() {
-                return this.IsNull(this.tableHeatingMatchCoefficient.OutWBTColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetOutWBTNull() {
-                this[this.tableHeatingMatchCoefficient.OutWBTColumn] = global::System.Convert.DBNull;
+            public void SetOdoor_WBTNull() {
+                this[this.tableHeatingMatchCoefficient.Odoor_WBTColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -9709,14 +10025,26 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCoefficientNull() {
-                return this.IsNull(this.tableHeatingMatchCoefficient.CoefficientColumn);
+            public bool IsTCNull() {
+                return this.IsNull(this.tableHeatingMatchCoefficient.TCColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCoefficientNull() {
-                this[this.tableHeatingMatchCoefficient.CoefficientColumn] = global::System.Convert.DBNull;
+            public void SetTCNull() {
+                this[this.tableHeatingMatchCoefficient.TCColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPINull() {
+                return this.IsNull(this.tableHeatingMatchCoefficient.PIColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPINull() {
+                this[this.tableHeatingMatchCoefficient.PIColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -9729,15 +10057,15 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnPercent;
+            private global::System.Data.DataColumn columnDistributionRate;
             
-            private global::System.Data.DataColumn columnOutDBT;
-            
-            private global::System.Data.DataColumn columnInWBT;
+            private global::System.Data.DataColumn columnOdoor_DBT;
             
             private global::System.Data.DataColumn columnInDBT;
             
-            private global::System.Data.DataColumn columnCoefficient;
+            private global::System.Data.DataColumn columnTC;
+            
+            private global::System.Data.DataColumn columnPI;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -9775,25 +10103,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn PercentColumn {
+            public global::System.Data.DataColumn DistributionRateColumn {
                 get {
-                    return this.columnPercent;
+                    return this.columnDistributionRate;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn OutDBTColumn {
+            public global::System.Data.DataColumn Odoor_DBTColumn {
                 get {
-                    return this.columnOutDBT;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn InWBTColumn {
-                get {
-                    return this.columnInWBT;
+                    return this.columnOdoor_DBT;
                 }
             }
             
@@ -9807,9 +10127,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CoefficientColumn {
+            public global::System.Data.DataColumn TCColumn {
                 get {
-                    return this.columnCoefficient;
+                    return this.columnTC;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PIColumn {
+                get {
+                    return this.columnPI;
                 }
             }
             
@@ -9861,11 +10189,11 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnPercent = base.Columns["Percent"];
-                this.columnOutDBT = base.Columns["OutDBT"];
-                this.columnInWBT = base.Columns["InWBT"];
+                this.columnDistributionRate = base.Columns["DistributionRate"];
+                this.columnOdoor_DBT = base.Columns["Odoor_DBT"];
                 this.columnInDBT = base.Columns["InDBT"];
-                this.columnCoefficient = base.Columns["Coefficient"];
+                this.columnTC = base.Columns["TC"];
+                this.columnPI = base.Columns["PI"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -9873,16 +10201,16 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnPercent = new global::System.Data.DataColumn("Percent", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPercent);
-                this.columnOutDBT = new global::System.Data.DataColumn("OutDBT", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnOutDBT);
-                this.columnInWBT = new global::System.Data.DataColumn("InWBT", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnInWBT);
+                this.columnDistributionRate = new global::System.Data.DataColumn("DistributionRate", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDistributionRate);
+                this.columnOdoor_DBT = new global::System.Data.DataColumn("Odoor_DBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdoor_DBT);
                 this.columnInDBT = new global::System.Data.DataColumn("InDBT", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnInDBT);
-                this.columnCoefficient = new global::System.Data.DataColumn("Coefficient", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCoefficient);
+                this.columnTC = new global::System.Data.DataColumn("TC", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTC);
+                this.columnPI = new global::System.Data.DataColumn("PI", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPI);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -9938,49 +10266,33 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Percent {
+            public double DistributionRate {
                 get {
                     try {
-                        return ((double)(this[this.tableCoolingMatchCoefficient.PercentColumn]));
+                        return ((double)(this[this.tableCoolingMatchCoefficient.DistributionRateColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Percent\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'DistributionRate\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCoolingMatchCoefficient.PercentColumn] = value;
+                    this[this.tableCoolingMatchCoefficient.DistributionRateColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double OutDBT {
+            public double Odoor_DBT {
                 get {
                     try {
-                        return ((double)(this[this.tableCoolingMatchCoefficient.OutDBTColumn]));
+                        return ((double)(this[this.tableCoolingMatchCoefficient.Odoor_DBTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'OutDBT\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Odoor_DBT\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCoolingMatchCoefficient.OutDBTColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double InWBT {
-                get {
-                    try {
-                        return ((double)(this[this.tableCoolingMatchCoefficient.InWBTColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'InWBT\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableCoolingMatchCoefficient.InWBTColumn] = value;
+                    this[this.tableCoolingMatchCoefficient.Odoor_DBTColumn] = value;
                 }
             }
             
@@ -10002,54 +10314,58 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Coefficient {
+            public double TC {
                 get {
                     try {
-                        return ((double)(this[this.tableCoolingMatchCoefficient.CoefficientColumn]));
+                        return ((double)(this[this.tableCoolingMatchCoefficient.TCColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Coefficient\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'TC\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCoolingMatchCoefficient.CoefficientColumn] = value;
+                    this[this.tableCoolingMatchCoefficient.TCColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsPercentNull() {
-                return this.IsNull(this.tableCoolingMatchCoefficient.PercentColumn);
+            public double PI {
+                get {
+                    try {
+                        return ((double)(this[this.tableCoolingMatchCoefficient.PIColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'PI\' in table \'CoolingMatchCoefficient\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCoolingMatchCoefficient.PIColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetPercentNull() {
-                this[this.tableCoolingMatchCoefficient.PercentColumn] = global::System.Convert.DBNull;
+            public bool IsDistributionRateNull() {
+                return this.IsNull(this.tableCoolingMatchCoefficient.DistributionRateColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsOutDBTNull() {
-                return this.IsNull(this.tableCoolingMatchCoefficient.OutDBTColumn);
+            public void SetDistributionRateNull() {
+                this[this.tableCoolingMatchCoefficient.DistributionRateColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetOutDBTNull() {
-                this[this.tableCoolingMatchCoefficient.OutDBTColumn] = global::System.Convert.DBNull;
+            public bool IsOdoor_DBTNull() {
+                return this.IsNull(this.tableCoolingMatchCoefficient.Odoor_DBTColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsInWBTNull() {
-                return this.IsNull(this.tableCoolingMatchCoefficient.InWBTColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetInWBTNull() {
-                this[this.tableCoolingMatchCoefficient.InWBTColumn] = global::System.Convert.DBNull;
+            public void SetOdoor_DBTNull() {
+                this[this.tableCoolingMatchCoefficient.Odoor_DBTColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -10066,14 +10382,26 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCoefficientNull() {
-                return this.IsNull(this.tableCoolingMatchCoefficient.CoefficientColumn);
+            public bool IsTCNull() {
+                return this.IsNull(this.tableCoolingMatchCoefficient.TCColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCoefficientNull() {
-                this[this.tableCoolingMatchCoefficient.CoefficientColumn] = global::System.Convert.DBNull;
+            public void SetTCNull() {
+                this[this.tableCoolingMatchCoefficient.TCColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPINull() {
+                return this.IsNull(this.tableCoolingMatchCoefficient.PIColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPINull() {
+                this[this.tableCoolingMatchCoefficient.PIColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -10090,11 +10418,11 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnCapacity;
             
-            private global::System.Data.DataColumn columnHeight;
+            private global::System.Data.DataColumn columnFallHeight;
             
-            private global::System.Data.DataColumn columnLength;
+            private global::System.Data.DataColumn columnPipeLength;
             
-            private global::System.Data.DataColumn columnCoefficient;
+            private global::System.Data.DataColumn columnCoefficien;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -10148,25 +10476,25 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn HeightColumn {
+            public global::System.Data.DataColumn FallHeightColumn {
                 get {
-                    return this.columnHeight;
+                    return this.columnFallHeight;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn LengthColumn {
+            public global::System.Data.DataColumn PipeLengthColumn {
                 get {
-                    return this.columnLength;
+                    return this.columnPipeLength;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CoefficientColumn {
+            public global::System.Data.DataColumn CoefficienColumn {
                 get {
-                    return this.columnCoefficient;
+                    return this.columnCoefficien;
                 }
             }
             
@@ -10220,9 +10548,9 @@ namespace AlteVan {
                 this.columnID = base.Columns["ID"];
                 this.columnSeriesType = base.Columns["SeriesType"];
                 this.columnCapacity = base.Columns["Capacity"];
-                this.columnHeight = base.Columns["Height"];
-                this.columnLength = base.Columns["Length"];
-                this.columnCoefficient = base.Columns["Coefficient"];
+                this.columnFallHeight = base.Columns["FallHeight"];
+                this.columnPipeLength = base.Columns["PipeLength"];
+                this.columnCoefficien = base.Columns["Coefficien"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -10234,12 +10562,12 @@ namespace AlteVan {
                 base.Columns.Add(this.columnSeriesType);
                 this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCapacity);
-                this.columnHeight = new global::System.Data.DataColumn("Height", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHeight);
-                this.columnLength = new global::System.Data.DataColumn("Length", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLength);
-                this.columnCoefficient = new global::System.Data.DataColumn("Coefficient", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCoefficient);
+                this.columnFallHeight = new global::System.Data.DataColumn("FallHeight", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFallHeight);
+                this.columnPipeLength = new global::System.Data.DataColumn("PipeLength", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPipeLength);
+                this.columnCoefficien = new global::System.Data.DataColumn("Coefficien", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCoefficien);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -10327,49 +10655,49 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Height {
+            public double FallHeight {
                 get {
                     try {
-                        return ((double)(this[this.tableHeatingFallHeightCoefficien.HeightColumn]));
+                        return ((double)(this[this.tableHeatingFallHeightCoefficien.FallHeightColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Height\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'FallHeight\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableHeatingFallHeightCoefficien.HeightColumn] = value;
+                    this[this.tableHeatingFallHeightCoefficien.FallHeightColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Length {
+            public double PipeLength {
                 get {
                     try {
-                        return ((double)(this[this.tableHeatingFallHeightCoefficien.LengthColumn]));
+                        return ((double)(this[this.tableHeatingFallHeightCoefficien.PipeLengthColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Length\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'PipeLength\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableHeatingFallHeightCoefficien.LengthColumn] = value;
+                    this[this.tableHeatingFallHeightCoefficien.PipeLengthColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Coefficient {
+            public double Coefficien {
                 get {
                     try {
-                        return ((double)(this[this.tableHeatingFallHeightCoefficien.CoefficientColumn]));
+                        return ((double)(this[this.tableHeatingFallHeightCoefficien.CoefficienColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Coefficient\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Coefficien\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableHeatingFallHeightCoefficien.CoefficientColumn] = value;
+                    this[this.tableHeatingFallHeightCoefficien.CoefficienColumn] = value;
                 }
             }
             
@@ -10399,38 +10727,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsHeightNull() {
-                return this.IsNull(this.tableHeatingFallHeightCoefficien.HeightColumn);
+            public bool IsFallHeightNull() {
+                return this.IsNull(this.tableHeatingFallHeightCoefficien.FallHeightColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetHeightNull() {
-                this[this.tableHeatingFallHeightCoefficien.HeightColumn] = global::System.Convert.DBNull;
+            public void SetFallHeightNull() {
+                this[this.tableHeatingFallHeightCoefficien.FallHeightColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsLengthNull() {
-                return this.IsNull(this.tableHeatingFallHeightCoefficien.LengthColumn);
+            public bool IsPipeLengthNull() {
+                return this.IsNull(this.tableHeatingFallHeightCoefficien.PipeLengthColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetLengthNull() {
-                this[this.tableHeatingFallHeightCoefficien.LengthColumn] = global::System.Convert.DBNull;
+            public void SetPipeLengthNull() {
+                this[this.tableHeatingFallHeightCoefficien.PipeLengthColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCoefficientNull() {
-                return this.IsNull(this.tableHeatingFallHeightCoefficien.CoefficientColumn);
+            public bool IsCoefficienNull() {
+                return this.IsNull(this.tableHeatingFallHeightCoefficien.CoefficienColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCoefficientNull() {
-                this[this.tableHeatingFallHeightCoefficien.CoefficientColumn] = global::System.Convert.DBNull;
+            public void SetCoefficienNull() {
+                this[this.tableHeatingFallHeightCoefficien.CoefficienColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -10925,7 +11253,19 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnAreaId;
             
+            private global::System.Data.DataColumn columnRoomId;
+            
+            private global::System.Data.DataColumn columnIndoorSerialId;
+            
             private global::System.Data.DataColumn columnIdusName;
+            
+            private global::System.Data.DataColumn columnFreq;
+            
+            private global::System.Data.DataColumn columnPhase;
+            
+            private global::System.Data.DataColumn columnVolt;
+            
+            private global::System.Data.DataColumn columnDisPlay;
             
             private global::System.Data.DataColumn columnIsRecommend;
             
@@ -10973,9 +11313,57 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RoomIdColumn {
+                get {
+                    return this.columnRoomId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IndoorSerialIdColumn {
+                get {
+                    return this.columnIndoorSerialId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn IdusNameColumn {
                 get {
                     return this.columnIdusName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FreqColumn {
+                get {
+                    return this.columnFreq;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PhaseColumn {
+                get {
+                    return this.columnPhase;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn VoltColumn {
+                get {
+                    return this.columnVolt;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DisPlayColumn {
+                get {
+                    return this.columnDisPlay;
                 }
             }
             
@@ -11036,7 +11424,13 @@ namespace AlteVan {
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
                 this.columnAreaId = base.Columns["AreaId"];
+                this.columnRoomId = base.Columns["RoomId"];
+                this.columnIndoorSerialId = base.Columns["IndoorSerialId"];
                 this.columnIdusName = base.Columns["IdusName"];
+                this.columnFreq = base.Columns["Freq"];
+                this.columnPhase = base.Columns["Phase"];
+                this.columnVolt = base.Columns["Volt"];
+                this.columnDisPlay = base.Columns["DisPlay"];
                 this.columnIsRecommend = base.Columns["IsRecommend"];
             }
             
@@ -11047,8 +11441,20 @@ namespace AlteVan {
                 base.Columns.Add(this.columnID);
                 this.columnAreaId = new global::System.Data.DataColumn("AreaId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAreaId);
+                this.columnRoomId = new global::System.Data.DataColumn("RoomId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRoomId);
+                this.columnIndoorSerialId = new global::System.Data.DataColumn("IndoorSerialId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIndoorSerialId);
                 this.columnIdusName = new global::System.Data.DataColumn("IdusName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIdusName);
+                this.columnFreq = new global::System.Data.DataColumn("Freq", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreq);
+                this.columnPhase = new global::System.Data.DataColumn("Phase", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPhase);
+                this.columnVolt = new global::System.Data.DataColumn("Volt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVolt);
+                this.columnDisPlay = new global::System.Data.DataColumn("DisPlay", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDisPlay);
                 this.columnIsRecommend = new global::System.Data.DataColumn("IsRecommend", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsRecommend);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -11122,6 +11528,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int RoomId {
+                get {
+                    try {
+                        return ((int)(this[this.tableIdusRecommend.RoomIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'RoomId\' in table \'IdusRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusRecommend.RoomIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IndoorSerialId {
+                get {
+                    try {
+                        return ((int)(this[this.tableIdusRecommend.IndoorSerialIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IndoorSerialId\' in table \'IdusRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusRecommend.IndoorSerialIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string IdusName {
                 get {
                     try {
@@ -11133,6 +11571,70 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableIdusRecommend.IdusNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Freq {
+                get {
+                    try {
+                        return ((double)(this[this.tableIdusRecommend.FreqColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Freq\' in table \'IdusRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusRecommend.FreqColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Phase {
+                get {
+                    try {
+                        return ((double)(this[this.tableIdusRecommend.PhaseColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Phase\' in table \'IdusRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusRecommend.PhaseColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Volt {
+                get {
+                    try {
+                        return ((string)(this[this.tableIdusRecommend.VoltColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Volt\' in table \'IdusRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusRecommend.VoltColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int DisPlay {
+                get {
+                    try {
+                        return ((int)(this[this.tableIdusRecommend.DisPlayColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DisPlay\' in table \'IdusRecommend\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIdusRecommend.DisPlayColumn] = value;
                 }
             }
             
@@ -11166,6 +11668,30 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRoomIdNull() {
+                return this.IsNull(this.tableIdusRecommend.RoomIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRoomIdNull() {
+                this[this.tableIdusRecommend.RoomIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIndoorSerialIdNull() {
+                return this.IsNull(this.tableIdusRecommend.IndoorSerialIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIndoorSerialIdNull() {
+                this[this.tableIdusRecommend.IndoorSerialIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsIdusNameNull() {
                 return this.IsNull(this.tableIdusRecommend.IdusNameColumn);
             }
@@ -11174,6 +11700,54 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetIdusNameNull() {
                 this[this.tableIdusRecommend.IdusNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFreqNull() {
+                return this.IsNull(this.tableIdusRecommend.FreqColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFreqNull() {
+                this[this.tableIdusRecommend.FreqColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPhaseNull() {
+                return this.IsNull(this.tableIdusRecommend.PhaseColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPhaseNull() {
+                this[this.tableIdusRecommend.PhaseColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsVoltNull() {
+                return this.IsNull(this.tableIdusRecommend.VoltColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetVoltNull() {
+                this[this.tableIdusRecommend.VoltColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDisPlayNull() {
+                return this.IsNull(this.tableIdusRecommend.DisPlayColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDisPlayNull() {
+                this[this.tableIdusRecommend.DisPlayColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -11198,9 +11772,9 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnRelativeHumidity;
+            private global::System.Data.DataColumn columnI_RelHumid;
             
-            private global::System.Data.DataColumn columnOutDBT;
+            private global::System.Data.DataColumn columnOdoor_DBT;
             
             private global::System.Data.DataColumn columnInDBT_19;
             
@@ -11268,17 +11842,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn RelativeHumidityColumn {
+            public global::System.Data.DataColumn I_RelHumidColumn {
                 get {
-                    return this.columnRelativeHumidity;
+                    return this.columnI_RelHumid;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn OutDBTColumn {
+            public global::System.Data.DataColumn Odoor_DBTColumn {
                 get {
-                    return this.columnOutDBT;
+                    return this.columnOdoor_DBT;
                 }
             }
             
@@ -11450,8 +12024,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnRelativeHumidity = base.Columns["RelativeHumidity"];
-                this.columnOutDBT = base.Columns["OutDBT"];
+                this.columnI_RelHumid = base.Columns["I_RelHumid"];
+                this.columnOdoor_DBT = base.Columns["Odoor_DBT"];
                 this.columnInDBT_19 = base.Columns["InDBT_19"];
                 this.columnInDBT_20 = base.Columns["InDBT_20"];
                 this.columnInDBT_21 = base.Columns["InDBT_21"];
@@ -11474,10 +12048,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnRelativeHumidity = new global::System.Data.DataColumn("RelativeHumidity", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRelativeHumidity);
-                this.columnOutDBT = new global::System.Data.DataColumn("OutDBT", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnOutDBT);
+                this.columnI_RelHumid = new global::System.Data.DataColumn("I_RelHumid", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnI_RelHumid);
+                this.columnOdoor_DBT = new global::System.Data.DataColumn("Odoor_DBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdoor_DBT);
                 this.columnInDBT_19 = new global::System.Data.DataColumn("InDBT_19", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnInDBT_19);
                 this.columnInDBT_20 = new global::System.Data.DataColumn("InDBT_20", typeof(double), null, global::System.Data.MappingType.Element);
@@ -11563,33 +12137,33 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double RelativeHumidity {
+            public double I_RelHumid {
                 get {
                     try {
-                        return ((double)(this[this.tableCoolingCoefficient.RelativeHumidityColumn]));
+                        return ((double)(this[this.tableCoolingCoefficient.I_RelHumidColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'RelativeHumidity\' in table \'CoolingCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'I_RelHumid\' in table \'CoolingCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCoolingCoefficient.RelativeHumidityColumn] = value;
+                    this[this.tableCoolingCoefficient.I_RelHumidColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double OutDBT {
+            public double Odoor_DBT {
                 get {
                     try {
-                        return ((double)(this[this.tableCoolingCoefficient.OutDBTColumn]));
+                        return ((double)(this[this.tableCoolingCoefficient.Odoor_DBTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'OutDBT\' in table \'CoolingCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Odoor_DBT\' in table \'CoolingCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCoolingCoefficient.OutDBTColumn] = value;
+                    this[this.tableCoolingCoefficient.Odoor_DBTColumn] = value;
                 }
             }
             
@@ -11835,26 +12409,26 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsRelativeHumidityNull() {
-                return this.IsNull(this.tableCoolingCoefficient.RelativeHumidityColumn);
+            public bool IsI_RelHumidNull() {
+                return this.IsNull(this.tableCoolingCoefficient.I_RelHumidColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetRelativeHumidityNull() {
-                this[this.tableCoolingCoefficient.RelativeHumidityColumn] = global::System.Convert.DBNull;
+            public void SetI_RelHumidNull() {
+                this[this.tableCoolingCoefficient.I_RelHumidColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsOutDBTNull() {
-                return this.IsNull(this.tableCoolingCoefficient.OutDBTColumn);
+            public bool IsOdoor_DBTNull() {
+                return this.IsNull(this.tableCoolingCoefficient.Odoor_DBTColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetOutDBTNull() {
-                this[this.tableCoolingCoefficient.OutDBTColumn] = global::System.Convert.DBNull;
+            public void SetOdoor_DBTNull() {
+                this[this.tableCoolingCoefficient.Odoor_DBTColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -12047,9 +12621,9 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnRelativeHumidity;
+            private global::System.Data.DataColumn columnI_RelHumid;
             
-            private global::System.Data.DataColumn columnOutDBT;
+            private global::System.Data.DataColumn columnOdoor_DBT;
             
             private global::System.Data.DataColumn columnInDBT_15;
             
@@ -12105,17 +12679,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn RelativeHumidityColumn {
+            public global::System.Data.DataColumn I_RelHumidColumn {
                 get {
-                    return this.columnRelativeHumidity;
+                    return this.columnI_RelHumid;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn OutDBTColumn {
+            public global::System.Data.DataColumn Odoor_DBTColumn {
                 get {
-                    return this.columnOutDBT;
+                    return this.columnOdoor_DBT;
                 }
             }
             
@@ -12239,8 +12813,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnRelativeHumidity = base.Columns["RelativeHumidity"];
-                this.columnOutDBT = base.Columns["OutDBT"];
+                this.columnI_RelHumid = base.Columns["I_RelHumid"];
+                this.columnOdoor_DBT = base.Columns["Odoor_DBT"];
                 this.columnInDBT_15 = base.Columns["InDBT_15"];
                 this.columnInDBT_16 = base.Columns["InDBT_16"];
                 this.columnInDBT_17 = base.Columns["InDBT_17"];
@@ -12257,10 +12831,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnRelativeHumidity = new global::System.Data.DataColumn("RelativeHumidity", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRelativeHumidity);
-                this.columnOutDBT = new global::System.Data.DataColumn("OutDBT", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnOutDBT);
+                this.columnI_RelHumid = new global::System.Data.DataColumn("I_RelHumid", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnI_RelHumid);
+                this.columnOdoor_DBT = new global::System.Data.DataColumn("Odoor_DBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdoor_DBT);
                 this.columnInDBT_15 = new global::System.Data.DataColumn("InDBT_15", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnInDBT_15);
                 this.columnInDBT_16 = new global::System.Data.DataColumn("InDBT_16", typeof(double), null, global::System.Data.MappingType.Element);
@@ -12334,33 +12908,33 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double RelativeHumidity {
+            public double I_RelHumid {
                 get {
                     try {
-                        return ((double)(this[this.tableHeatingCoefficient.RelativeHumidityColumn]));
+                        return ((double)(this[this.tableHeatingCoefficient.I_RelHumidColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'RelativeHumidity\' in table \'HeatingCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'I_RelHumid\' in table \'HeatingCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableHeatingCoefficient.RelativeHumidityColumn] = value;
+                    this[this.tableHeatingCoefficient.I_RelHumidColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double OutDBT {
+            public double Odoor_DBT {
                 get {
                     try {
-                        return ((double)(this[this.tableHeatingCoefficient.OutDBTColumn]));
+                        return ((double)(this[this.tableHeatingCoefficient.Odoor_DBTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'OutDBT\' in table \'HeatingCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Odoor_DBT\' in table \'HeatingCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableHeatingCoefficient.OutDBTColumn] = value;
+                    this[this.tableHeatingCoefficient.Odoor_DBTColumn] = value;
                 }
             }
             
@@ -12510,26 +13084,26 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsRelativeHumidityNull() {
-                return this.IsNull(this.tableHeatingCoefficient.RelativeHumidityColumn);
+            public bool IsI_RelHumidNull() {
+                return this.IsNull(this.tableHeatingCoefficient.I_RelHumidColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetRelativeHumidityNull() {
-                this[this.tableHeatingCoefficient.RelativeHumidityColumn] = global::System.Convert.DBNull;
+            public void SetI_RelHumidNull() {
+                this[this.tableHeatingCoefficient.I_RelHumidColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsOutDBTNull() {
-                return this.IsNull(this.tableHeatingCoefficient.OutDBTColumn);
+            public bool IsOdoor_DBTNull() {
+                return this.IsNull(this.tableHeatingCoefficient.Odoor_DBTColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetOutDBTNull() {
-                this[this.tableHeatingCoefficient.OutDBTColumn] = global::System.Convert.DBNull;
+            public void SetOdoor_DBTNull() {
+                this[this.tableHeatingCoefficient.Odoor_DBTColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -22797,9 +23371,9 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnRoomId;
+            private global::System.Data.DataColumn columnRoomID;
             
-            private global::System.Data.DataColumn columnBuildingTypeId;
+            private global::System.Data.DataColumn columnBuildingTypeID;
             
             private global::System.Data.DataColumn columnCapacity;
             
@@ -22847,17 +23421,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn RoomIdColumn {
+            public global::System.Data.DataColumn RoomIDColumn {
                 get {
-                    return this.columnRoomId;
+                    return this.columnRoomID;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn BuildingTypeIdColumn {
+            public global::System.Data.DataColumn BuildingTypeIDColumn {
                 get {
-                    return this.columnBuildingTypeId;
+                    return this.columnBuildingTypeID;
                 }
             }
             
@@ -22949,8 +23523,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnRoomId = base.Columns["RoomId"];
-                this.columnBuildingTypeId = base.Columns["BuildingTypeId"];
+                this.columnRoomID = base.Columns["RoomID"];
+                this.columnBuildingTypeID = base.Columns["BuildingTypeID"];
                 this.columnCapacity = base.Columns["Capacity"];
                 this.columnDescription = base.Columns["Description"];
                 this.columnType = base.Columns["Type"];
@@ -22963,10 +23537,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnRoomId = new global::System.Data.DataColumn("RoomId", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRoomId);
-                this.columnBuildingTypeId = new global::System.Data.DataColumn("BuildingTypeId", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnBuildingTypeId);
+                this.columnRoomID = new global::System.Data.DataColumn("RoomID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRoomID);
+                this.columnBuildingTypeID = new global::System.Data.DataColumn("BuildingTypeID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBuildingTypeID);
                 this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCapacity);
                 this.columnDescription = new global::System.Data.DataColumn("Description", typeof(string), null, global::System.Data.MappingType.Element);
@@ -23032,33 +23606,33 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int RoomId {
+            public int RoomID {
                 get {
                     try {
-                        return ((int)(this[this.tableFH_Capacity.RoomIdColumn]));
+                        return ((int)(this[this.tableFH_Capacity.RoomIDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'RoomId\' in table \'FH_Capacity\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'RoomID\' in table \'FH_Capacity\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableFH_Capacity.RoomIdColumn] = value;
+                    this[this.tableFH_Capacity.RoomIDColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int BuildingTypeId {
+            public int BuildingTypeID {
                 get {
                     try {
-                        return ((int)(this[this.tableFH_Capacity.BuildingTypeIdColumn]));
+                        return ((int)(this[this.tableFH_Capacity.BuildingTypeIDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'BuildingTypeId\' in table \'FH_Capacity\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'BuildingTypeID\' in table \'FH_Capacity\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableFH_Capacity.BuildingTypeIdColumn] = value;
+                    this[this.tableFH_Capacity.BuildingTypeIDColumn] = value;
                 }
             }
             
@@ -23144,26 +23718,26 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsRoomIdNull() {
-                return this.IsNull(this.tableFH_Capacity.RoomIdColumn);
+            public bool IsRoomIDNull() {
+                return this.IsNull(this.tableFH_Capacity.RoomIDColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetRoomIdNull() {
-                this[this.tableFH_Capacity.RoomIdColumn] = global::System.Convert.DBNull;
+            public void SetRoomIDNull() {
+                this[this.tableFH_Capacity.RoomIDColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsBuildingTypeIdNull() {
-                return this.IsNull(this.tableFH_Capacity.BuildingTypeIdColumn);
+            public bool IsBuildingTypeIDNull() {
+                return this.IsNull(this.tableFH_Capacity.BuildingTypeIDColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetBuildingTypeIdNull() {
-                this[this.tableFH_Capacity.BuildingTypeIdColumn] = global::System.Convert.DBNull;
+            public void SetBuildingTypeIDNull() {
+                this[this.tableFH_Capacity.BuildingTypeIDColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -24114,13 +24688,23 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnCheckID;
+            private global::System.Data.DataColumn columnSysCheckId;
             
             private global::System.Data.DataColumn columnSortNumber;
             
-            private global::System.Data.DataColumn columnItemCN;
+            private global::System.Data.DataColumn columnCheckType;
             
-            private global::System.Data.DataColumn columnItemEN;
+            private global::System.Data.DataColumn columnCheckValue;
+            
+            private global::System.Data.DataColumn columnTitle;
+            
+            private global::System.Data.DataColumn columnOdusModels;
+            
+            private global::System.Data.DataColumn columnOdusCoolCaps;
+            
+            private global::System.Data.DataColumn columnOutdoorIds;
+            
+            private global::System.Data.DataColumn columnDescription;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -24158,9 +24742,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn CheckIDColumn {
+            public global::System.Data.DataColumn SysCheckIdColumn {
                 get {
-                    return this.columnCheckID;
+                    return this.columnSysCheckId;
                 }
             }
             
@@ -24174,17 +24758,57 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ItemCNColumn {
+            public global::System.Data.DataColumn CheckTypeColumn {
                 get {
-                    return this.columnItemCN;
+                    return this.columnCheckType;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ItemENColumn {
+            public global::System.Data.DataColumn CheckValueColumn {
                 get {
-                    return this.columnItemEN;
+                    return this.columnCheckValue;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TitleColumn {
+                get {
+                    return this.columnTitle;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OdusModelsColumn {
+                get {
+                    return this.columnOdusModels;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OdusCoolCapsColumn {
+                get {
+                    return this.columnOdusCoolCaps;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn OutdoorIdsColumn {
+                get {
+                    return this.columnOutdoorIds;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DescriptionColumn {
+                get {
+                    return this.columnDescription;
                 }
             }
             
@@ -24236,10 +24860,15 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnCheckID = base.Columns["CheckID"];
+                this.columnSysCheckId = base.Columns["SysCheckId"];
                 this.columnSortNumber = base.Columns["SortNumber"];
-                this.columnItemCN = base.Columns["ItemCN"];
-                this.columnItemEN = base.Columns["ItemEN"];
+                this.columnCheckType = base.Columns["CheckType"];
+                this.columnCheckValue = base.Columns["CheckValue"];
+                this.columnTitle = base.Columns["Title"];
+                this.columnOdusModels = base.Columns["OdusModels"];
+                this.columnOdusCoolCaps = base.Columns["OdusCoolCaps"];
+                this.columnOutdoorIds = base.Columns["OutdoorIds"];
+                this.columnDescription = base.Columns["Description"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -24247,14 +24876,24 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnCheckID = new global::System.Data.DataColumn("CheckID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCheckID);
+                this.columnSysCheckId = new global::System.Data.DataColumn("SysCheckId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSysCheckId);
                 this.columnSortNumber = new global::System.Data.DataColumn("SortNumber", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSortNumber);
-                this.columnItemCN = new global::System.Data.DataColumn("ItemCN", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnItemCN);
-                this.columnItemEN = new global::System.Data.DataColumn("ItemEN", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnItemEN);
+                this.columnCheckType = new global::System.Data.DataColumn("CheckType", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCheckType);
+                this.columnCheckValue = new global::System.Data.DataColumn("CheckValue", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCheckValue);
+                this.columnTitle = new global::System.Data.DataColumn("Title", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTitle);
+                this.columnOdusModels = new global::System.Data.DataColumn("OdusModels", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdusModels);
+                this.columnOdusCoolCaps = new global::System.Data.DataColumn("OdusCoolCaps", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdusCoolCaps);
+                this.columnOutdoorIds = new global::System.Data.DataColumn("OutdoorIds", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutdoorIds);
+                this.columnDescription = new global::System.Data.DataColumn("Description", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -24310,17 +24949,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int CheckID {
+            public int SysCheckId {
                 get {
                     try {
-                        return ((int)(this[this.tableSysCheckItem.CheckIDColumn]));
+                        return ((int)(this[this.tableSysCheckItem.SysCheckIdColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'CheckID\' in table \'SysCheckItem\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'SysCheckId\' in table \'SysCheckItem\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableSysCheckItem.CheckIDColumn] = value;
+                    this[this.tableSysCheckItem.SysCheckIdColumn] = value;
                 }
             }
             
@@ -24342,46 +24981,126 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string ItemCN {
+            public int CheckType {
                 get {
                     try {
-                        return ((string)(this[this.tableSysCheckItem.ItemCNColumn]));
+                        return ((int)(this[this.tableSysCheckItem.CheckTypeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'ItemCN\' in table \'SysCheckItem\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'CheckType\' in table \'SysCheckItem\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableSysCheckItem.ItemCNColumn] = value;
+                    this[this.tableSysCheckItem.CheckTypeColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string ItemEN {
+            public string CheckValue {
                 get {
                     try {
-                        return ((string)(this[this.tableSysCheckItem.ItemENColumn]));
+                        return ((string)(this[this.tableSysCheckItem.CheckValueColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'ItemEN\' in table \'SysCheckItem\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'CheckValue\' in table \'SysCheckItem\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableSysCheckItem.ItemENColumn] = value;
+                    this[this.tableSysCheckItem.CheckValueColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsCheckIDNull() {
-                return this.IsNull(this.tableSysCheckItem.CheckIDColumn);
+            public string Title {
+                get {
+                    try {
+                        return ((string)(this[this.tableSysCheckItem.TitleColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Title\' in table \'SysCheckItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheckItem.TitleColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetCheckIDNull() {
-                this[this.tableSysCheckItem.CheckIDColumn] = global::System.Convert.DBNull;
+            public string OdusModels {
+                get {
+                    try {
+                        return ((string)(this[this.tableSysCheckItem.OdusModelsColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OdusModels\' in table \'SysCheckItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheckItem.OdusModelsColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OdusCoolCaps {
+                get {
+                    try {
+                        return ((string)(this[this.tableSysCheckItem.OdusCoolCapsColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OdusCoolCaps\' in table \'SysCheckItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheckItem.OdusCoolCapsColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string OutdoorIds {
+                get {
+                    try {
+                        return ((string)(this[this.tableSysCheckItem.OutdoorIdsColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OutdoorIds\' in table \'SysCheckItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheckItem.OutdoorIdsColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description {
+                get {
+                    try {
+                        return ((string)(this[this.tableSysCheckItem.DescriptionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description\' in table \'SysCheckItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheckItem.DescriptionColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSysCheckIdNull() {
+                return this.IsNull(this.tableSysCheckItem.SysCheckIdColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSysCheckIdNull() {
+                this[this.tableSysCheckItem.SysCheckIdColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -24398,26 +25117,86 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsItemCNNull() {
-                return this.IsNull(this.tableSysCheckItem.ItemCNColumn);
+            public bool IsCheckTypeNull() {
+                return this.IsNull(this.tableSysCheckItem.CheckTypeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetItemCNNull() {
-                this[this.tableSysCheckItem.ItemCNColumn] = global::System.Convert.DBNull;
+            public void SetCheckTypeNull() {
+                this[this.tableSysCheckItem.CheckTypeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsItemENNull() {
-                return this.IsNull(this.tableSysCheckItem.ItemENColumn);
+            public bool IsCheckValueNull() {
+                return this.IsNull(this.tableSysCheckItem.CheckValueColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetItemENNull() {
-                this[this.tableSysCheckItem.ItemENColumn] = global::System.Convert.DBNull;
+            public void SetCheckValueNull() {
+                this[this.tableSysCheckItem.CheckValueColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTitleNull() {
+                return this.IsNull(this.tableSysCheckItem.TitleColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTitleNull() {
+                this[this.tableSysCheckItem.TitleColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOdusModelsNull() {
+                return this.IsNull(this.tableSysCheckItem.OdusModelsColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOdusModelsNull() {
+                this[this.tableSysCheckItem.OdusModelsColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOdusCoolCapsNull() {
+                return this.IsNull(this.tableSysCheckItem.OdusCoolCapsColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOdusCoolCapsNull() {
+                this[this.tableSysCheckItem.OdusCoolCapsColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutdoorIdsNull() {
+                return this.IsNull(this.tableSysCheckItem.OutdoorIdsColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutdoorIdsNull() {
+                this[this.tableSysCheckItem.OutdoorIdsColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescriptionNull() {
+                return this.IsNull(this.tableSysCheckItem.DescriptionColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescriptionNull() {
+                this[this.tableSysCheckItem.DescriptionColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -24787,9 +25566,9 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnLangID;
+            private global::System.Data.DataColumn columnLanguageName;
             
-            private global::System.Data.DataColumn columnName;
+            private global::System.Data.DataColumn columnLanguageCode;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -24827,17 +25606,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn LangIDColumn {
+            public global::System.Data.DataColumn LanguageNameColumn {
                 get {
-                    return this.columnLangID;
+                    return this.columnLanguageName;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn NameColumn {
+            public global::System.Data.DataColumn LanguageCodeColumn {
                 get {
-                    return this.columnName;
+                    return this.columnLanguageCode;
                 }
             }
             
@@ -24889,8 +25668,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnLangID = base.Columns["LangID"];
-                this.columnName = base.Columns["Name"];
+                this.columnLanguageName = base.Columns["LanguageName"];
+                this.columnLanguageCode = base.Columns["LanguageCode"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -24898,10 +25677,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnLangID = new global::System.Data.DataColumn("LangID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLangID);
-                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnName);
+                this.columnLanguageName = new global::System.Data.DataColumn("LanguageName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLanguageName);
+                this.columnLanguageCode = new global::System.Data.DataColumn("LanguageCode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLanguageCode);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -24957,58 +25736,58 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int LangID {
+            public string LanguageName {
                 get {
                     try {
-                        return ((int)(this[this.tableLanguageType.LangIDColumn]));
+                        return ((string)(this[this.tableLanguageType.LanguageNameColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'LangID\' in table \'LanguageType\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'LanguageName\' in table \'LanguageType\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableLanguageType.LangIDColumn] = value;
+                    this[this.tableLanguageType.LanguageNameColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Name {
+            public string LanguageCode {
                 get {
                     try {
-                        return ((string)(this[this.tableLanguageType.NameColumn]));
+                        return ((string)(this[this.tableLanguageType.LanguageCodeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'LanguageType\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'LanguageCode\' in table \'LanguageType\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableLanguageType.NameColumn] = value;
+                    this[this.tableLanguageType.LanguageCodeColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsLangIDNull() {
-                return this.IsNull(this.tableLanguageType.LangIDColumn);
+            public bool IsLanguageNameNull() {
+                return this.IsNull(this.tableLanguageType.LanguageNameColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetLangIDNull() {
-                this[this.tableLanguageType.LangIDColumn] = global::System.Convert.DBNull;
+            public void SetLanguageNameNull() {
+                this[this.tableLanguageType.LanguageNameColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsNameNull() {
-                return this.IsNull(this.tableLanguageType.NameColumn);
+            public bool IsLanguageCodeNull() {
+                return this.IsNull(this.tableLanguageType.LanguageCodeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetNameNull() {
-                this[this.tableLanguageType.NameColumn] = global::System.Convert.DBNull;
+            public void SetLanguageCodeNull() {
+                this[this.tableLanguageType.LanguageCodeColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -26881,7 +27660,7 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnClass = new global::System.Data.DataColumn("Class", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnClass = new global::System.Data.DataColumn("Class", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnClass);
                 this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnName);
@@ -26944,10 +27723,10 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int Class {
+            public string Class {
                 get {
                     try {
-                        return ((int)(this[this.tableHW_WaterTank.ClassColumn]));
+                        return ((string)(this[this.tableHW_WaterTank.ClassColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'Class\' in table \'HW_WaterTank\' is DBNull.", e);
@@ -28552,9 +29331,7 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnModel;
             
-            private global::System.Data.DataColumn columnMinCapacity;
-            
-            private global::System.Data.DataColumn columnMaxCapacity;
+            private global::System.Data.DataColumn columnFHCapacity;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -28600,17 +29377,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn MinCapacityColumn {
+            public global::System.Data.DataColumn FHCapacityColumn {
                 get {
-                    return this.columnMinCapacity;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn MaxCapacityColumn {
-                get {
-                    return this.columnMaxCapacity;
+                    return this.columnFHCapacity;
                 }
             }
             
@@ -28663,8 +29432,7 @@ namespace AlteVan {
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
                 this.columnModel = base.Columns["Model"];
-                this.columnMinCapacity = base.Columns["MinCapacity"];
-                this.columnMaxCapacity = base.Columns["MaxCapacity"];
+                this.columnFHCapacity = base.Columns["FHCapacity"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -28674,10 +29442,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnID);
                 this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnModel);
-                this.columnMinCapacity = new global::System.Data.DataColumn("MinCapacity", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMinCapacity);
-                this.columnMaxCapacity = new global::System.Data.DataColumn("MaxCapacity", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMaxCapacity);
+                this.columnFHCapacity = new global::System.Data.DataColumn("FHCapacity", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFHCapacity);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -28749,33 +29515,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double MinCapacity {
+            public double FHCapacity {
                 get {
                     try {
-                        return ((double)(this[this.tableOdusLimitCapacity.MinCapacityColumn]));
+                        return ((double)(this[this.tableOdusLimitCapacity.FHCapacityColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'MinCapacity\' in table \'OdusLimitCapacity\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'FHCapacity\' in table \'OdusLimitCapacity\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableOdusLimitCapacity.MinCapacityColumn] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double MaxCapacity {
-                get {
-                    try {
-                        return ((double)(this[this.tableOdusLimitCapacity.MaxCapacityColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'MaxCapacity\' in table \'OdusLimitCapacity\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableOdusLimitCapacity.MaxCapacityColumn] = value;
+                    this[this.tableOdusLimitCapacity.FHCapacityColumn] = value;
                 }
             }
             
@@ -28793,26 +29543,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsMinCapacityNull() {
-                return this.IsNull(this.tableOdusLimitCapacity.MinCapacityColumn);
+            public bool IsFHCapacityNull() {
+                return this.IsNull(this.tableOdusLimitCapacity.FHCapacityColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetMinCapacityNull() {
-                this[this.tableOdusLimitCapacity.MinCapacityColumn] = global::System.Convert.DBNull;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsMaxCapacityNull() {
-                return this.IsNull(this.tableOdusLimitCapacity.MaxCapacityColumn);
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetMaxCapacityNull() {
-                this[this.tableOdusLimitCapacity.MaxCapacityColumn] = global::System.Convert.DBNull;
+            public void SetFHCapacityNull() {
+                this[this.tableOdusLimitCapacity.FHCapacityColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -29063,6 +29801,12 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnIsFan;
             
+            private global::System.Data.DataColumn columnModel;
+            
+            private global::System.Data.DataColumn columnName;
+            
+            private global::System.Data.DataColumn columnNameCN;
+            
             private global::System.Data.DataColumn columnBPLX;
             
             private global::System.Data.DataColumn columnBPXH;
@@ -29126,6 +29870,30 @@ namespace AlteVan {
             public global::System.Data.DataColumn IsFanColumn {
                 get {
                     return this.columnIsFan;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ModelColumn {
+                get {
+                    return this.columnModel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameColumn {
+                get {
+                    return this.columnName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn NameCNColumn {
+                get {
+                    return this.columnNameCN;
                 }
             }
             
@@ -29243,6 +30011,9 @@ namespace AlteVan {
                 this.columnID = base.Columns["ID"];
                 this.columnAreaId = base.Columns["AreaId"];
                 this.columnIsFan = base.Columns["IsFan"];
+                this.columnModel = base.Columns["Model"];
+                this.columnName = base.Columns["Name"];
+                this.columnNameCN = base.Columns["NameCN"];
                 this.columnBPLX = base.Columns["BPLX"];
                 this.columnBPXH = base.Columns["BPXH"];
                 this.columnBPXHCustomer = base.Columns["BPXHCustomer"];
@@ -29262,6 +30033,12 @@ namespace AlteVan {
                 base.Columns.Add(this.columnAreaId);
                 this.columnIsFan = new global::System.Data.DataColumn("IsFan", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsFan);
+                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModel);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
+                this.columnNameCN = new global::System.Data.DataColumn("NameCN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNameCN);
                 this.columnBPLX = new global::System.Data.DataColumn("BPLX", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBPLX);
                 this.columnBPXH = new global::System.Data.DataColumn("BPXH", typeof(string), null, global::System.Data.MappingType.Element);
@@ -29360,6 +30137,54 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableAccessory.IsFanColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Model {
+                get {
+                    try {
+                        return ((string)(this[this.tableAccessory.ModelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'Accessory\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAccessory.ModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Name {
+                get {
+                    try {
+                        return ((string)(this[this.tableAccessory.NameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Name\' in table \'Accessory\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAccessory.NameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string NameCN {
+                get {
+                    try {
+                        return ((string)(this[this.tableAccessory.NameCNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'NameCN\' in table \'Accessory\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableAccessory.NameCNColumn] = value;
                 }
             }
             
@@ -29513,6 +30338,42 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetIsFanNull() {
                 this[this.tableAccessory.IsFanColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsModelNull() {
+                return this.IsNull(this.tableAccessory.ModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetModelNull() {
+                this[this.tableAccessory.ModelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameNull() {
+                return this.IsNull(this.tableAccessory.NameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameNull() {
+                this[this.tableAccessory.NameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsNameCNNull() {
+                return this.IsNull(this.tableAccessory.NameCNColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetNameCNNull() {
+                this[this.tableAccessory.NameCNColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -29936,7 +30797,7 @@ namespace AlteVan {
                 base.Columns.Add(this.columnCubage_Max);
                 this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCapacity);
-                this.columnCap_Switch = new global::System.Data.DataColumn("Cap_Switch", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCap_Switch = new global::System.Data.DataColumn("Cap_Switch", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCap_Switch);
                 this.columnCorrOne = new global::System.Data.DataColumn("CorrOne", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCorrOne);
@@ -30223,10 +31084,10 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Cap_Switch {
+            public double Cap_Switch {
                 get {
                     try {
-                        return ((string)(this[this.tableKITModel.Cap_SwitchColumn]));
+                        return ((double)(this[this.tableKITModel.Cap_SwitchColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'Cap_Switch\' in table \'KITModel\' is DBNull.", e);
@@ -30515,6 +31376,8 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnBranchModel;
             
+            private global::System.Data.DataColumn columnBranchModelCustomer;
+            
             private global::System.Data.DataColumn columnLoadMax;
             
             private global::System.Data.DataColumn columnLoadMin;
@@ -30572,6 +31435,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn BranchModelColumn {
                 get {
                     return this.columnBranchModel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn BranchModelCustomerColumn {
+                get {
+                    return this.columnBranchModelCustomer;
                 }
             }
             
@@ -30665,6 +31536,7 @@ namespace AlteVan {
                 this.columnID = base.Columns["ID"];
                 this.columnAreaId = base.Columns["AreaId"];
                 this.columnBranchModel = base.Columns["BranchModel"];
+                this.columnBranchModelCustomer = base.Columns["BranchModelCustomer"];
                 this.columnLoadMax = base.Columns["LoadMax"];
                 this.columnLoadMin = base.Columns["LoadMin"];
                 this.columnSplitCount = base.Columns["SplitCount"];
@@ -30681,6 +31553,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnAreaId);
                 this.columnBranchModel = new global::System.Data.DataColumn("BranchModel", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBranchModel);
+                this.columnBranchModelCustomer = new global::System.Data.DataColumn("BranchModelCustomer", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBranchModelCustomer);
                 this.columnLoadMax = new global::System.Data.DataColumn("LoadMax", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLoadMax);
                 this.columnLoadMin = new global::System.Data.DataColumn("LoadMin", typeof(string), null, global::System.Data.MappingType.Element);
@@ -30773,6 +31647,22 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableBranchModel.BranchModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string BranchModelCustomer {
+                get {
+                    try {
+                        return ((string)(this[this.tableBranchModel.BranchModelCustomerColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'BranchModelCustomer\' in table \'BranchModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBranchModel.BranchModelCustomerColumn] = value;
                 }
             }
             
@@ -30878,6 +31768,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetBranchModelNull() {
                 this[this.tableBranchModel.BranchModelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsBranchModelCustomerNull() {
+                return this.IsNull(this.tableBranchModel.BranchModelCustomerColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetBranchModelCustomerNull() {
+                this[this.tableBranchModel.BranchModelCustomerColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -32561,9 +33463,11 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnCaliber;
             
-            private global::System.Data.DataColumn columnThickness;
+            private global::System.Data.DataColumn columnPipingType;
             
-            private global::System.Data.DataColumn columnType;
+            private global::System.Data.DataColumn columnThickness_metric;
+            
+            private global::System.Data.DataColumn columnThickness_im;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -32609,17 +33513,25 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ThicknessColumn {
+            public global::System.Data.DataColumn PipingTypeColumn {
                 get {
-                    return this.columnThickness;
+                    return this.columnPipingType;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn TypeColumn {
+            public global::System.Data.DataColumn Thickness_metricColumn {
                 get {
-                    return this.columnType;
+                    return this.columnThickness_metric;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Thickness_imColumn {
+                get {
+                    return this.columnThickness_im;
                 }
             }
             
@@ -32672,8 +33584,9 @@ namespace AlteVan {
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
                 this.columnCaliber = base.Columns["Caliber"];
-                this.columnThickness = base.Columns["Thickness"];
-                this.columnType = base.Columns["Type"];
+                this.columnPipingType = base.Columns["PipingType"];
+                this.columnThickness_metric = base.Columns["Thickness_metric"];
+                this.columnThickness_im = base.Columns["Thickness_im"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -32683,10 +33596,12 @@ namespace AlteVan {
                 base.Columns.Add(this.columnID);
                 this.columnCaliber = new global::System.Data.DataColumn("Caliber", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCaliber);
-                this.columnThickness = new global::System.Data.DataColumn("Thickness", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnThickness);
-                this.columnType = new global::System.Data.DataColumn("Type", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnType);
+                this.columnPipingType = new global::System.Data.DataColumn("PipingType", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPipingType);
+                this.columnThickness_metric = new global::System.Data.DataColumn("Thickness_metric", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnThickness_metric);
+                this.columnThickness_im = new global::System.Data.DataColumn("Thickness_im", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnThickness_im);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -32758,33 +33673,49 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Thickness {
+            public string PipingType {
                 get {
                     try {
-                        return ((double)(this[this.tablePipingThickness.ThicknessColumn]));
+                        return ((string)(this[this.tablePipingThickness.PipingTypeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Thickness\' in table \'PipingThickness\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'PipingType\' in table \'PipingThickness\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tablePipingThickness.ThicknessColumn] = value;
+                    this[this.tablePipingThickness.PipingTypeColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Type {
+            public string Thickness_metric {
                 get {
                     try {
-                        return ((string)(this[this.tablePipingThickness.TypeColumn]));
+                        return ((string)(this[this.tablePipingThickness.Thickness_metricColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'PipingThickness\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Thickness_metric\' in table \'PipingThickness\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tablePipingThickness.TypeColumn] = value;
+                    this[this.tablePipingThickness.Thickness_metricColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Thickness_im {
+                get {
+                    try {
+                        return ((string)(this[this.tablePipingThickness.Thickness_imColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Thickness_im\' in table \'PipingThickness\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePipingThickness.Thickness_imColumn] = value;
                 }
             }
             
@@ -32802,26 +33733,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsThicknessNull() {
-                return this.IsNull(this.tablePipingThickness.ThicknessColumn);
+            public bool IsPipingTypeNull() {
+                return this.IsNull(this.tablePipingThickness.PipingTypeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetThicknessNull() {
-                this[this.tablePipingThickness.ThicknessColumn] = global::System.Convert.DBNull;
+            public void SetPipingTypeNull() {
+                this[this.tablePipingThickness.PipingTypeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsTypeNull() {
-                return this.IsNull(this.tablePipingThickness.TypeColumn);
+            public bool IsThickness_metricNull() {
+                return this.IsNull(this.tablePipingThickness.Thickness_metricColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetTypeNull() {
-                this[this.tablePipingThickness.TypeColumn] = global::System.Convert.DBNull;
+            public void SetThickness_metricNull() {
+                this[this.tablePipingThickness.Thickness_metricColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsThickness_imNull() {
+                return this.IsNull(this.tablePipingThickness.Thickness_imColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetThickness_imNull() {
+                this[this.tablePipingThickness.Thickness_imColumn] = global::System.Convert.DBNull;
             }
         }
         

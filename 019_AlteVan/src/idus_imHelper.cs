@@ -12,11 +12,17 @@ namespace AlteVan
     {
         private static readonly idus_imTableAdapter adapter = new idus_imTableAdapter();
 
-        public static db5DataSet.idus_imRow getidusByNameCap(string name, string freq, double coolCap)
+        /// <summary>
+        /// 按型号、频率、制冷量取
+        /// </summary>
+        public static db5DataSet.idus_imRow getidusByNameCap1(string name, string freq, double coolCap)
         {
-            return adapter.GetData().FirstOrDefault(p => (p.Name == name || p.NameCN == name) && p.Freq == freq && p.CoolCap == coolCap);
+            return adapter.GetData().FirstOrDefault(p => p.Name == name && p.Freq == freq && p.CoolCap == coolCap);
         }
 
+        /// <summary>
+        /// 同上，型号也可为中文名
+        /// </summary>
         public static db5DataSet.idus_imRow getidusByNameCap2(string name, string freq, double coolCap)
         {
             return adapter.GetData().FirstOrDefault(p => (p.Name == name || p.NameCN == name) && p.Freq == freq && p.CoolCap == coolCap);

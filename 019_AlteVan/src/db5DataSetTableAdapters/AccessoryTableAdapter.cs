@@ -145,6 +145,9 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("AreaId", "AreaId");
             tableMapping.ColumnMappings.Add("IsFan", "IsFan");
+            tableMapping.ColumnMappings.Add("Model", "Model");
+            tableMapping.ColumnMappings.Add("Name", "Name");
+            tableMapping.ColumnMappings.Add("NameCN", "NameCN");
             tableMapping.ColumnMappings.Add("BPLX", "BPLX");
             tableMapping.ColumnMappings.Add("BPXH", "BPXH");
             tableMapping.ColumnMappings.Add("BPXHCustomer", "BPXHCustomer");
@@ -163,10 +166,13 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `Accessory` (`AreaId`, `IsFan`, `BPLX`, `BPXH`, `BPXHCustomer`, `JS`, `XK`, `XKCustomer`, `YK`, `YKCustomer`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `Accessory` (`AreaId`, `IsFan`, `Model`, `Name`, `NameCN`, `BPLX`, `BPXH`, `BPXHCustomer`, `JS`, `XK`, `XKCustomer`, `YK`, `YKCustomer`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("AreaId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaId", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("IsFan", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsFan", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Model", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Model", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("NameCN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NameCN", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("BPLX", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BPLX", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("BPXH", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BPXH", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("BPXHCustomer", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BPXHCustomer", DataRowVersion.Current, false, null));
@@ -178,10 +184,13 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `Accessory` SET `AreaId` = ?, `IsFan` = ?, `BPLX` = ?, `BPXH` = ?, `BPXHCustomer` = ?, `JS` = ?, `XK` = ?, `XKCustomer` = ?, `YK` = ?, `YKCustomer` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `Accessory` SET `AreaId` = ?, `IsFan` = ?, `Model` = ?, `Name` = ?, `NameCN` = ?, `BPLX` = ?, `BPXH` = ?, `BPXHCustomer` = ?, `JS` = ?, `XK` = ?, `XKCustomer` = ?, `YK` = ?, `YKCustomer` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("AreaId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaId", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("IsFan", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsFan", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Model", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Model", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("NameCN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NameCN", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("BPLX", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BPLX", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("BPXH", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BPXH", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("BPXHCustomer", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BPXHCustomer", DataRowVersion.Current, false, null));
@@ -208,7 +217,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, AreaId, IsFan, BPLX, BPXH, BPXHCustomer, JS, XK, XKCustomer, YK, YKCustomer FROM Accessory";
+            this._commandCollection[0].CommandText = "SELECT ID, AreaId, IsFan, Model, Name, NameCN, BPLX, BPXH, BPXHCustomer, JS, XK, XKCustomer, YK, YKCustomer FROM Accessory";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -275,7 +284,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> AreaId, Nullable<int> IsFan, string BPLX, string BPXH, string BPXHCustomer, string JS, string XK, string XKCustomer, string YK, string YKCustomer)
+        public virtual int Insert(Nullable<int> AreaId, Nullable<int> IsFan, string Model, string Name, string NameCN, string BPLX, string BPXH, string BPXHCustomer, string JS, string XK, string XKCustomer, string YK, string YKCustomer)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((AreaId.HasValue == true))
@@ -294,69 +303,93 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[1].Value = DBNull.Value;
             }
-            if ((BPLX == null))
+            if ((Model == null))
             {
                 parameters[2].Value = DBNull.Value;
             }
             else
             {
-                parameters[2].Value = ((BPLX));
+                parameters[2].Value = ((Model));
             }
-            if ((BPXH == null))
+            if ((Name == null))
             {
                 parameters[3].Value = DBNull.Value;
             }
             else
             {
-                parameters[3].Value = ((BPXH));
+                parameters[3].Value = ((Name));
             }
-            if ((BPXHCustomer == null))
+            if ((NameCN == null))
             {
                 parameters[4].Value = DBNull.Value;
             }
             else
             {
-                parameters[4].Value = ((BPXHCustomer));
+                parameters[4].Value = ((NameCN));
             }
-            if ((JS == null))
+            if ((BPLX == null))
             {
                 parameters[5].Value = DBNull.Value;
             }
             else
             {
-                parameters[5].Value = ((JS));
+                parameters[5].Value = ((BPLX));
             }
-            if ((XK == null))
+            if ((BPXH == null))
             {
                 parameters[6].Value = DBNull.Value;
             }
             else
             {
-                parameters[6].Value = ((XK));
+                parameters[6].Value = ((BPXH));
             }
-            if ((XKCustomer == null))
+            if ((BPXHCustomer == null))
             {
                 parameters[7].Value = DBNull.Value;
             }
             else
             {
-                parameters[7].Value = ((XKCustomer));
+                parameters[7].Value = ((BPXHCustomer));
             }
-            if ((YK == null))
+            if ((JS == null))
             {
                 parameters[8].Value = DBNull.Value;
             }
             else
             {
-                parameters[8].Value = ((YK));
+                parameters[8].Value = ((JS));
             }
-            if ((YKCustomer == null))
+            if ((XK == null))
             {
                 parameters[9].Value = DBNull.Value;
             }
             else
             {
-                parameters[9].Value = ((YKCustomer));
+                parameters[9].Value = ((XK));
+            }
+            if ((XKCustomer == null))
+            {
+                parameters[10].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[10].Value = ((XKCustomer));
+            }
+            if ((YK == null))
+            {
+                parameters[11].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[11].Value = ((YK));
+            }
+            if ((YKCustomer == null))
+            {
+                parameters[12].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[12].Value = ((YKCustomer));
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

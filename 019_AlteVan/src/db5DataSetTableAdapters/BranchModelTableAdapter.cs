@@ -145,6 +145,7 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("AreaId", "AreaId");
             tableMapping.ColumnMappings.Add("BranchModel", "BranchModel");
+            tableMapping.ColumnMappings.Add("BranchModelCustomer", "BranchModelCustomer");
             tableMapping.ColumnMappings.Add("LoadMax", "LoadMax");
             tableMapping.ColumnMappings.Add("LoadMin", "LoadMin");
             tableMapping.ColumnMappings.Add("SplitCount", "SplitCount");
@@ -160,10 +161,11 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `BranchModel` (`AreaId`, `BranchModel`, `LoadMax`, `LoadMin`, `SplitCount`, `Type`, `OdusModels`) VALUES (?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `BranchModel` (`AreaId`, `BranchModel`, `BranchModelCustomer`, `LoadMax`, `LoadMin`, `SplitCount`, `Type`, `OdusModels`) VALUES (?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("AreaId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaId", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("BranchModel", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BranchModel", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("BranchModelCustomer", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BranchModelCustomer", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("LoadMax", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LoadMax", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("LoadMin", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LoadMin", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SplitCount", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SplitCount", DataRowVersion.Current, false, null));
@@ -172,10 +174,11 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `BranchModel` SET `AreaId` = ?, `BranchModel` = ?, `LoadMax` = ?, `LoadMin` = ?, `SplitCount` = ?, `Type` = ?, `OdusModels` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `BranchModel` SET `AreaId` = ?, `BranchModel` = ?, `BranchModelCustomer` = ?, `LoadMax` = ?, `LoadMin` = ?, `SplitCount` = ?, `Type` = ?, `OdusModels` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("AreaId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaId", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("BranchModel", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BranchModel", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("BranchModelCustomer", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BranchModelCustomer", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("LoadMax", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LoadMax", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("LoadMin", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LoadMin", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SplitCount", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SplitCount", DataRowVersion.Current, false, null));
@@ -199,7 +202,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, AreaId, BranchModel, LoadMax, LoadMin, SplitCount, Type, OdusModels FROM BranchModel";
+            this._commandCollection[0].CommandText = "SELECT ID, AreaId, BranchModel, BranchModelCustomer, LoadMax, LoadMin, SplitCount, Type, OdusModels FROM BranchModel";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -299,7 +302,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> AreaId, string BranchModel, string LoadMax, string LoadMin, Nullable<int> SplitCount, Nullable<int> Type, string OdusModels)
+        public virtual int Insert(Nullable<int> AreaId, string BranchModel, string BranchModelCustomer, string LoadMax, string LoadMin, Nullable<int> SplitCount, Nullable<int> Type, string OdusModels)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((AreaId.HasValue == true))
@@ -318,45 +321,53 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[1].Value = ((BranchModel));
             }
-            if ((LoadMax == null))
+            if ((BranchModelCustomer == null))
             {
                 parameters[2].Value = DBNull.Value;
             }
             else
             {
-                parameters[2].Value = ((LoadMax));
+                parameters[2].Value = ((BranchModelCustomer));
             }
-            if ((LoadMin == null))
+            if ((LoadMax == null))
             {
                 parameters[3].Value = DBNull.Value;
             }
             else
             {
-                parameters[3].Value = ((LoadMin));
+                parameters[3].Value = ((LoadMax));
             }
-            if ((SplitCount.HasValue == true))
-            {
-                parameters[4].Value = ((SplitCount.Value));
-            }
-            else
+            if ((LoadMin == null))
             {
                 parameters[4].Value = DBNull.Value;
             }
-            if ((Type.HasValue == true))
+            else
             {
-                parameters[5].Value = ((Type.Value));
+                parameters[4].Value = ((LoadMin));
+            }
+            if ((SplitCount.HasValue == true))
+            {
+                parameters[5].Value = ((SplitCount.Value));
             }
             else
             {
                 parameters[5].Value = DBNull.Value;
             }
-            if ((OdusModels == null))
+            if ((Type.HasValue == true))
             {
-                parameters[6].Value = DBNull.Value;
+                parameters[6].Value = ((Type.Value));
             }
             else
             {
-                parameters[6].Value = ((OdusModels));
+                parameters[6].Value = DBNull.Value;
+            }
+            if ((OdusModels == null))
+            {
+                parameters[7].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[7].Value = ((OdusModels));
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

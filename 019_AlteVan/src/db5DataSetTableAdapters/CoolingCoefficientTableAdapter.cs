@@ -143,8 +143,8 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "CoolingCoefficient";
             tableMapping.ColumnMappings.Add("ID", "ID");
-            tableMapping.ColumnMappings.Add("RelativeHumidity", "RelativeHumidity");
-            tableMapping.ColumnMappings.Add("OutDBT", "OutDBT");
+            tableMapping.ColumnMappings.Add("I_RelHumid", "I_RelHumid");
+            tableMapping.ColumnMappings.Add("Odoor_DBT", "Odoor_DBT");
             tableMapping.ColumnMappings.Add("InDBT_19", "InDBT_19");
             tableMapping.ColumnMappings.Add("InDBT_20", "InDBT_20");
             tableMapping.ColumnMappings.Add("InDBT_21", "InDBT_21");
@@ -170,10 +170,10 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `CoolingCoefficient` (`RelativeHumidity`, `OutDBT`, `InDBT_19`, `InDBT_20`, `InDBT_21`, `InDBT_22`, `InDBT_23`, `InDBT_24`, `InDBT_25`, `InDBT_26`, `InDBT_27`, `InDBT_28`, `InDBT_29`, `InDBT_30`, `InDBT_31`, `InDBT_32`, `InDBT_33`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `CoolingCoefficient` (`I_RelHumid`, `Odoor_DBT`, `InDBT_19`, `InDBT_20`, `InDBT_21`, `InDBT_22`, `InDBT_23`, `InDBT_24`, `InDBT_25`, `InDBT_26`, `InDBT_27`, `InDBT_28`, `InDBT_29`, `InDBT_30`, `InDBT_31`, `InDBT_32`, `InDBT_33`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("RelativeHumidity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RelativeHumidity", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OutDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutDBT", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("I_RelHumid", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "I_RelHumid", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Odoor_DBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Odoor_DBT", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("InDBT_19", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_19", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("InDBT_20", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_20", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("InDBT_21", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_21", DataRowVersion.Current, false, null));
@@ -192,10 +192,10 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `CoolingCoefficient` SET `RelativeHumidity` = ?, `OutDBT` = ?, `InDBT_19` = ?, `InDBT_20` = ?, `InDBT_21` = ?, `InDBT_22` = ?, `InDBT_23` = ?, `InDBT_24` = ?, `InDBT_25` = ?, `InDBT_26` = ?, `InDBT_27` = ?, `InDBT_28` = ?, `InDBT_29` = ?, `InDBT_30` = ?, `InDBT_31` = ?, `InDBT_32` = ?, `InDBT_33` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `CoolingCoefficient` SET `I_RelHumid` = ?, `Odoor_DBT` = ?, `InDBT_19` = ?, `InDBT_20` = ?, `InDBT_21` = ?, `InDBT_22` = ?, `InDBT_23` = ?, `InDBT_24` = ?, `InDBT_25` = ?, `InDBT_26` = ?, `InDBT_27` = ?, `InDBT_28` = ?, `InDBT_29` = ?, `InDBT_30` = ?, `InDBT_31` = ?, `InDBT_32` = ?, `InDBT_33` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("RelativeHumidity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RelativeHumidity", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OutDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutDBT", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("I_RelHumid", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "I_RelHumid", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Odoor_DBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Odoor_DBT", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("InDBT_19", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_19", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("InDBT_20", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_20", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("InDBT_21", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_21", DataRowVersion.Current, false, null));
@@ -229,7 +229,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, RelativeHumidity, OutDBT, InDBT_19, InDBT_20, InDBT_21, InDBT_22, InDBT_23, InDBT_24, InDBT_25, InDBT_26, InDBT_27, InDBT_28, InDBT_29, InDBT_30, InDBT_31, InDBT_32, InDBT_33 FROM CoolingCoefficient";
+            this._commandCollection[0].CommandText = "SELECT ID, I_RelHumid, Odoor_DBT, InDBT_19, InDBT_20, InDBT_21, InDBT_22, InDBT_23, InDBT_24, InDBT_25, InDBT_26, InDBT_27, InDBT_28, InDBT_29, InDBT_30, InDBT_31, InDBT_32, InDBT_33 FROM CoolingCoefficient";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -329,20 +329,20 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<double> RelativeHumidity, Nullable<double> OutDBT, Nullable<double> InDBT_19, Nullable<double> InDBT_20, Nullable<double> InDBT_21, Nullable<double> InDBT_22, Nullable<double> InDBT_23, Nullable<double> InDBT_24, Nullable<double> InDBT_25, Nullable<double> InDBT_26, Nullable<double> InDBT_27, Nullable<double> InDBT_28, Nullable<double> InDBT_29, Nullable<double> InDBT_30, Nullable<double> InDBT_31, Nullable<double> InDBT_32, Nullable<double> InDBT_33)
+        public virtual int Insert(Nullable<double> I_RelHumid, Nullable<double> Odoor_DBT, Nullable<double> InDBT_19, Nullable<double> InDBT_20, Nullable<double> InDBT_21, Nullable<double> InDBT_22, Nullable<double> InDBT_23, Nullable<double> InDBT_24, Nullable<double> InDBT_25, Nullable<double> InDBT_26, Nullable<double> InDBT_27, Nullable<double> InDBT_28, Nullable<double> InDBT_29, Nullable<double> InDBT_30, Nullable<double> InDBT_31, Nullable<double> InDBT_32, Nullable<double> InDBT_33)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((RelativeHumidity.HasValue == true))
+            if ((I_RelHumid.HasValue == true))
             {
-                parameters[0].Value = ((RelativeHumidity.Value));
+                parameters[0].Value = ((I_RelHumid.Value));
             }
             else
             {
                 parameters[0].Value = DBNull.Value;
             }
-            if ((OutDBT.HasValue == true))
+            if ((Odoor_DBT.HasValue == true))
             {
-                parameters[1].Value = ((OutDBT.Value));
+                parameters[1].Value = ((Odoor_DBT.Value));
             }
             else
             {

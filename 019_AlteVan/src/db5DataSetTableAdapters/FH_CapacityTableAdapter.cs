@@ -143,8 +143,8 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "FH_Capacity";
             tableMapping.ColumnMappings.Add("ID", "ID");
-            tableMapping.ColumnMappings.Add("RoomId", "RoomId");
-            tableMapping.ColumnMappings.Add("BuildingTypeId", "BuildingTypeId");
+            tableMapping.ColumnMappings.Add("RoomID", "RoomID");
+            tableMapping.ColumnMappings.Add("BuildingTypeID", "BuildingTypeID");
             tableMapping.ColumnMappings.Add("Capacity", "Capacity");
             tableMapping.ColumnMappings.Add("Description", "Description");
             tableMapping.ColumnMappings.Add("Type", "Type");
@@ -160,10 +160,10 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `FH_Capacity` (`RoomId`, `BuildingTypeId`, `Capacity`, `Description`, `Type`, `CapacityMin`, `CapacityMax`) VALUES (?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `FH_Capacity` (`RoomID`, `BuildingTypeID`, `Capacity`, `Description`, `Type`, `CapacityMin`, `CapacityMax`) VALUES (?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("RoomId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RoomId", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("BuildingTypeId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BuildingTypeId", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("RoomID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RoomID", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("BuildingTypeID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BuildingTypeID", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Description", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Type", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type", DataRowVersion.Current, false, null));
@@ -172,10 +172,10 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `FH_Capacity` SET `RoomId` = ?, `BuildingTypeId` = ?, `Capacity` = ?, `Description` = ?, `Type` = ?, `CapacityMin` = ?, `CapacityMax` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `FH_Capacity` SET `RoomID` = ?, `BuildingTypeID` = ?, `Capacity` = ?, `Description` = ?, `Type` = ?, `CapacityMin` = ?, `CapacityMax` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("RoomId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RoomId", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("BuildingTypeId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BuildingTypeId", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("RoomID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RoomID", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("BuildingTypeID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "BuildingTypeID", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Description", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Type", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type", DataRowVersion.Current, false, null));
@@ -199,7 +199,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, RoomId, BuildingTypeId, Capacity, Description, Type, CapacityMin, CapacityMax FROM FH_Capacity";
+            this._commandCollection[0].CommandText = "SELECT ID, RoomID, BuildingTypeID, Capacity, Description, Type, CapacityMin, CapacityMax FROM FH_Capacity";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -299,20 +299,20 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> RoomId, Nullable<int> BuildingTypeId, Nullable<double> Capacity, string Description, Nullable<int> Type, Nullable<double> CapacityMin, Nullable<double> CapacityMax)
+        public virtual int Insert(Nullable<int> RoomID, Nullable<int> BuildingTypeID, Nullable<double> Capacity, string Description, Nullable<int> Type, Nullable<double> CapacityMin, Nullable<double> CapacityMax)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((RoomId.HasValue == true))
+            if ((RoomID.HasValue == true))
             {
-                parameters[0].Value = ((RoomId.Value));
+                parameters[0].Value = ((RoomID.Value));
             }
             else
             {
                 parameters[0].Value = DBNull.Value;
             }
-            if ((BuildingTypeId.HasValue == true))
+            if ((BuildingTypeID.HasValue == true))
             {
-                parameters[1].Value = ((BuildingTypeId.Value));
+                parameters[1].Value = ((BuildingTypeID.Value));
             }
             else
             {

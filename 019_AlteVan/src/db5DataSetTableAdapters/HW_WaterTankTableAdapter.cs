@@ -159,7 +159,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.InsertCommand.Connection = this.Connection;
             this._adapter.InsertCommand.CommandText = "INSERT INTO `HW_WaterTank` (`Class`, `Name`, `NameCustomer`, `Volume`) VALUES (?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Class", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Class", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Class", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Class", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("NameCustomer", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NameCustomer", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Volume", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Volume", DataRowVersion.Current, false, null));
@@ -168,7 +168,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.UpdateCommand.Connection = this.Connection;
             this._adapter.UpdateCommand.CommandText = "UPDATE `HW_WaterTank` SET `Class` = ?, `Name` = ?, `NameCustomer` = ?, `Volume` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Class", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Class", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Class", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Class", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("NameCustomer", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NameCustomer", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Volume", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Volume", DataRowVersion.Current, false, null));
@@ -257,16 +257,16 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> Class, string Name, string NameCustomer, Nullable<double> Volume)
+        public virtual int Insert(string Class, string Name, string NameCustomer, Nullable<double> Volume)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((Class.HasValue == true))
+            if ((Class == null))
             {
-                parameters[0].Value = ((Class.Value));
+                parameters[0].Value = DBNull.Value;
             }
             else
             {
-                parameters[0].Value = DBNull.Value;
+                parameters[0].Value = ((Class));
             }
             if ((Name == null))
             {

@@ -143,8 +143,8 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "HeatingCoefficient";
             tableMapping.ColumnMappings.Add("ID", "ID");
-            tableMapping.ColumnMappings.Add("RelativeHumidity", "RelativeHumidity");
-            tableMapping.ColumnMappings.Add("OutDBT", "OutDBT");
+            tableMapping.ColumnMappings.Add("I_RelHumid", "I_RelHumid");
+            tableMapping.ColumnMappings.Add("Odoor_DBT", "Odoor_DBT");
             tableMapping.ColumnMappings.Add("InDBT_15", "InDBT_15");
             tableMapping.ColumnMappings.Add("InDBT_16", "InDBT_16");
             tableMapping.ColumnMappings.Add("InDBT_17", "InDBT_17");
@@ -164,10 +164,10 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `HeatingCoefficient` (`RelativeHumidity`, `OutDBT`, `InDBT_15`, `InDBT_16`, `InDBT_17`, `InDBT_18`, `InDBT_19`, `InDBT_20`, `InDBT_21`, `InDBT_22`, `InDBT_23`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `HeatingCoefficient` (`I_RelHumid`, `Odoor_DBT`, `InDBT_15`, `InDBT_16`, `InDBT_17`, `InDBT_18`, `InDBT_19`, `InDBT_20`, `InDBT_21`, `InDBT_22`, `InDBT_23`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("RelativeHumidity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RelativeHumidity", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OutDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutDBT", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("I_RelHumid", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "I_RelHumid", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Odoor_DBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Odoor_DBT", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("InDBT_15", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_15", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("InDBT_16", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_16", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("InDBT_17", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_17", DataRowVersion.Current, false, null));
@@ -180,10 +180,10 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `HeatingCoefficient` SET `RelativeHumidity` = ?, `OutDBT` = ?, `InDBT_15` = ?, `InDBT_16` = ?, `InDBT_17` = ?, `InDBT_18` = ?, `InDBT_19` = ?, `InDBT_20` = ?, `InDBT_21` = ?, `InDBT_22` = ?, `InDBT_23` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `HeatingCoefficient` SET `I_RelHumid` = ?, `Odoor_DBT` = ?, `InDBT_15` = ?, `InDBT_16` = ?, `InDBT_17` = ?, `InDBT_18` = ?, `InDBT_19` = ?, `InDBT_20` = ?, `InDBT_21` = ?, `InDBT_22` = ?, `InDBT_23` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("RelativeHumidity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RelativeHumidity", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OutDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutDBT", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("I_RelHumid", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "I_RelHumid", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Odoor_DBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Odoor_DBT", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("InDBT_15", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_15", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("InDBT_16", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_16", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("InDBT_17", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT_17", DataRowVersion.Current, false, null));
@@ -211,7 +211,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, RelativeHumidity, OutDBT, InDBT_15, InDBT_16, InDBT_17, InDBT_18, InDBT_19, InDBT_20, InDBT_21, InDBT_22, InDBT_23 FROM HeatingCoefficient";
+            this._commandCollection[0].CommandText = "SELECT ID, I_RelHumid, Odoor_DBT, InDBT_15, InDBT_16, InDBT_17, InDBT_18, InDBT_19, InDBT_20, InDBT_21, InDBT_22, InDBT_23 FROM HeatingCoefficient";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -311,20 +311,20 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<double> RelativeHumidity, Nullable<double> OutDBT, Nullable<double> InDBT_15, Nullable<double> InDBT_16, Nullable<double> InDBT_17, Nullable<double> InDBT_18, Nullable<double> InDBT_19, Nullable<double> InDBT_20, Nullable<double> InDBT_21, Nullable<double> InDBT_22, Nullable<double> InDBT_23)
+        public virtual int Insert(Nullable<double> I_RelHumid, Nullable<double> Odoor_DBT, Nullable<double> InDBT_15, Nullable<double> InDBT_16, Nullable<double> InDBT_17, Nullable<double> InDBT_18, Nullable<double> InDBT_19, Nullable<double> InDBT_20, Nullable<double> InDBT_21, Nullable<double> InDBT_22, Nullable<double> InDBT_23)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((RelativeHumidity.HasValue == true))
+            if ((I_RelHumid.HasValue == true))
             {
-                parameters[0].Value = ((RelativeHumidity.Value));
+                parameters[0].Value = ((I_RelHumid.Value));
             }
             else
             {
                 parameters[0].Value = DBNull.Value;
             }
-            if ((OutDBT.HasValue == true))
+            if ((Odoor_DBT.HasValue == true))
             {
-                parameters[1].Value = ((OutDBT.Value));
+                parameters[1].Value = ((Odoor_DBT.Value));
             }
             else
             {

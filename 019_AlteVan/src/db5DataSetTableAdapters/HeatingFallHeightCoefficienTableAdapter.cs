@@ -145,9 +145,9 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("SeriesType", "SeriesType");
             tableMapping.ColumnMappings.Add("Capacity", "Capacity");
-            tableMapping.ColumnMappings.Add("Height", "Height");
-            tableMapping.ColumnMappings.Add("Length", "Length");
-            tableMapping.ColumnMappings.Add("Coefficient", "Coefficient");
+            tableMapping.ColumnMappings.Add("FallHeight", "FallHeight");
+            tableMapping.ColumnMappings.Add("PipeLength", "PipeLength");
+            tableMapping.ColumnMappings.Add("Coefficien", "Coefficien");
             this._adapter.TableMappings.Add(tableMapping);
 
             this._adapter.DeleteCommand = new OleDbCommand();
@@ -158,23 +158,23 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `HeatingFallHeightCoefficien` (`SeriesType`, `Capacity`, `Height`, `Length`, `Coefficient`) VALUES (?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `HeatingFallHeightCoefficien` (`SeriesType`, `Capacity`, `FallHeight`, `PipeLength`, `Coefficien`) VALUES (?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SeriesType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SeriesType", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Height", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Height", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Length", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Length", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Coefficient", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Coefficient", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("FallHeight", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FallHeight", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("PipeLength", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PipeLength", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Coefficien", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Coefficien", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `HeatingFallHeightCoefficien` SET `SeriesType` = ?, `Capacity` = ?, `Height` = ?, `Length` = ?, `Coefficient` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `HeatingFallHeightCoefficien` SET `SeriesType` = ?, `Capacity` = ?, `FallHeight` = ?, `PipeLength` = ?, `Coefficien` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SeriesType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SeriesType", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Height", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Height", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Length", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Length", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Coefficient", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Coefficient", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("FallHeight", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FallHeight", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("PipeLength", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PipeLength", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Coefficien", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Coefficien", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
 
@@ -193,7 +193,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, SeriesType, Capacity, Height, Length, Coefficient FROM HeatingFallHeightCoefficien";
+            this._commandCollection[0].CommandText = "SELECT ID, SeriesType, Capacity, FallHeight, PipeLength, Coefficien FROM HeatingFallHeightCoefficien";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -260,7 +260,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> SeriesType, string Capacity, Nullable<double> Height, Nullable<double> Length, Nullable<double> Coefficient)
+        public virtual int Insert(Nullable<int> SeriesType, string Capacity, Nullable<double> FallHeight, Nullable<double> PipeLength, Nullable<double> Coefficien)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((SeriesType.HasValue == true))
@@ -279,25 +279,25 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[1].Value = ((Capacity));
             }
-            if ((Height.HasValue == true))
+            if ((FallHeight.HasValue == true))
             {
-                parameters[2].Value = ((Height.Value));
+                parameters[2].Value = ((FallHeight.Value));
             }
             else
             {
                 parameters[2].Value = DBNull.Value;
             }
-            if ((Length.HasValue == true))
+            if ((PipeLength.HasValue == true))
             {
-                parameters[3].Value = ((Length.Value));
+                parameters[3].Value = ((PipeLength.Value));
             }
             else
             {
                 parameters[3].Value = DBNull.Value;
             }
-            if ((Coefficient.HasValue == true))
+            if ((Coefficien.HasValue == true))
             {
-                parameters[4].Value = ((Coefficient.Value));
+                parameters[4].Value = ((Coefficien.Value));
             }
             else
             {

@@ -143,11 +143,11 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "HeatingMatchCoefficient";
             tableMapping.ColumnMappings.Add("ID", "ID");
-            tableMapping.ColumnMappings.Add("Percent", "Percent");
-            tableMapping.ColumnMappings.Add("OutDBT", "OutDBT");
-            tableMapping.ColumnMappings.Add("OutWBT", "OutWBT");
+            tableMapping.ColumnMappings.Add("DistributionRate", "DistributionRate");
+            tableMapping.ColumnMappings.Add("Odoor_WBT", "Odoor_WBT");
             tableMapping.ColumnMappings.Add("InDBT", "InDBT");
-            tableMapping.ColumnMappings.Add("Coefficient", "Coefficient");
+            tableMapping.ColumnMappings.Add("TC", "TC");
+            tableMapping.ColumnMappings.Add("PI", "PI");
             this._adapter.TableMappings.Add(tableMapping);
 
             this._adapter.DeleteCommand = new OleDbCommand();
@@ -158,23 +158,23 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `HeatingMatchCoefficient` (`Percent`, `OutDBT`, `OutWBT`, `InDBT`, `Coefficient`) VALUES (?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `HeatingMatchCoefficient` (`DistributionRate`, `Odoor_WBT`, `InDBT`, `TC`, `PI`) VALUES (?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Percent", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Percent", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OutDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutDBT", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OutWBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutWBT", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DistributionRate", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DistributionRate", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Odoor_WBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Odoor_WBT", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("InDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Coefficient", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Coefficient", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("TC", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "TC", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("PI", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PI", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `HeatingMatchCoefficient` SET `Percent` = ?, `OutDBT` = ?, `OutWBT` = ?, `InDBT` = ?, `Coefficient` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `HeatingMatchCoefficient` SET `DistributionRate` = ?, `Odoor_WBT` = ?, `InDBT` = ?, `TC` = ?, `PI` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Percent", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Percent", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OutDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutDBT", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OutWBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutWBT", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DistributionRate", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DistributionRate", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Odoor_WBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Odoor_WBT", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("InDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "InDBT", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Coefficient", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Coefficient", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("TC", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "TC", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("PI", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PI", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
 
@@ -193,7 +193,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Percent, OutDBT, OutWBT, InDBT, Coefficient FROM HeatingMatchCoefficient";
+            this._commandCollection[0].CommandText = "SELECT ID, DistributionRate, Odoor_WBT, InDBT, TC, PI FROM HeatingMatchCoefficient";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -260,44 +260,44 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<double> Percent, Nullable<double> OutDBT, Nullable<double> OutWBT, Nullable<double> InDBT, Nullable<double> Coefficient)
+        public virtual int Insert(Nullable<double> DistributionRate, Nullable<double> Odoor_WBT, Nullable<double> InDBT, Nullable<double> TC, Nullable<double> PI)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((Percent.HasValue == true))
+            if ((DistributionRate.HasValue == true))
             {
-                parameters[0].Value = ((Percent.Value));
+                parameters[0].Value = ((DistributionRate.Value));
             }
             else
             {
                 parameters[0].Value = DBNull.Value;
             }
-            if ((OutDBT.HasValue == true))
+            if ((Odoor_WBT.HasValue == true))
             {
-                parameters[1].Value = ((OutDBT.Value));
+                parameters[1].Value = ((Odoor_WBT.Value));
             }
             else
             {
                 parameters[1].Value = DBNull.Value;
             }
-            if ((OutWBT.HasValue == true))
+            if ((InDBT.HasValue == true))
             {
-                parameters[2].Value = ((OutWBT.Value));
+                parameters[2].Value = ((InDBT.Value));
             }
             else
             {
                 parameters[2].Value = DBNull.Value;
             }
-            if ((InDBT.HasValue == true))
+            if ((TC.HasValue == true))
             {
-                parameters[3].Value = ((InDBT.Value));
+                parameters[3].Value = ((TC.Value));
             }
             else
             {
                 parameters[3].Value = DBNull.Value;
             }
-            if ((Coefficient.HasValue == true))
+            if ((PI.HasValue == true))
             {
-                parameters[4].Value = ((Coefficient.Value));
+                parameters[4].Value = ((PI.Value));
             }
             else
             {

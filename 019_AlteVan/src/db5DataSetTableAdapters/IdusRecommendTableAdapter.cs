@@ -144,7 +144,13 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.DataSetTable = "IdusRecommend";
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("AreaId", "AreaId");
+            tableMapping.ColumnMappings.Add("RoomId", "RoomId");
+            tableMapping.ColumnMappings.Add("IndoorSerialId", "IndoorSerialId");
             tableMapping.ColumnMappings.Add("IdusName", "IdusName");
+            tableMapping.ColumnMappings.Add("Freq", "Freq");
+            tableMapping.ColumnMappings.Add("Phase", "Phase");
+            tableMapping.ColumnMappings.Add("Volt", "Volt");
+            tableMapping.ColumnMappings.Add("DisPlay", "DisPlay");
             tableMapping.ColumnMappings.Add("IsRecommend", "IsRecommend");
             this._adapter.TableMappings.Add(tableMapping);
 
@@ -156,18 +162,30 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `IdusRecommend` (`AreaId`, `IdusName`, `IsRecommend`) VALUES (?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `IdusRecommend` (`AreaId`, `RoomId`, `IndoorSerialId`, `IdusName`, `Freq`, `Phase`, `Volt`, `DisPlay`, `IsRecommend`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("AreaId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaId", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("RoomId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RoomId", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("IndoorSerialId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IndoorSerialId", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("IdusName", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IdusName", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Freq", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Freq", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Phase", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Phase", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Volt", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Volt", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DisPlay", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DisPlay", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("IsRecommend", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsRecommend", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `IdusRecommend` SET `AreaId` = ?, `IdusName` = ?, `IsRecommend` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `IdusRecommend` SET `AreaId` = ?, `RoomId` = ?, `IndoorSerialId` = ?, `IdusName` = ?, `Freq` = ?, `Phase` = ?, `Volt` = ?, `DisPlay` = ?, `IsRecommend` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("AreaId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaId", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("RoomId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RoomId", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("IndoorSerialId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IndoorSerialId", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("IdusName", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IdusName", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Freq", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Freq", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Phase", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Phase", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Volt", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Volt", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DisPlay", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DisPlay", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("IsRecommend", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsRecommend", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
@@ -187,7 +205,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, AreaId, IdusName, IsRecommend FROM IdusRecommend";
+            this._commandCollection[0].CommandText = "SELECT ID, AreaId, RoomId, IndoorSerialId, IdusName, Freq, Phase, Volt, DisPlay, IsRecommend FROM IdusRecommend";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -254,7 +272,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> AreaId, string IdusName, Nullable<bool> IsRecommend)
+        public virtual int Insert(Nullable<int> AreaId, Nullable<int> RoomId, Nullable<int> IndoorSerialId, string IdusName, Nullable<double> Freq, Nullable<double> Phase, string Volt, Nullable<int> DisPlay, Nullable<bool> IsRecommend)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((AreaId.HasValue == true))
@@ -265,21 +283,69 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[0].Value = DBNull.Value;
             }
-            if ((IdusName == null))
+            if ((RoomId.HasValue == true))
             {
-                parameters[1].Value = DBNull.Value;
+                parameters[1].Value = ((RoomId.Value));
             }
             else
             {
-                parameters[1].Value = ((IdusName));
+                parameters[1].Value = DBNull.Value;
             }
-            if ((IsRecommend.HasValue == true))
+            if ((IndoorSerialId.HasValue == true))
             {
-                parameters[2].Value = ((IsRecommend.Value));
+                parameters[2].Value = ((IndoorSerialId.Value));
             }
             else
             {
                 parameters[2].Value = DBNull.Value;
+            }
+            if ((IdusName == null))
+            {
+                parameters[3].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[3].Value = ((IdusName));
+            }
+            if ((Freq.HasValue == true))
+            {
+                parameters[4].Value = ((Freq.Value));
+            }
+            else
+            {
+                parameters[4].Value = DBNull.Value;
+            }
+            if ((Phase.HasValue == true))
+            {
+                parameters[5].Value = ((Phase.Value));
+            }
+            else
+            {
+                parameters[5].Value = DBNull.Value;
+            }
+            if ((Volt == null))
+            {
+                parameters[6].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[6].Value = ((Volt));
+            }
+            if ((DisPlay.HasValue == true))
+            {
+                parameters[7].Value = ((DisPlay.Value));
+            }
+            else
+            {
+                parameters[7].Value = DBNull.Value;
+            }
+            if ((IsRecommend.HasValue == true))
+            {
+                parameters[8].Value = ((IsRecommend.Value));
+            }
+            else
+            {
+                parameters[8].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

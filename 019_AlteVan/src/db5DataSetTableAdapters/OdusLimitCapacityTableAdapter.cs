@@ -144,8 +144,7 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.DataSetTable = "OdusLimitCapacity";
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("Model", "Model");
-            tableMapping.ColumnMappings.Add("MinCapacity", "MinCapacity");
-            tableMapping.ColumnMappings.Add("MaxCapacity", "MaxCapacity");
+            tableMapping.ColumnMappings.Add("FHCapacity", "FHCapacity");
             this._adapter.TableMappings.Add(tableMapping);
 
             this._adapter.DeleteCommand = new OleDbCommand();
@@ -156,19 +155,17 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `OdusLimitCapacity` (`Model`, `MinCapacity`, `MaxCapacity`) VALUES (?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `OdusLimitCapacity` (`Model`, `FHCapacity`) VALUES (?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Model", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Model", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MinCapacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinCapacity", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MaxCapacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxCapacity", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("FHCapacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FHCapacity", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `OdusLimitCapacity` SET `Model` = ?, `MinCapacity` = ?, `MaxCapacity` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `OdusLimitCapacity` SET `Model` = ?, `FHCapacity` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Model", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Model", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MinCapacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinCapacity", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MaxCapacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxCapacity", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("FHCapacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FHCapacity", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
 
@@ -187,7 +184,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Model, MinCapacity, MaxCapacity FROM OdusLimitCapacity";
+            this._commandCollection[0].CommandText = "SELECT ID, Model, FHCapacity FROM OdusLimitCapacity";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -254,7 +251,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(string Model, Nullable<double> MinCapacity, Nullable<double> MaxCapacity)
+        public virtual int Insert(string Model, Nullable<double> FHCapacity)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((Model == null))
@@ -265,21 +262,13 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[0].Value = ((Model));
             }
-            if ((MinCapacity.HasValue == true))
+            if ((FHCapacity.HasValue == true))
             {
-                parameters[1].Value = ((MinCapacity.Value));
+                parameters[1].Value = ((FHCapacity.Value));
             }
             else
             {
                 parameters[1].Value = DBNull.Value;
-            }
-            if ((MaxCapacity.HasValue == true))
-            {
-                parameters[2].Value = ((MaxCapacity.Value));
-            }
-            else
-            {
-                parameters[2].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

@@ -143,9 +143,13 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "OdusTubeTie";
             tableMapping.ColumnMappings.Add("ID", "ID");
-            tableMapping.ColumnMappings.Add("Capacity", "Capacity");
-            tableMapping.ColumnMappings.Add("GasPipe", "GasPipe");
-            tableMapping.ColumnMappings.Add("LiquidPipe", "LiquidPipe");
+            tableMapping.ColumnMappings.Add("AreaId", "AreaId");
+            tableMapping.ColumnMappings.Add("Type", "Type");
+            tableMapping.ColumnMappings.Add("MinEnergy", "MinEnergy");
+            tableMapping.ColumnMappings.Add("MaxEnergy", "MaxEnergy");
+            tableMapping.ColumnMappings.Add("LTubeDiameter", "LTubeDiameter");
+            tableMapping.ColumnMappings.Add("GTubeDiameter1", "GTubeDiameter1");
+            tableMapping.ColumnMappings.Add("GTubeDiameter2", "GTubeDiameter2");
             this._adapter.TableMappings.Add(tableMapping);
 
             this._adapter.DeleteCommand = new OleDbCommand();
@@ -156,19 +160,27 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `OdusTubeTie` (`Capacity`, `GasPipe`, `LiquidPipe`) VALUES (?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `OdusTubeTie` (`AreaId`, `Type`, `MinEnergy`, `MaxEnergy`, `LTubeDiameter`, `GTubeDiameter1`, `GTubeDiameter2`) VALUES (?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GasPipe", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GasPipe", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("LiquidPipe", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LiquidPipe", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("AreaId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaId", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Type", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MinEnergy", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinEnergy", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MaxEnergy", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxEnergy", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("LTubeDiameter", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LTubeDiameter", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GTubeDiameter1", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GTubeDiameter1", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GTubeDiameter2", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GTubeDiameter2", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `OdusTubeTie` SET `Capacity` = ?, `GasPipe` = ?, `LiquidPipe` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `OdusTubeTie` SET `AreaId` = ?, `Type` = ?, `MinEnergy` = ?, `MaxEnergy` = ?, `LTubeDiameter` = ?, `GTubeDiameter1` = ?, `GTubeDiameter2` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GasPipe", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GasPipe", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("LiquidPipe", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LiquidPipe", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("AreaId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaId", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Type", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MinEnergy", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinEnergy", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MaxEnergy", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxEnergy", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("LTubeDiameter", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LTubeDiameter", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GTubeDiameter1", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GTubeDiameter1", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GTubeDiameter2", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GTubeDiameter2", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
 
@@ -187,7 +199,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Capacity, GasPipe, LiquidPipe FROM OdusTubeTie";
+            this._commandCollection[0].CommandText = "SELECT ID, AreaId, Type, MinEnergy, MaxEnergy, LTubeDiameter, GTubeDiameter1, GTubeDiameter2 FROM OdusTubeTie";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -254,32 +266,64 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<double> Capacity, string GasPipe, string LiquidPipe)
+        public virtual int Insert(Nullable<int> AreaId, Nullable<int> Type, string MinEnergy, string MaxEnergy, string LTubeDiameter, string GTubeDiameter1, string GTubeDiameter2)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((Capacity.HasValue == true))
+            if ((AreaId.HasValue == true))
             {
-                parameters[0].Value = ((Capacity.Value));
+                parameters[0].Value = ((AreaId.Value));
             }
             else
             {
                 parameters[0].Value = DBNull.Value;
             }
-            if ((GasPipe == null))
+            if ((Type.HasValue == true))
             {
-                parameters[1].Value = DBNull.Value;
+                parameters[1].Value = ((Type.Value));
             }
             else
             {
-                parameters[1].Value = ((GasPipe));
+                parameters[1].Value = DBNull.Value;
             }
-            if ((LiquidPipe == null))
+            if ((MinEnergy == null))
             {
                 parameters[2].Value = DBNull.Value;
             }
             else
             {
-                parameters[2].Value = ((LiquidPipe));
+                parameters[2].Value = ((MinEnergy));
+            }
+            if ((MaxEnergy == null))
+            {
+                parameters[3].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[3].Value = ((MaxEnergy));
+            }
+            if ((LTubeDiameter == null))
+            {
+                parameters[4].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[4].Value = ((LTubeDiameter));
+            }
+            if ((GTubeDiameter1 == null))
+            {
+                parameters[5].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[5].Value = ((GTubeDiameter1));
+            }
+            if ((GTubeDiameter2 == null))
+            {
+                parameters[6].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[6].Value = ((GTubeDiameter2));
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

@@ -144,8 +144,9 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.DataSetTable = "PipingThickness";
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("Caliber", "Caliber");
-            tableMapping.ColumnMappings.Add("Thickness", "Thickness");
-            tableMapping.ColumnMappings.Add("Type", "Type");
+            tableMapping.ColumnMappings.Add("PipingType", "PipingType");
+            tableMapping.ColumnMappings.Add("Thickness_metric", "Thickness_metric");
+            tableMapping.ColumnMappings.Add("Thickness_im", "Thickness_im");
             this._adapter.TableMappings.Add(tableMapping);
 
             this._adapter.DeleteCommand = new OleDbCommand();
@@ -156,19 +157,21 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `PipingThickness` (`Caliber`, `Thickness`, `Type`) VALUES (?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `PipingThickness` (`Caliber`, `PipingType`, `Thickness_metric`, `Thickness_im`) VALUES (?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Caliber", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Caliber", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Thickness", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Thickness", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Type", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("PipingType", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PipingType", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Thickness_metric", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Thickness_metric", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Thickness_im", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Thickness_im", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `PipingThickness` SET `Caliber` = ?, `Thickness` = ?, `Type` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `PipingThickness` SET `Caliber` = ?, `PipingType` = ?, `Thickness_metric` = ?, `Thickness_im` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Caliber", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Caliber", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Thickness", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Thickness", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Type", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("PipingType", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PipingType", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Thickness_metric", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Thickness_metric", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Thickness_im", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Thickness_im", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
 
@@ -187,7 +190,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Caliber, Thickness, Type FROM PipingThickness";
+            this._commandCollection[0].CommandText = "SELECT ID, Caliber, PipingType, Thickness_metric, Thickness_im FROM PipingThickness";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -254,7 +257,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(string Caliber, Nullable<double> Thickness, string Type)
+        public virtual int Insert(string Caliber, string PipingType, string Thickness_metric, string Thickness_im)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((Caliber == null))
@@ -265,21 +268,29 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[0].Value = ((Caliber));
             }
-            if ((Thickness.HasValue == true))
-            {
-                parameters[1].Value = ((Thickness.Value));
-            }
-            else
+            if ((PipingType == null))
             {
                 parameters[1].Value = DBNull.Value;
             }
-            if ((Type == null))
+            else
+            {
+                parameters[1].Value = ((PipingType));
+            }
+            if ((Thickness_metric == null))
             {
                 parameters[2].Value = DBNull.Value;
             }
             else
             {
-                parameters[2].Value = ((Type));
+                parameters[2].Value = ((Thickness_metric));
+            }
+            if ((Thickness_im == null))
+            {
+                parameters[3].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[3].Value = ((Thickness_im));
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

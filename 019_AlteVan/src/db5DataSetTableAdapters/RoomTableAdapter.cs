@@ -153,7 +153,7 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("SortNumber", "SortNumber");
             tableMapping.ColumnMappings.Add("ListType", "ListType");
             tableMapping.ColumnMappings.Add("lang_id", "lang_id");
-            tableMapping.ColumnMappings.Add("Remark", "Remark");
+            tableMapping.ColumnMappings.Add("Comment_Chinese", "Comment_Chinese");
             tableMapping.ColumnMappings.Add("PrimaryKey", "PrimaryKey");
             this._adapter.TableMappings.Add(tableMapping);
 
@@ -165,7 +165,7 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `Room` (`Type_Chinese`, `Type_English`, `CoolLoad`, `HeatLoad`, `WindLoad`, `MaxLoad`, `RoomId`, `SortNumber`, `ListType`, `lang_id`, `Remark`, `PrimaryKey`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `Room` (`Type_Chinese`, `Type_English`, `CoolLoad`, `HeatLoad`, `WindLoad`, `MaxLoad`, `RoomId`, `SortNumber`, `ListType`, `lang_id`, `Comment_Chinese`, `PrimaryKey`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Type_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type_Chinese", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Type_English", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type_English", DataRowVersion.Current, false, null));
@@ -177,12 +177,12 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SortNumber", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SortNumber", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ListType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ListType", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("lang_id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "lang_id", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Remark", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Remark", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Comment_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Comment_Chinese", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("PrimaryKey", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PrimaryKey", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `Room` SET `Type_Chinese` = ?, `Type_English` = ?, `CoolLoad` = ?, `HeatLoad` = ?, `WindLoad` = ?, `MaxLoad` = ?, `RoomId` = ?, `SortNumber` = ?, `ListType` = ?, `lang_id` = ?, `Remark` = ?, `PrimaryKey` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `Room` SET `Type_Chinese` = ?, `Type_English` = ?, `CoolLoad` = ?, `HeatLoad` = ?, `WindLoad` = ?, `MaxLoad` = ?, `RoomId` = ?, `SortNumber` = ?, `ListType` = ?, `lang_id` = ?, `Comment_Chinese` = ?, `PrimaryKey` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Type_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type_Chinese", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Type_English", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type_English", DataRowVersion.Current, false, null));
@@ -194,7 +194,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SortNumber", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SortNumber", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ListType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ListType", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("lang_id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "lang_id", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Remark", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Remark", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Comment_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Comment_Chinese", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("PrimaryKey", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PrimaryKey", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
@@ -214,7 +214,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[3];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Type_Chinese, Type_English, CoolLoad, HeatLoad, WindLoad, MaxLoad, RoomId, SortNumber, ListType, lang_id, Remark, PrimaryKey FROM Room";
+            this._commandCollection[0].CommandText = "SELECT ID, Type_Chinese, Type_English, CoolLoad, HeatLoad, WindLoad, MaxLoad, RoomId, SortNumber, ListType, lang_id, Comment_Chinese, PrimaryKey FROM Room";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -345,7 +345,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(string Type_Chinese, string Type_English, string CoolLoad, string HeatLoad, string WindLoad, string MaxLoad, Nullable<int> RoomId, Nullable<int> SortNumber, Nullable<int> ListType, Nullable<int> lang_id, string Remark, string PrimaryKey)
+        public virtual int Insert(string Type_Chinese, string Type_English, string CoolLoad, string HeatLoad, string WindLoad, string MaxLoad, Nullable<int> RoomId, Nullable<int> SortNumber, Nullable<int> ListType, Nullable<int> lang_id, string Comment_Chinese, string PrimaryKey)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((Type_Chinese == null))
@@ -428,13 +428,13 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[9].Value = DBNull.Value;
             }
-            if ((Remark == null))
+            if ((Comment_Chinese == null))
             {
                 parameters[10].Value = DBNull.Value;
             }
             else
             {
-                parameters[10].Value = ((Remark));
+                parameters[10].Value = ((Comment_Chinese));
             }
             if ((PrimaryKey == null))
             {

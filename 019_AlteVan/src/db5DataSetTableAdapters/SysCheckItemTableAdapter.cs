@@ -143,10 +143,15 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "SysCheckItem";
             tableMapping.ColumnMappings.Add("ID", "ID");
-            tableMapping.ColumnMappings.Add("CheckID", "CheckID");
+            tableMapping.ColumnMappings.Add("SysCheckId", "SysCheckId");
             tableMapping.ColumnMappings.Add("SortNumber", "SortNumber");
-            tableMapping.ColumnMappings.Add("ItemCN", "ItemCN");
-            tableMapping.ColumnMappings.Add("ItemEN", "ItemEN");
+            tableMapping.ColumnMappings.Add("CheckType", "CheckType");
+            tableMapping.ColumnMappings.Add("CheckValue", "CheckValue");
+            tableMapping.ColumnMappings.Add("Title", "Title");
+            tableMapping.ColumnMappings.Add("OdusModels", "OdusModels");
+            tableMapping.ColumnMappings.Add("OdusCoolCaps", "OdusCoolCaps");
+            tableMapping.ColumnMappings.Add("OutdoorIds", "OutdoorIds");
+            tableMapping.ColumnMappings.Add("Description", "Description");
             this._adapter.TableMappings.Add(tableMapping);
 
             this._adapter.DeleteCommand = new OleDbCommand();
@@ -157,21 +162,31 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `SysCheckItem` (`CheckID`, `SortNumber`, `ItemCN`, `ItemEN`) VALUES (?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `SysCheckItem` (`SysCheckId`, `SortNumber`, `CheckType`, `CheckValue`, `Title`, `OdusModels`, `OdusCoolCaps`, `OutdoorIds`, `Description`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("CheckID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CheckID", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SysCheckId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SysCheckId", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SortNumber", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SortNumber", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ItemCN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemCN", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ItemEN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemEN", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("CheckType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CheckType", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("CheckValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CheckValue", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Title", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Title", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OdusModels", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OdusModels", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OdusCoolCaps", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OdusCoolCaps", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OutdoorIds", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutdoorIds", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Description", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `SysCheckItem` SET `CheckID` = ?, `SortNumber` = ?, `ItemCN` = ?, `ItemEN` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `SysCheckItem` SET `SysCheckId` = ?, `SortNumber` = ?, `CheckType` = ?, `CheckValue` = ?, `Title` = ?, `OdusModels` = ?, `OdusCoolCaps` = ?, `OutdoorIds` = ?, `Description` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("CheckID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CheckID", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SysCheckId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SysCheckId", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SortNumber", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SortNumber", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ItemCN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemCN", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ItemEN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemEN", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("CheckType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CheckType", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("CheckValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CheckValue", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Title", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Title", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OdusModels", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OdusModels", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OdusCoolCaps", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OdusCoolCaps", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OutdoorIds", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutdoorIds", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Description", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
 
@@ -190,7 +205,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, CheckID, SortNumber, ItemCN, ItemEN FROM SysCheckItem";
+            this._commandCollection[0].CommandText = "SELECT ID, SysCheckId, SortNumber, CheckType, CheckValue, Title, OdusModels, OdusCoolCaps, OutdoorIds, Description FROM SysCheckItem";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -290,12 +305,12 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> CheckID, Nullable<int> SortNumber, string ItemCN, string ItemEN)
+        public virtual int Insert(Nullable<int> SysCheckId, Nullable<int> SortNumber, Nullable<int> CheckType, string CheckValue, string Title, string OdusModels, string OdusCoolCaps, string OutdoorIds, string Description)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((CheckID.HasValue == true))
+            if ((SysCheckId.HasValue == true))
             {
-                parameters[0].Value = ((CheckID.Value));
+                parameters[0].Value = ((SysCheckId.Value));
             }
             else
             {
@@ -309,21 +324,61 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[1].Value = DBNull.Value;
             }
-            if ((ItemCN == null))
+            if ((CheckType.HasValue == true))
             {
-                parameters[2].Value = DBNull.Value;
+                parameters[2].Value = ((CheckType.Value));
             }
             else
             {
-                parameters[2].Value = ((ItemCN));
+                parameters[2].Value = DBNull.Value;
             }
-            if ((ItemEN == null))
+            if ((CheckValue == null))
             {
                 parameters[3].Value = DBNull.Value;
             }
             else
             {
-                parameters[3].Value = ((ItemEN));
+                parameters[3].Value = ((CheckValue));
+            }
+            if ((Title == null))
+            {
+                parameters[4].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[4].Value = ((Title));
+            }
+            if ((OdusModels == null))
+            {
+                parameters[5].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[5].Value = ((OdusModels));
+            }
+            if ((OdusCoolCaps == null))
+            {
+                parameters[6].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[6].Value = ((OdusCoolCaps));
+            }
+            if ((OutdoorIds == null))
+            {
+                parameters[7].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[7].Value = ((OutdoorIds));
+            }
+            if ((Description == null))
+            {
+                parameters[8].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[8].Value = ((Description));
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;
