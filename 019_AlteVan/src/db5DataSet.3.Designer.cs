@@ -21027,6 +21027,18 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnIsCN;
             
+            private global::System.Data.DataColumn columnUpMaxFall;
+            
+            private global::System.Data.DataColumn columnDownMaxFall;
+            
+            private global::System.Data.DataColumn columnMaxIndoorsFall;
+            
+            private global::System.Data.DataColumn columnMaxLengthToIndoor;
+            
+            private global::System.Data.DataColumn columnMaxFirBranchLen;
+            
+            private global::System.Data.DataColumn columnMaxSumTubeLength;
+            
             private global::System.Data.DataColumn columnBreaker;
             
             private global::System.Data.DataColumn columnClimate;
@@ -21232,6 +21244,54 @@ namespace AlteVan {
             public global::System.Data.DataColumn IsCNColumn {
                 get {
                     return this.columnIsCN;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn UpMaxFallColumn {
+                get {
+                    return this.columnUpMaxFall;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DownMaxFallColumn {
+                get {
+                    return this.columnDownMaxFall;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxIndoorsFallColumn {
+                get {
+                    return this.columnMaxIndoorsFall;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxLengthToIndoorColumn {
+                get {
+                    return this.columnMaxLengthToIndoor;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxFirBranchLenColumn {
+                get {
+                    return this.columnMaxFirBranchLen;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxSumTubeLengthColumn {
+                get {
+                    return this.columnMaxSumTubeLength;
                 }
             }
             
@@ -21638,6 +21698,12 @@ namespace AlteVan {
                 this.columnCoolCap = base.Columns["CoolCap"];
                 this.columnHeatCap = base.Columns["HeatCap"];
                 this.columnIsCN = base.Columns["IsCN"];
+                this.columnUpMaxFall = base.Columns["UpMaxFall"];
+                this.columnDownMaxFall = base.Columns["DownMaxFall"];
+                this.columnMaxIndoorsFall = base.Columns["MaxIndoorsFall"];
+                this.columnMaxLengthToIndoor = base.Columns["MaxLengthToIndoor"];
+                this.columnMaxFirBranchLen = base.Columns["MaxFirBranchLen"];
+                this.columnMaxSumTubeLength = base.Columns["MaxSumTubeLength"];
                 this.columnBreaker = base.Columns["Breaker"];
                 this.columnClimate = base.Columns["Climate"];
                 this.columnComponents = base.Columns["Components"];
@@ -21710,6 +21776,18 @@ namespace AlteVan {
                 base.Columns.Add(this.columnHeatCap);
                 this.columnIsCN = new global::System.Data.DataColumn("IsCN", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIsCN);
+                this.columnUpMaxFall = new global::System.Data.DataColumn("UpMaxFall", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUpMaxFall);
+                this.columnDownMaxFall = new global::System.Data.DataColumn("DownMaxFall", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDownMaxFall);
+                this.columnMaxIndoorsFall = new global::System.Data.DataColumn("MaxIndoorsFall", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxIndoorsFall);
+                this.columnMaxLengthToIndoor = new global::System.Data.DataColumn("MaxLengthToIndoor", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxLengthToIndoor);
+                this.columnMaxFirBranchLen = new global::System.Data.DataColumn("MaxFirBranchLen", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxFirBranchLen);
+                this.columnMaxSumTubeLength = new global::System.Data.DataColumn("MaxSumTubeLength", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxSumTubeLength);
                 this.columnBreaker = new global::System.Data.DataColumn("Breaker", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBreaker);
                 this.columnClimate = new global::System.Data.DataColumn("Climate", typeof(string), null, global::System.Data.MappingType.Element);
@@ -22022,6 +22100,102 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableodus.IsCNColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double UpMaxFall {
+                get {
+                    try {
+                        return ((double)(this[this.tableodus.UpMaxFallColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'UpMaxFall\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.UpMaxFallColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double DownMaxFall {
+                get {
+                    try {
+                        return ((double)(this[this.tableodus.DownMaxFallColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DownMaxFall\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.DownMaxFallColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MaxIndoorsFall {
+                get {
+                    try {
+                        return ((double)(this[this.tableodus.MaxIndoorsFallColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxIndoorsFall\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.MaxIndoorsFallColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MaxLengthToIndoor {
+                get {
+                    try {
+                        return ((double)(this[this.tableodus.MaxLengthToIndoorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxLengthToIndoor\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.MaxLengthToIndoorColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MaxFirBranchLen {
+                get {
+                    try {
+                        return ((double)(this[this.tableodus.MaxFirBranchLenColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxFirBranchLen\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.MaxFirBranchLenColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MaxSumTubeLength {
+                get {
+                    try {
+                        return ((double)(this[this.tableodus.MaxSumTubeLengthColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxSumTubeLength\' in table \'odus\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableodus.MaxSumTubeLengthColumn] = value;
                 }
             }
             
@@ -22843,6 +23017,78 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetIsCNNull() {
                 this[this.tableodus.IsCNColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsUpMaxFallNull() {
+                return this.IsNull(this.tableodus.UpMaxFallColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetUpMaxFallNull() {
+                this[this.tableodus.UpMaxFallColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDownMaxFallNull() {
+                return this.IsNull(this.tableodus.DownMaxFallColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDownMaxFallNull() {
+                this[this.tableodus.DownMaxFallColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxIndoorsFallNull() {
+                return this.IsNull(this.tableodus.MaxIndoorsFallColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxIndoorsFallNull() {
+                this[this.tableodus.MaxIndoorsFallColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxLengthToIndoorNull() {
+                return this.IsNull(this.tableodus.MaxLengthToIndoorColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxLengthToIndoorNull() {
+                this[this.tableodus.MaxLengthToIndoorColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxFirBranchLenNull() {
+                return this.IsNull(this.tableodus.MaxFirBranchLenColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxFirBranchLenNull() {
+                this[this.tableodus.MaxFirBranchLenColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxSumTubeLengthNull() {
+                return this.IsNull(this.tableodus.MaxSumTubeLengthColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxSumTubeLengthNull() {
+                this[this.tableodus.MaxSumTubeLengthColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -24185,6 +24431,18 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnRemark;
             
+            private global::System.Data.DataColumn columnDefaultCoolLr;
+            
+            private global::System.Data.DataColumn columnDefaultHeatLr;
+            
+            private global::System.Data.DataColumn columnMinCoolLr;
+            
+            private global::System.Data.DataColumn columnMinHeatLr;
+            
+            private global::System.Data.DataColumn columnMaxCoolLr;
+            
+            private global::System.Data.DataColumn columnMaxHeatLr;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public OutdoorDataTable() {
@@ -24293,6 +24551,54 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DefaultCoolLrColumn {
+                get {
+                    return this.columnDefaultCoolLr;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn DefaultHeatLrColumn {
+                get {
+                    return this.columnDefaultHeatLr;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MinCoolLrColumn {
+                get {
+                    return this.columnMinCoolLr;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MinHeatLrColumn {
+                get {
+                    return this.columnMinHeatLr;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxCoolLrColumn {
+                get {
+                    return this.columnMaxCoolLr;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MaxHeatLrColumn {
+                get {
+                    return this.columnMaxHeatLr;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -24348,6 +24654,12 @@ namespace AlteVan {
                 this.columnDisplayOrder = base.Columns["DisplayOrder"];
                 this.columnVoltage = base.Columns["Voltage"];
                 this.columnRemark = base.Columns["Remark"];
+                this.columnDefaultCoolLr = base.Columns["DefaultCoolLr"];
+                this.columnDefaultHeatLr = base.Columns["DefaultHeatLr"];
+                this.columnMinCoolLr = base.Columns["MinCoolLr"];
+                this.columnMinHeatLr = base.Columns["MinHeatLr"];
+                this.columnMaxCoolLr = base.Columns["MaxCoolLr"];
+                this.columnMaxHeatLr = base.Columns["MaxHeatLr"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -24373,6 +24685,18 @@ namespace AlteVan {
                 base.Columns.Add(this.columnVoltage);
                 this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRemark);
+                this.columnDefaultCoolLr = new global::System.Data.DataColumn("DefaultCoolLr", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDefaultCoolLr);
+                this.columnDefaultHeatLr = new global::System.Data.DataColumn("DefaultHeatLr", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDefaultHeatLr);
+                this.columnMinCoolLr = new global::System.Data.DataColumn("MinCoolLr", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMinCoolLr);
+                this.columnMinHeatLr = new global::System.Data.DataColumn("MinHeatLr", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMinHeatLr);
+                this.columnMaxCoolLr = new global::System.Data.DataColumn("MaxCoolLr", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxCoolLr);
+                this.columnMaxHeatLr = new global::System.Data.DataColumn("MaxHeatLr", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMaxHeatLr);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -24572,6 +24896,102 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double DefaultCoolLr {
+                get {
+                    try {
+                        return ((double)(this[this.tableOutdoor.DefaultCoolLrColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DefaultCoolLr\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.DefaultCoolLrColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double DefaultHeatLr {
+                get {
+                    try {
+                        return ((double)(this[this.tableOutdoor.DefaultHeatLrColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DefaultHeatLr\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.DefaultHeatLrColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MinCoolLr {
+                get {
+                    try {
+                        return ((double)(this[this.tableOutdoor.MinCoolLrColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MinCoolLr\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.MinCoolLrColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MinHeatLr {
+                get {
+                    try {
+                        return ((double)(this[this.tableOutdoor.MinHeatLrColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MinHeatLr\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.MinHeatLrColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MaxCoolLr {
+                get {
+                    try {
+                        return ((double)(this[this.tableOutdoor.MaxCoolLrColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxCoolLr\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.MaxCoolLrColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double MaxHeatLr {
+                get {
+                    try {
+                        return ((double)(this[this.tableOutdoor.MaxHeatLrColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MaxHeatLr\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.MaxHeatLrColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsOutdoor_IDNull() {
                 return this.IsNull(this.tableOutdoor.Outdoor_IDColumn);
             }
@@ -24676,6 +25096,78 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetRemarkNull() {
                 this[this.tableOutdoor.RemarkColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDefaultCoolLrNull() {
+                return this.IsNull(this.tableOutdoor.DefaultCoolLrColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDefaultCoolLrNull() {
+                this[this.tableOutdoor.DefaultCoolLrColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDefaultHeatLrNull() {
+                return this.IsNull(this.tableOutdoor.DefaultHeatLrColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDefaultHeatLrNull() {
+                this[this.tableOutdoor.DefaultHeatLrColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMinCoolLrNull() {
+                return this.IsNull(this.tableOutdoor.MinCoolLrColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMinCoolLrNull() {
+                this[this.tableOutdoor.MinCoolLrColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMinHeatLrNull() {
+                return this.IsNull(this.tableOutdoor.MinHeatLrColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMinHeatLrNull() {
+                this[this.tableOutdoor.MinHeatLrColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxCoolLrNull() {
+                return this.IsNull(this.tableOutdoor.MaxCoolLrColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxCoolLrNull() {
+                this[this.tableOutdoor.MaxCoolLrColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMaxHeatLrNull() {
+                return this.IsNull(this.tableOutdoor.MaxHeatLrColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMaxHeatLrNull() {
+                this[this.tableOutdoor.MaxHeatLrColumn] = global::System.Convert.DBNull;
             }
         }
         

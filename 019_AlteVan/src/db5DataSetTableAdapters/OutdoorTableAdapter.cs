@@ -152,6 +152,12 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("DisplayOrder", "DisplayOrder");
             tableMapping.ColumnMappings.Add("Voltage", "Voltage");
             tableMapping.ColumnMappings.Add("Remark", "Remark");
+            tableMapping.ColumnMappings.Add("DefaultCoolLr", "DefaultCoolLr");
+            tableMapping.ColumnMappings.Add("DefaultHeatLr", "DefaultHeatLr");
+            tableMapping.ColumnMappings.Add("MinCoolLr", "MinCoolLr");
+            tableMapping.ColumnMappings.Add("MinHeatLr", "MinHeatLr");
+            tableMapping.ColumnMappings.Add("MaxCoolLr", "MaxCoolLr");
+            tableMapping.ColumnMappings.Add("MaxHeatLr", "MaxHeatLr");
             this._adapter.TableMappings.Add(tableMapping);
 
             this._adapter.DeleteCommand = new OleDbCommand();
@@ -162,7 +168,7 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `Outdoor` (`Outdoor_ID`, `Name_Chinese`, `Name_English`, `AreaID`, `OdusSeries`, `IsStandard`, `DisplayOrder`, `Voltage`, `Remark`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `Outdoor` (`Outdoor_ID`, `Name_Chinese`, `Name_English`, `AreaID`, `OdusSeries`, `IsStandard`, `DisplayOrder`, `Voltage`, `Remark`, `DefaultCoolLr`, `DefaultHeatLr`, `MinCoolLr`, `MinHeatLr`, `MaxCoolLr`, `MaxHeatLr`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Outdoor_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Outdoor_ID", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name_Chinese", DataRowVersion.Current, false, null));
@@ -173,10 +179,16 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DisplayOrder", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DisplayOrder", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Voltage", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Voltage", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Remark", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Remark", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DefaultCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DefaultCoolLr", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DefaultHeatLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DefaultHeatLr", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MinCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinCoolLr", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MinHeatLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinHeatLr", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MaxCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxCoolLr", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MaxHeatLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxHeatLr", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `Outdoor` SET `Outdoor_ID` = ?, `Name_Chinese` = ?, `Name_English` = ?, `AreaID` = ?, `OdusSeries` = ?, `IsStandard` = ?, `DisplayOrder` = ?, `Voltage` = ?, `Remark` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `Outdoor` SET `Outdoor_ID` = ?, `Name_Chinese` = ?, `Name_English` = ?, `AreaID` = ?, `OdusSeries` = ?, `IsStandard` = ?, `DisplayOrder` = ?, `Voltage` = ?, `Remark` = ?, `DefaultCoolLr` = ?, `DefaultHeatLr` = ?, `MinCoolLr` = ?, `MinHeatLr` = ?, `MaxCoolLr` = ?, `MaxHeatLr` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Outdoor_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Outdoor_ID", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name_Chinese", DataRowVersion.Current, false, null));
@@ -187,6 +199,12 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DisplayOrder", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DisplayOrder", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Voltage", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Voltage", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Remark", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Remark", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DefaultCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DefaultCoolLr", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DefaultHeatLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DefaultHeatLr", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MinCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinCoolLr", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MinHeatLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinHeatLr", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MaxCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxCoolLr", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MaxHeatLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxHeatLr", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
 
@@ -205,7 +223,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Outdoor_ID, Name_Chinese, Name_English, AreaID, OdusSeries, IsStandard, DisplayOrder, Voltage, Remark FROM Outdoor";
+            this._commandCollection[0].CommandText = "SELECT ID, Outdoor_ID, Name_Chinese, Name_English, AreaID, OdusSeries, IsStandard, DisplayOrder, Voltage, Remark, DefaultCoolLr, DefaultHeatLr, MinCoolLr, MinHeatLr, MaxCoolLr, MaxHeatLr FROM Outdoor";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -272,7 +290,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> Outdoor_ID, string Name_Chinese, string Name_English, Nullable<int> AreaID, string OdusSeries, Nullable<int> IsStandard, Nullable<int> DisplayOrder, string Voltage, string Remark)
+        public virtual int Insert(Nullable<int> Outdoor_ID, string Name_Chinese, string Name_English, Nullable<int> AreaID, string OdusSeries, Nullable<int> IsStandard, Nullable<int> DisplayOrder, string Voltage, string Remark, Nullable<double> DefaultCoolLr, Nullable<double> DefaultHeatLr, Nullable<double> MinCoolLr, Nullable<double> MinHeatLr, Nullable<double> MaxCoolLr, Nullable<double> MaxHeatLr)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((Outdoor_ID.HasValue == true))
@@ -346,6 +364,54 @@ namespace AlteVan.db5DataSetTableAdapters
             else
             {
                 parameters[8].Value = ((Remark));
+            }
+            if ((DefaultCoolLr.HasValue == true))
+            {
+                parameters[9].Value = ((DefaultCoolLr.Value));
+            }
+            else
+            {
+                parameters[9].Value = DBNull.Value;
+            }
+            if ((DefaultHeatLr.HasValue == true))
+            {
+                parameters[10].Value = ((DefaultHeatLr.Value));
+            }
+            else
+            {
+                parameters[10].Value = DBNull.Value;
+            }
+            if ((MinCoolLr.HasValue == true))
+            {
+                parameters[11].Value = ((MinCoolLr.Value));
+            }
+            else
+            {
+                parameters[11].Value = DBNull.Value;
+            }
+            if ((MinHeatLr.HasValue == true))
+            {
+                parameters[12].Value = ((MinHeatLr.Value));
+            }
+            else
+            {
+                parameters[12].Value = DBNull.Value;
+            }
+            if ((MaxCoolLr.HasValue == true))
+            {
+                parameters[13].Value = ((MaxCoolLr.Value));
+            }
+            else
+            {
+                parameters[13].Value = DBNull.Value;
+            }
+            if ((MaxHeatLr.HasValue == true))
+            {
+                parameters[14].Value = ((MaxHeatLr.Value));
+            }
+            else
+            {
+                parameters[14].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

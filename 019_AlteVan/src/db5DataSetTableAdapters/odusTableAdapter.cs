@@ -154,6 +154,12 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("CoolCap", "CoolCap");
             tableMapping.ColumnMappings.Add("HeatCap", "HeatCap");
             tableMapping.ColumnMappings.Add("IsCN", "IsCN");
+            tableMapping.ColumnMappings.Add("UpMaxFall", "UpMaxFall");
+            tableMapping.ColumnMappings.Add("DownMaxFall", "DownMaxFall");
+            tableMapping.ColumnMappings.Add("MaxIndoorsFall", "MaxIndoorsFall");
+            tableMapping.ColumnMappings.Add("MaxLengthToIndoor", "MaxLengthToIndoor");
+            tableMapping.ColumnMappings.Add("MaxFirBranchLen", "MaxFirBranchLen");
+            tableMapping.ColumnMappings.Add("MaxSumTubeLength", "MaxSumTubeLength");
             tableMapping.ColumnMappings.Add("Breaker", "Breaker");
             tableMapping.ColumnMappings.Add("Climate", "Climate");
             tableMapping.ColumnMappings.Add("Components", "Components");
@@ -207,7 +213,7 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `odus` (`AreaID`, `Name`, `NameCN`, `SeriesName`, `Freq`, `FuncType`, `Volt`, `Phases`, `CoolCap`, `HeatCap`, `IsCN`, `Breaker`, `Climate`, `Components`, `Compressor`, `ConMethod`, `Con_Boards`, `CtrlMode`, `DimInstall`, `FitTFA`, `GPipe_Unit`, `GasPipeDia`, `HPGasPipeDia`, `Height`, `IsHeat`, `Length`, `LiPipeDia`, `LtHtCap`, `LtHtRatedCurr`, `LtHtRatedPow`, `MA2`, `MCA`, `MOP`, `MaxIDUs`, `ModulesBranchName`, `Moisture_pro`, `NameCustomer`, `Noise`, `PLineCount`, `PLineDia`, `PacDim_D`, `PacDim_H`, `PacDim_W`, `Pic_Name`, `RatedCoCurr`, `RatedCoPower`, `RatedHtCurr`, `RatedHtPower`, `RefVol`, `Refrigerant`, `TypeFAC`, `Weight`, `Width`, `sType`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `odus` (`AreaID`, `Name`, `NameCN`, `SeriesName`, `Freq`, `FuncType`, `Volt`, `Phases`, `CoolCap`, `HeatCap`, `IsCN`, `UpMaxFall`, `DownMaxFall`, `MaxIndoorsFall`, `MaxLengthToIndoor`, `MaxFirBranchLen`, `MaxSumTubeLength`, `Breaker`, `Climate`, `Components`, `Compressor`, `ConMethod`, `Con_Boards`, `CtrlMode`, `DimInstall`, `FitTFA`, `GPipe_Unit`, `GasPipeDia`, `HPGasPipeDia`, `Height`, `IsHeat`, `Length`, `LiPipeDia`, `LtHtCap`, `LtHtRatedCurr`, `LtHtRatedPow`, `MA2`, `MCA`, `MOP`, `MaxIDUs`, `ModulesBranchName`, `Moisture_pro`, `NameCustomer`, `Noise`, `PLineCount`, `PLineDia`, `PacDim_D`, `PacDim_H`, `PacDim_W`, `Pic_Name`, `RatedCoCurr`, `RatedCoPower`, `RatedHtCurr`, `RatedHtPower`, `RefVol`, `Refrigerant`, `TypeFAC`, `Weight`, `Width`, `sType`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("AreaID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaID", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
@@ -220,6 +226,12 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("CoolCap", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CoolCap", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("HeatCap", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "HeatCap", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("IsCN", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsCN", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("UpMaxFall", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "UpMaxFall", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DownMaxFall", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DownMaxFall", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MaxIndoorsFall", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxIndoorsFall", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MaxLengthToIndoor", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxLengthToIndoor", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MaxFirBranchLen", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxFirBranchLen", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MaxSumTubeLength", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxSumTubeLength", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Breaker", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Breaker", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Climate", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Climate", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Components", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Components", DataRowVersion.Current, false, null));
@@ -266,7 +278,7 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `odus` SET `AreaID` = ?, `Name` = ?, `NameCN` = ?, `SeriesName` = ?, `Freq` = ?, `FuncType` = ?, `Volt` = ?, `Phases` = ?, `CoolCap` = ?, `HeatCap` = ?, `IsCN` = ?, `Breaker` = ?, `Climate` = ?, `Components` = ?, `Compressor` = ?, `ConMethod` = ?, `Con_Boards` = ?, `CtrlMode` = ?, `DimInstall` = ?, `FitTFA` = ?, `GPipe_Unit` = ?, `GasPipeDia` = ?, `HPGasPipeDia` = ?, `Height` = ?, `IsHeat` = ?, `Length` = ?, `LiPipeDia` = ?, `LtHtCap` = ?, `LtHtRatedCurr` = ?, `LtHtRatedPow` = ?, `MA2` = ?, `MCA` = ?, `MOP` = ?, `MaxIDUs` = ?, `ModulesBranchName` = ?, `Moisture_pro` = ?, `NameCustomer` = ?, `Noise` = ?, `PLineCount` = ?, `PLineDia` = ?, `PacDim_D` = ?, `PacDim_H` = ?, `PacDim_W` = ?, `Pic_Name` = ?, `RatedCoCurr` = ?, `RatedCoPower` = ?, `RatedHtCurr` = ?, `RatedHtPower` = ?, `RefVol` = ?, `Refrigerant` = ?, `TypeFAC` = ?, `Weight` = ?, `Width` = ?, `sType` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `odus` SET `AreaID` = ?, `Name` = ?, `NameCN` = ?, `SeriesName` = ?, `Freq` = ?, `FuncType` = ?, `Volt` = ?, `Phases` = ?, `CoolCap` = ?, `HeatCap` = ?, `IsCN` = ?, `UpMaxFall` = ?, `DownMaxFall` = ?, `MaxIndoorsFall` = ?, `MaxLengthToIndoor` = ?, `MaxFirBranchLen` = ?, `MaxSumTubeLength` = ?, `Breaker` = ?, `Climate` = ?, `Components` = ?, `Compressor` = ?, `ConMethod` = ?, `Con_Boards` = ?, `CtrlMode` = ?, `DimInstall` = ?, `FitTFA` = ?, `GPipe_Unit` = ?, `GasPipeDia` = ?, `HPGasPipeDia` = ?, `Height` = ?, `IsHeat` = ?, `Length` = ?, `LiPipeDia` = ?, `LtHtCap` = ?, `LtHtRatedCurr` = ?, `LtHtRatedPow` = ?, `MA2` = ?, `MCA` = ?, `MOP` = ?, `MaxIDUs` = ?, `ModulesBranchName` = ?, `Moisture_pro` = ?, `NameCustomer` = ?, `Noise` = ?, `PLineCount` = ?, `PLineDia` = ?, `PacDim_D` = ?, `PacDim_H` = ?, `PacDim_W` = ?, `Pic_Name` = ?, `RatedCoCurr` = ?, `RatedCoPower` = ?, `RatedHtCurr` = ?, `RatedHtPower` = ?, `RefVol` = ?, `Refrigerant` = ?, `TypeFAC` = ?, `Weight` = ?, `Width` = ?, `sType` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("AreaID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaID", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
@@ -279,6 +291,12 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("CoolCap", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CoolCap", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("HeatCap", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "HeatCap", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("IsCN", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsCN", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("UpMaxFall", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "UpMaxFall", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DownMaxFall", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DownMaxFall", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MaxIndoorsFall", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxIndoorsFall", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MaxLengthToIndoor", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxLengthToIndoor", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MaxFirBranchLen", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxFirBranchLen", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MaxSumTubeLength", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxSumTubeLength", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Breaker", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Breaker", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Climate", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Climate", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Components", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Components", DataRowVersion.Current, false, null));
@@ -340,7 +358,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, AreaID, Name, NameCN, SeriesName, Freq, FuncType, Volt, Phases, CoolCap, HeatCap, IsCN, Breaker, Climate, Components, Compressor, ConMethod, Con_Boards, CtrlMode, DimInstall, FitTFA, GPipe_Unit, GasPipeDia, HPGasPipeDia, Height, IsHeat, Length, LiPipeDia, LtHtCap, LtHtRatedCurr, LtHtRatedPow, MA2, MCA, MOP, MaxIDUs, ModulesBranchName, Moisture_pro, NameCustomer, Noise, PLineCount, PLineDia, PacDim_D, PacDim_H, PacDim_W, Pic_Name, RatedCoCurr, RatedCoPower, RatedHtCurr, RatedHtPower, RefVol, Refrigerant, TypeFAC, Weight, Width, sType FROM odus";
+            this._commandCollection[0].CommandText = "SELECT ID, AreaID, Name, NameCN, SeriesName, Freq, FuncType, Volt, Phases, CoolCap, HeatCap, IsCN, UpMaxFall, DownMaxFall, MaxIndoorsFall, MaxLengthToIndoor, MaxFirBranchLen, MaxSumTubeLength, Breaker, Climate, Components, Compressor, ConMethod, Con_Boards, CtrlMode, DimInstall, FitTFA, GPipe_Unit, GasPipeDia, HPGasPipeDia, Height, IsHeat, Length, LiPipeDia, LtHtCap, LtHtRatedCurr, LtHtRatedPow, MA2, MCA, MOP, MaxIDUs, ModulesBranchName, Moisture_pro, NameCustomer, Noise, PLineCount, PLineDia, PacDim_D, PacDim_H, PacDim_W, Pic_Name, RatedCoCurr, RatedCoPower, RatedHtCurr, RatedHtPower, RefVol, Refrigerant, TypeFAC, Weight, Width, sType FROM odus";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -407,7 +425,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> AreaID, string Name, string NameCN, string SeriesName, Nullable<double> Freq, Nullable<double> FuncType, string Volt, Nullable<double> Phases, Nullable<double> CoolCap, Nullable<double> HeatCap, Nullable<int> IsCN, string Breaker, string Climate, string Components, string Compressor, string ConMethod, Nullable<double> Con_Boards, Nullable<double> CtrlMode, string DimInstall, Nullable<double> FitTFA, string GPipe_Unit, Nullable<double> GasPipeDia, Nullable<double> HPGasPipeDia, string Height, Nullable<int> IsHeat, string Length, Nullable<double> LiPipeDia, Nullable<double> LtHtCap, Nullable<double> LtHtRatedCurr, Nullable<double> LtHtRatedPow, Nullable<int> MA2, string MCA, string MOP, Nullable<double> MaxIDUs, string ModulesBranchName, string Moisture_pro, string NameCustomer, Nullable<double> Noise, Nullable<double> PLineCount, Nullable<double> PLineDia, string PacDim_D, string PacDim_H, string PacDim_W, string Pic_Name, Nullable<double> RatedCoCurr, Nullable<double> RatedCoPower, Nullable<double> RatedHtCurr, Nullable<double> RatedHtPower, Nullable<double> RefVol, string Refrigerant, Nullable<int> TypeFAC, Nullable<double> Weight, string Width, Nullable<int> sType)
+        public virtual int Insert(Nullable<int> AreaID, string Name, string NameCN, string SeriesName, Nullable<double> Freq, Nullable<double> FuncType, string Volt, Nullable<double> Phases, Nullable<double> CoolCap, Nullable<double> HeatCap, Nullable<int> IsCN, Nullable<double> UpMaxFall, Nullable<double> DownMaxFall, Nullable<double> MaxIndoorsFall, Nullable<double> MaxLengthToIndoor, Nullable<double> MaxFirBranchLen, Nullable<double> MaxSumTubeLength, string Breaker, string Climate, string Components, string Compressor, string ConMethod, Nullable<double> Con_Boards, Nullable<double> CtrlMode, string DimInstall, Nullable<double> FitTFA, string GPipe_Unit, Nullable<double> GasPipeDia, Nullable<double> HPGasPipeDia, string Height, Nullable<int> IsHeat, string Length, Nullable<double> LiPipeDia, Nullable<double> LtHtCap, Nullable<double> LtHtRatedCurr, Nullable<double> LtHtRatedPow, Nullable<int> MA2, string MCA, string MOP, Nullable<double> MaxIDUs, string ModulesBranchName, string Moisture_pro, string NameCustomer, Nullable<double> Noise, Nullable<double> PLineCount, Nullable<double> PLineDia, string PacDim_D, string PacDim_H, string PacDim_W, string Pic_Name, Nullable<double> RatedCoCurr, Nullable<double> RatedCoPower, Nullable<double> RatedHtCurr, Nullable<double> RatedHtPower, Nullable<double> RefVol, string Refrigerant, Nullable<int> TypeFAC, Nullable<double> Weight, string Width, Nullable<int> sType)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((AreaID.HasValue == true))
@@ -498,349 +516,397 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[10].Value = DBNull.Value;
             }
-            if ((Breaker == null))
+            if ((UpMaxFall.HasValue == true))
+            {
+                parameters[11].Value = ((UpMaxFall.Value));
+            }
+            else
             {
                 parameters[11].Value = DBNull.Value;
             }
-            else
+            if ((DownMaxFall.HasValue == true))
             {
-                parameters[11].Value = ((Breaker));
+                parameters[12].Value = ((DownMaxFall.Value));
             }
-            if ((Climate == null))
+            else
             {
                 parameters[12].Value = DBNull.Value;
             }
-            else
+            if ((MaxIndoorsFall.HasValue == true))
             {
-                parameters[12].Value = ((Climate));
+                parameters[13].Value = ((MaxIndoorsFall.Value));
             }
-            if ((Components == null))
+            else
             {
                 parameters[13].Value = DBNull.Value;
             }
-            else
+            if ((MaxLengthToIndoor.HasValue == true))
             {
-                parameters[13].Value = ((Components));
+                parameters[14].Value = ((MaxLengthToIndoor.Value));
             }
-            if ((Compressor == null))
+            else
             {
                 parameters[14].Value = DBNull.Value;
             }
-            else
+            if ((MaxFirBranchLen.HasValue == true))
             {
-                parameters[14].Value = ((Compressor));
+                parameters[15].Value = ((MaxFirBranchLen.Value));
             }
-            if ((ConMethod == null))
+            else
             {
                 parameters[15].Value = DBNull.Value;
             }
-            else
+            if ((MaxSumTubeLength.HasValue == true))
             {
-                parameters[15].Value = ((ConMethod));
-            }
-            if ((Con_Boards.HasValue == true))
-            {
-                parameters[16].Value = ((Con_Boards.Value));
+                parameters[16].Value = ((MaxSumTubeLength.Value));
             }
             else
             {
                 parameters[16].Value = DBNull.Value;
             }
-            if ((CtrlMode.HasValue == true))
-            {
-                parameters[17].Value = ((CtrlMode.Value));
-            }
-            else
+            if ((Breaker == null))
             {
                 parameters[17].Value = DBNull.Value;
             }
-            if ((DimInstall == null))
+            else
+            {
+                parameters[17].Value = ((Breaker));
+            }
+            if ((Climate == null))
             {
                 parameters[18].Value = DBNull.Value;
             }
             else
             {
-                parameters[18].Value = ((DimInstall));
+                parameters[18].Value = ((Climate));
             }
-            if ((FitTFA.HasValue == true))
-            {
-                parameters[19].Value = ((FitTFA.Value));
-            }
-            else
+            if ((Components == null))
             {
                 parameters[19].Value = DBNull.Value;
             }
-            if ((GPipe_Unit == null))
+            else
+            {
+                parameters[19].Value = ((Components));
+            }
+            if ((Compressor == null))
             {
                 parameters[20].Value = DBNull.Value;
             }
             else
             {
-                parameters[20].Value = ((GPipe_Unit));
+                parameters[20].Value = ((Compressor));
             }
-            if ((GasPipeDia.HasValue == true))
-            {
-                parameters[21].Value = ((GasPipeDia.Value));
-            }
-            else
+            if ((ConMethod == null))
             {
                 parameters[21].Value = DBNull.Value;
             }
-            if ((HPGasPipeDia.HasValue == true))
+            else
             {
-                parameters[22].Value = ((HPGasPipeDia.Value));
+                parameters[21].Value = ((ConMethod));
+            }
+            if ((Con_Boards.HasValue == true))
+            {
+                parameters[22].Value = ((Con_Boards.Value));
             }
             else
             {
                 parameters[22].Value = DBNull.Value;
             }
-            if ((Height == null))
+            if ((CtrlMode.HasValue == true))
+            {
+                parameters[23].Value = ((CtrlMode.Value));
+            }
+            else
             {
                 parameters[23].Value = DBNull.Value;
             }
-            else
-            {
-                parameters[23].Value = ((Height));
-            }
-            if ((IsHeat.HasValue == true))
-            {
-                parameters[24].Value = ((IsHeat.Value));
-            }
-            else
+            if ((DimInstall == null))
             {
                 parameters[24].Value = DBNull.Value;
             }
-            if ((Length == null))
+            else
+            {
+                parameters[24].Value = ((DimInstall));
+            }
+            if ((FitTFA.HasValue == true))
+            {
+                parameters[25].Value = ((FitTFA.Value));
+            }
+            else
             {
                 parameters[25].Value = DBNull.Value;
             }
-            else
-            {
-                parameters[25].Value = ((Length));
-            }
-            if ((LiPipeDia.HasValue == true))
-            {
-                parameters[26].Value = ((LiPipeDia.Value));
-            }
-            else
+            if ((GPipe_Unit == null))
             {
                 parameters[26].Value = DBNull.Value;
             }
-            if ((LtHtCap.HasValue == true))
+            else
             {
-                parameters[27].Value = ((LtHtCap.Value));
+                parameters[26].Value = ((GPipe_Unit));
+            }
+            if ((GasPipeDia.HasValue == true))
+            {
+                parameters[27].Value = ((GasPipeDia.Value));
             }
             else
             {
                 parameters[27].Value = DBNull.Value;
             }
-            if ((LtHtRatedCurr.HasValue == true))
+            if ((HPGasPipeDia.HasValue == true))
             {
-                parameters[28].Value = ((LtHtRatedCurr.Value));
+                parameters[28].Value = ((HPGasPipeDia.Value));
             }
             else
             {
                 parameters[28].Value = DBNull.Value;
             }
-            if ((LtHtRatedPow.HasValue == true))
-            {
-                parameters[29].Value = ((LtHtRatedPow.Value));
-            }
-            else
+            if ((Height == null))
             {
                 parameters[29].Value = DBNull.Value;
             }
-            if ((MA2.HasValue == true))
+            else
             {
-                parameters[30].Value = ((MA2.Value));
+                parameters[29].Value = ((Height));
+            }
+            if ((IsHeat.HasValue == true))
+            {
+                parameters[30].Value = ((IsHeat.Value));
             }
             else
             {
                 parameters[30].Value = DBNull.Value;
             }
-            if ((MCA == null))
+            if ((Length == null))
             {
                 parameters[31].Value = DBNull.Value;
             }
             else
             {
-                parameters[31].Value = ((MCA));
+                parameters[31].Value = ((Length));
             }
-            if ((MOP == null))
+            if ((LiPipeDia.HasValue == true))
             {
-                parameters[32].Value = DBNull.Value;
+                parameters[32].Value = ((LiPipeDia.Value));
             }
             else
             {
-                parameters[32].Value = ((MOP));
+                parameters[32].Value = DBNull.Value;
             }
-            if ((MaxIDUs.HasValue == true))
+            if ((LtHtCap.HasValue == true))
             {
-                parameters[33].Value = ((MaxIDUs.Value));
+                parameters[33].Value = ((LtHtCap.Value));
             }
             else
             {
                 parameters[33].Value = DBNull.Value;
             }
-            if ((ModulesBranchName == null))
+            if ((LtHtRatedCurr.HasValue == true))
+            {
+                parameters[34].Value = ((LtHtRatedCurr.Value));
+            }
+            else
             {
                 parameters[34].Value = DBNull.Value;
             }
-            else
+            if ((LtHtRatedPow.HasValue == true))
             {
-                parameters[34].Value = ((ModulesBranchName));
+                parameters[35].Value = ((LtHtRatedPow.Value));
             }
-            if ((Moisture_pro == null))
+            else
             {
                 parameters[35].Value = DBNull.Value;
             }
-            else
+            if ((MA2.HasValue == true))
             {
-                parameters[35].Value = ((Moisture_pro));
+                parameters[36].Value = ((MA2.Value));
             }
-            if ((NameCustomer == null))
+            else
             {
                 parameters[36].Value = DBNull.Value;
             }
-            else
-            {
-                parameters[36].Value = ((NameCustomer));
-            }
-            if ((Noise.HasValue == true))
-            {
-                parameters[37].Value = ((Noise.Value));
-            }
-            else
+            if ((MCA == null))
             {
                 parameters[37].Value = DBNull.Value;
             }
-            if ((PLineCount.HasValue == true))
-            {
-                parameters[38].Value = ((PLineCount.Value));
-            }
             else
+            {
+                parameters[37].Value = ((MCA));
+            }
+            if ((MOP == null))
             {
                 parameters[38].Value = DBNull.Value;
             }
-            if ((PLineDia.HasValue == true))
+            else
             {
-                parameters[39].Value = ((PLineDia.Value));
+                parameters[38].Value = ((MOP));
+            }
+            if ((MaxIDUs.HasValue == true))
+            {
+                parameters[39].Value = ((MaxIDUs.Value));
             }
             else
             {
                 parameters[39].Value = DBNull.Value;
             }
-            if ((PacDim_D == null))
+            if ((ModulesBranchName == null))
             {
                 parameters[40].Value = DBNull.Value;
             }
             else
             {
-                parameters[40].Value = ((PacDim_D));
+                parameters[40].Value = ((ModulesBranchName));
             }
-            if ((PacDim_H == null))
+            if ((Moisture_pro == null))
             {
                 parameters[41].Value = DBNull.Value;
             }
             else
             {
-                parameters[41].Value = ((PacDim_H));
+                parameters[41].Value = ((Moisture_pro));
             }
-            if ((PacDim_W == null))
+            if ((NameCustomer == null))
             {
                 parameters[42].Value = DBNull.Value;
             }
             else
             {
-                parameters[42].Value = ((PacDim_W));
+                parameters[42].Value = ((NameCustomer));
             }
-            if ((Pic_Name == null))
+            if ((Noise.HasValue == true))
             {
-                parameters[43].Value = DBNull.Value;
+                parameters[43].Value = ((Noise.Value));
             }
             else
             {
-                parameters[43].Value = ((Pic_Name));
+                parameters[43].Value = DBNull.Value;
             }
-            if ((RatedCoCurr.HasValue == true))
+            if ((PLineCount.HasValue == true))
             {
-                parameters[44].Value = ((RatedCoCurr.Value));
+                parameters[44].Value = ((PLineCount.Value));
             }
             else
             {
                 parameters[44].Value = DBNull.Value;
             }
-            if ((RatedCoPower.HasValue == true))
+            if ((PLineDia.HasValue == true))
             {
-                parameters[45].Value = ((RatedCoPower.Value));
+                parameters[45].Value = ((PLineDia.Value));
             }
             else
             {
                 parameters[45].Value = DBNull.Value;
             }
-            if ((RatedHtCurr.HasValue == true))
-            {
-                parameters[46].Value = ((RatedHtCurr.Value));
-            }
-            else
+            if ((PacDim_D == null))
             {
                 parameters[46].Value = DBNull.Value;
             }
-            if ((RatedHtPower.HasValue == true))
-            {
-                parameters[47].Value = ((RatedHtPower.Value));
-            }
             else
+            {
+                parameters[46].Value = ((PacDim_D));
+            }
+            if ((PacDim_H == null))
             {
                 parameters[47].Value = DBNull.Value;
             }
-            if ((RefVol.HasValue == true))
-            {
-                parameters[48].Value = ((RefVol.Value));
-            }
             else
+            {
+                parameters[47].Value = ((PacDim_H));
+            }
+            if ((PacDim_W == null))
             {
                 parameters[48].Value = DBNull.Value;
             }
-            if ((Refrigerant == null))
+            else
+            {
+                parameters[48].Value = ((PacDim_W));
+            }
+            if ((Pic_Name == null))
             {
                 parameters[49].Value = DBNull.Value;
             }
             else
             {
-                parameters[49].Value = ((Refrigerant));
+                parameters[49].Value = ((Pic_Name));
             }
-            if ((TypeFAC.HasValue == true))
+            if ((RatedCoCurr.HasValue == true))
             {
-                parameters[50].Value = ((TypeFAC.Value));
+                parameters[50].Value = ((RatedCoCurr.Value));
             }
             else
             {
                 parameters[50].Value = DBNull.Value;
             }
-            if ((Weight.HasValue == true))
+            if ((RatedCoPower.HasValue == true))
             {
-                parameters[51].Value = ((Weight.Value));
+                parameters[51].Value = ((RatedCoPower.Value));
             }
             else
             {
                 parameters[51].Value = DBNull.Value;
             }
-            if ((Width == null))
+            if ((RatedHtCurr.HasValue == true))
             {
-                parameters[52].Value = DBNull.Value;
+                parameters[52].Value = ((RatedHtCurr.Value));
             }
             else
             {
-                parameters[52].Value = ((Width));
+                parameters[52].Value = DBNull.Value;
             }
-            if ((sType.HasValue == true))
+            if ((RatedHtPower.HasValue == true))
             {
-                parameters[53].Value = ((sType.Value));
+                parameters[53].Value = ((RatedHtPower.Value));
             }
             else
             {
                 parameters[53].Value = DBNull.Value;
+            }
+            if ((RefVol.HasValue == true))
+            {
+                parameters[54].Value = ((RefVol.Value));
+            }
+            else
+            {
+                parameters[54].Value = DBNull.Value;
+            }
+            if ((Refrigerant == null))
+            {
+                parameters[55].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[55].Value = ((Refrigerant));
+            }
+            if ((TypeFAC.HasValue == true))
+            {
+                parameters[56].Value = ((TypeFAC.Value));
+            }
+            else
+            {
+                parameters[56].Value = DBNull.Value;
+            }
+            if ((Weight.HasValue == true))
+            {
+                parameters[57].Value = ((Weight.Value));
+            }
+            else
+            {
+                parameters[57].Value = DBNull.Value;
+            }
+            if ((Width == null))
+            {
+                parameters[58].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[58].Value = ((Width));
+            }
+            if ((sType.HasValue == true))
+            {
+                parameters[59].Value = ((sType.Value));
+            }
+            else
+            {
+                parameters[59].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;
