@@ -7,7 +7,7 @@ using AlteVan.db5DataSetTableAdapters;
 /// </summary>
 namespace AlteVan
 {
-    public class BranchHelper
+    public partial class BranchHelper
     {
         private static readonly BranchSortTableAdapter adapter = new BranchSortTableAdapter();
 

@@ -8,7 +8,7 @@ using AlteVan.db5DataSetTableAdapters;
 /// </summary>
 namespace AlteVan
 {
-    public class OutdoorHelper
+    public partial class OutdoorHelper
     {
         private static readonly OutdoorTableAdapter adapter = new OutdoorTableAdapter();
 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using IxdaRa;
-using VALVAFENDbMode;
+using VALVAFEN.Common;
 using IxdaRa.machine;
 
 namespace AlteVan
