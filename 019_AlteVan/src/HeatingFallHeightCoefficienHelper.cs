@@ -16,7 +16,7 @@ namespace AlteVan
         {
             DataTable table = adapter.GetData();
             DataTable result = table.Clone();
-            foreach (DataRow row in table.Select("SeriesType=" + seriesType))
+            foreach (DataRow row in table.Select("Type=" + seriesType))
                 result.ImportRow(row);
             return result;
         }
@@ -28,7 +28,7 @@ namespace AlteVan
         {
             DataTable table = adapter.GetData();
             DataTable result = table.Clone();
-            string filter = "SeriesType=" + seriesType + (string.IsNullOrEmpty(whereCriteria) ? "" : " and (" + whereCriteria + ")");
+            string filter = "Type=" + seriesType + (string.IsNullOrEmpty(whereCriteria) ? "" : " and (" + whereCriteria + ")");
             foreach (DataRow row in table.Select(filter))
                 result.ImportRow(row);
             return result;

@@ -16,14 +16,14 @@ namespace AlteVan
         /// </summary>
         public static float GetCoolModifyFactor(int sortId, float maxDistance, float maxFall)
         {
-            db5DataSet.CoolingFallHeightCoefficienRow row = coolAdapter.GetData().Where(p => p.SeriesType == sortId && p.FallHeight >= maxFall && p.PipeLength >= maxDistance)
+            db5DataSet.CoolingFallHeightCoefficienRow row = coolAdapter.GetData().Where(p => p.Type == sortId && p.FallHeight >= maxFall && p.PipeLength >= maxDistance)
                 .OrderBy(p => p.FallHeight).ThenBy(p => p.PipeLength).FirstOrDefault();
             return row == null ? 1f : (float)row.Coefficien;
         }
 
         public static float GetHeatModifyFactor(int sortId, float maxDistance, float maxFall)
         {
-            db5DataSet.HeatingFallHeightCoefficienRow row = heatAdapter.GetData().Where(p => p.SeriesType == sortId && p.FallHeight >= maxFall && p.PipeLength >= maxDistance)
+            db5DataSet.HeatingFallHeightCoefficienRow row = heatAdapter.GetData().Where(p => p.Type == sortId && p.FallHeight >= maxFall && p.PipeLength >= maxDistance)
                 .OrderBy(p => p.FallHeight).ThenBy(p => p.PipeLength).FirstOrDefault();
             return row == null ? 1f : (float)row.Coefficien;
         }

@@ -9343,7 +9343,7 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnSeriesType;
+            private global::System.Data.DataColumn columnType;
             
             private global::System.Data.DataColumn columnCapacity;
             
@@ -9389,9 +9389,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn SeriesTypeColumn {
+            public global::System.Data.DataColumn TypeColumn {
                 get {
-                    return this.columnSeriesType;
+                    return this.columnType;
                 }
             }
             
@@ -9475,7 +9475,7 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnSeriesType = base.Columns["SeriesType"];
+                this.columnType = base.Columns["Type"];
                 this.columnCapacity = base.Columns["Capacity"];
                 this.columnFallHeight = base.Columns["FallHeight"];
                 this.columnPipeLength = base.Columns["PipeLength"];
@@ -9487,8 +9487,8 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnSeriesType = new global::System.Data.DataColumn("SeriesType", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSeriesType);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
                 this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCapacity);
                 this.columnFallHeight = new global::System.Data.DataColumn("FallHeight", typeof(double), null, global::System.Data.MappingType.Element);
@@ -9552,17 +9552,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int SeriesType {
+            public int Type {
                 get {
                     try {
-                        return ((int)(this[this.tableCoolingFallHeightCoefficien.SeriesTypeColumn]));
+                        return ((int)(this[this.tableCoolingFallHeightCoefficien.TypeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesType\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'CoolingFallHeightCoefficien\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCoolingFallHeightCoefficien.SeriesTypeColumn] = value;
+                    this[this.tableCoolingFallHeightCoefficien.TypeColumn] = value;
                 }
             }
             
@@ -9632,14 +9632,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsSeriesTypeNull() {
-                return this.IsNull(this.tableCoolingFallHeightCoefficien.SeriesTypeColumn);
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableCoolingFallHeightCoefficien.TypeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetSeriesTypeNull() {
-                this[this.tableCoolingFallHeightCoefficien.SeriesTypeColumn] = global::System.Convert.DBNull;
+            public void SetTypeNull() {
+                this[this.tableCoolingFallHeightCoefficien.TypeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -10414,7 +10414,7 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnSeriesType;
+            private global::System.Data.DataColumn columnType;
             
             private global::System.Data.DataColumn columnCapacity;
             
@@ -10460,9 +10460,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn SeriesTypeColumn {
+            public global::System.Data.DataColumn TypeColumn {
                 get {
-                    return this.columnSeriesType;
+                    return this.columnType;
                 }
             }
             
@@ -10546,7 +10546,7 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnSeriesType = base.Columns["SeriesType"];
+                this.columnType = base.Columns["Type"];
                 this.columnCapacity = base.Columns["Capacity"];
                 this.columnFallHeight = base.Columns["FallHeight"];
                 this.columnPipeLength = base.Columns["PipeLength"];
@@ -10558,8 +10558,8 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnSeriesType = new global::System.Data.DataColumn("SeriesType", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSeriesType);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
                 this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCapacity);
                 this.columnFallHeight = new global::System.Data.DataColumn("FallHeight", typeof(double), null, global::System.Data.MappingType.Element);
@@ -10623,17 +10623,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public int SeriesType {
+            public int Type {
                 get {
                     try {
-                        return ((int)(this[this.tableHeatingFallHeightCoefficien.SeriesTypeColumn]));
+                        return ((int)(this[this.tableHeatingFallHeightCoefficien.TypeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'SeriesType\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'HeatingFallHeightCoefficien\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableHeatingFallHeightCoefficien.SeriesTypeColumn] = value;
+                    this[this.tableHeatingFallHeightCoefficien.TypeColumn] = value;
                 }
             }
             
@@ -10703,14 +10703,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsSeriesTypeNull() {
-                return this.IsNull(this.tableHeatingFallHeightCoefficien.SeriesTypeColumn);
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableHeatingFallHeightCoefficien.TypeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetSeriesTypeNull() {
-                this[this.tableHeatingFallHeightCoefficien.SeriesTypeColumn] = global::System.Convert.DBNull;
+            public void SetTypeNull() {
+                this[this.tableHeatingFallHeightCoefficien.TypeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

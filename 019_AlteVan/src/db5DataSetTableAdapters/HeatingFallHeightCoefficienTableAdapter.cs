@@ -143,7 +143,7 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "HeatingFallHeightCoefficien";
             tableMapping.ColumnMappings.Add("ID", "ID");
-            tableMapping.ColumnMappings.Add("SeriesType", "SeriesType");
+            tableMapping.ColumnMappings.Add("Type", "Type");
             tableMapping.ColumnMappings.Add("Capacity", "Capacity");
             tableMapping.ColumnMappings.Add("FallHeight", "FallHeight");
             tableMapping.ColumnMappings.Add("PipeLength", "PipeLength");
@@ -158,9 +158,9 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `HeatingFallHeightCoefficien` (`SeriesType`, `Capacity`, `FallHeight`, `PipeLength`, `Coefficien`) VALUES (?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `HeatingFallHeightCoefficien` (`Type`, `Capacity`, `FallHeight`, `PipeLength`, `Coefficien`) VALUES (?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SeriesType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SeriesType", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Type", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("FallHeight", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FallHeight", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("PipeLength", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PipeLength", DataRowVersion.Current, false, null));
@@ -168,9 +168,9 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `HeatingFallHeightCoefficien` SET `SeriesType` = ?, `Capacity` = ?, `FallHeight` = ?, `PipeLength` = ?, `Coefficien` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `HeatingFallHeightCoefficien` SET `Type` = ?, `Capacity` = ?, `FallHeight` = ?, `PipeLength` = ?, `Coefficien` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SeriesType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SeriesType", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Type", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("FallHeight", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FallHeight", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("PipeLength", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PipeLength", DataRowVersion.Current, false, null));
@@ -193,7 +193,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, SeriesType, Capacity, FallHeight, PipeLength, Coefficien FROM HeatingFallHeightCoefficien";
+            this._commandCollection[0].CommandText = "SELECT ID, Type, Capacity, FallHeight, PipeLength, Coefficien FROM HeatingFallHeightCoefficien";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -260,12 +260,12 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> SeriesType, string Capacity, Nullable<double> FallHeight, Nullable<double> PipeLength, Nullable<double> Coefficien)
+        public virtual int Insert(Nullable<int> Type, string Capacity, Nullable<double> FallHeight, Nullable<double> PipeLength, Nullable<double> Coefficien)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((SeriesType.HasValue == true))
+            if ((Type.HasValue == true))
             {
-                parameters[0].Value = ((SeriesType.Value));
+                parameters[0].Value = ((Type.Value));
             }
             else
             {
