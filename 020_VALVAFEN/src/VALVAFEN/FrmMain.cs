@@ -19,14 +19,9 @@ using ReserveInfo;
 using DranoRen;
 using DranoRen.ServiceEntity;
 
-using VRF.Control;
-using VRF.CAD.Update;
 using System.Collections;
 
 using System.ServiceModel.Channels;
-using VALVAFEN.Updater;
-using VALVAFEN.SendMsgManager;
-using VALVAFEN.FormEx;
 using System.ServiceModel;
 
 namespace VALVAFEN
@@ -560,7 +555,7 @@ namespace VALVAFEN
                 #region 判断是否权限控制界面
                 // The user is read before the permission and message steps below, which run only
                 // when software update is enabled.
-                myUser = ServiceFacade.UserBase.User;
+                myUser = DranoRen.ServiceFacade.UserBase.User;
 
                 if (ConfigHelperManager.GetSorftUpdate())
                 {

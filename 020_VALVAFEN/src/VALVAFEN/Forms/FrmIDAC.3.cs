@@ -5,18 +5,16 @@ using System.Linq;
 using System.Windows.Forms;
 using AlteVan;
 using IxdaRa;
-using VALVAFEN.RuleEngine;
 using GarsaLin.Common;
 using GarsaLin.UIUtil;
 using VALVAFEN.Room;
-using VALVAFEN.Common.DataContract;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using VALVAFEN.UIUtil;
 
 using VALVAFEN.ModelView;
 using VALVAFEN.ACSystem;
-using VALVAFEN.Common.LocalSetting;
+using static VALVAFEN.Common.LocalSetting;
 using idusRow = AlteVan.db5DataSet.idusRow;
 using RoomRow = AlteVan.db5DataSet.RoomRow;
 
@@ -676,7 +674,7 @@ namespace VALVAFEN.Forms
             if (tabControl1.SelectedTab.Equals(PageIdus) || tabControl1.SelectedTab.Equals(PageParameter) || tabControl1.SelectedTab.Equals(PageControler))
             {
                 // The temperature warning is raised only when the floor is in cooling mode.
-                if (!CheckVolidTemp() && CurrentFloor.HeatingCool == (int)CoolHeatType.Cool)
+                if (!CheckVolidTemp() && CurrentFloor.HeatingCool == (int)HeatingCool.Cool)
                 {
                     MessageBox.Show(Localization.GetShonMsg("6027"));
                     return;
@@ -686,12 +684,12 @@ namespace VALVAFEN.Forms
             if (tabControl1.SelectedTab.Equals(PageRoom))
             {
                 // Only the group for the floor's operating mode can be edited.
-                if (CurrentFloor.HeatingCool == (int)CoolHeatType.Cool)
+                if (CurrentFloor.HeatingCool == (int)HeatingCool.Cool)
                 {
                     gbHeat.Enabled = false;
                     gbCool.Enabled = true;
                 }
-                if (CurrentFloor.HeatingCool == (int)CoolHeatType.Heat)
+                if (CurrentFloor.HeatingCool == (int)HeatingCool.Warm)
                 {
                     gbCool.Enabled = false;
                     gbHeat.Enabled = true;
