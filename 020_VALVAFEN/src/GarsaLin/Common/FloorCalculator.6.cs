@@ -167,10 +167,10 @@ namespace GarsaLin.Common
             var dMinOduCool = VALVAFEN.Common.Utiltity.ConvertDouble(idusAllCool / capacityPercent * mdouProjectModification, 2);
             var dMaxOduCool = VALVAFEN.Common.Utiltity.ConvertDouble(idusAllCool / viewODUS.CapacityPercentMin, 2);
 
-            // Candidates are limited to the series picked by the checked type button. Tag "1" maps
-            // to sType 0 and any other tag maps to 8. Only rows with TypeFAC 1 qualify. If no
-            // button is checked, FirstOrDefault yields null and this throws.
-            var odusLstTmp = odusLst.FindAll(o => (int)o.sType == (oduTypeBtn.FirstOrDefault(k => k.Checked).Tag.ToString() == "1" ? 0 : 8) && o.TypeFAC == 1);
+            // Candidates are limited to the series picked by the adjust type buttons (FrmAdjustType,
+            // saved as AdjustType): tag "1" maps to sType 0 and tag "0" to 8. Only rows with
+            // TypeFAC 1 qualify.
+            var odusLstTmp = odusLst.FindAll(o => (int)o.sType == (project.AdjustType == 1 ? 0 : 8) && o.TypeFAC == 1);
 
             // All four totals are first divided by the capacity percent and then multiplied by the
             // project factor. For example, 100 / 1.3 x 1.1 = 84.62. The same scaling keeps

@@ -5,14 +5,6 @@ using VALVAFEN.Room;
 namespace VALVAFEN.ACSystem
 {
     /// <summary>
-    /// 盘管位置
-    /// </summary>
-    public enum WaterBoxType
-    {
-        WaterBoxInside
-    }
-
-    /// <summary>
     /// 水箱，通过 WaterPipeLinkUnit 与水管相连
     /// </summary>
     public class WaterTankUnit : BaseUnit

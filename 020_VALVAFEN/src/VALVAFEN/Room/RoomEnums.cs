@@ -40,4 +40,12 @@ namespace VALVAFEN.Room
         OnlyHeat = 1,
         CoolAndHeat = 2
     }
+
+    /// <summary>
+    /// 储水箱盘管位置
+    /// </summary>
+    public enum WaterBoxType
+    {
+        WaterBoxInside
+    }
 }
