@@ -42,8 +42,12 @@ namespace GarsaLin.Common
             // stays empty, which callers read as all temperatures in range.
             if (dt_temp.Rows.Count > 0)
             {
+                // LangID counts the languages in LanguageType order (0 Chinese, 1 English); RegionID
+                // is the floor's area.
+                int langId = LocalSetting.SettingPar.IsChina ? 0 : 1;
+                int regionId = Utiltity.ConvertInt(PlugConfig.GetAreaIDFromPlugConfig(_Floor));
                 var rows_temp = from r in dt_temp
-                                where r.LangID == SysSetting.UserSet.UserLang && r.RegionID == _Floor.AreaCode
+                                where r.LangID == langId && r.RegionID == regionId
                                 select r;
                 if (rows_temp.Count() > 0)
                 {

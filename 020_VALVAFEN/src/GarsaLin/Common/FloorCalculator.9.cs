@@ -133,8 +133,7 @@ namespace GarsaLin.Common
             }
 
             //检验IDU适用性
-            string outmsg = string.Empty;
-            if (!CheckIDACSuitableForODAC(_Floor, ref outmsg))
+            if (!PlugConfig.CheckIDACSuitableForODAC(_Floor))
             {
                 return false;
             }
