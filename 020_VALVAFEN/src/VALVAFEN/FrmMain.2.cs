@@ -4,22 +4,17 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using AC = VALVAFEN.ACSystem;
-using VALVAFEN.Common.GDI;
 using VALVAFEN.Project;
 using AcSysUnit = VALVAFEN.ACSysUnit;
 using GarsaLin.Common;
 using Environment = System.Environment;
-using GMVCAD;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Comm;
 using HelpProvider = VALVAFEN.Common.Help.HelpProvider;
-using GarsaLin.LogMng;
 using System.ServiceModel;
 using DranoRen;
 using System.Data;
 using DranoRen.ServiceEntity;
-using VRFCAD;
-using VRFCAD.Diagnostics.VALVAFEN;
 using VALVAFEN.UndoSupport;
 using VALVAFEN.Common;
 
@@ -538,6 +533,9 @@ namespace VALVAFEN
                 tsmiRedo.Enabled = false;
                 ProjectUndo.Clear();
                 ktvProjectInfo.Nodes.Clear();
+                //缩放比列表与房间工具箱
+                BindScaling();
+                ToolBox_LoadRoom();
             }
             catch (Exception ex)
             {
