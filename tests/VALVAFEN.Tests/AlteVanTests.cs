@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using AlteVan;
 using Xunit;
@@ -44,6 +45,20 @@ namespace VALVAFEN.Tests
             Assert.Null(AreaHelper.GetAreaInfoByID(99));
             Assert.Null(ODUSHelper.GetODUSByName("1", "VO-999W", 1, 50, true));
             Assert.False(KITModelHelper.Updata(99999, "KIT-0", 1m, 1m, 0, 0, "0", false));
+        }
+
+        [Fact]
+        public void FallHeightImportBatchIsAllOrNothing()
+        {
+            // The SQL as FrmEcelxImport builds it: quoted values, the series in Type.
+            string insert = "INSERT INTO CoolingFallHeightCoefficien( Capacity, FallHeight, PipeLength, Coefficien, Type ) VALUES (\"|999|\",\"20\",\"60\",\"0.91\",\"7\")";
+            Assert.False(AccessHelper.insertToDB5ByBatch(new List<string> { insert, "INSERT INTO CoolingFallHeightCoefficien (NoSuchColumn) VALUES (1)" }));
+            Assert.Equal(0, CoolingFallHeightCoefficienHelper.GetDataByType(7).Rows.Count);
+
+            Assert.True(AccessHelper.insertToDB5ByBatch(new List<string> { insert }));
+            var row = CoolingFallHeightCoefficienHelper.GetToDeleteData(7, "Capacity like '%999%'").Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(0.91, (double)row["Coefficien"]);
+            Assert.Equal(1, AccessHelper.DeleteFromDB5("delete from CoolingFallHeightCoefficien where Type =7 and ( Capacity like '%999%' )"));
         }
     }
 }
