@@ -64,7 +64,7 @@ CREATE TABLE `RefrigerantModel` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `Type` 
 CREATE TABLE `OdusLimitCapacity` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `Model` TEXT DEFAULT '', `FHCapacity` DOUBLE DEFAULT 0);
 CREATE TABLE `IdusImportParameter` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `IdusName` TEXT DEFAULT '', `PictureName` TEXT DEFAULT '');
 CREATE TABLE `Accessory` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `AreaId` INTEGER DEFAULT 0, `IsFan` INTEGER DEFAULT 0, `Model` TEXT DEFAULT '', `Name` TEXT DEFAULT '', `NameCN` TEXT DEFAULT '', `BPLX` TEXT DEFAULT '', `BPXH` TEXT DEFAULT '', `BPXHCustomer` TEXT DEFAULT '', `JS` TEXT DEFAULT '', `XK` TEXT DEFAULT '', `XKCustomer` TEXT DEFAULT '', `YK` TEXT DEFAULT '', `YKCustomer` TEXT DEFAULT '');
-CREATE TABLE `KITModel` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `AreaID` INTEGER DEFAULT 0, `Name` TEXT DEFAULT '', `Model` TEXT DEFAULT '', `CoolCap` DOUBLE DEFAULT 0, `HeatCap` DOUBLE DEFAULT 0, `CoolCap_Min` DOUBLE DEFAULT 0, `CoolCap_Max` DOUBLE DEFAULT 0, `HeatCap_Min` DOUBLE DEFAULT 0, `HeatCap_Max` DOUBLE DEFAULT 0, `WindVol_Min` DOUBLE DEFAULT 0, `WindVol_Max` DOUBLE DEFAULT 0, `Cubage_Min` DOUBLE DEFAULT 0, `Cubage_Max` DOUBLE DEFAULT 0, `Capacity` DOUBLE DEFAULT 0, `Cap_Switch` DOUBLE DEFAULT 0, `CorrOne` TEXT DEFAULT '', `Line_Cur` TEXT DEFAULT '', `IsComponent` BOOLEAN DEFAULT 0);
+CREATE TABLE `KITModel` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `AreaID` INTEGER DEFAULT 0, `Name` TEXT DEFAULT '', `Model` TEXT DEFAULT '', `CoolCap` DOUBLE DEFAULT 0, `HeatCap` DOUBLE DEFAULT 0, `CoolCap_Min` DOUBLE DEFAULT 0, `CoolCap_Max` DOUBLE DEFAULT 0, `HeatCap_Min` DOUBLE DEFAULT 0, `HeatCap_Max` DOUBLE DEFAULT 0, `WindVol_Min` DOUBLE DEFAULT 0, `WindVol_Max` DOUBLE DEFAULT 0, `Cubage_Min` DOUBLE DEFAULT 0, `Cubage_Max` DOUBLE DEFAULT 0, `Capacity` DOUBLE DEFAULT 0, `Cap_Switch` TEXT DEFAULT '', `CorrOne` TEXT DEFAULT '', `Line_Cur` TEXT DEFAULT '', `IsComponent` BOOLEAN DEFAULT 0);
 CREATE TABLE `BranchModel` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `AreaId` INTEGER DEFAULT 0, `BranchModel` TEXT DEFAULT '', `BranchModelCustomer` TEXT DEFAULT '', `LoadMax` TEXT DEFAULT '', `LoadMin` TEXT DEFAULT '', `SplitCount` INTEGER DEFAULT 0, `Type` INTEGER DEFAULT 0, `OdusModels` TEXT DEFAULT '');
 CREATE TABLE `Series` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `Series_ID` INTEGER DEFAULT 0, `Name_Chinese` TEXT DEFAULT '', `Name_English` TEXT DEFAULT '', `AreaID` INTEGER DEFAULT 0);
 CREATE TABLE `IdusPressureItem_im` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT);
@@ -94,9 +94,9 @@ INSERT INTO `idus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Class`
  (1,'KIT-140','KIT-140','KIT-140','AHUKIT','AHUKIT',50,1,14.0,16.0,'220-240',1,'KIT-140','R410A','15.88','9.52',0,12,'380','520','180','0','','','N/A'),
  (2,'VX-28N','VX-28N','VX-28N','Duct','Duct',60,1,2.8,3.2,'208-230',1,'VX-28N','R410A','9.52','6.35',29,18,'200','700','450','500','','','N/A');
 INSERT INTO `KITModel` (`AreaID`,`Name`,`Model`,`CoolCap`,`HeatCap`,`CoolCap_Min`,`CoolCap_Max`,`HeatCap_Min`,`HeatCap_Max`,`WindVol_Min`,`WindVol_Max`,`Cubage_Min`,`Cubage_Max`,`Capacity`,`Cap_Switch`,`CorrOne`,`Line_Cur`,`IsComponent`) VALUES
- (1,'KIT-140','KIT-140',14.0,16.0,11.2,16.0,12.5,18.0,1800,2800,1.2,2.0,14.0,1,'','1',0),
- (1,'KIT-280','KIT-280',28.0,31.5,22.4,33.5,25.0,37.5,3600,5600,2.4,4.0,28.0,2,'','2',0),
- (2,'KIT-140+KIT-140','KIT-140+KIT-140',28.0,32.0,22.4,32.0,25.0,36.0,3600,5600,2.4,4.0,28.0,1,'KIT-140','3',1);
+ (1,'KIT-140','KIT-140',14.0,16.0,11.2,16.0,12.5,18.0,1800,2800,1.2,2.0,14.0,'1','','1',0),
+ (1,'KIT-280','KIT-280',28.0,31.5,22.4,33.5,25.0,37.5,3600,5600,2.4,4.0,28.0,'2','','2',0),
+ (2,'KIT-140+KIT-140','KIT-140+KIT-140',28.0,32.0,22.4,32.0,25.0,36.0,3600,5600,2.4,4.0,28.0,'1+1','KIT-140','3',1);
 INSERT INTO `Room` (`Type_Chinese`,`Type_English`,`CoolLoad`,`HeatLoad`,`WindLoad`,`MaxLoad`,`RoomId`,`SortNumber`,`ListType`,`lang_id`,`Comment_Chinese`,`PrimaryKey`) VALUES
  ('客厅','Living room','180','140','30','220',1,1,1,0,'','1'),
  ('卧室','Bedroom','150','120','25','180',2,2,1,0,'','2'),
@@ -162,7 +162,7 @@ INSERT INTO `AHUCheck` (`Model`,`Cap_Switch`) VALUES ('KIT-140','1'),('KIT-280',
 INSERT INTO `CoefficientSH` (`Serial`,`GroupID`,`Capacity`,`I_RelHumid`,`Odoor_DBT`,`InDBT_20`,`InDBT_22`,`InDBT_24`,`InDBT_26`,`InDBT_27`) VALUES ('Duct',1,2.8,0.5,35,0.78,0.8,0.82,0.84,0.85),('Duct',1,3.6,0.5,35,0.76,0.78,0.8,0.82,0.83);
 INSERT INTO `CoolingCoefficient` (`I_RelHumid`,`Odoor_DBT`,`InDBT_19`,`InDBT_20`,`InDBT_22`,`InDBT_24`,`InDBT_26`,`InDBT_27`) VALUES (0.5,35,0.94,0.96,0.98,1.0,1.02,1.03),(0.5,30,0.98,1.0,1.02,1.04,1.06,1.07);
 INSERT INTO `HeatingCoefficient` (`I_RelHumid`,`Odoor_DBT`,`InDBT_15`,`InDBT_18`,`InDBT_20`,`InDBT_22`) VALUES (0.85,7,1.05,1.02,1.0,0.98),(0.85,-7,0.8,0.78,0.76,0.74);
-INSERT INTO `BranchModel` (`AreaId`,`BranchModel`,`BranchModelCustomer`,`LoadMax`,`LoadMin`,`SplitCount`,`Type`,`OdusModels`) VALUES (1,'YB-01','YB-01','20','-',2,1,'-'),(1,'YB-02','YB-02','30','20',2,1,'-'),(1,'TB-04','TB-04','40','-',4,2,'-');
+INSERT INTO `BranchModel` (`AreaId`,`BranchModel`,`BranchModelCustomer`,`LoadMax`,`LoadMin`,`SplitCount`,`Type`,`OdusModels`) VALUES (1,'YB-01','YB-01','20','-',2,1,'VO-120W,VO-224W'),(1,'YB-02','YB-02','30','20',2,1,'VO-280W'),(1,'TB-04','TB-04','40','-',4,2,'VO-224W,VO-280W');
 INSERT INTO `idus_im` (`Name`,`NameCN`,`SeriesName`,`FuncType`,`Class`,`Freq`,`CoolCap`,`HeatCap`,`Breaker`,`PLineDia`) VALUES ('VX-28N','VX-28N','Duct','1','Duct','60',9.6,10.9,'15A',14);
 INSERT INTO `odus_im` (`Name`,`SeriesName`,`FuncType`,`Freq`,`Volt`,`CoolCap`,`HeatCap`,`NameCN`,`NameCustomer`) VALUES ('VO-120N','VSN','1','60','208-230','41000','46000','VO-120N','VO-120N');
 -- load-calculation parameters read by BurthenParameterHelper (not part of the typed DataSet)

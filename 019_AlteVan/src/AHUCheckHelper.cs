@@ -20,18 +20,12 @@ namespace AlteVan
             return adapter.GetData().Any(p => p.Model == model && p.Cap_Switch == capSwitch);
         }
 
-        public static bool CheckdataOneByName(string model, double capSwitch)
-        {
-            return CheckdataOneByName(model, capSwitch.ToString());
-        }
-
         /// <summary>
         /// 型号与能力开关是否出现在某个组合中
         /// </summary>
-        public static bool CheckdataMoreByName(string model, double capSwitch)
+        public static bool CheckdataMoreByName(string model, string capSwitch)
         {
-            string cap = capSwitch.ToString();
-            return adapter.GetData().Any(p => p.Model.Split('+').Contains(model) && p.Cap_Switch.Split('+').Contains(cap));
+            return adapter.GetData().Any(p => p.Model.Split('+').Contains(model) && p.Cap_Switch.Split('+').Contains(capSwitch));
         }
 
     }

@@ -22,5 +22,25 @@ namespace AlteVan
             return adapter.GetData().Where(p => p.AreaId == areaId && p.IsFan == isFan).ToList();
         }
 
+        public static db5DataSet.AccessoryDataTable GetAll()
+        {
+            return adapter.GetData();
+        }
+
+        public static bool Add(db5DataSet.AccessoryRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
+        public static bool Update(DataRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
+        public static bool Delete(int id)
+        {
+            return adapter.DeleteById(id) > 0;
+        }
+
     }
 }

@@ -29,6 +29,18 @@ namespace AlteVan
             return result;
         }
 
+        /// <summary>
+        /// 按区域、类型取配给该室外机型号（OdusModels 中列出）的分歧管
+        /// </summary>
+        public static DataTable GetBranchModel(int areaId, int type, string odusModel)
+        {
+            DataTable table = adapter.GetData();
+            DataTable result = table.Clone();
+            foreach (db5DataSet.BranchModelRow row in adapter.GetData().Where(p => p.AreaId == areaId && p.Type == type && p.OdusModels.Split(',').Contains(odusModel)))
+                result.ImportRow(row);
+            return result;
+        }
+
         public static List<db5DataSet.BranchModelRow> GetBranchModelByArea(string areaId)
         {
             int area;

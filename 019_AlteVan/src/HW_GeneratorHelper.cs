@@ -25,5 +25,15 @@ namespace AlteVan
             return adapter.GetData().FirstOrDefault(p => p.Type == type && p.Freq == frequency && (isChina ? p.IsCN != 2 : p.IsCN != 1));
         }
 
+        public static db5DataSet.HW_GeneratorDataTable GetAll()
+        {
+            return adapter.GetData();
+        }
+
+        public static bool Add(db5DataSet.HW_GeneratorRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
     }
 }

@@ -22,5 +22,25 @@ namespace AlteVan
             return adapter.GetData().FirstOrDefault();
         }
 
+        public static db5DataSet.HW_WaterPipeDataTable GetAll()
+        {
+            return adapter.GetData();
+        }
+
+        public static bool Add(db5DataSet.HW_WaterPipeRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
+        public static bool Update(DataRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
+        public static bool Delete(int id)
+        {
+            return adapter.DeleteById(id) > 0;
+        }
+
     }
 }

@@ -31,5 +31,35 @@ namespace AlteVan
             return odusAdapter.GetData().ToList();
         }
 
+        public static db5DataSet.HW_WaterTankDataTable GetAll()
+        {
+            return adapter.GetData();
+        }
+
+        public static bool Add(db5DataSet.HW_WaterTankRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
+        public static db5DataSet.HW_WaterTank_OdusDataTable GetWaterTankOdusTable()
+        {
+            return odusAdapter.GetData();
+        }
+
+        public static bool AddWaterTankOdus(db5DataSet.HW_WaterTank_OdusRow row)
+        {
+            return odusAdapter.Update(row) > 0;
+        }
+
+        public static bool UpdateWaterTankOdus(DataRow row)
+        {
+            return odusAdapter.Update(row) > 0;
+        }
+
+        public static bool DeleteWaterTankOdus(int id)
+        {
+            return odusAdapter.DeleteById(id) > 0;
+        }
+
     }
 }

@@ -21,5 +21,25 @@ namespace AlteVan
             return row == null ? 0 : row.MaxQty;
         }
 
+        public static db5DataSet.HW_WaterTankMaxQtyDataTable GetAll()
+        {
+            return adapter.GetData();
+        }
+
+        public static bool Add(db5DataSet.HW_WaterTankMaxQtyRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
+        public static bool Update(DataRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
+        public static bool Delete(int id)
+        {
+            return adapter.DeleteById(id) > 0;
+        }
+
     }
 }

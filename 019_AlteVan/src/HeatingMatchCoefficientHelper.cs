@@ -26,5 +26,20 @@ namespace AlteVan
             return row == null ? 1 : row.TC;
         }
 
+        public static bool Add(db5DataSet.HeatingMatchCoefficientRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
+        public static bool Update(DataRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
+        public static bool Delete(int id)
+        {
+            return adapter.DeleteById(id) > 0;
+        }
+
     }
 }

@@ -41,11 +41,10 @@ namespace AlteVan
         /// <summary>
         /// 按冷暖类型、区域、频率取室内机；isBuildingType 为 false 时不取民用风管机（Class=Home）
         /// </summary>
-        public static List<db5DataSet.idusRow> GetIdusList(bool isChina, double funcType, string areaId, string frequency, bool isBuildingType)
+        public static List<db5DataSet.idusRow> GetIdusList(bool isChina, double funcType, string areaId, double frequency, bool isBuildingType)
         {
             int area = ToInt(areaId);
-            double f = ToDouble(frequency);
-            return adapter.GetData().Where(p => p.AreaID == area && p.FuncType == funcType && p.Freq == f && (isBuildingType || p.Class != "Home")).OrderBy(p => p.CoolCap).ToList();
+            return adapter.GetData().Where(p => p.AreaID == area && p.FuncType == funcType && p.Freq == frequency && (isBuildingType || p.Class != "Home")).OrderBy(p => p.CoolCap).ToList();
         }
 
         public static List<db5DataSet.idusRow> GetListByNameCumsumer(string nameCustomer, int freq)

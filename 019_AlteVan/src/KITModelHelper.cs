@@ -23,11 +23,11 @@ namespace AlteVan
         }
 
         /// <summary>
-        /// 组合 KIT：按型号（如 "KIT-140+KIT-140"）取；单台 KIT 还须能力开关相同
+        /// 按型号与能力开关取（组合 KIT 如 "KIT-140+KIT-140"、"1+1"）
         /// </summary>
         public static db5DataSet.KITModelRow GetKIT(string model, string capSwitch)
         {
-            return adapter.GetData().FirstOrDefault(p => p.Model == model && (p.IsComponent || p.Cap_Switch.ToString() == capSwitch));
+            return adapter.GetData().FirstOrDefault(p => p.Model == model && p.Cap_Switch == capSwitch);
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace AlteVan
             row.HeatCap = heatCap;
             row.WindVol_Min = windVolMin;
             row.WindVol_Max = windVolMax;
-            row.Cap_Switch = double.Parse(cap);
+            row.Cap_Switch = cap;
             row.IsComponent = isComponent;
             table.AddKITModelRow(row);
             return adapter.Update(table) > 0;
@@ -73,7 +73,7 @@ namespace AlteVan
             row.HeatCap = (double)heatCap;
             row.WindVol_Min = windVolMin;
             row.WindVol_Max = windVolMax;
-            row.Cap_Switch = double.Parse(cap);
+            row.Cap_Switch = cap;
             row.IsComponent = isComponent;
             return adapter.Update(row) > 0;
         }

@@ -17,5 +17,20 @@ namespace AlteVan
             return adapter.GetData();
         }
 
+        public static bool Add(db5DataSet.NewWindPressureRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
+        public static bool Update(DataRow row)
+        {
+            return adapter.Update(row) > 0;
+        }
+
+        public static bool Delete(int id)
+        {
+            return adapter.DeleteById(id) > 0;
+        }
+
     }
 }

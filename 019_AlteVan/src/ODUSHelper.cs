@@ -36,11 +36,10 @@ namespace AlteVan
         /// <summary>
         /// 按区域、系列、频率、冷暖类型取室外机；国内项目不取出口机型（IsCN=2），出口项目不取国内机型（IsCN=1）
         /// </summary>
-        public static List<db5DataSet.odusRow> GetList(bool isChina, string areaId, string series, string frequency, double funcType, bool isMetric)
+        public static List<db5DataSet.odusRow> GetList(bool isChina, string areaId, string series, double frequency, double funcType, bool isMetric)
         {
             int area = ToInt(areaId);
-            double freq = ToDouble(frequency);
-            return adapter.GetData().Where(p => p.AreaID == area && p.SeriesName == series && p.Freq == freq && p.FuncType == funcType
+            return adapter.GetData().Where(p => p.AreaID == area && p.SeriesName == series && p.Freq == frequency && p.FuncType == funcType
                 && (isChina ? p.IsCN != 2 : p.IsCN != 1)).OrderBy(p => p.CoolCap).ToList();
         }
 
@@ -53,9 +52,10 @@ namespace AlteVan
             return adapter.GetData().FirstOrDefault(p => p.AreaID == area && p.Name == name && p.FuncType == funcType && p.Freq == frequency);
         }
 
-        public static db5DataSet.odusRow GetODUSByNameAndElectricType(string name, double frequency, string voltage, double phase)
+        public static db5DataSet.odusRow GetODUSByNameAndElectricType(string name, string frequency, string voltage, int phase)
         {
-            return adapter.GetData().FirstOrDefault(p => p.Name == name && p.Freq == frequency && p.Volt == voltage && p.Phases == phase);
+            double freq = ToDouble(frequency);
+            return adapter.GetData().FirstOrDefault(p => p.Name == name && p.Freq == freq && p.Volt == voltage && p.Phases == phase);
         }
 
         /// <summary>

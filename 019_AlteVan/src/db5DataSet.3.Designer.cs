@@ -31289,7 +31289,7 @@ namespace AlteVan {
                 base.Columns.Add(this.columnCubage_Max);
                 this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCapacity);
-                this.columnCap_Switch = new global::System.Data.DataColumn("Cap_Switch", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnCap_Switch = new global::System.Data.DataColumn("Cap_Switch", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCap_Switch);
                 this.columnCorrOne = new global::System.Data.DataColumn("CorrOne", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCorrOne);
@@ -31576,10 +31576,10 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Cap_Switch {
+            public string Cap_Switch {
                 get {
                     try {
-                        return ((double)(this[this.tableKITModel.Cap_SwitchColumn]));
+                        return ((string)(this[this.tableKITModel.Cap_SwitchColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'Cap_Switch\' in table \'KITModel\' is DBNull.", e);

@@ -22,10 +22,10 @@ namespace VALVAFEN.Tests
         [Fact]
         public void OutdoorListFiltersByAreaSeriesFrequencyAndType()
         {
-            var names = ODUSHelper.GetList(true, "1", "VS", "50", 1, true).Select(p => p.Name).ToList();
+            var names = ODUSHelper.GetList(true, "1", "VS", 50, 1, true).Select(p => p.Name).ToList();
             Assert.Equal(new[] { "VO-120W", "VO-224W", "VO-280W" }, names);
-            Assert.Empty(ODUSHelper.GetList(true, "2", "VSN", "60", 1, true));
-            Assert.Single(ODUSHelper.GetList(false, "2", "VSN", "60", 1, true));
+            Assert.Empty(ODUSHelper.GetList(true, "2", "VSN", 60, 1, true));
+            Assert.Single(ODUSHelper.GetList(false, "2", "VSN", 60, 1, true));
         }
 
         [Fact]

@@ -202,11 +202,16 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         private void InitCommandCollection()
         {
-            this._commandCollection = new OleDbCommand[1];
+            this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
             this._commandCollection[0].CommandText = "SELECT ID, AreaId, RoomId, IndoorSerialId, IdusName, Freq, Phase, Volt, DisPlay, IsRecommend FROM IdusRecommend";
             this._commandCollection[0].CommandType = CommandType.Text;
+            this._commandCollection[1] = new OleDbCommand();
+            this._commandCollection[1].Connection = this.Connection;
+            this._commandCollection[1].CommandText = "DELETE FROM `IdusRecommend` WHERE (`ID` = ?)";
+            this._commandCollection[1].CommandType = CommandType.Text;
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Current, false, null));
         }
 
         [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -234,6 +239,34 @@ namespace AlteVan.db5DataSetTableAdapters
             db5DataSet.IdusRecommendDataTable dataTable = new db5DataSet.IdusRecommendDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
+        [DataObjectMethod(DataObjectMethodType.Delete, false)]
+        public virtual int DeleteById(int ID)
+        {
+            OleDbCommand command = this.CommandCollection[1];
+            command.Parameters[0].Value = ((ID));
+            OleDbConnection connection = command.Connection;
+            ConnectionState previousConnectionState = connection.State;
+            if (((connection.State & ConnectionState.Open) != ConnectionState.Open))
+            {
+                connection.Open();
+            }
+            try
+            {
+                int returnValue = command.ExecuteNonQuery();
+                return returnValue;
+            }
+            finally
+            {
+                if ((previousConnectionState == ConnectionState.Closed))
+                {
+                    connection.Close();
+                }
+            }
         }
 
         [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]

@@ -187,7 +187,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Cubage_Min", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cubage_Min", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Cubage_Max", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cubage_Max", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Cap_Switch", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cap_Switch", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Cap_Switch", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cap_Switch", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("CorrOne", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CorrOne", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Line_Cur", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Line_Cur", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("IsComponent", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsComponent", DataRowVersion.Current, false, null));
@@ -210,7 +210,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Cubage_Min", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cubage_Min", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Cubage_Max", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cubage_Max", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Cap_Switch", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cap_Switch", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Cap_Switch", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cap_Switch", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("CorrOne", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CorrOne", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Line_Cur", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Line_Cur", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("IsComponent", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsComponent", DataRowVersion.Current, false, null));
@@ -332,7 +332,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> AreaID, string Name, string Model, Nullable<double> CoolCap, Nullable<double> HeatCap, Nullable<double> CoolCap_Min, Nullable<double> CoolCap_Max, Nullable<double> HeatCap_Min, Nullable<double> HeatCap_Max, Nullable<double> WindVol_Min, Nullable<double> WindVol_Max, Nullable<double> Cubage_Min, Nullable<double> Cubage_Max, Nullable<double> Capacity, Nullable<double> Cap_Switch, string CorrOne, string Line_Cur, Nullable<bool> IsComponent)
+        public virtual int Insert(Nullable<int> AreaID, string Name, string Model, Nullable<double> CoolCap, Nullable<double> HeatCap, Nullable<double> CoolCap_Min, Nullable<double> CoolCap_Max, Nullable<double> HeatCap_Min, Nullable<double> HeatCap_Max, Nullable<double> WindVol_Min, Nullable<double> WindVol_Max, Nullable<double> Cubage_Min, Nullable<double> Cubage_Max, Nullable<double> Capacity, string Cap_Switch, string CorrOne, string Line_Cur, Nullable<bool> IsComponent)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((AreaID.HasValue == true))
@@ -447,13 +447,13 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[13].Value = DBNull.Value;
             }
-            if ((Cap_Switch.HasValue == true))
+            if ((Cap_Switch == null))
             {
-                parameters[14].Value = ((Cap_Switch.Value));
+                parameters[14].Value = DBNull.Value;
             }
             else
             {
-                parameters[14].Value = DBNull.Value;
+                parameters[14].Value = ((Cap_Switch));
             }
             if ((CorrOne == null))
             {
