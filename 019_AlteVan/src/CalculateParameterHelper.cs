@@ -34,9 +34,9 @@ namespace AlteVan
             return result;
         }
 
-        public static bool Add(string value, string otherValue, string paraRangeMin, string paraRangeMax, string otherMin, string otherMax, string paraType, string calculateValue)
+        public static bool Add(string paraValue, string otherParaValue, string paraRangeMin, string paraRangeMax, string otherMin, string otherMax, string paraType, string calculateValue)
         {
-            return adapter.Insert(value, otherValue, paraRangeMin, paraRangeMax, otherMin, otherMax, paraType, calculateValue) > 0;
+            return adapter.Insert(paraValue, otherParaValue, paraRangeMin, paraRangeMax, otherMin, otherMax, paraType, calculateValue) > 0;
         }
 
         public static bool Update(DataRow row)

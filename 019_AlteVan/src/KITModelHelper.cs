@@ -57,7 +57,7 @@ namespace AlteVan
             row.HeatCap = heatCap;
             row.WindVol_Min = windVolMin;
             row.WindVol_Max = windVolMax;
-            row.Cap_Switch = cap;
+            row.Cap = cap;
             row.IsComponent = isComponent;
             table.AddKITModelRow(row);
             return adapter.Update(table) > 0;
@@ -73,7 +73,7 @@ namespace AlteVan
             row.HeatCap = (double)heatCap;
             row.WindVol_Min = windVolMin;
             row.WindVol_Max = windVolMax;
-            row.Cap_Switch = cap;
+            row.Cap = cap;
             row.IsComponent = isComponent;
             return adapter.Update(row) > 0;
         }

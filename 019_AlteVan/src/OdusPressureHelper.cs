@@ -29,7 +29,7 @@ namespace AlteVan
 
         public static bool AddData(int id, string series, string odusModel, string pressureOptional, string description, bool isRecommend)
         {
-            return adapter.Insert(series, odusModel, pressureOptional, description, isRecommend) > 0;
+            return adapter.Insert(id, series, odusModel, pressureOptional, description, isRecommend) > 0;
         }
 
         public static bool update(DataRow row)

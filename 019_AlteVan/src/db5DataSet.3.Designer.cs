@@ -4735,6 +4735,10 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnName;
             
+            private global::System.Data.DataColumn columnArea_Chinese;
+            
+            private global::System.Data.DataColumn columnArea_English;
+            
             private global::System.Data.DataColumn columnOutDoor_Default;
             
             private global::System.Data.DataColumn columnSeries_Default;
@@ -4788,6 +4792,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn NameColumn {
                 get {
                     return this.columnName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Area_ChineseColumn {
+                get {
+                    return this.columnArea_Chinese;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Area_EnglishColumn {
+                get {
+                    return this.columnArea_English;
                 }
             }
             
@@ -4865,6 +4885,8 @@ namespace AlteVan {
                 this.columnID = base.Columns["ID"];
                 this.columnArea_ID = base.Columns["Area_ID"];
                 this.columnName = base.Columns["Name"];
+                this.columnArea_Chinese = base.Columns["Area_Chinese"];
+                this.columnArea_English = base.Columns["Area_English"];
                 this.columnOutDoor_Default = base.Columns["OutDoor_Default"];
                 this.columnSeries_Default = base.Columns["Series_Default"];
                 this.columnUnit_Default = base.Columns["Unit_Default"];
@@ -4879,6 +4901,10 @@ namespace AlteVan {
                 base.Columns.Add(this.columnArea_ID);
                 this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnName);
+                this.columnArea_Chinese = new global::System.Data.DataColumn("Area_Chinese", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnArea_Chinese);
+                this.columnArea_English = new global::System.Data.DataColumn("Area_English", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnArea_English);
                 this.columnOutDoor_Default = new global::System.Data.DataColumn("OutDoor_Default", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOutDoor_Default);
                 this.columnSeries_Default = new global::System.Data.DataColumn("Series_Default", typeof(string), null, global::System.Data.MappingType.Element);
@@ -4972,6 +4998,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Area_Chinese {
+                get {
+                    try {
+                        return ((string)(this[this.tablearea.Area_ChineseColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Area_Chinese\' in table \'area\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablearea.Area_ChineseColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Area_English {
+                get {
+                    try {
+                        return ((string)(this[this.tablearea.Area_EnglishColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Area_English\' in table \'area\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablearea.Area_EnglishColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string OutDoor_Default {
                 get {
                     try {
@@ -5040,6 +5098,30 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetNameNull() {
                 this[this.tablearea.NameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsArea_ChineseNull() {
+                return this.IsNull(this.tablearea.Area_ChineseColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetArea_ChineseNull() {
+                this[this.tablearea.Area_ChineseColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsArea_EnglishNull() {
+                return this.IsNull(this.tablearea.Area_EnglishColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetArea_EnglishNull() {
+                this[this.tablearea.Area_EnglishColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6926,6 +7008,8 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
+            private global::System.Data.DataColumn columnOutdoor_ID;
+            
             private global::System.Data.DataColumn columnSeries;
             
             private global::System.Data.DataColumn columnOdusModel;
@@ -6967,6 +7051,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Outdoor_IDColumn {
+                get {
+                    return this.columnOutdoor_ID;
                 }
             }
             
@@ -7058,6 +7150,7 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnOutdoor_ID = base.Columns["Outdoor_ID"];
                 this.columnSeries = base.Columns["Series"];
                 this.columnOdusModel = base.Columns["OdusModel"];
                 this.columnPressure_Optional = base.Columns["Pressure_Optional"];
@@ -7070,6 +7163,8 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnOutdoor_ID = new global::System.Data.DataColumn("Outdoor_ID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutdoor_ID);
                 this.columnSeries = new global::System.Data.DataColumn("Series", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSeries);
                 this.columnOdusModel = new global::System.Data.DataColumn("OdusModel", typeof(string), null, global::System.Data.MappingType.Element);
@@ -7130,6 +7225,22 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableOdusPressure.IDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Outdoor_ID {
+                get {
+                    try {
+                        return ((int)(this[this.tableOdusPressure.Outdoor_IDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Outdoor_ID\' in table \'OdusPressure\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusPressure.Outdoor_IDColumn] = value;
                 }
             }
             
@@ -7211,6 +7322,18 @@ namespace AlteVan {
                 set {
                     this[this.tableOdusPressure.IsRecommendColumn] = value;
                 }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutdoor_IDNull() {
+                return this.IsNull(this.tableOdusPressure.Outdoor_IDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutdoor_IDNull() {
+                this[this.tableOdusPressure.Outdoor_IDColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7435,9 +7558,9 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnValue;
+            private global::System.Data.DataColumn columnParaValue;
             
-            private global::System.Data.DataColumn columnOtherValue;
+            private global::System.Data.DataColumn columnOtherParaValue;
             
             private global::System.Data.DataColumn columnParaRangeMin;
             
@@ -7487,17 +7610,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ValueColumn {
+            public global::System.Data.DataColumn ParaValueColumn {
                 get {
-                    return this.columnValue;
+                    return this.columnParaValue;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn OtherValueColumn {
+            public global::System.Data.DataColumn OtherParaValueColumn {
                 get {
-                    return this.columnOtherValue;
+                    return this.columnOtherParaValue;
                 }
             }
             
@@ -7597,8 +7720,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnValue = base.Columns["Value"];
-                this.columnOtherValue = base.Columns["OtherValue"];
+                this.columnParaValue = base.Columns["ParaValue"];
+                this.columnOtherParaValue = base.Columns["OtherParaValue"];
                 this.columnParaRangeMin = base.Columns["ParaRangeMin"];
                 this.columnParaRangeMax = base.Columns["ParaRangeMax"];
                 this.columnOtherMin = base.Columns["OtherMin"];
@@ -7612,10 +7735,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnValue = new global::System.Data.DataColumn("Value", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnValue);
-                this.columnOtherValue = new global::System.Data.DataColumn("OtherValue", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnOtherValue);
+                this.columnParaValue = new global::System.Data.DataColumn("ParaValue", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParaValue);
+                this.columnOtherParaValue = new global::System.Data.DataColumn("OtherParaValue", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOtherParaValue);
                 this.columnParaRangeMin = new global::System.Data.DataColumn("ParaRangeMin", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnParaRangeMin);
                 this.columnParaRangeMax = new global::System.Data.DataColumn("ParaRangeMax", typeof(string), null, global::System.Data.MappingType.Element);
@@ -7683,33 +7806,33 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Value {
+            public string ParaValue {
                 get {
                     try {
-                        return ((string)(this[this.tableCalculateParameter.ValueColumn]));
+                        return ((string)(this[this.tableCalculateParameter.ParaValueColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Value\' in table \'CalculateParameter\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'ParaValue\' in table \'CalculateParameter\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCalculateParameter.ValueColumn] = value;
+                    this[this.tableCalculateParameter.ParaValueColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string OtherValue {
+            public string OtherParaValue {
                 get {
                     try {
-                        return ((string)(this[this.tableCalculateParameter.OtherValueColumn]));
+                        return ((string)(this[this.tableCalculateParameter.OtherParaValueColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'OtherValue\' in table \'CalculateParameter\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'OtherParaValue\' in table \'CalculateParameter\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCalculateParameter.OtherValueColumn] = value;
+                    this[this.tableCalculateParameter.OtherParaValueColumn] = value;
                 }
             }
             
@@ -7811,26 +7934,26 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsValueNull() {
-                return this.IsNull(this.tableCalculateParameter.ValueColumn);
+            public bool IsParaValueNull() {
+                return this.IsNull(this.tableCalculateParameter.ParaValueColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetValueNull() {
-                this[this.tableCalculateParameter.ValueColumn] = global::System.Convert.DBNull;
+            public void SetParaValueNull() {
+                this[this.tableCalculateParameter.ParaValueColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsOtherValueNull() {
-                return this.IsNull(this.tableCalculateParameter.OtherValueColumn);
+            public bool IsOtherParaValueNull() {
+                return this.IsNull(this.tableCalculateParameter.OtherParaValueColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetOtherValueNull() {
-                this[this.tableCalculateParameter.OtherValueColumn] = global::System.Convert.DBNull;
+            public void SetOtherParaValueNull() {
+                this[this.tableCalculateParameter.OtherParaValueColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -13544,7 +13667,7 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnControlNameEN;
             
-            private global::System.Data.DataColumn columnModel;
+            private global::System.Data.DataColumn columnControlModel;
             
             private global::System.Data.DataColumn columnUnitType;
             
@@ -13561,6 +13684,16 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnRemarkEN;
             
             private global::System.Data.DataColumn columnlang_id;
+            
+            private global::System.Data.DataColumn columnDescription1;
+            
+            private global::System.Data.DataColumn columnDescription2;
+            
+            private global::System.Data.DataColumn columnDescription3;
+            
+            private global::System.Data.DataColumn columnDescription4;
+            
+            private global::System.Data.DataColumn columnDescription5;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -13614,9 +13747,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ModelColumn {
+            public global::System.Data.DataColumn ControlModelColumn {
                 get {
-                    return this.columnModel;
+                    return this.columnControlModel;
                 }
             }
             
@@ -13686,6 +13819,46 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Description1Column {
+                get {
+                    return this.columnDescription1;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Description2Column {
+                get {
+                    return this.columnDescription2;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Description3Column {
+                get {
+                    return this.columnDescription3;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Description4Column {
+                get {
+                    return this.columnDescription4;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Description5Column {
+                get {
+                    return this.columnDescription5;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -13734,7 +13907,7 @@ namespace AlteVan {
                 this.columnID = base.Columns["ID"];
                 this.columnControlNameCN = base.Columns["ControlNameCN"];
                 this.columnControlNameEN = base.Columns["ControlNameEN"];
-                this.columnModel = base.Columns["Model"];
+                this.columnControlModel = base.Columns["ControlModel"];
                 this.columnUnitType = base.Columns["UnitType"];
                 this.columnAreaID = base.Columns["AreaID"];
                 this.columnMaxIdusCount = base.Columns["MaxIdusCount"];
@@ -13743,6 +13916,11 @@ namespace AlteVan {
                 this.columnRemarkCN = base.Columns["RemarkCN"];
                 this.columnRemarkEN = base.Columns["RemarkEN"];
                 this.columnlang_id = base.Columns["lang_id"];
+                this.columnDescription1 = base.Columns["Description1"];
+                this.columnDescription2 = base.Columns["Description2"];
+                this.columnDescription3 = base.Columns["Description3"];
+                this.columnDescription4 = base.Columns["Description4"];
+                this.columnDescription5 = base.Columns["Description5"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -13754,8 +13932,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnControlNameCN);
                 this.columnControlNameEN = new global::System.Data.DataColumn("ControlNameEN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnControlNameEN);
-                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnModel);
+                this.columnControlModel = new global::System.Data.DataColumn("ControlModel", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnControlModel);
                 this.columnUnitType = new global::System.Data.DataColumn("UnitType", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUnitType);
                 this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
@@ -13772,6 +13950,16 @@ namespace AlteVan {
                 base.Columns.Add(this.columnRemarkEN);
                 this.columnlang_id = new global::System.Data.DataColumn("lang_id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnlang_id);
+                this.columnDescription1 = new global::System.Data.DataColumn("Description1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription1);
+                this.columnDescription2 = new global::System.Data.DataColumn("Description2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription2);
+                this.columnDescription3 = new global::System.Data.DataColumn("Description3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription3);
+                this.columnDescription4 = new global::System.Data.DataColumn("Description4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription4);
+                this.columnDescription5 = new global::System.Data.DataColumn("Description5", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription5);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -13859,17 +14047,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Model {
+            public string ControlModel {
                 get {
                     try {
-                        return ((string)(this[this.tableCentralControl.ModelColumn]));
+                        return ((string)(this[this.tableCentralControl.ControlModelColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'CentralControl\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'ControlModel\' in table \'CentralControl\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCentralControl.ModelColumn] = value;
+                    this[this.tableCentralControl.ControlModelColumn] = value;
                 }
             }
             
@@ -14003,6 +14191,86 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableCentralControl.Description1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description1\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.Description1Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableCentralControl.Description2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description2\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.Description2Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableCentralControl.Description3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description3\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.Description3Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableCentralControl.Description4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description4\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.Description4Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description5 {
+                get {
+                    try {
+                        return ((string)(this[this.tableCentralControl.Description5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description5\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.Description5Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsControlNameCNNull() {
                 return this.IsNull(this.tableCentralControl.ControlNameCNColumn);
             }
@@ -14027,14 +14295,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsModelNull() {
-                return this.IsNull(this.tableCentralControl.ModelColumn);
+            public bool IsControlModelNull() {
+                return this.IsNull(this.tableCentralControl.ControlModelColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetModelNull() {
-                this[this.tableCentralControl.ModelColumn] = global::System.Convert.DBNull;
+            public void SetControlModelNull() {
+                this[this.tableCentralControl.ControlModelColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -14131,6 +14399,66 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void Setlang_idNull() {
                 this[this.tableCentralControl.lang_idColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescription1Null() {
+                return this.IsNull(this.tableCentralControl.Description1Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescription1Null() {
+                this[this.tableCentralControl.Description1Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescription2Null() {
+                return this.IsNull(this.tableCentralControl.Description2Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescription2Null() {
+                this[this.tableCentralControl.Description2Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescription3Null() {
+                return this.IsNull(this.tableCentralControl.Description3Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescription3Null() {
+                this[this.tableCentralControl.Description3Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescription4Null() {
+                return this.IsNull(this.tableCentralControl.Description4Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescription4Null() {
+                this[this.tableCentralControl.Description4Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescription5Null() {
+                return this.IsNull(this.tableCentralControl.Description5Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescription5Null() {
+                this[this.tableCentralControl.Description5Column] = global::System.Convert.DBNull;
             }
         }
         
@@ -24431,6 +24759,8 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnRemark;
             
+            private global::System.Data.DataColumn columnRefrigerant;
+            
             private global::System.Data.DataColumn columnDefaultCoolLr;
             
             private global::System.Data.DataColumn columnDefaultHeatLr;
@@ -24551,6 +24881,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RefrigerantColumn {
+                get {
+                    return this.columnRefrigerant;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn DefaultCoolLrColumn {
                 get {
                     return this.columnDefaultCoolLr;
@@ -24654,6 +24992,7 @@ namespace AlteVan {
                 this.columnDisplayOrder = base.Columns["DisplayOrder"];
                 this.columnVoltage = base.Columns["Voltage"];
                 this.columnRemark = base.Columns["Remark"];
+                this.columnRefrigerant = base.Columns["Refrigerant"];
                 this.columnDefaultCoolLr = base.Columns["DefaultCoolLr"];
                 this.columnDefaultHeatLr = base.Columns["DefaultHeatLr"];
                 this.columnMinCoolLr = base.Columns["MinCoolLr"];
@@ -24685,6 +25024,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnVoltage);
                 this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRemark);
+                this.columnRefrigerant = new global::System.Data.DataColumn("Refrigerant", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRefrigerant);
                 this.columnDefaultCoolLr = new global::System.Data.DataColumn("DefaultCoolLr", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDefaultCoolLr);
                 this.columnDefaultHeatLr = new global::System.Data.DataColumn("DefaultHeatLr", typeof(double), null, global::System.Data.MappingType.Element);
@@ -24896,6 +25237,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Refrigerant {
+                get {
+                    try {
+                        return ((string)(this[this.tableOutdoor.RefrigerantColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Refrigerant\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.RefrigerantColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public double DefaultCoolLr {
                 get {
                     try {
@@ -25100,6 +25457,18 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRefrigerantNull() {
+                return this.IsNull(this.tableOutdoor.RefrigerantColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRefrigerantNull() {
+                this[this.tableOutdoor.RefrigerantColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsDefaultCoolLrNull() {
                 return this.IsNull(this.tableOutdoor.DefaultCoolLrColumn);
             }
@@ -25182,6 +25551,8 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnSysCheckId;
             
+            private global::System.Data.DataColumn columnType;
+            
             private global::System.Data.DataColumn columnSortNumber;
             
             private global::System.Data.DataColumn columnCheckType;
@@ -25237,6 +25608,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn SysCheckIdColumn {
                 get {
                     return this.columnSysCheckId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TypeColumn {
+                get {
+                    return this.columnType;
                 }
             }
             
@@ -25353,6 +25732,7 @@ namespace AlteVan {
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
                 this.columnSysCheckId = base.Columns["SysCheckId"];
+                this.columnType = base.Columns["Type"];
                 this.columnSortNumber = base.Columns["SortNumber"];
                 this.columnCheckType = base.Columns["CheckType"];
                 this.columnCheckValue = base.Columns["CheckValue"];
@@ -25370,6 +25750,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnID);
                 this.columnSysCheckId = new global::System.Data.DataColumn("SysCheckId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSysCheckId);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
                 this.columnSortNumber = new global::System.Data.DataColumn("SortNumber", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSortNumber);
                 this.columnCheckType = new global::System.Data.DataColumn("CheckType", typeof(int), null, global::System.Data.MappingType.Element);
@@ -25452,6 +25834,22 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableSysCheckItem.SysCheckIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Type {
+                get {
+                    try {
+                        return ((int)(this[this.tableSysCheckItem.TypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'SysCheckItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheckItem.TypeColumn] = value;
                 }
             }
             
@@ -25593,6 +25991,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetSysCheckIdNull() {
                 this[this.tableSysCheckItem.SysCheckIdColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableSysCheckItem.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableSysCheckItem.TypeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -31004,6 +31414,8 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnCap_Switch;
             
+            private global::System.Data.DataColumn columnCap;
+            
             private global::System.Data.DataColumn columnCorrOne;
             
             private global::System.Data.DataColumn columnLine_Cur;
@@ -31166,6 +31578,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapColumn {
+                get {
+                    return this.columnCap;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn CorrOneColumn {
                 get {
                     return this.columnCorrOne;
@@ -31251,6 +31671,7 @@ namespace AlteVan {
                 this.columnCubage_Max = base.Columns["Cubage_Max"];
                 this.columnCapacity = base.Columns["Capacity"];
                 this.columnCap_Switch = base.Columns["Cap_Switch"];
+                this.columnCap = base.Columns["Cap"];
                 this.columnCorrOne = base.Columns["CorrOne"];
                 this.columnLine_Cur = base.Columns["Line_Cur"];
                 this.columnIsComponent = base.Columns["IsComponent"];
@@ -31291,6 +31712,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnCapacity);
                 this.columnCap_Switch = new global::System.Data.DataColumn("Cap_Switch", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCap_Switch);
+                this.columnCap = new global::System.Data.DataColumn("Cap", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCap);
                 this.columnCorrOne = new global::System.Data.DataColumn("CorrOne", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCorrOne);
                 this.columnLine_Cur = new global::System.Data.DataColumn("Line_Cur", typeof(string), null, global::System.Data.MappingType.Element);
@@ -31592,6 +32015,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Cap {
+                get {
+                    try {
+                        return ((string)(this[this.tableKITModel.CapColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Cap\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.CapColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string CorrOne {
                 get {
                     try {
@@ -31816,6 +32255,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetCap_SwitchNull() {
                 this[this.tableKITModel.Cap_SwitchColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapNull() {
+                return this.IsNull(this.tableKITModel.CapColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapNull() {
+                this[this.tableKITModel.CapColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

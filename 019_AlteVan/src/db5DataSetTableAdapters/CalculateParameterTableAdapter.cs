@@ -143,8 +143,8 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "CalculateParameter";
             tableMapping.ColumnMappings.Add("ID", "ID");
-            tableMapping.ColumnMappings.Add("Value", "Value");
-            tableMapping.ColumnMappings.Add("OtherValue", "OtherValue");
+            tableMapping.ColumnMappings.Add("ParaValue", "ParaValue");
+            tableMapping.ColumnMappings.Add("OtherParaValue", "OtherParaValue");
             tableMapping.ColumnMappings.Add("ParaRangeMin", "ParaRangeMin");
             tableMapping.ColumnMappings.Add("ParaRangeMax", "ParaRangeMax");
             tableMapping.ColumnMappings.Add("OtherMin", "OtherMin");
@@ -161,10 +161,10 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `CalculateParameter` (`Value`, `OtherValue`, `ParaRangeMin`, `ParaRangeMax`, `OtherMin`, `OtherMax`, `ParaType`, `CalculateValue`) VALUES (?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `CalculateParameter` (`ParaValue`, `OtherParaValue`, `ParaRangeMin`, `ParaRangeMax`, `OtherMin`, `OtherMax`, `ParaType`, `CalculateValue`) VALUES (?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Value", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Value", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OtherValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherValue", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ParaValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaValue", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OtherParaValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherParaValue", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ParaRangeMin", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaRangeMin", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ParaRangeMax", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaRangeMax", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OtherMin", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherMin", DataRowVersion.Current, false, null));
@@ -174,10 +174,10 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `CalculateParameter` SET `Value` = ?, `OtherValue` = ?, `ParaRangeMin` = ?, `ParaRangeMax` = ?, `OtherMin` = ?, `OtherMax` = ?, `ParaType` = ?, `CalculateValue` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `CalculateParameter` SET `ParaValue` = ?, `OtherParaValue` = ?, `ParaRangeMin` = ?, `ParaRangeMax` = ?, `OtherMin` = ?, `OtherMax` = ?, `ParaType` = ?, `CalculateValue` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Value", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Value", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OtherValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherValue", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ParaValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaValue", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OtherParaValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherParaValue", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ParaRangeMin", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaRangeMin", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ParaRangeMax", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ParaRangeMax", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OtherMin", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OtherMin", DataRowVersion.Current, false, null));
@@ -202,7 +202,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Value, OtherValue, ParaRangeMin, ParaRangeMax, OtherMin, OtherMax, ParaType, CalculateValue FROM CalculateParameter";
+            this._commandCollection[0].CommandText = "SELECT ID, ParaValue, OtherParaValue, ParaRangeMin, ParaRangeMax, OtherMin, OtherMax, ParaType, CalculateValue FROM CalculateParameter";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -302,24 +302,24 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(string Value, string OtherValue, string ParaRangeMin, string ParaRangeMax, string OtherMin, string OtherMax, string ParaType, string CalculateValue)
+        public virtual int Insert(string ParaValue, string OtherParaValue, string ParaRangeMin, string ParaRangeMax, string OtherMin, string OtherMax, string ParaType, string CalculateValue)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((Value == null))
+            if ((ParaValue == null))
             {
                 parameters[0].Value = DBNull.Value;
             }
             else
             {
-                parameters[0].Value = ((Value));
+                parameters[0].Value = ((ParaValue));
             }
-            if ((OtherValue == null))
+            if ((OtherParaValue == null))
             {
                 parameters[1].Value = DBNull.Value;
             }
             else
             {
-                parameters[1].Value = ((OtherValue));
+                parameters[1].Value = ((OtherParaValue));
             }
             if ((ParaRangeMin == null))
             {

@@ -145,7 +145,7 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("ControlNameCN", "ControlNameCN");
             tableMapping.ColumnMappings.Add("ControlNameEN", "ControlNameEN");
-            tableMapping.ColumnMappings.Add("Model", "Model");
+            tableMapping.ColumnMappings.Add("ControlModel", "ControlModel");
             tableMapping.ColumnMappings.Add("UnitType", "UnitType");
             tableMapping.ColumnMappings.Add("AreaID", "AreaID");
             tableMapping.ColumnMappings.Add("MaxIdusCount", "MaxIdusCount");
@@ -154,6 +154,11 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("RemarkCN", "RemarkCN");
             tableMapping.ColumnMappings.Add("RemarkEN", "RemarkEN");
             tableMapping.ColumnMappings.Add("lang_id", "lang_id");
+            tableMapping.ColumnMappings.Add("Description1", "Description1");
+            tableMapping.ColumnMappings.Add("Description2", "Description2");
+            tableMapping.ColumnMappings.Add("Description3", "Description3");
+            tableMapping.ColumnMappings.Add("Description4", "Description4");
+            tableMapping.ColumnMappings.Add("Description5", "Description5");
             this._adapter.TableMappings.Add(tableMapping);
 
             this._adapter.DeleteCommand = new OleDbCommand();
@@ -164,11 +169,11 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `CentralControl` (`ControlNameCN`, `ControlNameEN`, `Model`, `UnitType`, `AreaID`, `MaxIdusCount`, `MaxFloorCount`, `PicName`, `RemarkCN`, `RemarkEN`, `lang_id`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `CentralControl` (`ControlNameCN`, `ControlNameEN`, `ControlModel`, `UnitType`, `AreaID`, `MaxIdusCount`, `MaxFloorCount`, `PicName`, `RemarkCN`, `RemarkEN`, `lang_id`, `Description1`, `Description2`, `Description3`, `Description4`, `Description5`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ControlNameCN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ControlNameCN", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ControlNameEN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ControlNameEN", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Model", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Model", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ControlModel", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ControlModel", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("UnitType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "UnitType", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("AreaID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaID", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MaxIdusCount", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxIdusCount", DataRowVersion.Current, false, null));
@@ -177,14 +182,19 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("RemarkCN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RemarkCN", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("RemarkEN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RemarkEN", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("lang_id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "lang_id", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Description1", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description1", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Description2", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description2", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Description3", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description3", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Description4", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description4", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Description5", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description5", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `CentralControl` SET `ControlNameCN` = ?, `ControlNameEN` = ?, `Model` = ?, `UnitType` = ?, `AreaID` = ?, `MaxIdusCount` = ?, `MaxFloorCount` = ?, `PicName` = ?, `RemarkCN` = ?, `RemarkEN` = ?, `lang_id` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `CentralControl` SET `ControlNameCN` = ?, `ControlNameEN` = ?, `ControlModel` = ?, `UnitType` = ?, `AreaID` = ?, `MaxIdusCount` = ?, `MaxFloorCount` = ?, `PicName` = ?, `RemarkCN` = ?, `RemarkEN` = ?, `lang_id` = ?, `Description1` = ?, `Description2` = ?, `Description3` = ?, `Description4` = ?, `Description5` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ControlNameCN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ControlNameCN", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ControlNameEN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ControlNameEN", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Model", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Model", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ControlModel", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ControlModel", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("UnitType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "UnitType", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("AreaID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaID", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MaxIdusCount", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxIdusCount", DataRowVersion.Current, false, null));
@@ -193,6 +203,11 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("RemarkCN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RemarkCN", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("RemarkEN", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RemarkEN", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("lang_id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "lang_id", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Description1", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description1", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Description2", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description2", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Description3", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description3", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Description4", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description4", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Description5", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Description5", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
 
@@ -211,7 +226,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, ControlNameCN, ControlNameEN, Model, UnitType, AreaID, MaxIdusCount, MaxFloorCount, PicName, RemarkCN, RemarkEN, lang_id FROM CentralControl";
+            this._commandCollection[0].CommandText = "SELECT ID, ControlNameCN, ControlNameEN, ControlModel, UnitType, AreaID, MaxIdusCount, MaxFloorCount, PicName, RemarkCN, RemarkEN, lang_id, Description1, Description2, Description3, Description4, Description5 FROM CentralControl";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -311,7 +326,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(string ControlNameCN, string ControlNameEN, string Model, Nullable<int> UnitType, Nullable<int> AreaID, Nullable<int> MaxIdusCount, Nullable<int> MaxFloorCount, string PicName, string RemarkCN, string RemarkEN, Nullable<int> lang_id)
+        public virtual int Insert(string ControlNameCN, string ControlNameEN, string ControlModel, Nullable<int> UnitType, Nullable<int> AreaID, Nullable<int> MaxIdusCount, Nullable<int> MaxFloorCount, string PicName, string RemarkCN, string RemarkEN, Nullable<int> lang_id, string Description1, string Description2, string Description3, string Description4, string Description5)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((ControlNameCN == null))
@@ -330,13 +345,13 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[1].Value = ((ControlNameEN));
             }
-            if ((Model == null))
+            if ((ControlModel == null))
             {
                 parameters[2].Value = DBNull.Value;
             }
             else
             {
-                parameters[2].Value = ((Model));
+                parameters[2].Value = ((ControlModel));
             }
             if ((UnitType.HasValue == true))
             {
@@ -401,6 +416,46 @@ namespace AlteVan.db5DataSetTableAdapters
             else
             {
                 parameters[10].Value = DBNull.Value;
+            }
+            if ((Description1 == null))
+            {
+                parameters[11].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[11].Value = ((Description1));
+            }
+            if ((Description2 == null))
+            {
+                parameters[12].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[12].Value = ((Description2));
+            }
+            if ((Description3 == null))
+            {
+                parameters[13].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[13].Value = ((Description3));
+            }
+            if ((Description4 == null))
+            {
+                parameters[14].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[14].Value = ((Description4));
+            }
+            if ((Description5 == null))
+            {
+                parameters[15].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[15].Value = ((Description5));
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

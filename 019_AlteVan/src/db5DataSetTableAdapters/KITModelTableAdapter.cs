@@ -158,6 +158,7 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("Cubage_Max", "Cubage_Max");
             tableMapping.ColumnMappings.Add("Capacity", "Capacity");
             tableMapping.ColumnMappings.Add("Cap_Switch", "Cap_Switch");
+            tableMapping.ColumnMappings.Add("Cap", "Cap");
             tableMapping.ColumnMappings.Add("CorrOne", "CorrOne");
             tableMapping.ColumnMappings.Add("Line_Cur", "Line_Cur");
             tableMapping.ColumnMappings.Add("IsComponent", "IsComponent");
@@ -171,7 +172,7 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `KITModel` (`AreaID`, `Name`, `Model`, `CoolCap`, `HeatCap`, `CoolCap_Min`, `CoolCap_Max`, `HeatCap_Min`, `HeatCap_Max`, `WindVol_Min`, `WindVol_Max`, `Cubage_Min`, `Cubage_Max`, `Capacity`, `Cap_Switch`, `CorrOne`, `Line_Cur`, `IsComponent`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `KITModel` (`AreaID`, `Name`, `Model`, `CoolCap`, `HeatCap`, `CoolCap_Min`, `CoolCap_Max`, `HeatCap_Min`, `HeatCap_Max`, `WindVol_Min`, `WindVol_Max`, `Cubage_Min`, `Cubage_Max`, `Capacity`, `Cap_Switch`, `Cap`, `CorrOne`, `Line_Cur`, `IsComponent`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("AreaID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaID", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
@@ -188,13 +189,14 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Cubage_Max", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cubage_Max", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Cap_Switch", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cap_Switch", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Cap", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cap", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("CorrOne", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CorrOne", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Line_Cur", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Line_Cur", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("IsComponent", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsComponent", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `KITModel` SET `AreaID` = ?, `Name` = ?, `Model` = ?, `CoolCap` = ?, `HeatCap` = ?, `CoolCap_Min` = ?, `CoolCap_Max` = ?, `HeatCap_Min` = ?, `HeatCap_Max` = ?, `WindVol_Min` = ?, `WindVol_Max` = ?, `Cubage_Min` = ?, `Cubage_Max` = ?, `Capacity` = ?, `Cap_Switch` = ?, `CorrOne` = ?, `Line_Cur` = ?, `IsComponent` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `KITModel` SET `AreaID` = ?, `Name` = ?, `Model` = ?, `CoolCap` = ?, `HeatCap` = ?, `CoolCap_Min` = ?, `CoolCap_Max` = ?, `HeatCap_Min` = ?, `HeatCap_Max` = ?, `WindVol_Min` = ?, `WindVol_Max` = ?, `Cubage_Min` = ?, `Cubage_Max` = ?, `Capacity` = ?, `Cap_Switch` = ?, `Cap` = ?, `CorrOne` = ?, `Line_Cur` = ?, `IsComponent` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("AreaID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaID", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
@@ -211,6 +213,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Cubage_Max", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cubage_Max", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Capacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Capacity", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Cap_Switch", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cap_Switch", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Cap", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Cap", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("CorrOne", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CorrOne", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Line_Cur", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Line_Cur", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("IsComponent", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsComponent", DataRowVersion.Current, false, null));
@@ -232,7 +235,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, AreaID, Name, Model, CoolCap, HeatCap, CoolCap_Min, CoolCap_Max, HeatCap_Min, HeatCap_Max, WindVol_Min, WindVol_Max, Cubage_Min, Cubage_Max, Capacity, Cap_Switch, CorrOne, Line_Cur, IsComponent FROM KITModel";
+            this._commandCollection[0].CommandText = "SELECT ID, AreaID, Name, Model, CoolCap, HeatCap, CoolCap_Min, CoolCap_Max, HeatCap_Min, HeatCap_Max, WindVol_Min, WindVol_Max, Cubage_Min, Cubage_Max, Capacity, Cap_Switch, Cap, CorrOne, Line_Cur, IsComponent FROM KITModel";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -332,7 +335,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> AreaID, string Name, string Model, Nullable<double> CoolCap, Nullable<double> HeatCap, Nullable<double> CoolCap_Min, Nullable<double> CoolCap_Max, Nullable<double> HeatCap_Min, Nullable<double> HeatCap_Max, Nullable<double> WindVol_Min, Nullable<double> WindVol_Max, Nullable<double> Cubage_Min, Nullable<double> Cubage_Max, Nullable<double> Capacity, string Cap_Switch, string CorrOne, string Line_Cur, Nullable<bool> IsComponent)
+        public virtual int Insert(Nullable<int> AreaID, string Name, string Model, Nullable<double> CoolCap, Nullable<double> HeatCap, Nullable<double> CoolCap_Min, Nullable<double> CoolCap_Max, Nullable<double> HeatCap_Min, Nullable<double> HeatCap_Max, Nullable<double> WindVol_Min, Nullable<double> WindVol_Max, Nullable<double> Cubage_Min, Nullable<double> Cubage_Max, Nullable<double> Capacity, string Cap_Switch, string Cap, string CorrOne, string Line_Cur, Nullable<bool> IsComponent)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((AreaID.HasValue == true))
@@ -455,29 +458,37 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[14].Value = ((Cap_Switch));
             }
-            if ((CorrOne == null))
+            if ((Cap == null))
             {
                 parameters[15].Value = DBNull.Value;
             }
             else
             {
-                parameters[15].Value = ((CorrOne));
+                parameters[15].Value = ((Cap));
             }
-            if ((Line_Cur == null))
+            if ((CorrOne == null))
             {
                 parameters[16].Value = DBNull.Value;
             }
             else
             {
-                parameters[16].Value = ((Line_Cur));
+                parameters[16].Value = ((CorrOne));
             }
-            if ((IsComponent.HasValue == true))
+            if ((Line_Cur == null))
             {
-                parameters[17].Value = ((IsComponent.Value));
+                parameters[17].Value = DBNull.Value;
             }
             else
             {
-                parameters[17].Value = DBNull.Value;
+                parameters[17].Value = ((Line_Cur));
+            }
+            if ((IsComponent.HasValue == true))
+            {
+                parameters[18].Value = ((IsComponent.Value));
+            }
+            else
+            {
+                parameters[18].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

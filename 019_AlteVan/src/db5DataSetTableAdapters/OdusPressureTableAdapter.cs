@@ -143,6 +143,7 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "OdusPressure";
             tableMapping.ColumnMappings.Add("ID", "ID");
+            tableMapping.ColumnMappings.Add("Outdoor_ID", "Outdoor_ID");
             tableMapping.ColumnMappings.Add("Series", "Series");
             tableMapping.ColumnMappings.Add("OdusModel", "OdusModel");
             tableMapping.ColumnMappings.Add("Pressure_Optional", "Pressure_Optional");
@@ -158,8 +159,9 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `OdusPressure` (`Series`, `OdusModel`, `Pressure_Optional`, `Description`, `IsRecommend`) VALUES (?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `OdusPressure` (`Outdoor_ID`, `Series`, `OdusModel`, `Pressure_Optional`, `Description`, `IsRecommend`) VALUES (?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Outdoor_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Outdoor_ID", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Series", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Series", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OdusModel", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OdusModel", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Pressure_Optional", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Pressure_Optional", DataRowVersion.Current, false, null));
@@ -168,8 +170,9 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `OdusPressure` SET `Series` = ?, `OdusModel` = ?, `Pressure_Optional` = ?, `Description` = ?, `IsRecommend` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `OdusPressure` SET `Outdoor_ID` = ?, `Series` = ?, `OdusModel` = ?, `Pressure_Optional` = ?, `Description` = ?, `IsRecommend` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Outdoor_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Outdoor_ID", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Series", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Series", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OdusModel", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OdusModel", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Pressure_Optional", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Pressure_Optional", DataRowVersion.Current, false, null));
@@ -193,7 +196,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Series, OdusModel, Pressure_Optional, Description, IsRecommend FROM OdusPressure";
+            this._commandCollection[0].CommandText = "SELECT ID, Outdoor_ID, Series, OdusModel, Pressure_Optional, Description, IsRecommend FROM OdusPressure";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -293,48 +296,56 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(string Series, string OdusModel, string Pressure_Optional, string Description, Nullable<bool> IsRecommend)
+        public virtual int Insert(Nullable<int> Outdoor_ID, string Series, string OdusModel, string Pressure_Optional, string Description, Nullable<bool> IsRecommend)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((Series == null))
+            if ((Outdoor_ID.HasValue == true))
             {
-                parameters[0].Value = DBNull.Value;
+                parameters[0].Value = ((Outdoor_ID.Value));
             }
             else
             {
-                parameters[0].Value = ((Series));
+                parameters[0].Value = DBNull.Value;
             }
-            if ((OdusModel == null))
+            if ((Series == null))
             {
                 parameters[1].Value = DBNull.Value;
             }
             else
             {
-                parameters[1].Value = ((OdusModel));
+                parameters[1].Value = ((Series));
             }
-            if ((Pressure_Optional == null))
+            if ((OdusModel == null))
             {
                 parameters[2].Value = DBNull.Value;
             }
             else
             {
-                parameters[2].Value = ((Pressure_Optional));
+                parameters[2].Value = ((OdusModel));
             }
-            if ((Description == null))
+            if ((Pressure_Optional == null))
             {
                 parameters[3].Value = DBNull.Value;
             }
             else
             {
-                parameters[3].Value = ((Description));
+                parameters[3].Value = ((Pressure_Optional));
             }
-            if ((IsRecommend.HasValue == true))
+            if ((Description == null))
             {
-                parameters[4].Value = ((IsRecommend.Value));
+                parameters[4].Value = DBNull.Value;
             }
             else
             {
-                parameters[4].Value = DBNull.Value;
+                parameters[4].Value = ((Description));
+            }
+            if ((IsRecommend.HasValue == true))
+            {
+                parameters[5].Value = ((IsRecommend.Value));
+            }
+            else
+            {
+                parameters[5].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

@@ -152,6 +152,7 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("DisplayOrder", "DisplayOrder");
             tableMapping.ColumnMappings.Add("Voltage", "Voltage");
             tableMapping.ColumnMappings.Add("Remark", "Remark");
+            tableMapping.ColumnMappings.Add("Refrigerant", "Refrigerant");
             tableMapping.ColumnMappings.Add("DefaultCoolLr", "DefaultCoolLr");
             tableMapping.ColumnMappings.Add("DefaultHeatLr", "DefaultHeatLr");
             tableMapping.ColumnMappings.Add("MinCoolLr", "MinCoolLr");
@@ -168,7 +169,7 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `Outdoor` (`Outdoor_ID`, `Name_Chinese`, `Name_English`, `AreaID`, `OdusSeries`, `IsStandard`, `DisplayOrder`, `Voltage`, `Remark`, `DefaultCoolLr`, `DefaultHeatLr`, `MinCoolLr`, `MinHeatLr`, `MaxCoolLr`, `MaxHeatLr`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `Outdoor` (`Outdoor_ID`, `Name_Chinese`, `Name_English`, `AreaID`, `OdusSeries`, `IsStandard`, `DisplayOrder`, `Voltage`, `Remark`, `Refrigerant`, `DefaultCoolLr`, `DefaultHeatLr`, `MinCoolLr`, `MinHeatLr`, `MaxCoolLr`, `MaxHeatLr`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Outdoor_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Outdoor_ID", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name_Chinese", DataRowVersion.Current, false, null));
@@ -179,6 +180,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DisplayOrder", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DisplayOrder", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Voltage", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Voltage", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Remark", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Remark", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Refrigerant", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Refrigerant", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DefaultCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DefaultCoolLr", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DefaultHeatLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DefaultHeatLr", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MinCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinCoolLr", DataRowVersion.Current, false, null));
@@ -188,7 +190,7 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `Outdoor` SET `Outdoor_ID` = ?, `Name_Chinese` = ?, `Name_English` = ?, `AreaID` = ?, `OdusSeries` = ?, `IsStandard` = ?, `DisplayOrder` = ?, `Voltage` = ?, `Remark` = ?, `DefaultCoolLr` = ?, `DefaultHeatLr` = ?, `MinCoolLr` = ?, `MinHeatLr` = ?, `MaxCoolLr` = ?, `MaxHeatLr` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `Outdoor` SET `Outdoor_ID` = ?, `Name_Chinese` = ?, `Name_English` = ?, `AreaID` = ?, `OdusSeries` = ?, `IsStandard` = ?, `DisplayOrder` = ?, `Voltage` = ?, `Remark` = ?, `Refrigerant` = ?, `DefaultCoolLr` = ?, `DefaultHeatLr` = ?, `MinCoolLr` = ?, `MinHeatLr` = ?, `MaxCoolLr` = ?, `MaxHeatLr` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Outdoor_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Outdoor_ID", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name_Chinese", DataRowVersion.Current, false, null));
@@ -199,6 +201,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DisplayOrder", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DisplayOrder", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Voltage", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Voltage", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Remark", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Remark", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Refrigerant", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Refrigerant", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DefaultCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DefaultCoolLr", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DefaultHeatLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DefaultHeatLr", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MinCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinCoolLr", DataRowVersion.Current, false, null));
@@ -223,7 +226,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Outdoor_ID, Name_Chinese, Name_English, AreaID, OdusSeries, IsStandard, DisplayOrder, Voltage, Remark, DefaultCoolLr, DefaultHeatLr, MinCoolLr, MinHeatLr, MaxCoolLr, MaxHeatLr FROM Outdoor";
+            this._commandCollection[0].CommandText = "SELECT ID, Outdoor_ID, Name_Chinese, Name_English, AreaID, OdusSeries, IsStandard, DisplayOrder, Voltage, Remark, Refrigerant, DefaultCoolLr, DefaultHeatLr, MinCoolLr, MinHeatLr, MaxCoolLr, MaxHeatLr FROM Outdoor";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -290,7 +293,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> Outdoor_ID, string Name_Chinese, string Name_English, Nullable<int> AreaID, string OdusSeries, Nullable<int> IsStandard, Nullable<int> DisplayOrder, string Voltage, string Remark, Nullable<double> DefaultCoolLr, Nullable<double> DefaultHeatLr, Nullable<double> MinCoolLr, Nullable<double> MinHeatLr, Nullable<double> MaxCoolLr, Nullable<double> MaxHeatLr)
+        public virtual int Insert(Nullable<int> Outdoor_ID, string Name_Chinese, string Name_English, Nullable<int> AreaID, string OdusSeries, Nullable<int> IsStandard, Nullable<int> DisplayOrder, string Voltage, string Remark, string Refrigerant, Nullable<double> DefaultCoolLr, Nullable<double> DefaultHeatLr, Nullable<double> MinCoolLr, Nullable<double> MinHeatLr, Nullable<double> MaxCoolLr, Nullable<double> MaxHeatLr)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((Outdoor_ID.HasValue == true))
@@ -365,53 +368,61 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[8].Value = ((Remark));
             }
-            if ((DefaultCoolLr.HasValue == true))
-            {
-                parameters[9].Value = ((DefaultCoolLr.Value));
-            }
-            else
+            if ((Refrigerant == null))
             {
                 parameters[9].Value = DBNull.Value;
             }
-            if ((DefaultHeatLr.HasValue == true))
+            else
             {
-                parameters[10].Value = ((DefaultHeatLr.Value));
+                parameters[9].Value = ((Refrigerant));
+            }
+            if ((DefaultCoolLr.HasValue == true))
+            {
+                parameters[10].Value = ((DefaultCoolLr.Value));
             }
             else
             {
                 parameters[10].Value = DBNull.Value;
             }
-            if ((MinCoolLr.HasValue == true))
+            if ((DefaultHeatLr.HasValue == true))
             {
-                parameters[11].Value = ((MinCoolLr.Value));
+                parameters[11].Value = ((DefaultHeatLr.Value));
             }
             else
             {
                 parameters[11].Value = DBNull.Value;
             }
-            if ((MinHeatLr.HasValue == true))
+            if ((MinCoolLr.HasValue == true))
             {
-                parameters[12].Value = ((MinHeatLr.Value));
+                parameters[12].Value = ((MinCoolLr.Value));
             }
             else
             {
                 parameters[12].Value = DBNull.Value;
             }
-            if ((MaxCoolLr.HasValue == true))
+            if ((MinHeatLr.HasValue == true))
             {
-                parameters[13].Value = ((MaxCoolLr.Value));
+                parameters[13].Value = ((MinHeatLr.Value));
             }
             else
             {
                 parameters[13].Value = DBNull.Value;
             }
-            if ((MaxHeatLr.HasValue == true))
+            if ((MaxCoolLr.HasValue == true))
             {
-                parameters[14].Value = ((MaxHeatLr.Value));
+                parameters[14].Value = ((MaxCoolLr.Value));
             }
             else
             {
                 parameters[14].Value = DBNull.Value;
+            }
+            if ((MaxHeatLr.HasValue == true))
+            {
+                parameters[15].Value = ((MaxHeatLr.Value));
+            }
+            else
+            {
+                parameters[15].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

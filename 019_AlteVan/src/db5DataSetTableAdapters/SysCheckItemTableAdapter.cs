@@ -144,6 +144,7 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.DataSetTable = "SysCheckItem";
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("SysCheckId", "SysCheckId");
+            tableMapping.ColumnMappings.Add("Type", "Type");
             tableMapping.ColumnMappings.Add("SortNumber", "SortNumber");
             tableMapping.ColumnMappings.Add("CheckType", "CheckType");
             tableMapping.ColumnMappings.Add("CheckValue", "CheckValue");
@@ -162,9 +163,10 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `SysCheckItem` (`SysCheckId`, `SortNumber`, `CheckType`, `CheckValue`, `Title`, `OdusModels`, `OdusCoolCaps`, `OutdoorIds`, `Description`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `SysCheckItem` (`SysCheckId`, `Type`, `SortNumber`, `CheckType`, `CheckValue`, `Title`, `OdusModels`, `OdusCoolCaps`, `OutdoorIds`, `Description`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SysCheckId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SysCheckId", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Type", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SortNumber", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SortNumber", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("CheckType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CheckType", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("CheckValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CheckValue", DataRowVersion.Current, false, null));
@@ -176,9 +178,10 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `SysCheckItem` SET `SysCheckId` = ?, `SortNumber` = ?, `CheckType` = ?, `CheckValue` = ?, `Title` = ?, `OdusModels` = ?, `OdusCoolCaps` = ?, `OutdoorIds` = ?, `Description` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `SysCheckItem` SET `SysCheckId` = ?, `Type` = ?, `SortNumber` = ?, `CheckType` = ?, `CheckValue` = ?, `Title` = ?, `OdusModels` = ?, `OdusCoolCaps` = ?, `OutdoorIds` = ?, `Description` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SysCheckId", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SysCheckId", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Type", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Type", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SortNumber", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SortNumber", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("CheckType", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CheckType", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("CheckValue", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "CheckValue", DataRowVersion.Current, false, null));
@@ -205,7 +208,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, SysCheckId, SortNumber, CheckType, CheckValue, Title, OdusModels, OdusCoolCaps, OutdoorIds, Description FROM SysCheckItem";
+            this._commandCollection[0].CommandText = "SELECT ID, SysCheckId, Type, SortNumber, CheckType, CheckValue, Title, OdusModels, OdusCoolCaps, OutdoorIds, Description FROM SysCheckItem";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -305,7 +308,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> SysCheckId, Nullable<int> SortNumber, Nullable<int> CheckType, string CheckValue, string Title, string OdusModels, string OdusCoolCaps, string OutdoorIds, string Description)
+        public virtual int Insert(Nullable<int> SysCheckId, Nullable<int> Type, Nullable<int> SortNumber, Nullable<int> CheckType, string CheckValue, string Title, string OdusModels, string OdusCoolCaps, string OutdoorIds, string Description)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((SysCheckId.HasValue == true))
@@ -316,69 +319,77 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[0].Value = DBNull.Value;
             }
-            if ((SortNumber.HasValue == true))
+            if ((Type.HasValue == true))
             {
-                parameters[1].Value = ((SortNumber.Value));
+                parameters[1].Value = ((Type.Value));
             }
             else
             {
                 parameters[1].Value = DBNull.Value;
             }
-            if ((CheckType.HasValue == true))
+            if ((SortNumber.HasValue == true))
             {
-                parameters[2].Value = ((CheckType.Value));
+                parameters[2].Value = ((SortNumber.Value));
             }
             else
             {
                 parameters[2].Value = DBNull.Value;
             }
-            if ((CheckValue == null))
+            if ((CheckType.HasValue == true))
             {
-                parameters[3].Value = DBNull.Value;
+                parameters[3].Value = ((CheckType.Value));
             }
             else
             {
-                parameters[3].Value = ((CheckValue));
+                parameters[3].Value = DBNull.Value;
             }
-            if ((Title == null))
+            if ((CheckValue == null))
             {
                 parameters[4].Value = DBNull.Value;
             }
             else
             {
-                parameters[4].Value = ((Title));
+                parameters[4].Value = ((CheckValue));
             }
-            if ((OdusModels == null))
+            if ((Title == null))
             {
                 parameters[5].Value = DBNull.Value;
             }
             else
             {
-                parameters[5].Value = ((OdusModels));
+                parameters[5].Value = ((Title));
             }
-            if ((OdusCoolCaps == null))
+            if ((OdusModels == null))
             {
                 parameters[6].Value = DBNull.Value;
             }
             else
             {
-                parameters[6].Value = ((OdusCoolCaps));
+                parameters[6].Value = ((OdusModels));
             }
-            if ((OutdoorIds == null))
+            if ((OdusCoolCaps == null))
             {
                 parameters[7].Value = DBNull.Value;
             }
             else
             {
-                parameters[7].Value = ((OutdoorIds));
+                parameters[7].Value = ((OdusCoolCaps));
             }
-            if ((Description == null))
+            if ((OutdoorIds == null))
             {
                 parameters[8].Value = DBNull.Value;
             }
             else
             {
-                parameters[8].Value = ((Description));
+                parameters[8].Value = ((OutdoorIds));
+            }
+            if ((Description == null))
+            {
+                parameters[9].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[9].Value = ((Description));
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

@@ -145,6 +145,8 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("ID", "ID");
             tableMapping.ColumnMappings.Add("Area_ID", "Area_ID");
             tableMapping.ColumnMappings.Add("Name", "Name");
+            tableMapping.ColumnMappings.Add("Area_Chinese", "Area_Chinese");
+            tableMapping.ColumnMappings.Add("Area_English", "Area_English");
             tableMapping.ColumnMappings.Add("OutDoor_Default", "OutDoor_Default");
             tableMapping.ColumnMappings.Add("Series_Default", "Series_Default");
             tableMapping.ColumnMappings.Add("Unit_Default", "Unit_Default");
@@ -158,20 +160,24 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `area` (`Area_ID`, `Name`, `OutDoor_Default`, `Series_Default`, `Unit_Default`) VALUES (?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `area` (`Area_ID`, `Name`, `Area_Chinese`, `Area_English`, `OutDoor_Default`, `Series_Default`, `Unit_Default`) VALUES (?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Area_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Area_ID", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Area_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Area_Chinese", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Area_English", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Area_English", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OutDoor_Default", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutDoor_Default", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Series_Default", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Series_Default", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Unit_Default", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Unit_Default", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `area` SET `Area_ID` = ?, `Name` = ?, `OutDoor_Default` = ?, `Series_Default` = ?, `Unit_Default` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `area` SET `Area_ID` = ?, `Name` = ?, `Area_Chinese` = ?, `Area_English` = ?, `OutDoor_Default` = ?, `Series_Default` = ?, `Unit_Default` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Area_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Area_ID", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Area_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Area_Chinese", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Area_English", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Area_English", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OutDoor_Default", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutDoor_Default", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Series_Default", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Series_Default", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Unit_Default", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Unit_Default", DataRowVersion.Current, false, null));
@@ -193,7 +199,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Area_ID, Name, OutDoor_Default, Series_Default, Unit_Default FROM area";
+            this._commandCollection[0].CommandText = "SELECT ID, Area_ID, Name, Area_Chinese, Area_English, OutDoor_Default, Series_Default, Unit_Default FROM area";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -260,7 +266,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> Area_ID, string Name, string OutDoor_Default, string Series_Default, Nullable<int> Unit_Default)
+        public virtual int Insert(Nullable<int> Area_ID, string Name, string Area_Chinese, string Area_English, string OutDoor_Default, string Series_Default, Nullable<int> Unit_Default)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((Area_ID.HasValue == true))
@@ -279,29 +285,45 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[1].Value = ((Name));
             }
-            if ((OutDoor_Default == null))
+            if ((Area_Chinese == null))
             {
                 parameters[2].Value = DBNull.Value;
             }
             else
             {
-                parameters[2].Value = ((OutDoor_Default));
+                parameters[2].Value = ((Area_Chinese));
             }
-            if ((Series_Default == null))
+            if ((Area_English == null))
             {
                 parameters[3].Value = DBNull.Value;
             }
             else
             {
-                parameters[3].Value = ((Series_Default));
+                parameters[3].Value = ((Area_English));
             }
-            if ((Unit_Default.HasValue == true))
+            if ((OutDoor_Default == null))
             {
-                parameters[4].Value = ((Unit_Default.Value));
+                parameters[4].Value = DBNull.Value;
             }
             else
             {
-                parameters[4].Value = DBNull.Value;
+                parameters[4].Value = ((OutDoor_Default));
+            }
+            if ((Series_Default == null))
+            {
+                parameters[5].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[5].Value = ((Series_Default));
+            }
+            if ((Unit_Default.HasValue == true))
+            {
+                parameters[6].Value = ((Unit_Default.Value));
+            }
+            else
+            {
+                parameters[6].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;
