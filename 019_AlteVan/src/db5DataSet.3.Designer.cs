@@ -916,8 +916,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BranchSizeDataTable : global::System.Data.TypedTableBase<BranchSizeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -1068,8 +1066,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BranchTypeDataTable : global::System.Data.TypedTableBase<BranchTypeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -1220,8 +1216,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusRClassDataTable : global::System.Data.TypedTableBase<IdusRClassRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -1372,8 +1366,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class modifyIDDataTable : global::System.Data.TypedTableBase<modifyIDRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -1647,8 +1639,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class odusmodifyDataTable : global::System.Data.TypedTableBase<odusmodifyRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -2045,8 +2035,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RoomDataTable : global::System.Data.TypedTableBase<RoomRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -2689,8 +2677,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class TipsDataTable : global::System.Data.TypedTableBase<TipsRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -2841,8 +2827,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ResolutionDataTable : global::System.Data.TypedTableBase<ResolutionRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -3075,8 +3059,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class InResolutionViewDataTable : global::System.Data.TypedTableBase<InResolutionViewRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -3227,8 +3209,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class InSerialViewDataTable : global::System.Data.TypedTableBase<InSerialViewRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -3379,8 +3359,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BranchResolutionViewDataTable : global::System.Data.TypedTableBase<BranchResolutionViewRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -3531,8 +3509,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BranchSortDataTable : global::System.Data.TypedTableBase<BranchSortRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -4052,8 +4028,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ModeConverterSortDataTable : global::System.Data.TypedTableBase<ModeConverterSortRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -4573,8 +4547,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusmodifyViewDataTable : global::System.Data.TypedTableBase<IdusmodifyViewRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -4725,8 +4697,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class areaDataTable : global::System.Data.TypedTableBase<areaRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -5164,8 +5134,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BuildingTypeDataTable : global::System.Data.TypedTableBase<BuildingTypeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -5603,8 +5571,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IndoorSerialDataTable : global::System.Data.TypedTableBase<IndoorSerialRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -6124,8 +6090,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusBranchTubeTieDataTable : global::System.Data.TypedTableBase<IdusBranchTubeTieRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -6563,8 +6527,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusTubeTieDataTable : global::System.Data.TypedTableBase<OdusTubeTieRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -7002,8 +6964,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusPressureDataTable : global::System.Data.TypedTableBase<OdusPressureRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -7400,8 +7360,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusCapacityDataTable : global::System.Data.TypedTableBase<OdusCapacityRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -7552,8 +7510,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CalculateParameterDataTable : global::System.Data.TypedTableBase<CalculateParameterRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -8032,8 +7988,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusRecommendDataTable : global::System.Data.TypedTableBase<OdusRecommendRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -8348,8 +8302,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusSeriesRecommendDataTable : global::System.Data.TypedTableBase<OdusSeriesRecommendRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -8705,8 +8657,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusPressureItemDataTable : global::System.Data.TypedTableBase<IdusPressureItemRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -9226,8 +9176,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FrostingCoefficientDataTable : global::System.Data.TypedTableBase<FrostingCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -9460,8 +9408,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CoolingFallHeightCoefficienDataTable : global::System.Data.TypedTableBase<CoolingFallHeightCoefficienRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -9817,8 +9763,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HeatingMatchCoefficientDataTable : global::System.Data.TypedTableBase<HeatingMatchCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -10174,8 +10118,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CoolingMatchCoefficientDataTable : global::System.Data.TypedTableBase<CoolingMatchCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -10531,8 +10473,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HeatingFallHeightCoefficienDataTable : global::System.Data.TypedTableBase<HeatingFallHeightCoefficienRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -10888,8 +10828,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class DesignConditionDataTable : global::System.Data.TypedTableBase<DesignConditionRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -11368,8 +11306,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusRecommendDataTable : global::System.Data.TypedTableBase<IdusRecommendRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -11889,8 +11825,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CoolingCoefficientDataTable : global::System.Data.TypedTableBase<CoolingCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -12738,8 +12672,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HeatingCoefficientDataTable : global::System.Data.TypedTableBase<HeatingCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -13341,8 +13273,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class NewWindPressureDataTable : global::System.Data.TypedTableBase<NewWindPressureRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -13657,8 +13587,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CentralControlDataTable : global::System.Data.TypedTableBase<CentralControlRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -14465,8 +14393,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusPressureDataTable : global::System.Data.TypedTableBase<IdusPressureRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -14822,8 +14748,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class odus_imDataTable : global::System.Data.TypedTableBase<odus_imRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -16983,8 +16907,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class AttibuteSetingDataTable : global::System.Data.TypedTableBase<AttibuteSetingRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -17463,8 +17385,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusCapacityDataTable : global::System.Data.TypedTableBase<IdusCapacityRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -17902,8 +17822,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ImperialUnitDataTable : global::System.Data.TypedTableBase<ImperialUnitRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -18054,8 +17972,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class idus_imDataTable : global::System.Data.TypedTableBase<idus_imRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -18616,8 +18532,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusImportParameterDataTable : global::System.Data.TypedTableBase<OdusImportParameterRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -18850,8 +18764,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class idusDataTable : global::System.Data.TypedTableBase<idusRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -21175,8 +21087,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusSpecNewWindDataTable : global::System.Data.TypedTableBase<IdusSpecNewWindRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -21327,8 +21237,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class odusDataTable : global::System.Data.TypedTableBase<odusRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -23939,8 +23847,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FH_CapacityDataTable : global::System.Data.TypedTableBase<FH_CapacityRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -24378,8 +24284,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterContentDataTable : global::System.Data.TypedTableBase<HW_WaterContentRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -24735,8 +24639,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OutdoorDataTable : global::System.Data.TypedTableBase<OutdoorRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -25543,8 +25445,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SysCheckItemDataTable : global::System.Data.TypedTableBase<SysCheckItemRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -26105,8 +26005,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class DisplaySeriesDataTable : global::System.Data.TypedTableBase<DisplaySeriesRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -26462,8 +26360,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class LanguageTypeDataTable : global::System.Data.TypedTableBase<LanguageTypeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -26696,8 +26592,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FunTypeDataTable : global::System.Data.TypedTableBase<FunTypeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -27053,8 +26947,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusDesignConditionDataTable : global::System.Data.TypedTableBase<OdusDesignConditionRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -27451,8 +27343,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CoefficientSHDataTable : global::System.Data.TypedTableBase<CoefficientSHRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -28423,8 +28313,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterTankDataTable : global::System.Data.TypedTableBase<HW_WaterTankRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -28739,8 +28627,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_GeneratorDataTable : global::System.Data.TypedTableBase<HW_GeneratorRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -29096,8 +28982,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterTank_OdusDataTable : global::System.Data.TypedTableBase<HW_WaterTank_OdusRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -29371,8 +29255,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterBoxVolDataTable : global::System.Data.TypedTableBase<HW_WaterBoxVolRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -29523,8 +29405,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterPipeDataTable : global::System.Data.TypedTableBase<HW_WaterPipeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -29757,8 +29637,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterTankMaxQtyDataTable : global::System.Data.TypedTableBase<HW_WaterTankMaxQtyRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -29991,8 +29869,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RefrigerantModelDataTable : global::System.Data.TypedTableBase<RefrigerantModelRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -30225,8 +30101,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusLimitCapacityDataTable : global::System.Data.TypedTableBase<OdusLimitCapacityRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -30459,8 +30333,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusImportParameterDataTable : global::System.Data.TypedTableBase<IdusImportParameterRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -30693,8 +30565,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class AccessoryDataTable : global::System.Data.TypedTableBase<AccessoryRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -31378,8 +31248,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class KITModelDataTable : global::System.Data.TypedTableBase<KITModelRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -32309,8 +32177,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BranchModelDataTable : global::System.Data.TypedTableBase<BranchModelRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -32789,8 +32655,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SeriesDataTable : global::System.Data.TypedTableBase<SeriesRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -33105,8 +32969,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusPressureItem_imDataTable : global::System.Data.TypedTableBase<IdusPressureItem_imRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -33257,8 +33119,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class KITModel_imDataTable : global::System.Data.TypedTableBase<KITModel_imRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -33409,8 +33269,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class AHUCheckDataTable : global::System.Data.TypedTableBase<AHUCheckRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -33643,8 +33501,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ModeConverterModelDataTable : global::System.Data.TypedTableBase<ModeConverterModelRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -34164,8 +34020,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SysCheckDataTable : global::System.Data.TypedTableBase<SysCheckRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -34398,8 +34252,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class PipingThicknessDataTable : global::System.Data.TypedTableBase<PipingThicknessRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -34714,8 +34566,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class MaxIDUConnCountDataTable : global::System.Data.TypedTableBase<MaxIDUConnCountRow> {
             
             private global::System.Data.DataColumn columnID;
