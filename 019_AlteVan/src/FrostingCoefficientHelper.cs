@@ -17,9 +17,9 @@ namespace AlteVan
             return adapter.GetData();
         }
 
-        public static bool AddFrostingCoefficient(double outDBT_H, double coefficient)
+        public static bool AddFrostingCoefficient(double odoorDBT, double coefficient)
         {
-            return adapter.Insert(outDBT_H, coefficient) > 0;
+            return adapter.Insert(odoorDBT, coefficient) > 0;
         }
 
         public static bool UpdateFrostingCoefficient(DataRow row)

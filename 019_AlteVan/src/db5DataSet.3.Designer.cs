@@ -9180,7 +9180,7 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnOutDBT_H;
+            private global::System.Data.DataColumn columnOdoor_DBT;
             
             private global::System.Data.DataColumn columnCoefficient;
             
@@ -9220,9 +9220,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn OutDBT_HColumn {
+            public global::System.Data.DataColumn Odoor_DBTColumn {
                 get {
-                    return this.columnOutDBT_H;
+                    return this.columnOdoor_DBT;
                 }
             }
             
@@ -9282,7 +9282,7 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnOutDBT_H = base.Columns["OutDBT_H"];
+                this.columnOdoor_DBT = base.Columns["Odoor_DBT"];
                 this.columnCoefficient = base.Columns["Coefficient"];
             }
             
@@ -9291,8 +9291,8 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnOutDBT_H = new global::System.Data.DataColumn("OutDBT_H", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnOutDBT_H);
+                this.columnOdoor_DBT = new global::System.Data.DataColumn("Odoor_DBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdoor_DBT);
                 this.columnCoefficient = new global::System.Data.DataColumn("Coefficient", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCoefficient);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -9350,17 +9350,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double OutDBT_H {
+            public double Odoor_DBT {
                 get {
                     try {
-                        return ((double)(this[this.tableFrostingCoefficient.OutDBT_HColumn]));
+                        return ((double)(this[this.tableFrostingCoefficient.Odoor_DBTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'OutDBT_H\' in table \'FrostingCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Odoor_DBT\' in table \'FrostingCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableFrostingCoefficient.OutDBT_HColumn] = value;
+                    this[this.tableFrostingCoefficient.Odoor_DBTColumn] = value;
                 }
             }
             
@@ -9382,14 +9382,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsOutDBT_HNull() {
-                return this.IsNull(this.tableFrostingCoefficient.OutDBT_HColumn);
+            public bool IsOdoor_DBTNull() {
+                return this.IsNull(this.tableFrostingCoefficient.Odoor_DBTColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetOutDBT_HNull() {
-                this[this.tableFrostingCoefficient.OutDBT_HColumn] = global::System.Convert.DBNull;
+            public void SetOdoor_DBTNull() {
+                this[this.tableFrostingCoefficient.Odoor_DBTColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -24657,7 +24657,19 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnDisplayOrder;
             
+            private global::System.Data.DataColumn columnSortNumber;
+            
+            private global::System.Data.DataColumn columnIsHeatPump;
+            
+            private global::System.Data.DataColumn columnFrequency;
+            
+            private global::System.Data.DataColumn columnFrequency2;
+            
             private global::System.Data.DataColumn columnVoltage;
+            
+            private global::System.Data.DataColumn columnVoltage2;
+            
+            private global::System.Data.DataColumn columnPhase;
             
             private global::System.Data.DataColumn columnRemark;
             
@@ -24767,9 +24779,57 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortNumberColumn {
+                get {
+                    return this.columnSortNumber;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsHeatPumpColumn {
+                get {
+                    return this.columnIsHeatPump;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FrequencyColumn {
+                get {
+                    return this.columnFrequency;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Frequency2Column {
+                get {
+                    return this.columnFrequency2;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn VoltageColumn {
                 get {
                     return this.columnVoltage;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Voltage2Column {
+                get {
+                    return this.columnVoltage2;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PhaseColumn {
+                get {
+                    return this.columnPhase;
                 }
             }
             
@@ -24892,7 +24952,13 @@ namespace AlteVan {
                 this.columnOdusSeries = base.Columns["OdusSeries"];
                 this.columnIsStandard = base.Columns["IsStandard"];
                 this.columnDisplayOrder = base.Columns["DisplayOrder"];
+                this.columnSortNumber = base.Columns["SortNumber"];
+                this.columnIsHeatPump = base.Columns["IsHeatPump"];
+                this.columnFrequency = base.Columns["Frequency"];
+                this.columnFrequency2 = base.Columns["Frequency2"];
                 this.columnVoltage = base.Columns["Voltage"];
+                this.columnVoltage2 = base.Columns["Voltage2"];
+                this.columnPhase = base.Columns["Phase"];
                 this.columnRemark = base.Columns["Remark"];
                 this.columnRefrigerant = base.Columns["Refrigerant"];
                 this.columnDefaultCoolLr = base.Columns["DefaultCoolLr"];
@@ -24922,8 +24988,20 @@ namespace AlteVan {
                 base.Columns.Add(this.columnIsStandard);
                 this.columnDisplayOrder = new global::System.Data.DataColumn("DisplayOrder", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDisplayOrder);
+                this.columnSortNumber = new global::System.Data.DataColumn("SortNumber", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSortNumber);
+                this.columnIsHeatPump = new global::System.Data.DataColumn("IsHeatPump", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsHeatPump);
+                this.columnFrequency = new global::System.Data.DataColumn("Frequency", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFrequency);
+                this.columnFrequency2 = new global::System.Data.DataColumn("Frequency2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFrequency2);
                 this.columnVoltage = new global::System.Data.DataColumn("Voltage", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVoltage);
+                this.columnVoltage2 = new global::System.Data.DataColumn("Voltage2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVoltage2);
+                this.columnPhase = new global::System.Data.DataColumn("Phase", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPhase);
                 this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRemark);
                 this.columnRefrigerant = new global::System.Data.DataColumn("Refrigerant", typeof(string), null, global::System.Data.MappingType.Element);
@@ -25107,6 +25185,70 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SortNumber {
+                get {
+                    try {
+                        return ((int)(this[this.tableOutdoor.SortNumberColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SortNumber\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.SortNumberColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsHeatPump {
+                get {
+                    try {
+                        return ((int)(this[this.tableOutdoor.IsHeatPumpColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsHeatPump\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.IsHeatPumpColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Frequency {
+                get {
+                    try {
+                        return ((string)(this[this.tableOutdoor.FrequencyColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Frequency\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.FrequencyColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Frequency2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableOutdoor.Frequency2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Frequency2\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.Frequency2Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string Voltage {
                 get {
                     try {
@@ -25118,6 +25260,38 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableOutdoor.VoltageColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Voltage2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableOutdoor.Voltage2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Voltage2\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.Voltage2Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Phase {
+                get {
+                    try {
+                        return ((int)(this[this.tableOutdoor.PhaseColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Phase\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.PhaseColumn] = value;
                 }
             }
             
@@ -25335,6 +25509,54 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortNumberNull() {
+                return this.IsNull(this.tableOutdoor.SortNumberColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortNumberNull() {
+                this[this.tableOutdoor.SortNumberColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsHeatPumpNull() {
+                return this.IsNull(this.tableOutdoor.IsHeatPumpColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsHeatPumpNull() {
+                this[this.tableOutdoor.IsHeatPumpColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFrequencyNull() {
+                return this.IsNull(this.tableOutdoor.FrequencyColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFrequencyNull() {
+                this[this.tableOutdoor.FrequencyColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFrequency2Null() {
+                return this.IsNull(this.tableOutdoor.Frequency2Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFrequency2Null() {
+                this[this.tableOutdoor.Frequency2Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsVoltageNull() {
                 return this.IsNull(this.tableOutdoor.VoltageColumn);
             }
@@ -25343,6 +25565,30 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetVoltageNull() {
                 this[this.tableOutdoor.VoltageColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsVoltage2Null() {
+                return this.IsNull(this.tableOutdoor.Voltage2Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetVoltage2Null() {
+                this[this.tableOutdoor.Voltage2Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPhaseNull() {
+                return this.IsNull(this.tableOutdoor.PhaseColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPhaseNull() {
+                this[this.tableOutdoor.PhaseColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -30105,9 +30351,11 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnModel;
+            private global::System.Data.DataColumn columnOdusModel;
             
             private global::System.Data.DataColumn columnFHCapacity;
+            
+            private global::System.Data.DataColumn columnWaterVolume;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -30145,9 +30393,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ModelColumn {
+            public global::System.Data.DataColumn OdusModelColumn {
                 get {
-                    return this.columnModel;
+                    return this.columnOdusModel;
                 }
             }
             
@@ -30156,6 +30404,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn FHCapacityColumn {
                 get {
                     return this.columnFHCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn WaterVolumeColumn {
+                get {
+                    return this.columnWaterVolume;
                 }
             }
             
@@ -30207,8 +30463,9 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnModel = base.Columns["Model"];
+                this.columnOdusModel = base.Columns["OdusModel"];
                 this.columnFHCapacity = base.Columns["FHCapacity"];
+                this.columnWaterVolume = base.Columns["WaterVolume"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -30216,10 +30473,12 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnModel);
+                this.columnOdusModel = new global::System.Data.DataColumn("OdusModel", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdusModel);
                 this.columnFHCapacity = new global::System.Data.DataColumn("FHCapacity", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFHCapacity);
+                this.columnWaterVolume = new global::System.Data.DataColumn("WaterVolume", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnWaterVolume);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -30275,17 +30534,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Model {
+            public string OdusModel {
                 get {
                     try {
-                        return ((string)(this[this.tableOdusLimitCapacity.ModelColumn]));
+                        return ((string)(this[this.tableOdusLimitCapacity.OdusModelColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'OdusLimitCapacity\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'OdusModel\' in table \'OdusLimitCapacity\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableOdusLimitCapacity.ModelColumn] = value;
+                    this[this.tableOdusLimitCapacity.OdusModelColumn] = value;
                 }
             }
             
@@ -30307,14 +30566,30 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsModelNull() {
-                return this.IsNull(this.tableOdusLimitCapacity.ModelColumn);
+            public double WaterVolume {
+                get {
+                    try {
+                        return ((double)(this[this.tableOdusLimitCapacity.WaterVolumeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'WaterVolume\' in table \'OdusLimitCapacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusLimitCapacity.WaterVolumeColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetModelNull() {
-                this[this.tableOdusLimitCapacity.ModelColumn] = global::System.Convert.DBNull;
+            public bool IsOdusModelNull() {
+                return this.IsNull(this.tableOdusLimitCapacity.OdusModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOdusModelNull() {
+                this[this.tableOdusLimitCapacity.OdusModelColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -30327,6 +30602,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetFHCapacityNull() {
                 this[this.tableOdusLimitCapacity.FHCapacityColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsWaterVolumeNull() {
+                return this.IsNull(this.tableOdusLimitCapacity.WaterVolumeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetWaterVolumeNull() {
+                this[this.tableOdusLimitCapacity.WaterVolumeColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -32667,6 +32954,16 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnAreaID;
             
+            private global::System.Data.DataColumn columnFreq;
+            
+            private global::System.Data.DataColumn columnVolt;
+            
+            private global::System.Data.DataColumn columnPhase;
+            
+            private global::System.Data.DataColumn columnIsHeatPump;
+            
+            private global::System.Data.DataColumn columnSortNumber;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public SeriesDataTable() {
@@ -32735,6 +33032,46 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FreqColumn {
+                get {
+                    return this.columnFreq;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn VoltColumn {
+                get {
+                    return this.columnVolt;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PhaseColumn {
+                get {
+                    return this.columnPhase;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsHeatPumpColumn {
+                get {
+                    return this.columnIsHeatPump;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortNumberColumn {
+                get {
+                    return this.columnSortNumber;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -32785,6 +33122,11 @@ namespace AlteVan {
                 this.columnName_Chinese = base.Columns["Name_Chinese"];
                 this.columnName_English = base.Columns["Name_English"];
                 this.columnAreaID = base.Columns["AreaID"];
+                this.columnFreq = base.Columns["Freq"];
+                this.columnVolt = base.Columns["Volt"];
+                this.columnPhase = base.Columns["Phase"];
+                this.columnIsHeatPump = base.Columns["IsHeatPump"];
+                this.columnSortNumber = base.Columns["SortNumber"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -32800,6 +33142,16 @@ namespace AlteVan {
                 base.Columns.Add(this.columnName_English);
                 this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAreaID);
+                this.columnFreq = new global::System.Data.DataColumn("Freq", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreq);
+                this.columnVolt = new global::System.Data.DataColumn("Volt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVolt);
+                this.columnPhase = new global::System.Data.DataColumn("Phase", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPhase);
+                this.columnIsHeatPump = new global::System.Data.DataColumn("IsHeatPump", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsHeatPump);
+                this.columnSortNumber = new global::System.Data.DataColumn("SortNumber", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSortNumber);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -32919,6 +33271,86 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Freq {
+                get {
+                    try {
+                        return ((string)(this[this.tableSeries.FreqColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Freq\' in table \'Series\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSeries.FreqColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Volt {
+                get {
+                    try {
+                        return ((string)(this[this.tableSeries.VoltColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Volt\' in table \'Series\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSeries.VoltColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Phase {
+                get {
+                    try {
+                        return ((int)(this[this.tableSeries.PhaseColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Phase\' in table \'Series\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSeries.PhaseColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string IsHeatPump {
+                get {
+                    try {
+                        return ((string)(this[this.tableSeries.IsHeatPumpColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsHeatPump\' in table \'Series\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSeries.IsHeatPumpColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SortNumber {
+                get {
+                    try {
+                        return ((int)(this[this.tableSeries.SortNumberColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SortNumber\' in table \'Series\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSeries.SortNumberColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsSeries_IDNull() {
                 return this.IsNull(this.tableSeries.Series_IDColumn);
             }
@@ -32963,6 +33395,66 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetAreaIDNull() {
                 this[this.tableSeries.AreaIDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFreqNull() {
+                return this.IsNull(this.tableSeries.FreqColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFreqNull() {
+                this[this.tableSeries.FreqColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsVoltNull() {
+                return this.IsNull(this.tableSeries.VoltColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetVoltNull() {
+                this[this.tableSeries.VoltColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPhaseNull() {
+                return this.IsNull(this.tableSeries.PhaseColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPhaseNull() {
+                this[this.tableSeries.PhaseColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsHeatPumpNull() {
+                return this.IsNull(this.tableSeries.IsHeatPumpColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsHeatPumpNull() {
+                this[this.tableSeries.IsHeatPumpColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortNumberNull() {
+                return this.IsNull(this.tableSeries.SortNumberColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortNumberNull() {
+                this[this.tableSeries.SortNumberColumn] = global::System.Convert.DBNull;
             }
         }
         

@@ -14,5 +14,17 @@ namespace AlteVan {
                 }
             }
         }
+        
+        public partial class FrostingCoefficientRow {
+            
+            /// <summary>
+            /// The outdoor dry-bulb column (Odoor_DBT), under the name the load calculation uses.
+            /// </summary>
+            public double OutDBT_H {
+                get {
+                    return this.Odoor_DBT;
+                }
+            }
+        }
     }
 }

@@ -143,7 +143,7 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "FrostingCoefficient";
             tableMapping.ColumnMappings.Add("ID", "ID");
-            tableMapping.ColumnMappings.Add("OutDBT_H", "OutDBT_H");
+            tableMapping.ColumnMappings.Add("Odoor_DBT", "Odoor_DBT");
             tableMapping.ColumnMappings.Add("Coefficient", "Coefficient");
             this._adapter.TableMappings.Add(tableMapping);
 
@@ -155,16 +155,16 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `FrostingCoefficient` (`OutDBT_H`, `Coefficient`) VALUES (?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `FrostingCoefficient` (`Odoor_DBT`, `Coefficient`) VALUES (?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OutDBT_H", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutDBT_H", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Odoor_DBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Odoor_DBT", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Coefficient", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Coefficient", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `FrostingCoefficient` SET `OutDBT_H` = ?, `Coefficient` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `FrostingCoefficient` SET `Odoor_DBT` = ?, `Coefficient` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OutDBT_H", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OutDBT_H", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Odoor_DBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Odoor_DBT", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Coefficient", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Coefficient", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
@@ -184,7 +184,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, OutDBT_H, Coefficient FROM FrostingCoefficient";
+            this._commandCollection[0].CommandText = "SELECT ID, Odoor_DBT, Coefficient FROM FrostingCoefficient";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -284,12 +284,12 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<double> OutDBT_H, Nullable<double> Coefficient)
+        public virtual int Insert(Nullable<double> Odoor_DBT, Nullable<double> Coefficient)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((OutDBT_H.HasValue == true))
+            if ((Odoor_DBT.HasValue == true))
             {
-                parameters[0].Value = ((OutDBT_H.Value));
+                parameters[0].Value = ((Odoor_DBT.Value));
             }
             else
             {

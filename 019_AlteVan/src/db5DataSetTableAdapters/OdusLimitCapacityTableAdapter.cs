@@ -143,8 +143,9 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "OdusLimitCapacity";
             tableMapping.ColumnMappings.Add("ID", "ID");
-            tableMapping.ColumnMappings.Add("Model", "Model");
+            tableMapping.ColumnMappings.Add("OdusModel", "OdusModel");
             tableMapping.ColumnMappings.Add("FHCapacity", "FHCapacity");
+            tableMapping.ColumnMappings.Add("WaterVolume", "WaterVolume");
             this._adapter.TableMappings.Add(tableMapping);
 
             this._adapter.DeleteCommand = new OleDbCommand();
@@ -155,17 +156,19 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `OdusLimitCapacity` (`Model`, `FHCapacity`) VALUES (?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `OdusLimitCapacity` (`OdusModel`, `FHCapacity`, `WaterVolume`) VALUES (?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Model", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Model", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OdusModel", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OdusModel", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("FHCapacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FHCapacity", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("WaterVolume", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "WaterVolume", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `OdusLimitCapacity` SET `Model` = ?, `FHCapacity` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `OdusLimitCapacity` SET `OdusModel` = ?, `FHCapacity` = ?, `WaterVolume` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Model", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Model", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OdusModel", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OdusModel", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("FHCapacity", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FHCapacity", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("WaterVolume", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "WaterVolume", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
 
@@ -184,7 +187,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Model, FHCapacity FROM OdusLimitCapacity";
+            this._commandCollection[0].CommandText = "SELECT ID, OdusModel, FHCapacity, WaterVolume FROM OdusLimitCapacity";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -284,16 +287,16 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(string Model, Nullable<double> FHCapacity)
+        public virtual int Insert(string OdusModel, Nullable<double> FHCapacity, Nullable<double> WaterVolume)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
-            if ((Model == null))
+            if ((OdusModel == null))
             {
                 parameters[0].Value = DBNull.Value;
             }
             else
             {
-                parameters[0].Value = ((Model));
+                parameters[0].Value = ((OdusModel));
             }
             if ((FHCapacity.HasValue == true))
             {
@@ -302,6 +305,14 @@ namespace AlteVan.db5DataSetTableAdapters
             else
             {
                 parameters[1].Value = DBNull.Value;
+            }
+            if ((WaterVolume.HasValue == true))
+            {
+                parameters[2].Value = ((WaterVolume.Value));
+            }
+            else
+            {
+                parameters[2].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

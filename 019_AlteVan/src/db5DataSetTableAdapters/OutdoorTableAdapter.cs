@@ -150,7 +150,13 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("OdusSeries", "OdusSeries");
             tableMapping.ColumnMappings.Add("IsStandard", "IsStandard");
             tableMapping.ColumnMappings.Add("DisplayOrder", "DisplayOrder");
+            tableMapping.ColumnMappings.Add("SortNumber", "SortNumber");
+            tableMapping.ColumnMappings.Add("IsHeatPump", "IsHeatPump");
+            tableMapping.ColumnMappings.Add("Frequency", "Frequency");
+            tableMapping.ColumnMappings.Add("Frequency2", "Frequency2");
             tableMapping.ColumnMappings.Add("Voltage", "Voltage");
+            tableMapping.ColumnMappings.Add("Voltage2", "Voltage2");
+            tableMapping.ColumnMappings.Add("Phase", "Phase");
             tableMapping.ColumnMappings.Add("Remark", "Remark");
             tableMapping.ColumnMappings.Add("Refrigerant", "Refrigerant");
             tableMapping.ColumnMappings.Add("DefaultCoolLr", "DefaultCoolLr");
@@ -169,7 +175,7 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `Outdoor` (`Outdoor_ID`, `Name_Chinese`, `Name_English`, `AreaID`, `OdusSeries`, `IsStandard`, `DisplayOrder`, `Voltage`, `Remark`, `Refrigerant`, `DefaultCoolLr`, `DefaultHeatLr`, `MinCoolLr`, `MinHeatLr`, `MaxCoolLr`, `MaxHeatLr`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `Outdoor` (`Outdoor_ID`, `Name_Chinese`, `Name_English`, `AreaID`, `OdusSeries`, `IsStandard`, `DisplayOrder`, `SortNumber`, `IsHeatPump`, `Frequency`, `Frequency2`, `Voltage`, `Voltage2`, `Phase`, `Remark`, `Refrigerant`, `DefaultCoolLr`, `DefaultHeatLr`, `MinCoolLr`, `MinHeatLr`, `MaxCoolLr`, `MaxHeatLr`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Outdoor_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Outdoor_ID", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name_Chinese", DataRowVersion.Current, false, null));
@@ -178,7 +184,13 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("OdusSeries", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OdusSeries", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("IsStandard", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsStandard", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DisplayOrder", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DisplayOrder", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SortNumber", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SortNumber", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("IsHeatPump", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsHeatPump", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Frequency", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Frequency", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Frequency2", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Frequency2", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Voltage", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Voltage", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Voltage2", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Voltage2", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Phase", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Phase", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Remark", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Remark", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Refrigerant", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Refrigerant", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DefaultCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DefaultCoolLr", DataRowVersion.Current, false, null));
@@ -190,7 +202,7 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `Outdoor` SET `Outdoor_ID` = ?, `Name_Chinese` = ?, `Name_English` = ?, `AreaID` = ?, `OdusSeries` = ?, `IsStandard` = ?, `DisplayOrder` = ?, `Voltage` = ?, `Remark` = ?, `Refrigerant` = ?, `DefaultCoolLr` = ?, `DefaultHeatLr` = ?, `MinCoolLr` = ?, `MinHeatLr` = ?, `MaxCoolLr` = ?, `MaxHeatLr` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `Outdoor` SET `Outdoor_ID` = ?, `Name_Chinese` = ?, `Name_English` = ?, `AreaID` = ?, `OdusSeries` = ?, `IsStandard` = ?, `DisplayOrder` = ?, `SortNumber` = ?, `IsHeatPump` = ?, `Frequency` = ?, `Frequency2` = ?, `Voltage` = ?, `Voltage2` = ?, `Phase` = ?, `Remark` = ?, `Refrigerant` = ?, `DefaultCoolLr` = ?, `DefaultHeatLr` = ?, `MinCoolLr` = ?, `MinHeatLr` = ?, `MaxCoolLr` = ?, `MaxHeatLr` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Outdoor_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Outdoor_ID", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name_Chinese", DataRowVersion.Current, false, null));
@@ -199,7 +211,13 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("OdusSeries", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "OdusSeries", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("IsStandard", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsStandard", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DisplayOrder", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DisplayOrder", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SortNumber", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SortNumber", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("IsHeatPump", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsHeatPump", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Frequency", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Frequency", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Frequency2", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Frequency2", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Voltage", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Voltage", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Voltage2", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Voltage2", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Phase", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Phase", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Remark", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Remark", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Refrigerant", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Refrigerant", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DefaultCoolLr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DefaultCoolLr", DataRowVersion.Current, false, null));
@@ -226,7 +244,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Outdoor_ID, Name_Chinese, Name_English, AreaID, OdusSeries, IsStandard, DisplayOrder, Voltage, Remark, Refrigerant, DefaultCoolLr, DefaultHeatLr, MinCoolLr, MinHeatLr, MaxCoolLr, MaxHeatLr FROM Outdoor";
+            this._commandCollection[0].CommandText = "SELECT ID, Outdoor_ID, Name_Chinese, Name_English, AreaID, OdusSeries, IsStandard, DisplayOrder, SortNumber, IsHeatPump, Frequency, Frequency2, Voltage, Voltage2, Phase, Remark, Refrigerant, DefaultCoolLr, DefaultHeatLr, MinCoolLr, MinHeatLr, MaxCoolLr, MaxHeatLr FROM Outdoor";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -293,7 +311,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> Outdoor_ID, string Name_Chinese, string Name_English, Nullable<int> AreaID, string OdusSeries, Nullable<int> IsStandard, Nullable<int> DisplayOrder, string Voltage, string Remark, string Refrigerant, Nullable<double> DefaultCoolLr, Nullable<double> DefaultHeatLr, Nullable<double> MinCoolLr, Nullable<double> MinHeatLr, Nullable<double> MaxCoolLr, Nullable<double> MaxHeatLr)
+        public virtual int Insert(Nullable<int> Outdoor_ID, string Name_Chinese, string Name_English, Nullable<int> AreaID, string OdusSeries, Nullable<int> IsStandard, Nullable<int> DisplayOrder, Nullable<int> SortNumber, Nullable<int> IsHeatPump, string Frequency, string Frequency2, string Voltage, string Voltage2, Nullable<int> Phase, string Remark, string Refrigerant, Nullable<double> DefaultCoolLr, Nullable<double> DefaultHeatLr, Nullable<double> MinCoolLr, Nullable<double> MinHeatLr, Nullable<double> MaxCoolLr, Nullable<double> MaxHeatLr)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((Outdoor_ID.HasValue == true))
@@ -352,77 +370,125 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[6].Value = DBNull.Value;
             }
-            if ((Voltage == null))
+            if ((SortNumber.HasValue == true))
+            {
+                parameters[7].Value = ((SortNumber.Value));
+            }
+            else
             {
                 parameters[7].Value = DBNull.Value;
             }
-            else
+            if ((IsHeatPump.HasValue == true))
             {
-                parameters[7].Value = ((Voltage));
+                parameters[8].Value = ((IsHeatPump.Value));
             }
-            if ((Remark == null))
+            else
             {
                 parameters[8].Value = DBNull.Value;
             }
-            else
-            {
-                parameters[8].Value = ((Remark));
-            }
-            if ((Refrigerant == null))
+            if ((Frequency == null))
             {
                 parameters[9].Value = DBNull.Value;
             }
             else
             {
-                parameters[9].Value = ((Refrigerant));
+                parameters[9].Value = ((Frequency));
             }
-            if ((DefaultCoolLr.HasValue == true))
-            {
-                parameters[10].Value = ((DefaultCoolLr.Value));
-            }
-            else
+            if ((Frequency2 == null))
             {
                 parameters[10].Value = DBNull.Value;
             }
-            if ((DefaultHeatLr.HasValue == true))
-            {
-                parameters[11].Value = ((DefaultHeatLr.Value));
-            }
             else
+            {
+                parameters[10].Value = ((Frequency2));
+            }
+            if ((Voltage == null))
             {
                 parameters[11].Value = DBNull.Value;
             }
-            if ((MinCoolLr.HasValue == true))
-            {
-                parameters[12].Value = ((MinCoolLr.Value));
-            }
             else
+            {
+                parameters[11].Value = ((Voltage));
+            }
+            if ((Voltage2 == null))
             {
                 parameters[12].Value = DBNull.Value;
             }
-            if ((MinHeatLr.HasValue == true))
+            else
             {
-                parameters[13].Value = ((MinHeatLr.Value));
+                parameters[12].Value = ((Voltage2));
+            }
+            if ((Phase.HasValue == true))
+            {
+                parameters[13].Value = ((Phase.Value));
             }
             else
             {
                 parameters[13].Value = DBNull.Value;
             }
-            if ((MaxCoolLr.HasValue == true))
-            {
-                parameters[14].Value = ((MaxCoolLr.Value));
-            }
-            else
+            if ((Remark == null))
             {
                 parameters[14].Value = DBNull.Value;
             }
-            if ((MaxHeatLr.HasValue == true))
+            else
             {
-                parameters[15].Value = ((MaxHeatLr.Value));
+                parameters[14].Value = ((Remark));
+            }
+            if ((Refrigerant == null))
+            {
+                parameters[15].Value = DBNull.Value;
             }
             else
             {
-                parameters[15].Value = DBNull.Value;
+                parameters[15].Value = ((Refrigerant));
+            }
+            if ((DefaultCoolLr.HasValue == true))
+            {
+                parameters[16].Value = ((DefaultCoolLr.Value));
+            }
+            else
+            {
+                parameters[16].Value = DBNull.Value;
+            }
+            if ((DefaultHeatLr.HasValue == true))
+            {
+                parameters[17].Value = ((DefaultHeatLr.Value));
+            }
+            else
+            {
+                parameters[17].Value = DBNull.Value;
+            }
+            if ((MinCoolLr.HasValue == true))
+            {
+                parameters[18].Value = ((MinCoolLr.Value));
+            }
+            else
+            {
+                parameters[18].Value = DBNull.Value;
+            }
+            if ((MinHeatLr.HasValue == true))
+            {
+                parameters[19].Value = ((MinHeatLr.Value));
+            }
+            else
+            {
+                parameters[19].Value = DBNull.Value;
+            }
+            if ((MaxCoolLr.HasValue == true))
+            {
+                parameters[20].Value = ((MaxCoolLr.Value));
+            }
+            else
+            {
+                parameters[20].Value = DBNull.Value;
+            }
+            if ((MaxHeatLr.HasValue == true))
+            {
+                parameters[21].Value = ((MaxHeatLr.Value));
+            }
+            else
+            {
+                parameters[21].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

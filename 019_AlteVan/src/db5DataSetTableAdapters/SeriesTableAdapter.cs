@@ -147,6 +147,11 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("Name_Chinese", "Name_Chinese");
             tableMapping.ColumnMappings.Add("Name_English", "Name_English");
             tableMapping.ColumnMappings.Add("AreaID", "AreaID");
+            tableMapping.ColumnMappings.Add("Freq", "Freq");
+            tableMapping.ColumnMappings.Add("Volt", "Volt");
+            tableMapping.ColumnMappings.Add("Phase", "Phase");
+            tableMapping.ColumnMappings.Add("IsHeatPump", "IsHeatPump");
+            tableMapping.ColumnMappings.Add("SortNumber", "SortNumber");
             this._adapter.TableMappings.Add(tableMapping);
 
             this._adapter.DeleteCommand = new OleDbCommand();
@@ -157,21 +162,31 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `Series` (`Series_ID`, `Name_Chinese`, `Name_English`, `AreaID`) VALUES (?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `Series` (`Series_ID`, `Name_Chinese`, `Name_English`, `AreaID`, `Freq`, `Volt`, `Phase`, `IsHeatPump`, `SortNumber`) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Series_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Series_ID", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name_Chinese", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name_English", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name_English", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("AreaID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaID", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Freq", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Freq", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Volt", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Volt", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Phase", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Phase", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("IsHeatPump", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsHeatPump", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SortNumber", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SortNumber", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `Series` SET `Series_ID` = ?, `Name_Chinese` = ?, `Name_English` = ?, `AreaID` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `Series` SET `Series_ID` = ?, `Name_Chinese` = ?, `Name_English` = ?, `AreaID` = ?, `Freq` = ?, `Volt` = ?, `Phase` = ?, `IsHeatPump` = ?, `SortNumber` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Series_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Series_ID", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name_Chinese", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name_Chinese", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name_English", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name_English", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("AreaID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "AreaID", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Freq", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Freq", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Volt", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Volt", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Phase", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Phase", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("IsHeatPump", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsHeatPump", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SortNumber", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SortNumber", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
 
@@ -190,7 +205,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[1];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, Series_ID, Name_Chinese, Name_English, AreaID FROM Series";
+            this._commandCollection[0].CommandText = "SELECT ID, Series_ID, Name_Chinese, Name_English, AreaID, Freq, Volt, Phase, IsHeatPump, SortNumber FROM Series";
             this._commandCollection[0].CommandType = CommandType.Text;
         }
 
@@ -257,7 +272,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> Series_ID, string Name_Chinese, string Name_English, Nullable<int> AreaID)
+        public virtual int Insert(Nullable<int> Series_ID, string Name_Chinese, string Name_English, Nullable<int> AreaID, string Freq, string Volt, Nullable<int> Phase, string IsHeatPump, Nullable<int> SortNumber)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((Series_ID.HasValue == true))
@@ -291,6 +306,46 @@ namespace AlteVan.db5DataSetTableAdapters
             else
             {
                 parameters[3].Value = DBNull.Value;
+            }
+            if ((Freq == null))
+            {
+                parameters[4].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[4].Value = ((Freq));
+            }
+            if ((Volt == null))
+            {
+                parameters[5].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[5].Value = ((Volt));
+            }
+            if ((Phase.HasValue == true))
+            {
+                parameters[6].Value = ((Phase.Value));
+            }
+            else
+            {
+                parameters[6].Value = DBNull.Value;
+            }
+            if ((IsHeatPump == null))
+            {
+                parameters[7].Value = DBNull.Value;
+            }
+            else
+            {
+                parameters[7].Value = ((IsHeatPump));
+            }
+            if ((SortNumber.HasValue == true))
+            {
+                parameters[8].Value = ((SortNumber.Value));
+            }
+            else
+            {
+                parameters[8].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;
