@@ -6,6 +6,7 @@ using System.Text;
 using DranoRen;
 using DranoRen.ServiceEntity;
 using DranoRen.ServiceFacade;
+using VALVAFENServer;
 using Xunit;
 
 namespace VALVAFEN.Tests
@@ -44,6 +45,23 @@ namespace VALVAFEN.Tests
             int free = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return free;
+        }
+
+        [Fact]
+        public void SignInIsAcceptedForAUserOfTheUsersFileAndRefusedOtherwise()
+        {
+            WebConfigHelper.LogonUri = "http://127.0.0.1:" + port + "/api/logon/";
+            IServerHelper server = new WebAPIHelper();
+            Assert.Equal("0", server.Logon("anna", "secret").loginStatus);
+            Assert.Equal("1", server.Logon("anna", "Secret").loginStatus);
+            Assert.Equal("1", server.Logon("bob", "secret").loginStatus);
+        }
+
+        [Fact]
+        public void SignInWithoutAServerGivesNull()
+        {
+            WebConfigHelper.LogonUri = "http://127.0.0.1:" + FreePort() + "/api/logon/";
+            Assert.Null(new WebAPIHelper().Logon("anna", "secret"));
         }
 
         [Fact]
