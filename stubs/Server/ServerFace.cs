@@ -26,7 +26,10 @@ namespace StandInServer
 
         public void InsertIntoUserTable(string userName, string password)
         {
-            users.Save(userName, password);
+            if (!users.Add(userName, password))
+            {
+                throw new FaultException("The user name is taken: " + userName);
+            }
         }
 
         public bool UpdateUserState(string userName, int state)

@@ -29,21 +29,26 @@ namespace StandInServer
         }
 
         /// <summary>
-        /// Adds the user, or sets the password of a user that is there already.
+        /// Adds a new user; false, and nothing changed, when the name is taken.
         /// </summary>
-        public void Save(string userName, string password)
+        public bool Add(string userName, string password)
         {
             lock (sync)
             {
                 Dictionary<string, string> users = Read();
+                if (users.ContainsKey(userName))
+                {
+                    return false;
+                }
                 users[userName] = password;
                 StringBuilder text = new StringBuilder();
                 foreach (KeyValuePair<string, string> user in users)
                 {
                     text.Append(user.Key).Append('\t').Append(user.Value).Append('\n');
                 }
-                File.WriteAllText(usersFile, text.ToString(), Encoding.UTF8);
+                File.WriteAllText(usersFile, text.ToString(), new UTF8Encoding(false));
             }
+            return true;
         }
 
         public bool Contains(string userName)
@@ -62,7 +67,7 @@ namespace StandInServer
             }
             lock (sync)
             {
-                File.AppendAllText(softwareFile, DateTime.Now.ToString("s") + "\t" + userName + "\t" + string.Join("\t", values) + "\n", Encoding.UTF8);
+                File.AppendAllText(softwareFile, DateTime.Now.ToString("s") + "\t" + userName + "\t" + string.Join("\t", values) + "\n", new UTF8Encoding(false));
             }
             return true;
         }
