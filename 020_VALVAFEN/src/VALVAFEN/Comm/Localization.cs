@@ -397,6 +397,14 @@ namespace VALVAFEN.Comm
         }
 
         /// <summary>
+        /// 数据表的lang_id为整数，按其文字查找
+        /// </summary>
+        private static bool GetMsg(int keyname, out string msg)
+        {
+            return GetMsg(keyname.ToString(), out msg);
+        }
+
+        /// <summary>
         /// 刷新语言_设备List
         /// </summary>
         /// <param name="ltSource"></param>
