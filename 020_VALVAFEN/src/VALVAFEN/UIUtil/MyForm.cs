@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
 using VALVAFEN.Comm;
 
 namespace VALVAFEN.UIUtil
@@ -19,6 +21,35 @@ namespace VALVAFEN.UIUtil
         /// 界面语言刷新后（参数为本窗体的控件名与文字）
         /// </summary>
         public event RefreshedLanguageHandler OnRefreshedLanguage;
+
+        /// <summary>
+        /// 对话框的确定、取消按钮：各对话框的设计器只设其位置、次序与Click
+        /// </summary>
+        public Button kbOK;
+        public Button kbCancel;
+
+        public MyForm()
+        {
+            this.kbOK = CreateButton("kbOK", "确定", new Point(340, 395));
+            this.kbCancel = CreateButton("kbCancel", "取消", new Point(445, 395));
+        }
+
+        private Button CreateButton(string name, string text, Point location)
+        {
+            Button button = new Button();
+            button.Name = name;
+            button.Text = text;
+            button.Location = location;
+            button.Size = new Size(99, 39);
+            button.BackColor = Color.Transparent;
+            button.BackgroundImage = GarsaLin.Properties.Resources.button;
+            button.BackgroundImageLayout = ImageLayout.Stretch;
+            button.FlatStyle = FlatStyle.Flat;
+            button.ForeColor = Color.White;
+            button.UseVisualStyleBackColor = false;
+            this.Controls.Add(button);
+            return button;
+        }
 
         protected override void OnLoad(EventArgs e)
         {
