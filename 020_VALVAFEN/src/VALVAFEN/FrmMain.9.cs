@@ -16,8 +16,6 @@ using VALVAFEN.Draw;
 using VALVAFEN.Comm;
 using VALVAFEN.Project;
 using VALVAFEN.ModelView;
-using VALVAFEN.CAD;
-using DranoRen.ServiceFacade.DataSyncSrv.Models;
 using DranoRen.ServiceFacade;
 
 namespace VALVAFEN

@@ -11,8 +11,6 @@ using VALVAFEN.UndoSupport;
 using System.Net.NetworkInformation;
 using System.Management;
 using VALVAFENServer;
-using VALVAFENServer.DataStructs;
-using VALVAFENServer.DAO;
 using System.IO.Compression;
 using System.ServiceModel;
 using VALVAFEN.UIUtil;
