@@ -536,7 +536,7 @@ namespace VALVAFEN
                                         {
                                             IDACUnit idac = currChooseRoom.IDACUnitList[count - 1];
 
-                                            VALVAFEN.ModelView.View_IDUS viewIDAC = currChooseRoom.ListViewIDUS.Find(o => o.ID == idac.IDUnitID);
+                                            VALVAFEN.ModelView.View_IDUS viewIDAC = currChooseRoom.ListViewIDUS.Find(o => o.IN_Unit.UnitId == idac.UnitId);
 
                                             List<BaseUnit> idUnitLst = new List<BaseUnit>();
                                             idUnitLst.Add(idac);
@@ -915,7 +915,7 @@ namespace VALVAFEN
                                         {
                                             IDACUnit idac = currChooseRoom.IDACUnitList[count - 1];
 
-                                            VALVAFEN.ModelView.View_IDUS viewIDAC = currChooseRoom.ListViewIDUS.Find(o => o.ID == idac.IDUnitID);
+                                            VALVAFEN.ModelView.View_IDUS viewIDAC = currChooseRoom.ListViewIDUS.Find(o => o.IN_Unit.UnitId == idac.UnitId);
 
                                             // The undo entry records the new room rather than the
                                             // indoor unit, so undoing it targets the room.

@@ -91,7 +91,7 @@ namespace VALVAFEN
                                     // The room's view entry for this unit is looked up by
                                     // reference. The actual and sensible load values used below
                                     // come from it.
-                                    View_IDUS view_IDUS = currHoverRoom.ListViewIDUS.Find(p => p.IDACUnitinfo == _label1);
+                                    View_IDUS view_IDUS = currHoverRoom.ListViewIDUS.Find(p => p.IN_Unit == _label1);
 
                                     // HeatingCool works as a mode code: 0 shows only cooling, 1
                                     // shows only heating and 2 shows both. Any other value leaves

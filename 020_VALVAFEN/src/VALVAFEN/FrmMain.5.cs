@@ -459,7 +459,7 @@ namespace VALVAFEN
                                 GarsaLin.Common.PipingHelper.RefleshDataSource(currChooseFloor);
 
                                 //viewidus更换内机
-                                VALVAFEN.ModelView.View_IDUS vi = currChooseRoom.ListViewIDUS.Find(brv => brv.IN_Unit.StrUnitName == unit.StrUnitName);
+                                VALVAFEN.ModelView.View_IDUS vi = currChooseRoom.ListViewIDUS.Find(brv => brv.IN_Unit.UnitId == unit.UnitId);
                                 if (vi != null)
                                     vi.IN_Unit = unit;
 

@@ -258,7 +258,7 @@ namespace VALVAFEN
                                     DeleteCommand deleteCommand = new DeleteCommand();
                                     deleteCommand.SetUndoTarget(null, null, theLstUnit, RoomUnit2);
 
-                                    View_IDUS theView_IDUS = RoomUnit2.ListViewIDUS.Find(p => p.IDAC == theIDAC);
+                                    View_IDUS theView_IDUS = RoomUnit2.ListViewIDUS.Find(p => p.IN_Unit == theIDAC);
                                     RoomUnit2.ListViewIDUS.Remove(theView_IDUS);
                                     RoomUnit2.IDACUnitList.Remove(theIDAC);
                                     //删除相关的连接线
@@ -375,7 +375,7 @@ namespace VALVAFEN
         /// </summary>
         private void DeleteOdac(Floor floor, ODACUnit delOdac)
         {
-            View_ODUS view_ods = floor.ViewODUSList.Find(p => p.IDUS == delOdac);
+            View_ODUS view_ods = floor.ViewODUSList.Find(p => p.OUT_Unit == delOdac);
             if (LocalSetting.IsUndoData)
             {
                 List<object> lstObj = new List<object>();
