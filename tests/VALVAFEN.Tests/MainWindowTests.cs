@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -152,6 +153,48 @@ namespace VALVAFEN.Tests
                 Assert.Same(first, Assert.Single(project.AllFloor));
                 Assert.Same(first, Field(frm, "currChooseFloor"));
                 Assert.Single(tree.Nodes[0].Nodes.Cast<TreeNode>());
+            }
+        }
+
+        [Fact]
+        public void ProjectIsBackedUpThenOpenedFromItsFileAndFromTheLastFiles()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            AutoSaveSetting.Path = dir;
+            using (FrmMain frm = OpenMainWindow())
+            {
+                ProjectInfo project = NewProject(frm);
+                string systemName = project.AllFloor[0].FloorName;
+
+                // the automatic backup writes the project beside the others
+                Click(frm, "timer2_Tick");
+                string file = Path.Combine(dir, "P1.ghs");
+                Assert.True(File.Exists(file));
+
+                // a project file dropped on the drawing area is opened (the open one is not saved)
+                AnswerMessageBox(DialogResult.No);
+                DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
+                DragEventArgs drop = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link);
+                frm.GetType().GetMethod("panel1_DragDrop", Members).Invoke(frm, new object[] { null, drop });
+                ProjectInfo opened = (ProjectInfo)Field(frm, "currProject");
+                Assert.NotSame(project, opened);
+                Assert.Equal("P1", opened.ProjectName);
+                Assert.Equal(systemName, Assert.Single(opened.AllFloor).FloorName);
+
+                // and again from the last-files list
+                WhenShown<FrmOpenLast>(f =>
+                {
+                    ListBox files = (ListBox)Field(f, "lbFiles");
+                    files.SelectedItem = files.Items.Cast<string>().First(n => n.EndsWith("P1.ghs"));
+                    Click(f, "kbOK_Click");
+                });
+                AnswerMessageBox(DialogResult.No);
+                Click(frm, "kcmProjectOpenLast_Click");
+                ProjectInfo reopened = (ProjectInfo)Field(frm, "currProject");
+                Assert.NotSame(opened, reopened);
+                Assert.Equal("P1", reopened.ProjectName);
+                Assert.Equal(systemName, Assert.Single(reopened.AllFloor).FloorName);
             }
         }
 
