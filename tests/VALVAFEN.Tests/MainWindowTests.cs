@@ -62,6 +62,35 @@ namespace VALVAFEN.Tests
             WhenShown(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = result);
         }
 
+        /// <summary>
+        /// The screen point the drop code turns into (x, y) on the drawing area.
+        /// </summary>
+        private static Point DrawingPoint(FrmMain frm, int x, int y)
+        {
+            Control panel = (Control)Field(frm, "panel1");
+            return new Point(frm.Location.X + panel.Left + x, frm.Location.Y + panel.Top + y);
+        }
+
+        private static void Drop(FrmMain frm, object item, Point at)
+        {
+            DragEventArgs drop = new DragEventArgs(new DataObject(item), 0, at.X, at.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+            frm.GetType().GetMethod("panel1_DragDrop", Members).Invoke(frm, new object[] { null, drop });
+        }
+
+        /// <summary>
+        /// A rectangle room from the tool box tab's building group, dropped at (200, 150).
+        /// </summary>
+        private static RoomUnit DropRoom(FrmMain frm)
+        {
+            TabControl tabs = (TabControl)Field(frm, "tabCustomerProject");
+            tabs.SelectedTab = (TabPage)Field(frm, "tabToolbox");
+            Panel roomTool = (Panel)Field(frm, "pnl_Room");
+            roomTool.Controls.OfType<Button>().First(b => b.Text == "建筑结构").PerformClick();
+            Floor floor = (Floor)Field(frm, "currChooseFloor");
+            Drop(frm, new ListViewItem("矩形房间"), DrawingPoint(frm, 200, 150));
+            return floor.AllRoomUnit.Last();
+        }
+
         private static FrmMain OpenMainWindow()
         {
             FrmMain frm = new FrmMain();
@@ -195,6 +224,71 @@ namespace VALVAFEN.Tests
                 Assert.NotSame(opened, reopened);
                 Assert.Equal("P1", reopened.ProjectName);
                 Assert.Equal(systemName, Assert.Single(reopened.AllFloor).FloorName);
+            }
+        }
+
+        [Fact]
+        public void RoomsAreDroppedAndTheSystemSavedAsATemplateThatIsDroppedAgain()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                ProjectInfo project = NewProject(frm);
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+                RoomUnit room = DropRoom(frm);
+                Assert.Same(room, Assert.Single(floor.AllRoomUnit));
+                Assert.Equal(RoomTypeEnum.Rectangle, room.RoomType);
+                Assert.Equal(new Point(200, 150), room.Origin);
+                Panel roomTool = (Panel)Field(frm, "pnl_Room");
+
+                string templet = project.ProjectName + floor.FloorName;
+                string templetFile = Path.Combine(Application.StartupPath, "Files", "Templet", templet + ".ghst");
+                try
+                {
+                    Click(frm, "savaTempletMenu_Click");
+                    Assert.True(File.Exists(templetFile));
+                    Assert.Equal(floor.FloorName, project.AllFloor[0].FloorName);
+
+                    // the template group lists it; dropped on the system, it replaces the system's content
+                    roomTool.Controls.OfType<Button>().First(b => b.Text == "我的户型").PerformClick();
+                    AnswerMessageBox(DialogResult.Yes);
+                    Drop(frm, new ListViewItem(templet), DrawingPoint(frm, 200, 150));
+                    Floor loaded = Assert.Single(project.AllFloor);
+                    Assert.NotSame(floor, loaded);
+                    Assert.Same(loaded, Field(frm, "currChooseFloor"));
+                    Assert.Equal(floor.FloorName, loaded.FloorName);
+                    Assert.Equal(floor.Num, loaded.Num);
+                    Assert.Equal(RoomTypeEnum.Rectangle, Assert.Single(loaded.AllRoomUnit).RoomType);
+                }
+                finally
+                {
+                    File.Delete(templetFile);
+                    File.Delete(Path.ChangeExtension(templetFile, ".jpg"));
+                }
+            }
+        }
+
+        [Fact]
+        public void IndoorUnitDroppedInARoomJoinsItAndTheDropIsUndone()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                NewProject(frm);
+                RoomUnit room = DropRoom(frm);
+
+                // the project tab drops units from the package list of the system's series
+                TabControl tabs = (TabControl)Field(frm, "tabCustomerProject");
+                tabs.SelectedTab = (TabPage)Field(frm, "tabProjectExplorer");
+                Panel group = (Panel)frm.panelHash[frm.strCurrChooseACGroup];
+                ListViewItem idu = group.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
+                    .First(i => ((FrmMain.ToolData)i.Tag).Type == "idac");
+                Drop(frm, idu, DrawingPoint(frm, 220, 170));
+                IDACUnit unit = Assert.Single(room.IDACUnitList);
+                Assert.Single(room.ListViewIDUS, v => v.IN_Unit == unit);
+
+                Click(frm, "picUndo_Click");
+                Assert.Empty(room.IDACUnitList);
+                Click(frm, "picRedo_Click");
+                Assert.Single(room.IDACUnitList, u => u.UnitId == unit.UnitId);
             }
         }
 
