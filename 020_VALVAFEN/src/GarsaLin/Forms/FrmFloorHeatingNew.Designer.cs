@@ -3,18 +3,11 @@ using System.Windows.Forms;
 using System.Drawing;
 using VALVAFEN.Common;
 using VALVAFEN.ACSystem;
-using VALVAFEN.ACSystem.Devices;
 using VALVAFEN.Room;
 using VALVAFEN.UndoSupport;
 using AlteVan;
-using VALVAFEN.Graphics.Graph2D;
-using VALVAFEN.Graphics.Element2D;
-using VALVAFEN.Graphics.Element3D;
 using VALVAFEN.ModelView;
-using VALVAFEN.Event;
-using VALVAFEN.Login;
 using VALVAFEN.Project;
-using VALVAFEN.Input;
 using VALVAFEN.UIUtil;
 using GarsaLin.Common;
 

@@ -3,21 +3,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using VALVAFEN.Building;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
 using VALVAFEN.ControlEx;
 using VALVAFEN.ModelView;
-using VALVAFEN.Plan;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
 using VALVAFEN.UIUtil;
 using GarsaLin.Common;
-using GarsaLin.UserControls;
-using VALVAFEN.Common.SystemSetting;
-using VALVAFEN.Log;
-using VALVAFEN.Cloud;
 
 namespace GarsaLin.Forms
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using VALVAFEN.Common;
 using AlteVan;
-using AlteVan.Common;
 using AlteVan.db5DataSetTableAdapters;
 using GarsaLin.Common;
 

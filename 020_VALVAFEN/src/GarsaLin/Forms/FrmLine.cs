@@ -10,7 +10,6 @@ using VALVAFEN.Project;
 using GarsaLin.Common;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Room;
-using VALVAFEN.ACCalculator;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using VALVAFEN.UndoSupport;

@@ -90,7 +90,7 @@ namespace VALVAFEN.Forms
                   pic_Controller.Image = null;
               }
 
-              txt_Remark.Text = Localization.GetShonMsg(centralrow.lang_id);//描述
+              txt_Remark.Text = Localization.GetShonMsg(centralrow.lang_id.ToString());//描述
         }
         /// <summary>
         /// 绑定控制方案combobox
@@ -202,7 +202,7 @@ namespace VALVAFEN.Forms
         {
             txt_Remark.Clear();
             CentralControlRow centalmodel = cbosolutionModel.SelectedItem as CentralControlRow;
-            txt_Remark.Text = Localization.GetShonMsg(centalmodel.lang_id);
+            txt_Remark.Text = Localization.GetShonMsg(centalmodel.lang_id.ToString());
 
 
         }

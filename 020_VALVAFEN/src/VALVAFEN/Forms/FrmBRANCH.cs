@@ -189,7 +189,7 @@ namespace VALVAFEN.Forms
                 bool tHow = false;
                 // Compares against the snapshot; tHow reports what kind of change was found and is
                 // passed to the floor updates.
-                bool asn = CommMethod.ClassPropertyValueIsSame<BranchUnit>(mUnitOrg, unit, out tHow);
+                bool asn = CommMethod.ClassPropertyValueIsSame(mUnitOrg, unit, out tHow);
 
                 if (!asn)
                 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
-using VALVAFEN.Common.ProjectExtend;
 using VALVAFEN.ControlEx;
 using VALVAFEN.Project;
 using VALVAFEN.UIUtil;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using AlteVan.db5DataSet;
+using static AlteVan.db5DataSet;
 using GarsaLin.Common;
 using AlteVan;
 using VALVAFEN.ModelView;
@@ -13,7 +13,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN.UIUtil;
 using VALVAFEN.ControlEx;
 using VALVAFEN.Common;
-using VALVAFEN.Control;
 using VALVAFEN.Comm;
 
 namespace VALVAFEN.Forms

@@ -5,18 +5,16 @@ using System.Linq;
 using System.Windows.Forms;
 using AlteVan;
 using IxdaRa;
-using VALVAFEN.RuleEngine;
 using GarsaLin.Common;
 using GarsaLin.UIUtil;
 using VALVAFEN.Room;
-using VALVAFEN.Common.DataContract;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using VALVAFEN.UIUtil;
 
 using VALVAFEN.ModelView;
 using VALVAFEN.ACSystem;
-using VALVAFEN.Common.LocalSetting;
+using static VALVAFEN.Common.LocalSetting;
 using idusRow = AlteVan.db5DataSet.idusRow;
 using RoomRow = AlteVan.db5DataSet.RoomRow;
 

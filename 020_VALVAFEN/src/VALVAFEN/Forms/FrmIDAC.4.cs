@@ -11,7 +11,6 @@ using VALVAFEN.UIUtil;
 using VALVAFEN.Room;
 using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
-using VALVAFEN.CAD;
 
 using IxdaRa;
 
@@ -42,7 +41,7 @@ namespace VALVAFEN.Forms
             if (tfRoomOnly)
             {
                 //记录 负荷值
-                View_CurrChooseRoom.Area = Utiltity.ConvertDouble(this.txtCalBurthen.Text).ToInputUnit(UnitCode.AreaUnit, false);
+                View_CurrChooseRoom.Area = Utiltity.ConvertFloat(Utiltity.ConvertDouble(this.txtCalBurthen.Text).ToInputUnit(UnitCode.AreaUnit, false));
 
                 // A null room type leaves the earlier area loads unchanged; only the area itself
                 // is updated.
@@ -59,7 +58,7 @@ namespace VALVAFEN.Forms
                 if (rbRoom.Checked)
                 {
                     //记录 负荷值
-                    View_CurrChooseRoom.Area = Utiltity.ConvertDouble(this.txtCalBurthen.Text).ToInputUnit(UnitCode.AreaUnit, false);
+                    View_CurrChooseRoom.Area = Utiltity.ConvertFloat(Utiltity.ConvertDouble(this.txtCalBurthen.Text).ToInputUnit(UnitCode.AreaUnit, false));
 
                     AlteVan.db5DataSet.RoomRow rt = this.cmbRoomType.SelectedItem as AlteVan.db5DataSet.RoomRow;
                     if (rt != null)

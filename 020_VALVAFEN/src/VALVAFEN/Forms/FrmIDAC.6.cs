@@ -7,7 +7,6 @@ namespace VALVAFEN.Forms
     using AlteVan.db5DataSetTableAdapters;
     using DranoRen;
     using ModelView;
-    using Models;
     using System;
     using System.Data;
     using System.Resources;

@@ -12,15 +12,9 @@ using VALVAFEN.ControlEx;
 using VALVAFEN.Room;
 using VALVAFEN.ModelView;
 using AlteVan.db5DataSetTableAdapters;
-using VALVAFEN.Forms.Options;
-using VALVAFEN.BLL;
 using GarsaLin.Common;
 using VALVAFEN.ACSystem;
-using VALVAFEN.ControlEx.Ex;
 
-using VALVAFEN.OptUtil;
-using VALVAFEN.CADEngine.ACGraphAPI;
-using VALVAFENServerInteraction.ProxyWrapper;
 
 namespace VALVAFEN.Forms
 {

@@ -10,7 +10,7 @@ using DranoRen.ServiceEntity;
 using DranoRen.ServiceFacade;
 using AlteVan;
 using Config = VALVAFEN.Common.Utiltity.Config;
-using VALVAFEN.Common.LocalSetting;
+using static VALVAFEN.Common.LocalSetting;
 using VALVAFEN.UIUtil;
 using GarsaLin.Common;
 using VALVAFENServer;

@@ -9,12 +9,8 @@ using VALVAFEN.UIUtil;
 using VALVAFEN.ModelView;
 using GarsaLin.Common;
 using AlteVan;
-using AlteVan.Enums;
 using AlteVan.db5DataSetTableAdapters;
-using AlteVan.MatchTableHelper;
 using IxdaRa;
-using AlteVan.DbHelpers;
-using AlteVan.UnitDAL;
 
 
 namespace VALVAFEN.Forms
@@ -1305,7 +1301,7 @@ namespace VALVAFEN.Forms
 
         private void BindODACPar(AlteVan.db5DataSet.odusRow item)
         {
-            DataTable dt = View_Common.GetACAttibute((int)(UnitTypeAndAHU.ODU), item,CurrentFloor);
+            DataTable dt = View_Common.GetACAttibute((int)(Common.MachineType.ODU), item,CurrentFloor);
             dgvParams.DataSource = dt;
         }
 

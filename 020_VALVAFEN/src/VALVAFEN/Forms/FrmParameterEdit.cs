@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using AlteVan.db5DataSetTableAdapters;
 using AlteVan;
 using System.Xml;
-using VALVAFEN.Utilities;
 using System.Xml.Linq;
 using System.Windows.Forms;
 using VALVAFEN.UIUtil;

@@ -10,7 +10,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Application = System.Windows.Forms.Application;
-using AlteVan.DataModel;
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using VALVAFEN.UIUtil;

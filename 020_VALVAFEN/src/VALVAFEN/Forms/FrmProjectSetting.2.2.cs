@@ -3,16 +3,12 @@ using VALVAFEN.UIUtil;
 using AlteVan;
 using AlteVan.db5DataSetTableAdapters;
 using VALVAFEN.Project;
-using AlteVan.Model;
 using VALVAFEN.ModelView;
 using AlteVan.db5DataSetTableAdapters;
 using VALVAFEN.Common;
-using VALVAFEN.DbUtility;
 using VALVAFEN.ModelView;
 using GarsaLin.Common;
 using VALVAFEN.ACSystem;
-using GarsaLin.ACClass;
-using AlteVan.Model;
 
 namespace VALVAFEN.Forms
 {

@@ -34,7 +34,7 @@ namespace VALVAFEN.Forms
             string strMessage;
             // A heat-pump system needs a water heater type. When WaterHeaterType is still 0 the
             // dialog shows a message and stays open, and nothing is saved.
-            if (CurrFloor.IsHeatPump == (int)VALVAFEN.ACClass.WPManager.HeatPumpType.HeatPump && CurrFloor.WaterHeaterType == 0)
+            if (CurrFloor.IsHeatPump == (int)FunType.HeatPumpWater && CurrFloor.WaterHeaterType == 0)
             {
                 strMessage = Localization.GetShonMsg("6045");
                 MessageBox.Show(strMessage, Localization.GetShonMsg("2000"));
@@ -317,19 +317,19 @@ namespace VALVAFEN.Forms
                         // For heat-pump systems the extra units are created from the water-heater
                         // type. The numeric arguments select which units AutoCreateUnit adds for
                         // each type.
-                        if (CurrFloor.IsHeatPump == (int)VALVAFEN.ACClass.WPManager.HeatPumpType.HeatPump)
+                        if (CurrFloor.IsHeatPump == (int)FunType.HeatPumpWater)
                         {
-                            if ((int)ReserveInfo.WaterHeater.Type.OnlyHeatingWater == curFloor.WaterHeaterType) //冷暖热水机
+                            if ((int)IWaterHeaterType.Tank == curFloor.WaterHeaterType) //冷暖热水机
                             {
                                 List<Resolution> acglist = ACSysMag.acGroupList;
                                 ConnectLineHelper.AutoCreateUnit(curFloor, 0, 1, 1, 0, 0, false);                                
                             }
-                            else if ((int)ReserveInfo.WaterHeater.Type.CoolingWater == curFloor.WaterHeaterType)//冷水机
+                            else if ((int)IWaterHeaterType.FloorHeating == curFloor.WaterHeaterType)//冷水机
                             {
                                 List<Resolution> acglist = ACSysMag.acGroupList;
                                 ConnectLineHelper.AutoCreateUnit(curFloor, 0, 1, 0, 1, 0, false);
                             }
-                            else if ((int)ReserveInfo.WaterHeater.Type.OnlyHeatingWithWater == curFloor.WaterHeaterType)//加热加冷
+                            else if ((int)IWaterHeaterType.All == curFloor.WaterHeaterType)//加热加冷
                             {
                                 List<Resolution> acglist = ACSysMag.acGroupList;
                                 ConnectLineHelper.AutoCreateUnit(curFloor, 0, 1, 1, 1, 1, false);                      
@@ -542,12 +542,12 @@ namespace VALVAFEN.Forms
                     #region 暖暖水器，辐射地暖同步修改
                     foreach (Floor curProjFloor in project.AllFloor)
                     {
-                        if (curProjFloor.IsHeatPump == (int)VALVAFEN.ACClass.WPManager.HeatPumpType.HeatPump)
+                        if (curProjFloor.IsHeatPump == (int)FunType.HeatPumpWater)
                         {
                             // For cooling-water and heating-with-water systems, each floor-heating
                             // room is pointed at the floor's radiant heating unit list itself, not
                             // a copy, so the two stay in step.
-                            if ((int)ReserveInfo.WaterHeater.Type.CoolingWater == curProjFloor.WaterHeaterType || (int)ReserveInfo.WaterHeater.Type.OnlyHeatingWithWater == curProjFloor.WaterHeaterType)//冷水机
+                            if ((int)IWaterHeaterType.FloorHeating == curProjFloor.WaterHeaterType || (int)IWaterHeaterType.All == curProjFloor.WaterHeaterType)//冷水机
                             {
                                 foreach (RoomUnit cr in curProjFloor.AllRoomUnit)
                                 {
@@ -594,7 +594,7 @@ namespace VALVAFEN.Forms
                     // Here the design conditions are read only when the system is a heat pump.
                     // Otherwise the floor keeps its existing values, and those are what get
                     // written to the XML.
-                    if (CurrFloor.IsHeatPump == (int)VALVAFEN.ACClass.WPManager.HeatPumpType.HeatPump)
+                    if (CurrFloor.IsHeatPump == (int)FunType.HeatPumpWater)
                     {
                         if (_CurrFloor.HeatingCool == 0)
                         {
@@ -645,19 +645,19 @@ namespace VALVAFEN.Forms
                     CurrFloor.ViewODUSList.Add(new View_ODUS(ODU, project, CurrFloor));
                     
                     #region 热水器创建外机
-                    if (CurrFloor.IsHeatPump == (int)VALVAFEN.ACClass.WPManager.HeatPumpType.HeatPump)
+                    if (CurrFloor.IsHeatPump == (int)FunType.HeatPumpWater)
                     {
-                        if ((int)ReserveInfo.WaterHeater.Type.OnlyHeatingWater == CurrFloor.WaterHeaterType) //冷暖热水机
+                        if ((int)IWaterHeaterType.Tank == CurrFloor.WaterHeaterType) //冷暖热水机
                         {
                             List<Resolution> acglist = ACSysMag.acGroupList;
                             ConnectLineHelper.AutoCreateUnit(CurrFloor, 0, 1, 1, 0, 0, false);
                         }
-                        else if ((int)ReserveInfo.WaterHeater.Type.CoolingWater == CurrFloor.WaterHeaterType)//冷水机
+                        else if ((int)IWaterHeaterType.FloorHeating == CurrFloor.WaterHeaterType)//冷水机
                         {
                             List<Resolution> acglist = ACSysMag.acGroupList;
                             ConnectLineHelper.AutoCreateUnit(CurrFloor, 0, 1, 0, 1, 0, false);
                         }
-                        else if ((int)ReserveInfo.WaterHeater.Type.OnlyHeatingWithWater == CurrFloor.WaterHeaterType)//加热加冷
+                        else if ((int)IWaterHeaterType.All == CurrFloor.WaterHeaterType)//加热加冷
                         {
                             List<Resolution> acglist = ACSysMag.acGroupList;
                             ConnectLineHelper.AutoCreateUnit(CurrFloor, 0, 1, 1, 1, 1, false);

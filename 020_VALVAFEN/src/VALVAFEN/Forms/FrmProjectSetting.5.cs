@@ -1,18 +1,13 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using VALVAFEN.DB;
 using VALVAFEN.Project;
-using VALVAFEN.Forms.AddNew;
 using VALVAFEN.UIUtil;
 using VALVAFEN.ControlEx;
 using VALVAFEN.Common;
 using VALVAFEN.ModelView;
 using VALVAFEN.Room;
 using GarsaLin.UIUtil;
-using VALVAFENCommon;
-using VALVAFEN.OutdoorUnit;
-using VALVAFEN.FcuHeatPipe;
 using VALVAFEN.Forms;
 
 

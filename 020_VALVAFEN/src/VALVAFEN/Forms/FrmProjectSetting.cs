@@ -1,7 +1,6 @@
 using VALVAFEN.Common;
 using VALVAFEN.Comm;
 using VALVAFEN.ControlEx;
-using VALVAFEN.ModelView.UIAdorner;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
 using GarsaLin.Common;

@@ -9,10 +9,8 @@ using VALVAFEN.ACSystem;
 using AlteVan;
 using AlteVan.db5DataSetTableAdapters;
 using System.IO;
-using AlteVan.ProjectTableAdapters;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
-using VALVAFEN.Unit;
 using VALVAFEN.UIUtil;
 
 namespace VALVAFEN.Forms

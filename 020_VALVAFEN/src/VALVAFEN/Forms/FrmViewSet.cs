@@ -2,7 +2,6 @@ using VALVAFEN.Common;
 using VALVAFEN.UIUtil;
 using System;
 using System.Windows.Forms;
-using VRFDbModel;
 using GarsaLin.Common;
 using VALVAFEN.Project;
 
