@@ -3,47 +3,22 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VALVAFEN.Project;
-using W3ControlLibrary.Controls;
 using System.Drawing;
 using VALVAFEN.Room;
 using AlteVan;
 using Keys = System.Windows.Forms.Keys;
-using VALVAFEN.PriceControl;
-using VALVAFEN.Prepare;
-using VALVAFEN.ReservationsLib;
-using VALVAFEN.Common.Language;
-using VALVAFEN.DAO;
-using VALVAFEN.Client;
-using VALVAFEN.SolutionControl;
 using VALVAFEN.UIUtil;
 using VALVAFEN.ModelView;
-using VALVAFEN.Room.SelectViewTool;
 using VALVAFEN.UndoSupport;
-using VALVAFEN.TestAirDialog;
-using VALVAFEN.RPT;
 using VALVAFENServer;
 using VALVAFENServer.DataStructs;
 using System.Net.NetworkInformation;
 using System.Management;
 using VALVAFENServer.DAO;
-using VALVAFENPack;
-using VALVAFENPack.Services;
 using VALVAFEN.Common;
 using System.IO.Compression;
 using System.ServiceModel;
-using VALVAFEN.BIM.Download;
-using VALVAFEN.BIM.Dto;
-using VALVAFEN.BIM.Login;
-using VALVAFEN.BIM.Roominfo;
-using VALVAFEN.WebControl.DataHandling;
-using VALVAFEN.WCFClient.ClientDataHandling;
-using VALVAFEN.WCFClient.ClientPackage;
-using VALVAFEN.SaveDataControl;
-using VALVAFEN.BIM;
-using VALVAFEN.SolutionCompare;
-using VALVAFEN.WebControl;
 using System.Security.Cryptography;
-using VALVAFEN.BIM.Util;
 using Localization = VALVAFEN.Comm.Localization;
 
 namespace VALVAFEN
@@ -80,6 +55,7 @@ namespace VALVAFEN
                 pnl_Room.Controls.Clear();
 
                 nameArrRoom.Add("建筑结构");
+                nameArrRoom.Add("我的户型");
 
                 //初始化图元工具栏
                 for (int x = 1; x < nameArrRoom.Count + 1; x++)//绑定建筑结构房间中的各种形状，添加到房间列表hash中
@@ -154,6 +130,11 @@ namespace VALVAFEN
                 pnl.Controls.Add(lvSel);
                 lvSel.Dock = DockStyle.Fill;
                 table.Add("建筑结构", pnl);
+
+                Panel pnlTemplet = new Panel();//样板间（我的户型）
+                ListView lvTemplet = TempletBindLVSelect();
+                pnlTemplet.Controls.Add(lvTemplet);
+                table.Add("我的户型", pnlTemplet);
                 return table;//返回建筑房间的列表
             }
             catch (Exception ex)
