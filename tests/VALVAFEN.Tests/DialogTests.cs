@@ -1,0 +1,295 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AlteVan;
+using GarsaLin.Forms;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using VALVAFEN.Common;
+using VALVAFEN.Forms;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    /// <summary>
+    /// The dialogs' jobs as the menus open them: each dialog shown (under Xvfb), its controls set,
+    /// its own handlers clicked, and what it saved read back by opening it again. Message boxes
+    /// are answered from a timer on the same thread.
+    /// </summary>
+    public class DialogTests
+    {
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, Members).GetValue(owner);
+        }
+
+        private static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, Members).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Answers every message box shown while the action runs, and counts them.
+        /// </summary>
+        private static int AnsweringMessages(Action action)
+        {
+            int count = 0;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                    {
+                        count++;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return count;
+        }
+
+        private static T Open<T>() where T : Form, new()
+        {
+            T frm = new T();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static DataTable Grid(Form frm, string grid)
+        {
+            return (DataTable)((DataGridView)Field(frm, grid)).DataSource;
+        }
+
+        /// <summary>
+        /// Adds a row to the dialog's grid table as a user fills a new grid line, then clicks OK.
+        /// </summary>
+        private static void AddAndSave(Form frm, string grid, Action<DataRow> fill)
+        {
+            DataTable dt = Grid(frm, grid);
+            DataRow row = dt.NewRow();
+            fill(row);
+            dt.Rows.Add(row);
+            AnsweringMessages(() => Click(frm, "kbOK_Click"));
+            frm.Close();
+        }
+
+        [Fact]
+        public void RegistrationRefusesAWrongCode()
+        {
+            FrmRegister frm = Open<FrmRegister>();
+            ((TextBox)Field(frm, "txtRNum")).Text = "1234-5678-9ABC";
+            int messages = AnsweringMessages(() => Click(frm, "btnReg_Click"));
+            Assert.Equal(1, messages);
+            Assert.NotEqual(DialogResult.Yes, frm.DialogResult);
+            Assert.False(LocalSetting.IsRegister);
+            frm.Close();
+        }
+
+        [Fact]
+        public void DesignConditionAddedIsShownOnReopening()
+        {
+            AddAndSave(Open<FrmDesignCondition>(), "dgvDesignCon", r =>
+            {
+                r["IsCooling"] = 0;
+                r["FuncType"] = 2;
+                r["OutDBT"] = "41.5";
+                r["OutWBT"] = "27";
+                r["InDBT"] = "26";
+                r["InWBT"] = "19";
+                r["InRelativeHumidity"] = "50";
+                r["OutRelativeHumidity"] = "40";
+            });
+            FrmDesignCondition again = Open<FrmDesignCondition>();
+            DataRow saved = Grid(again, "dgvDesignCon").Select("OutDBT = '41.5'").Single();
+            Assert.Equal("27", saved["OutWBT"].ToString());
+            again.Close();
+            Assert.True(DesignConditionHelper.Delete(Convert.ToInt32(saved["ID"])));
+        }
+
+        [Fact]
+        public void HotWaterContentAddedIsShownOnReopening()
+        {
+            AddAndSave(Open<FrmWaterContent>(), "dgvHotWater", r =>
+            {
+                r["BuildingTypeId"] = 2;
+                r["WaterContent"] = 77.5;
+                r["MinWater"] = 60;
+                r["MaxWater"] = 300;
+                r["MaxUsageRate"] = 0.8;
+            });
+            FrmWaterContent again = Open<FrmWaterContent>();
+            DataRow saved = Grid(again, "dgvHotWater").Select("WaterContent = 77.5").Single();
+            Assert.Equal(300, Convert.ToInt32(saved["MaxWater"]));
+            again.Close();
+            Assert.True(HotWaterHelper.Delete(Convert.ToInt32(saved["ID"])));
+        }
+
+        [Fact]
+        public void FloorHeatingLoadAddedIsShownOnReopening()
+        {
+            AddAndSave(Open<FrmFloorHeatingLoad>(), "dgvFloorHeatLoad", r =>
+            {
+                r["RoomId"] = 1;
+                r["BuildingTypeId"] = 1;
+                r["Capacity"] = 93.5;
+                r["Description"] = "test";
+                r["CapacityMin"] = 80;
+                r["CapacityMax"] = 120;
+            });
+            FrmFloorHeatingLoad again = Open<FrmFloorHeatingLoad>();
+            DataRow saved = Grid(again, "dgvFloorHeatLoad").Select("Capacity = 93.5").Single();
+            Assert.Equal(120.0, Convert.ToDouble(saved["CapacityMax"]));
+            again.Close();
+            Assert.True(FloorHearLoadHelper.Delete(Convert.ToInt32(saved["ID"])));
+        }
+
+        [Fact]
+        public void CentralControllerAddedIsShownOnReopening()
+        {
+            AddAndSave(Open<FrmCentralControl>(), "dgvHotWater", r =>
+            {
+                r["ControlNameCN"] = "集中控制器T";
+                r["ControlNameEN"] = "Central T";
+                r["Model"] = "CC-T1";
+                r["MaxIdusCount"] = 64;
+                r["MaxFloorCount"] = 4;
+            });
+            FrmCentralControl again = Open<FrmCentralControl>();
+            DataRow saved = Grid(again, "dgvHotWater").Select("Model = 'CC-T1'").Single();
+            Assert.Equal(64, Convert.ToInt32(saved["MaxIdusCount"]));
+            again.Close();
+            Assert.True(CentralControHelper.Delete(Convert.ToInt32(saved["ID"])));
+        }
+
+        [Fact]
+        public void CentralControllerCountTakesDigitsOnly()
+        {
+            FrmCentralControl frm = Open<FrmCentralControl>();
+            DataGridView dgv = (DataGridView)Field(frm, "dgvHotWater");
+            DataTable dt = Grid(frm, "dgvHotWater");
+            dt.Rows.Add(dt.NewRow());
+            dgv.CurrentCell = dgv.Rows[dt.Rows.Count - 1].Cells["MaxIdusCount"];
+            MethodInfo keyPress = frm.GetType().GetMethod("TextBoxDec_KeyPress", Members);
+            KeyPressEventArgs letter = new KeyPressEventArgs('a');
+            KeyPressEventArgs digit = new KeyPressEventArgs('7');
+            keyPress.Invoke(frm, new object[] { null, letter });
+            keyPress.Invoke(frm, new object[] { null, digit });
+            Assert.True(letter.Handled);
+            Assert.False(digit.Handled);
+            frm.Close();
+        }
+
+        [Fact]
+        public void OptionsAreKeptForTheSession()
+        {
+            bool undo = LocalSetting.IsUndoData;
+            int showCool = LocalSetting.ShowCool;
+            try
+            {
+                FrmOptions frm = Open<FrmOptions>();
+                ((CheckBox)Field(frm, "chkUndoData")).Checked = !undo;
+                ((ComboBox)Field(frm, "cmbShowCool")).SelectedIndex = 1;
+                Click(frm, "kbOK_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(!undo, LocalSetting.IsUndoData);
+                Assert.Equal(1, LocalSetting.ShowCool);
+                frm.Close();
+            }
+            finally
+            {
+                LocalSetting.IsUndoData = undo;
+                LocalSetting.ShowCool = showCool;
+            }
+        }
+
+        [Fact]
+        public void PasswordIsRequiredBeforeTheUpkeepDialogs()
+        {
+            FrmPassword frm = Open<FrmPassword>();
+            ((TextBox)Field(frm, "Ensurektbx")).Text = " ";
+            int messages = AnsweringMessages(() => Click(frm, "kbOK_Click"));
+            Assert.Equal(1, messages);
+            Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            frm.Close();
+        }
+
+        [Fact]
+        public void HeatingMatchCoefficientIsAddedEditedAndShownAgain()
+        {
+            AddAndSave(Open<FrmHeatingMatchCoefficient>(), "dgvHeatingMatchCoefficient", r =>
+            {
+                r["Percent"] = 135;
+                r["OutDBT"] = 7;
+                r["OutWBT"] = 6;
+                r["InDBT"] = 20;
+                r["Coefficient"] = 0.91;
+            });
+            FrmHeatingMatchCoefficient edit = Open<FrmHeatingMatchCoefficient>();
+            Grid(edit, "dgvHeatingMatchCoefficient").Select("Percent = 135").Single()["Coefficient"] = 0.93;
+            AnsweringMessages(() => Click(edit, "kbOK_Click"));
+            edit.Close();
+
+            FrmHeatingMatchCoefficient again = Open<FrmHeatingMatchCoefficient>();
+            DataRow saved = Grid(again, "dgvHeatingMatchCoefficient").Select("Percent = 135").Single();
+            Assert.Equal(0.93, Convert.ToDouble(saved["Coefficient"]), 3);
+            again.Close();
+            Assert.True(HeatingMatchCoefficientHelper.Delete(Convert.ToInt32(saved["ID"])));
+        }
+
+        [Fact]
+        public void GeneratorImportAddsGoodRowsAndRefusesABadOne()
+        {
+            string mark = "GEN-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string path = Path.Combine(Path.GetTempPath(), mark + ".xls");
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("数据");
+            string[][] lines =
+            {
+                new[] { "Name", "NameCustomer", "Type", "Freq", "IsCN" },
+                new[] { mark + "A", mark + "A", "1", "50", "1" },
+                new[] { mark + "B", mark + "B", "1", "fifty", "1" }
+            };
+            for (int i = 0; i < lines.Length; i++)
+            {
+                IRow row = sheet.CreateRow(i);
+                for (int j = 0; j < lines[i].Length; j++)
+                {
+                    row.CreateCell(j).SetCellValue(lines[i][j]);
+                }
+            }
+            using (FileStream fs = File.Create(path))
+            {
+                book.Write(fs);
+            }
+
+            FrmHW_GeneratorImport frm = Open<FrmHW_GeneratorImport>();
+            ((TextBox)Field(frm, "txt_path")).Text = path;
+            AnsweringMessages(() => Click(frm, "btnImport_Click"));
+            Assert.Equal("1", ((Label)Field(frm, "lbSuccessCount")).Text);
+            Assert.Equal("1", ((Label)Field(frm, "lbFailCount")).Text);
+            Assert.StartsWith("3: Freq", ((TextBox)Field(frm, "txtShow")).Text);
+            frm.Close();
+
+            var added = HW_GeneratorHelper.GetAll().Where(p => p.Name.StartsWith(mark)).ToList();
+            Assert.Equal(mark + "A", added.Single().Name);
+            Assert.Equal(50.0, added.Single().Freq);
+        }
+    }
+}
