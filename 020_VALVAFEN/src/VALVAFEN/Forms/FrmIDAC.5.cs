@@ -423,7 +423,7 @@ namespace VALVAFEN.Forms
             #region 
             // Only rows for the plug-configured area are read. Recommended models are gathered in
             // table order, without duplicates.
-            List<AlteVan.db5DataSet.NewWindPressureRow> nwpR = newWindPressureData.Where(btz => btz.AreaId == areaid).ToList();
+            List<AlteVan.db5DataSet.NewWindPressureRow> nwpR = newWindPressureData.Where(btz => btz.AreaID == areaid).ToList();
             List<string> newWindModel = new List<string> { };
             foreach (var item in nwpR)
             {
