@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using AlteVan.db5DataSet;
+using static AlteVan.db5DataSet;
 using GarsaLin.Common;
 using AlteVan;
 using VALVAFEN.ModelView;
