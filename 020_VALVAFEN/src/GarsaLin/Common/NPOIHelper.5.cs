@@ -244,7 +244,7 @@ namespace GarsaLin.Common
             //计算配管需求表的值
             #region 计算配管需求表的值
             //氟H总
-            if (currChooseFloor.IsHeatPump != HeatSourceType.WaterSource)
+            if (currChooseFloor.IsHeatPump != (int)FunType.HeatPumpWater)
             {
                 // Refrigerant branch: every value is converted to the output length unit before it
                 // is compared or written.

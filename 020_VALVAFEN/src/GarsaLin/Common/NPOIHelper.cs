@@ -126,7 +126,7 @@ namespace GarsaLin.Common
                                 headerRow.CreateCell(0).SetCellValue(strHeaderText);
 
                                 ICellStyle headStyle = workbook.CreateCellStyle();
-                                headStyle.Alignment = HorizontalAlignment.Center;
+                                headStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
                                 IFont font = workbook.CreateFont();
                                 font.FontHeightInPoints = 20;
                                 font.Boldweight = 700;
@@ -146,7 +146,7 @@ namespace GarsaLin.Common
                             IRow headerRow = sheet.CreateRow(rowIndex);
                             rowIndex += 1;
                             ICellStyle headStyle = workbook.CreateCellStyle();
-                            headStyle.Alignment = HorizontalAlignment.Center;
+                            headStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
                             IFont font = workbook.CreateFont();
                             font.FontHeightInPoints = 10;
                             font.Boldweight = 700;
@@ -427,11 +427,11 @@ namespace GarsaLin.Common
                 ICell cell = headerRow.GetCell(j);
                 switch (cell.CellType)
                 {
-                    case CellType.NUMERIC:
+                    case CellType.Numeric:
                         // A numeric header is turned into its number text, such as "2" for 2.0.
                         strHeaderCellValue = cell.NumericCellValue.ToString();
                         break;
-                    case CellType.FORMULA:
+                    case CellType.Formula:
                         // A formula header uses its computed string; a formula yielding a number
                         // gives a null string value here.
                         strHeaderCellValue = e.Evaluate(cell).StringValue;
@@ -557,7 +557,7 @@ namespace GarsaLin.Common
                         {
                             // Setting the cell type to STRING changes the loaded workbook in
                             // memory, so numbers are read back as text.
-                            newrow.GetCell(col).SetCellType(CellType.STRING);
+                            newrow.GetCell(col).SetCellType(CellType.String);
                             dt.Rows[i - 3][dtname.ToString()] = newrow.GetCell(col).StringCellValue;
                         }
                     }
@@ -575,7 +575,7 @@ namespace GarsaLin.Common
                         }
                         if (newrow.GetCell(col) != null)
                         {
-                            newrow.GetCell(col).SetCellType(CellType.STRING);
+                            newrow.GetCell(col).SetCellType(CellType.String);
                             dt.Rows[i - 3][cell.ToString()] = newrow.GetCell(col).StringCellValue;
                         }
                     }

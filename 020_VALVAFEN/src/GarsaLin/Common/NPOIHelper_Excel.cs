@@ -5,7 +5,7 @@ using AlteVan;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using System.Windows.Forms;
-using static VALVAFEN.ProjectModel;
+using VALVAFEN.Common;
 
 namespace GarsaLin.Common
 {
@@ -40,7 +40,7 @@ namespace GarsaLin.Common
             string strAHUKitModelVolMaxCol = rowKit.Cubage_Max.ToString("F2");
             string strAHUKitModelWinMinCol = rowKit.WindVol_Min.ToOutputUnit(UnitCode.WindVol, false).ToString("F2");
             string strAHUKitModelWinMaxCol = rowKit.WindVol_Max.ToOutputUnit(UnitCode.WindVol, false).ToString("F2");
-            if (floor.HeatingCool == (int)AirConditionerTargetValueType.Cooling)
+            if (floor.HeatingCool == (int)HeatingCool.Cool)
             {
                 strCoolSHCapacityCol = "/" + totalSensibleBurthen.ToString("F2");
                 strCoolPowerRuduce = totalCoolBurthen.ToString("F2");
@@ -56,7 +56,7 @@ namespace GarsaLin.Common
                     strCoolAllocatedVol = ac.ResultBruthenWind.ToOutputUnit(UnitCode.WindVol, false).ToString("F2");
                 }
             }
-            else if (floor.HeatingCool == (int)AirConditionerTargetValueType.Heating)
+            else if (floor.HeatingCool == (int)HeatingCool.Warm)
             {
                 strHeatPowerRuduce = totalHeatBurthen.ToString("F2");
                 if (ac.ResultBurthenH > 0)

@@ -371,9 +371,8 @@ namespace GarsaLin.Project
                             foreach (VALVAFEN.ACSystem.BranchUnit mode in floor.BranchUnitList)
                             {
                                 // Sort is read from the first unit on this floor with the same
-                                // NodeIndex. If node indexes repeat, that may be a different unit
-                                // from the current one.
-                                string branchsort = floor.BranchUnitList.Find(p => p.NodeIndex == mode.NodeIndex).Sort;
+                                // Model, which may be a different unit from the current one.
+                                string branchsort = floor.BranchUnitList.Find(p => p.Model == mode.Model).Sort;
 
                                 string strModel = mode.Model.Trim(' ');
 
@@ -785,9 +784,9 @@ namespace GarsaLin.Project
                         {
                             foreach(VALVAFEN.Room.Floor floor in floorList)
                             {
-                                // Groups are matched to floors by FloorName, so groups whose floor
-                                // name fits no floor are not counted.
-                                var groupitem = project.groupIdusList.Where(item => item.FloorName == floor.FloorName);
+                                // Groups are matched to floors by FloorId, so groups whose floor
+                                // fits no floor are not counted.
+                                var groupitem = project.groupIdusList.Where(item => item.FloorId == floor.FloorId);
 
                                 if (groupitem != null && groupitem.Count() > 0)
                                 {

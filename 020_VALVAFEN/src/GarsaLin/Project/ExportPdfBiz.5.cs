@@ -7,7 +7,6 @@ using VALVAFEN.ModelView;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
 using GarsaLin.Common;
-using ReserveInfo.Biz;
 using VALVAFEN.Comm;
 using VALVAFEN.Common;
 

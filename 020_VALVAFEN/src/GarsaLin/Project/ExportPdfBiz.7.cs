@@ -8,7 +8,6 @@ using IxdaRa;
 using Microsoft.Win32;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.parser;
 using VALVAFEN;
 using VALVAFEN.Comm;
 using VALVAFEN.Room;
@@ -23,11 +22,9 @@ using NPOI;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
-using NPOI.HPBF;
 using NPOI.HSSF;
 using GarsaLin.Common;
 using rac = VALVAFEN.Common;
-using IxdaRa.Project;
 
 namespace GarsaLin.Project
 {

@@ -48,11 +48,11 @@ namespace GarsaLin.Project
                 // Non-Chinese reports use the built-in Times Roman with Cp1252, which cannot show
                 // Chinese characters.
                 _bfSun = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, "Cp1252", BaseFont.EMBEDDED);
-                fontText = HeaderAndFooterEvent.BaseFontAndSize(eFontType.Airal, 11, 0, BaseColor.BLACK);
-                fontTextB = HeaderAndFooterEvent.BaseFontAndSize(eFontType.Airal, 11, 0, BaseColor.BLACK);
-                fontLink = HeaderAndFooterEvent.BaseFontAndSize(eFontType.Airal, 18, 0, BaseColor.BLACK);
-                fontT = HeaderAndFooterEvent.BaseFontAndSize(eFontType.Airal, 15, 1, BaseColor.BLACK);
-                fontCover = HeaderAndFooterEvent.BaseFontAndSize(eFontType.Airal, 17, 0, BaseColor.BLACK);
+                fontText = HeaderAndFooterEvent.BaseFontAndSize(eFontType.Airal, 11, 0, BaseColor.Black);
+                fontTextB = HeaderAndFooterEvent.BaseFontAndSize(eFontType.Airal, 11, 0, BaseColor.Black);
+                fontLink = HeaderAndFooterEvent.BaseFontAndSize(eFontType.Airal, 18, 0, BaseColor.Black);
+                fontT = HeaderAndFooterEvent.BaseFontAndSize(eFontType.Airal, 15, 1, BaseColor.Black);
+                fontCover = HeaderAndFooterEvent.BaseFontAndSize(eFontType.Airal, 17, 0, BaseColor.Black);
             }
             else
             {
@@ -60,11 +60,11 @@ namespace GarsaLin.Project
                 // Identity-H encoding. This call sits outside the try, so a missing font file
                 // throws without being logged here.
                 _bfSun = BaseFont.CreateFont("c:/windows/fonts/SIMYOU.TTF", "Identity-H", BaseFont.EMBEDDED);
-                fontText = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 11, 0, BaseColor.BLACK);
-                fontTextB = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 11, 0, BaseColor.BLACK);
-                fontLink = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 18, 0, BaseColor.BLACK);
-                fontT = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 15, 1, BaseColor.BLACK);
-                fontCover = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 17, 0, BaseColor.BLACK);
+                fontText = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 11, 0, BaseColor.Black);
+                fontTextB = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 11, 0, BaseColor.Black);
+                fontLink = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 18, 0, BaseColor.Black);
+                fontT = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 15, 1, BaseColor.Black);
+                fontCover = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 17, 0, BaseColor.Black);
             }
 
             try
@@ -106,7 +106,7 @@ namespace GarsaLin.Project
 
                 // NOTE page size with 50 pt margins on every side. The image limits m_ImgMaxWidth
                 // and m_ImgMaxHeight are sized to fit inside this area.
-                Document document = new Document(PageSize.NOTE, marginLeft, marginRight, marginTop, marginBottom);
+                Document document = new Document(PageSize.Note, marginLeft, marginRight, marginTop, marginBottom);
 
                 // FileMode.Create truncates a file that already exists, which is why the overwrite
                 // prompt has to come first.
@@ -186,8 +186,8 @@ namespace GarsaLin.Project
         {
             try
             {
-                Font ff = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 21, 1, BaseColor.BLACK);
-                Font ff2 = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 18, 0, BaseColor.BLUE);
+                Font ff = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 21, 1, BaseColor.Black);
+                Font ff2 = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 18, 0, BaseColor.Blue);
 
 
                 //导出公司图片

@@ -573,13 +573,13 @@ namespace GarsaLin.Project
                     string typeName = "";
                     switch (type)
                     {
-                        case (int)ControllerType.Ty:
+                        case (int)ControllerTypeEnum.Controller:
                             typeName = Localization.GetShonMsg("25005");//通用式
                             break;
-                        case (int)ControllerType.Fan:
+                        case (int)ControllerTypeEnum.RemoteController:
                             typeName = Localization.GetShonMsg("25006");//VAM FAN专用
                             break;
-                        case (int)ControllerType.Virtual:
+                        case (int)ControllerTypeEnum.HandleController:
                             typeName = Localization.GetShonMsg("25007");//虚拟式
                             break;
                         default:

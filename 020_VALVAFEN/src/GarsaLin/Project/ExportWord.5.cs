@@ -173,7 +173,7 @@ namespace GarsaLin.Project
                 // title only apply when cooling is calculated by sensible load.
                 if (floor.HeatingCool == (int)HeatingCool.Cool)
                 {
-                    if (floor.CoolCalType == (int)LoadType.SH)
+                    if (floor.CoolCalType == (int)VALVAFEN.Forms.CoolCalTypeEnum.不包含新风换气)
                     {
                         strCalTypeCoolTitle = Localization.GetShonMsg("40018");
                         strCalTypeCoolSH = "/" + dOutActualBurthenSH.ToString("F2");
@@ -195,7 +195,7 @@ namespace GarsaLin.Project
                 }
                 else
                 {
-                    if (floor.CoolCalType == (int)LoadType.SH)
+                    if (floor.CoolCalType == (int)VALVAFEN.Forms.CoolCalTypeEnum.不包含新风换气)
                     {
                         strCalTypeCoolTitle = Localization.GetShonMsg("40018");
                         strCalTypeCoolSH = "/" + dOutActualBurthenSH.ToString("F2");

@@ -20,7 +20,6 @@ namespace GarsaLin.Project
 {
     public partial class ExportWord
     {
-        static bool IsCN = true;
 
         #region 导出项目方案书
 

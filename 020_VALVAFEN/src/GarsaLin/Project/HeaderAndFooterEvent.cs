@@ -13,8 +13,8 @@ namespace GarsaLin.Project
     {
         private string m_WatermaskText;
         private BaseFont m_WatermaskTextFont;
-        private Font font10  = BaseFontAndSize(eFontType.黑体, 10, 0, iTextSharp.text.BaseColor.BLACK);
-        private Font font30 = BaseFontAndSize(eFontType.黑体, 30, 0, iTextSharp.text.BaseColor.BLACK);
+        private Font font10  = BaseFontAndSize(eFontType.黑体, 10, 0, iTextSharp.text.BaseColor.Black);
+        private Font font30 = BaseFontAndSize(eFontType.黑体, 30, 0, iTextSharp.text.BaseColor.Black);
         /// <summary>
         /// This template is static and shared. It must be created on the writer before the first
         /// page ends, because OnEndPage places it on every page and OnCloseDocument fills it.

@@ -66,6 +66,11 @@ namespace VALVAFEN.Forms
             set { _controlType = value; }
         }
 
+        /// <summary>
+        /// 分组的创建方式（导出Word时只统计为1的端子）；没有界面设置它
+        /// </summary>
+        public int CreateType { get; set; }
+
         private Guid _floorId;
         public Guid FloorId
         {

@@ -20,6 +20,21 @@ namespace VALVAFEN.UIUtil
         /// </summary>
         public event RefreshedLanguageHandler OnRefreshedLanguage;
 
+        /// <summary>
+        /// 确定、取消按钮：各对话框的设计器只设置它们的位置与事件，按钮由基类创建
+        /// </summary>
+        public System.Windows.Forms.Button kbOK;
+        public System.Windows.Forms.Button kbCancel;
+
+        public MyForm()
+        {
+            kbOK = new System.Windows.Forms.Button { Name = "kbOK", Text = "OK", Size = new System.Drawing.Size(90, 28) };
+            kbCancel = new System.Windows.Forms.Button { Name = "kbCancel", Text = "Cancel", Size = new System.Drawing.Size(90, 28) };
+            kbCancel.Click += (s, e) => { DialogResult = System.Windows.Forms.DialogResult.Cancel; Close(); };
+            Controls.Add(kbOK);
+            Controls.Add(kbCancel);
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
