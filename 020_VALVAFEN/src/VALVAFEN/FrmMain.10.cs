@@ -505,6 +505,80 @@ namespace VALVAFEN
         }
        
         /// <summary>
+        /// 导出报表：Excel、Word、PDF、参数表、CAD图纸
+        /// </summary>
+        private void tsmiExportExcel_Click(object sender, EventArgs e) { ExportReport("xls"); }
+        private void tsmiExportWord_Click(object sender, EventArgs e) { ExportReport("docx"); }
+        private void tsmiExportPdf_Click(object sender, EventArgs e) { ExportReport("pdf"); }
+        private void tsmiParameterTable_Click(object sender, EventArgs e) { ExportReport("params"); }
+        private void tsmiExportDwg_Click(object sender, EventArgs e) { ExportReport("dwg"); }
+
+        /// <summary>
+        /// Asks for the file name and folder, saves the current floor's drawing as the diagram
+        /// image the reports read (NPOIHelper.OutputSysImgFilePath\FloorId.jpg), then writes the
+        /// report of every floor of the project.
+        /// </summary>
+        private void ExportReport(string kind)
+        {
+            if (currProject == null)
+            {
+                MessageBox.Show(VALVAFEN.Comm.Localization.GetShonMsg("23012"), VALVAFEN.Comm.Localization.GetShonMsg("2000"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                return;
+            }
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.FileName = currProject.ProjectName;
+            dlg.Filter = kind == "params" ? "Excel|*.xls|Word|*.docx" : kind + "|*." + kind;
+            if (dlg.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            string FilePath = System.IO.Path.GetDirectoryName(dlg.FileName);
+            string FileName = System.IO.Path.GetFileNameWithoutExtension(dlg.FileName);
+            List<Floor> floors = currProject.AllFloor;
+            try
+            {
+                NPOIHelper.OutputSysImgFilePath = Application.StartupPath + "\\temp";
+                if (currChooseFloor != null)
+                {
+                    using (Bitmap bmp = new Bitmap(panel1.Width, panel1.Height))
+                    {
+                        panel1.DrawToBitmap(bmp, new Rectangle(0, 0, panel1.Width, panel1.Height));
+                        bmp.Save(NPOIHelper.OutputSysImgFilePath + "\\" + currChooseFloor.FloorId + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    }
+                }
+                switch (kind)
+                {
+                    case "xls":
+                        NPOIHelper.ExprotProjectReport(floors, currProject, FileName, FilePath);
+                        break;
+                    case "docx":
+                        GarsaLin.Project.ExportWord.ExportWordFile(currProject, floors, FileName, FilePath);
+                        break;
+                    case "pdf":
+                        GarsaLin.Project.ExportPdfBiz.ExportPdfFile(currProject, floors, FileName, FilePath);
+                        break;
+                    case "params":
+                        VALVAFEN.Forms.FrmParameterTable frm = new VALVAFEN.Forms.FrmParameterTable(floors, FileName, FilePath, dlg.FilterIndex == 1, dlg.FilterIndex == 2);
+                        frm.Owner = this;
+                        frm.ShowDialog();
+                        break;
+                    case "dwg":
+                        new VALVAFEN.Comm.OutPutDWG(currProject, floors, FileName, FilePath);
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Write("导出报表出错," + kind + ": " + ex.ToString());
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                ThreadManager.IsClose();
+            }
+        }
+
+        /// <summary>
         /// idac控制器列表
         /// </summary>
         private void IdacControllerList(object sender, EventArgs e)
