@@ -11,7 +11,6 @@ using VALVAFEN.ACSystem;
 using VALVAFEN;
 using VALVAFEN.ModelView;
 using System.Data;
-using System.Windows.Threading;
 using VALVAFEN.Common;
 
 namespace GarsaLin.Common
