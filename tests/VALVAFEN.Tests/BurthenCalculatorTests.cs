@@ -116,5 +116,25 @@ namespace VALVAFEN.Tests
             Assert.Equal(0f, room.CoolBurthen);
             Assert.Equal(0f, room.HeatBurthen);
         }
+            [Fact]
+        public void HouseLoadIsCalculatedFromTheCityData()
+        {
+            // 北城, apartment (019's sample rows): bedroom unit load 120/95, 非顶层 25/20,
+            // 非底层 5/15, under 2.8 m 1.0/1.0, one outwall 35/45, no window: east 1.1/1.0.
+            ArchBurthenHouse house = new ArchBurthenHouse { Name = "h", LieCity = "北城", ArchStyle = "公寓", TemperatureNeed = ETemperatureNeed.两者都需 };
+            ArchBurthenRoom bedroom = new ArchBurthenRoom { Name = "1", Use = "主卧", RoomNum = 1, FloorNum = 1, Area = 10f, Height = 2.6f, Top = "非顶层", Underground = "非底层" };
+            bedroom.Walls.Add(new ArchWall { Area = 10f, IsOutwall = true });
+            house.Rooms.Add(bedroom);
+            house.Rooms.Add(new ArchBurthenRoom { Name = "2", Use = "阳台", RoomNum = 2, FloorNum = 1, Area = 4f });
+
+            BurthenHouse result = HouseBurthenCalculator.S_GetBurthenHouse(house);
+
+            Assert.Equal(2, result.Rooms.Count);
+            Assert.Equal(1871f, result.Rooms[0].CoolBurthen, 1);
+            Assert.Equal(1770f, result.Rooms[0].HeatBurthen, 1);
+            // a balcony carries no load
+            Assert.True(result.Rooms[1].IsInvalid);
+            Assert.Equal(0f, result.Rooms[1].CoolBurthen);
+        }
     }
 }
