@@ -1,50 +1,15 @@
 namespace IxdaRa
 {
     /// <summary>
-    /// 模式转换器的型号备选；SplitCount 为可接的分路数
+    /// 模式转换器的型号备选：ModeConverterSort 的各项，加上英文型号、显示顺序与可接的分路数
     /// </summary>
-    public class ModeConvertSort
+    public class ModeConvertSort : ModeConverterSort
     {
-        private int _iD;
-        public int ID
-        {
-            get { return _iD; }
-            set { _iD = value; }
-        }
-
-        private string _sort;
-        public string Sort
-        {
-            get { return _sort; }
-            set { _sort = value; }
-        }
-
         private string _sortEN;
         public string SortEN
         {
             get { return _sortEN; }
             set { _sortEN = value; }
-        }
-
-        private int _generation;
-        public int Generation
-        {
-            get { return _generation; }
-            set { _generation = value; }
-        }
-
-        private string _level;
-        public string Level
-        {
-            get { return _level; }
-            set { _level = value; }
-        }
-
-        private string _imgName;
-        public string ImgName
-        {
-            get { return _imgName; }
-            set { _imgName = value; }
         }
 
         private int _displayOrder;
