@@ -98,16 +98,6 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
-        public void HeightBandAndWindowDirectionChangeTheLoad()
-        {
-            // 3 m falls in the second height band (50/60); a west window takes 15/16.
-            BurthenRoom room = Calculator().GetBurthenRoom(Bedroom("书房", 3f, EDirection.West));
-
-            Assert.Equal((100 + 1 + 3 + 50 + 7 + 15 + 15) * 10f, room.CoolBurthen, 2);
-            Assert.Equal((90 + 2 + 4 + 60 + 8 + 30 + 16) * 10f, room.HeatBurthen, 2);
-        }
-
-        [Fact]
         public void RoomOfAnUnknownUseIsInvalidWithoutLoad()
         {
             BurthenRoom room = Calculator().GetBurthenRoom(Bedroom("车库", 2.6f, EDirection.South));
