@@ -1,6 +1,5 @@
 using VALVAFEN;
 using VALVAFEN.ACSystem;
-using VALVAFEN.CAD;
 using VALVAFEN.ModelView;
 using System;
 using System.Collections.Generic;

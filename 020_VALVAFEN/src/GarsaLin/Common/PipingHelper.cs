@@ -11,6 +11,7 @@ using VALVAFEN.Project;
 using VALVAFEN.Common;
 using System.Text.RegularExpressions;
 using VALVAFEN.Comm;
+using VALVAFEN;
 
 namespace GarsaLin.Common
 {
