@@ -123,6 +123,24 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void RoomLoadIsLoadPerAreaTimesAreaOnlyForAreaRooms()
+        {
+            Floor floor;
+            NewProject(out floor);
+            RoomUnit living = floor.AllRoomUnit[0];
+            living.Area = 12f;
+            living.RoomBurthen = 2.5;
+            View_IDUS view = living.ListViewIDUS[0];
+
+            // 150 W per m² over 12 m² is 1.8 kW.
+            living.IsRoomArea = true;
+            Assert.Equal(1.8, view.CalAreaBurthen(living, 150, true), 3);
+            // A room whose load is given as a whole keeps that load.
+            living.IsRoomArea = false;
+            Assert.Equal(2.5, view.CalAreaBurthen(living, 150, true), 3);
+        }
+
+        [Fact]
         public void UnconnectedIndoorUnitShowsOneErrorUntilConnected()
         {
             Floor floor;
