@@ -84,7 +84,7 @@ namespace VALVAFEN.Project
                     proData.RoomCount = project.RoomNumber.ToString();
                     proData.SubPrice = project.SubPrice;
 
-                    DranoRen.ServiceEntity.XmlConfigProvider<DranoRen.ServiceEntity.ProjectData> helper = new DranoRen.ServiceEntity.XmlConfigProvider<DranoRen.ServiceEntity.ProjectData>("", DranoRen.ServiceEntity.XmlResourceType.FileName);
+                    DranoRen.ServiceEntity.XmlConfigProvider<DranoRen.ServiceEntity.ProjectData> helper = new DranoRen.ServiceEntity.XmlConfigProvider<DranoRen.ServiceEntity.ProjectData>("", DranoRen.ServiceEntity.XmlResourceType.StringStream);
                     helper.SetConfig(proData);
                     uploadRecord.DataXML = helper.XmlString;
                     uploadRecord.FileData = new FileStream(file, FileMode.Open, FileAccess.Read);
