@@ -15,7 +15,7 @@ namespace GarsaLin.Draw
 
         public static void Draw(Graphics g, Control panel)
         {
-            if (!VALVAFEN.ViewSetting.Grid)
+            if (!GarsaLin.Common.ViewSetting.Grid)
             {
                 return;
             }
