@@ -916,8 +916,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BranchSizeDataTable : global::System.Data.TypedTableBase<BranchSizeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -1068,8 +1066,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BranchTypeDataTable : global::System.Data.TypedTableBase<BranchTypeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -1220,8 +1216,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusRClassDataTable : global::System.Data.TypedTableBase<IdusRClassRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -1372,8 +1366,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class modifyIDDataTable : global::System.Data.TypedTableBase<modifyIDRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -1647,8 +1639,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class odusmodifyDataTable : global::System.Data.TypedTableBase<odusmodifyRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -2045,8 +2035,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RoomDataTable : global::System.Data.TypedTableBase<RoomRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -2689,8 +2677,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class TipsDataTable : global::System.Data.TypedTableBase<TipsRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -2841,8 +2827,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ResolutionDataTable : global::System.Data.TypedTableBase<ResolutionRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -3075,8 +3059,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class InResolutionViewDataTable : global::System.Data.TypedTableBase<InResolutionViewRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -3227,8 +3209,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class InSerialViewDataTable : global::System.Data.TypedTableBase<InSerialViewRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -3379,8 +3359,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BranchResolutionViewDataTable : global::System.Data.TypedTableBase<BranchResolutionViewRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -3531,8 +3509,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BranchSortDataTable : global::System.Data.TypedTableBase<BranchSortRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -4052,8 +4028,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ModeConverterSortDataTable : global::System.Data.TypedTableBase<ModeConverterSortRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -4573,8 +4547,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusmodifyViewDataTable : global::System.Data.TypedTableBase<IdusmodifyViewRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -4725,8 +4697,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class areaDataTable : global::System.Data.TypedTableBase<areaRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -4734,6 +4704,10 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnArea_ID;
             
             private global::System.Data.DataColumn columnName;
+            
+            private global::System.Data.DataColumn columnArea_Chinese;
+            
+            private global::System.Data.DataColumn columnArea_English;
             
             private global::System.Data.DataColumn columnOutDoor_Default;
             
@@ -4788,6 +4762,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn NameColumn {
                 get {
                     return this.columnName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Area_ChineseColumn {
+                get {
+                    return this.columnArea_Chinese;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Area_EnglishColumn {
+                get {
+                    return this.columnArea_English;
                 }
             }
             
@@ -4865,6 +4855,8 @@ namespace AlteVan {
                 this.columnID = base.Columns["ID"];
                 this.columnArea_ID = base.Columns["Area_ID"];
                 this.columnName = base.Columns["Name"];
+                this.columnArea_Chinese = base.Columns["Area_Chinese"];
+                this.columnArea_English = base.Columns["Area_English"];
                 this.columnOutDoor_Default = base.Columns["OutDoor_Default"];
                 this.columnSeries_Default = base.Columns["Series_Default"];
                 this.columnUnit_Default = base.Columns["Unit_Default"];
@@ -4879,6 +4871,10 @@ namespace AlteVan {
                 base.Columns.Add(this.columnArea_ID);
                 this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnName);
+                this.columnArea_Chinese = new global::System.Data.DataColumn("Area_Chinese", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnArea_Chinese);
+                this.columnArea_English = new global::System.Data.DataColumn("Area_English", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnArea_English);
                 this.columnOutDoor_Default = new global::System.Data.DataColumn("OutDoor_Default", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOutDoor_Default);
                 this.columnSeries_Default = new global::System.Data.DataColumn("Series_Default", typeof(string), null, global::System.Data.MappingType.Element);
@@ -4972,6 +4968,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Area_Chinese {
+                get {
+                    try {
+                        return ((string)(this[this.tablearea.Area_ChineseColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Area_Chinese\' in table \'area\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablearea.Area_ChineseColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Area_English {
+                get {
+                    try {
+                        return ((string)(this[this.tablearea.Area_EnglishColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Area_English\' in table \'area\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablearea.Area_EnglishColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string OutDoor_Default {
                 get {
                     try {
@@ -5044,6 +5072,30 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsArea_ChineseNull() {
+                return this.IsNull(this.tablearea.Area_ChineseColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetArea_ChineseNull() {
+                this[this.tablearea.Area_ChineseColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsArea_EnglishNull() {
+                return this.IsNull(this.tablearea.Area_EnglishColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetArea_EnglishNull() {
+                this[this.tablearea.Area_EnglishColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsOutDoor_DefaultNull() {
                 return this.IsNull(this.tablearea.OutDoor_DefaultColumn);
             }
@@ -5082,8 +5134,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BuildingTypeDataTable : global::System.Data.TypedTableBase<BuildingTypeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -5521,8 +5571,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IndoorSerialDataTable : global::System.Data.TypedTableBase<IndoorSerialRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -6042,8 +6090,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusBranchTubeTieDataTable : global::System.Data.TypedTableBase<IdusBranchTubeTieRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -6481,8 +6527,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusTubeTieDataTable : global::System.Data.TypedTableBase<OdusTubeTieRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -6920,11 +6964,11 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusPressureDataTable : global::System.Data.TypedTableBase<OdusPressureRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnOutdoor_ID;
             
             private global::System.Data.DataColumn columnSeries;
             
@@ -6967,6 +7011,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Outdoor_IDColumn {
+                get {
+                    return this.columnOutdoor_ID;
                 }
             }
             
@@ -7058,6 +7110,7 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnOutdoor_ID = base.Columns["Outdoor_ID"];
                 this.columnSeries = base.Columns["Series"];
                 this.columnOdusModel = base.Columns["OdusModel"];
                 this.columnPressure_Optional = base.Columns["Pressure_Optional"];
@@ -7070,6 +7123,8 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnOutdoor_ID = new global::System.Data.DataColumn("Outdoor_ID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOutdoor_ID);
                 this.columnSeries = new global::System.Data.DataColumn("Series", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSeries);
                 this.columnOdusModel = new global::System.Data.DataColumn("OdusModel", typeof(string), null, global::System.Data.MappingType.Element);
@@ -7130,6 +7185,22 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableOdusPressure.IDColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Outdoor_ID {
+                get {
+                    try {
+                        return ((int)(this[this.tableOdusPressure.Outdoor_IDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Outdoor_ID\' in table \'OdusPressure\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusPressure.Outdoor_IDColumn] = value;
                 }
             }
             
@@ -7215,6 +7286,18 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsOutdoor_IDNull() {
+                return this.IsNull(this.tableOdusPressure.Outdoor_IDColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOutdoor_IDNull() {
+                this[this.tableOdusPressure.Outdoor_IDColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsSeriesNull() {
                 return this.IsNull(this.tableOdusPressure.SeriesColumn);
             }
@@ -7277,8 +7360,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusCapacityDataTable : global::System.Data.TypedTableBase<OdusCapacityRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -7429,15 +7510,13 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CalculateParameterDataTable : global::System.Data.TypedTableBase<CalculateParameterRow> {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnValue;
+            private global::System.Data.DataColumn columnParaValue;
             
-            private global::System.Data.DataColumn columnOtherValue;
+            private global::System.Data.DataColumn columnOtherParaValue;
             
             private global::System.Data.DataColumn columnParaRangeMin;
             
@@ -7487,17 +7566,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ValueColumn {
+            public global::System.Data.DataColumn ParaValueColumn {
                 get {
-                    return this.columnValue;
+                    return this.columnParaValue;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn OtherValueColumn {
+            public global::System.Data.DataColumn OtherParaValueColumn {
                 get {
-                    return this.columnOtherValue;
+                    return this.columnOtherParaValue;
                 }
             }
             
@@ -7597,8 +7676,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnValue = base.Columns["Value"];
-                this.columnOtherValue = base.Columns["OtherValue"];
+                this.columnParaValue = base.Columns["ParaValue"];
+                this.columnOtherParaValue = base.Columns["OtherParaValue"];
                 this.columnParaRangeMin = base.Columns["ParaRangeMin"];
                 this.columnParaRangeMax = base.Columns["ParaRangeMax"];
                 this.columnOtherMin = base.Columns["OtherMin"];
@@ -7612,10 +7691,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnValue = new global::System.Data.DataColumn("Value", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnValue);
-                this.columnOtherValue = new global::System.Data.DataColumn("OtherValue", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnOtherValue);
+                this.columnParaValue = new global::System.Data.DataColumn("ParaValue", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParaValue);
+                this.columnOtherParaValue = new global::System.Data.DataColumn("OtherParaValue", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOtherParaValue);
                 this.columnParaRangeMin = new global::System.Data.DataColumn("ParaRangeMin", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnParaRangeMin);
                 this.columnParaRangeMax = new global::System.Data.DataColumn("ParaRangeMax", typeof(string), null, global::System.Data.MappingType.Element);
@@ -7683,33 +7762,33 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Value {
+            public string ParaValue {
                 get {
                     try {
-                        return ((string)(this[this.tableCalculateParameter.ValueColumn]));
+                        return ((string)(this[this.tableCalculateParameter.ParaValueColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Value\' in table \'CalculateParameter\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'ParaValue\' in table \'CalculateParameter\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCalculateParameter.ValueColumn] = value;
+                    this[this.tableCalculateParameter.ParaValueColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string OtherValue {
+            public string OtherParaValue {
                 get {
                     try {
-                        return ((string)(this[this.tableCalculateParameter.OtherValueColumn]));
+                        return ((string)(this[this.tableCalculateParameter.OtherParaValueColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'OtherValue\' in table \'CalculateParameter\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'OtherParaValue\' in table \'CalculateParameter\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCalculateParameter.OtherValueColumn] = value;
+                    this[this.tableCalculateParameter.OtherParaValueColumn] = value;
                 }
             }
             
@@ -7811,26 +7890,26 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsValueNull() {
-                return this.IsNull(this.tableCalculateParameter.ValueColumn);
+            public bool IsParaValueNull() {
+                return this.IsNull(this.tableCalculateParameter.ParaValueColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetValueNull() {
-                this[this.tableCalculateParameter.ValueColumn] = global::System.Convert.DBNull;
+            public void SetParaValueNull() {
+                this[this.tableCalculateParameter.ParaValueColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsOtherValueNull() {
-                return this.IsNull(this.tableCalculateParameter.OtherValueColumn);
+            public bool IsOtherParaValueNull() {
+                return this.IsNull(this.tableCalculateParameter.OtherParaValueColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetOtherValueNull() {
-                this[this.tableCalculateParameter.OtherValueColumn] = global::System.Convert.DBNull;
+            public void SetOtherParaValueNull() {
+                this[this.tableCalculateParameter.OtherParaValueColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7909,8 +7988,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusRecommendDataTable : global::System.Data.TypedTableBase<OdusRecommendRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -8225,8 +8302,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusSeriesRecommendDataTable : global::System.Data.TypedTableBase<OdusSeriesRecommendRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -8582,8 +8657,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusPressureItemDataTable : global::System.Data.TypedTableBase<IdusPressureItemRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -9103,13 +9176,11 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FrostingCoefficientDataTable : global::System.Data.TypedTableBase<FrostingCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnOutDBT_H;
+            private global::System.Data.DataColumn columnOdoor_DBT;
             
             private global::System.Data.DataColumn columnCoefficient;
             
@@ -9149,9 +9220,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn OutDBT_HColumn {
+            public global::System.Data.DataColumn Odoor_DBTColumn {
                 get {
-                    return this.columnOutDBT_H;
+                    return this.columnOdoor_DBT;
                 }
             }
             
@@ -9211,7 +9282,7 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnOutDBT_H = base.Columns["OutDBT_H"];
+                this.columnOdoor_DBT = base.Columns["Odoor_DBT"];
                 this.columnCoefficient = base.Columns["Coefficient"];
             }
             
@@ -9220,8 +9291,8 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnOutDBT_H = new global::System.Data.DataColumn("OutDBT_H", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnOutDBT_H);
+                this.columnOdoor_DBT = new global::System.Data.DataColumn("Odoor_DBT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdoor_DBT);
                 this.columnCoefficient = new global::System.Data.DataColumn("Coefficient", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCoefficient);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
@@ -9279,17 +9350,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double OutDBT_H {
+            public double Odoor_DBT {
                 get {
                     try {
-                        return ((double)(this[this.tableFrostingCoefficient.OutDBT_HColumn]));
+                        return ((double)(this[this.tableFrostingCoefficient.Odoor_DBTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'OutDBT_H\' in table \'FrostingCoefficient\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'Odoor_DBT\' in table \'FrostingCoefficient\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableFrostingCoefficient.OutDBT_HColumn] = value;
+                    this[this.tableFrostingCoefficient.Odoor_DBTColumn] = value;
                 }
             }
             
@@ -9311,14 +9382,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsOutDBT_HNull() {
-                return this.IsNull(this.tableFrostingCoefficient.OutDBT_HColumn);
+            public bool IsOdoor_DBTNull() {
+                return this.IsNull(this.tableFrostingCoefficient.Odoor_DBTColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetOutDBT_HNull() {
-                this[this.tableFrostingCoefficient.OutDBT_HColumn] = global::System.Convert.DBNull;
+            public void SetOdoor_DBTNull() {
+                this[this.tableFrostingCoefficient.Odoor_DBTColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -9337,8 +9408,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CoolingFallHeightCoefficienDataTable : global::System.Data.TypedTableBase<CoolingFallHeightCoefficienRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -9694,8 +9763,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HeatingMatchCoefficientDataTable : global::System.Data.TypedTableBase<HeatingMatchCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -10051,8 +10118,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CoolingMatchCoefficientDataTable : global::System.Data.TypedTableBase<CoolingMatchCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -10408,8 +10473,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HeatingFallHeightCoefficienDataTable : global::System.Data.TypedTableBase<HeatingFallHeightCoefficienRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -10765,8 +10828,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class DesignConditionDataTable : global::System.Data.TypedTableBase<DesignConditionRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -11245,8 +11306,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusRecommendDataTable : global::System.Data.TypedTableBase<IdusRecommendRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -11766,8 +11825,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CoolingCoefficientDataTable : global::System.Data.TypedTableBase<CoolingCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -12615,8 +12672,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HeatingCoefficientDataTable : global::System.Data.TypedTableBase<HeatingCoefficientRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -13218,8 +13273,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class NewWindPressureDataTable : global::System.Data.TypedTableBase<NewWindPressureRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -13534,8 +13587,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CentralControlDataTable : global::System.Data.TypedTableBase<CentralControlRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -13544,7 +13595,7 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnControlNameEN;
             
-            private global::System.Data.DataColumn columnModel;
+            private global::System.Data.DataColumn columnControlModel;
             
             private global::System.Data.DataColumn columnUnitType;
             
@@ -13561,6 +13612,16 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnRemarkEN;
             
             private global::System.Data.DataColumn columnlang_id;
+            
+            private global::System.Data.DataColumn columnDescription1;
+            
+            private global::System.Data.DataColumn columnDescription2;
+            
+            private global::System.Data.DataColumn columnDescription3;
+            
+            private global::System.Data.DataColumn columnDescription4;
+            
+            private global::System.Data.DataColumn columnDescription5;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -13614,9 +13675,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ModelColumn {
+            public global::System.Data.DataColumn ControlModelColumn {
                 get {
-                    return this.columnModel;
+                    return this.columnControlModel;
                 }
             }
             
@@ -13686,6 +13747,46 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Description1Column {
+                get {
+                    return this.columnDescription1;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Description2Column {
+                get {
+                    return this.columnDescription2;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Description3Column {
+                get {
+                    return this.columnDescription3;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Description4Column {
+                get {
+                    return this.columnDescription4;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Description5Column {
+                get {
+                    return this.columnDescription5;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -13734,7 +13835,7 @@ namespace AlteVan {
                 this.columnID = base.Columns["ID"];
                 this.columnControlNameCN = base.Columns["ControlNameCN"];
                 this.columnControlNameEN = base.Columns["ControlNameEN"];
-                this.columnModel = base.Columns["Model"];
+                this.columnControlModel = base.Columns["ControlModel"];
                 this.columnUnitType = base.Columns["UnitType"];
                 this.columnAreaID = base.Columns["AreaID"];
                 this.columnMaxIdusCount = base.Columns["MaxIdusCount"];
@@ -13743,6 +13844,11 @@ namespace AlteVan {
                 this.columnRemarkCN = base.Columns["RemarkCN"];
                 this.columnRemarkEN = base.Columns["RemarkEN"];
                 this.columnlang_id = base.Columns["lang_id"];
+                this.columnDescription1 = base.Columns["Description1"];
+                this.columnDescription2 = base.Columns["Description2"];
+                this.columnDescription3 = base.Columns["Description3"];
+                this.columnDescription4 = base.Columns["Description4"];
+                this.columnDescription5 = base.Columns["Description5"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -13754,8 +13860,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnControlNameCN);
                 this.columnControlNameEN = new global::System.Data.DataColumn("ControlNameEN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnControlNameEN);
-                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnModel);
+                this.columnControlModel = new global::System.Data.DataColumn("ControlModel", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnControlModel);
                 this.columnUnitType = new global::System.Data.DataColumn("UnitType", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUnitType);
                 this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
@@ -13772,6 +13878,16 @@ namespace AlteVan {
                 base.Columns.Add(this.columnRemarkEN);
                 this.columnlang_id = new global::System.Data.DataColumn("lang_id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnlang_id);
+                this.columnDescription1 = new global::System.Data.DataColumn("Description1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription1);
+                this.columnDescription2 = new global::System.Data.DataColumn("Description2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription2);
+                this.columnDescription3 = new global::System.Data.DataColumn("Description3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription3);
+                this.columnDescription4 = new global::System.Data.DataColumn("Description4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription4);
+                this.columnDescription5 = new global::System.Data.DataColumn("Description5", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription5);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -13859,17 +13975,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Model {
+            public string ControlModel {
                 get {
                     try {
-                        return ((string)(this[this.tableCentralControl.ModelColumn]));
+                        return ((string)(this[this.tableCentralControl.ControlModelColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'CentralControl\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'ControlModel\' in table \'CentralControl\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCentralControl.ModelColumn] = value;
+                    this[this.tableCentralControl.ControlModelColumn] = value;
                 }
             }
             
@@ -14003,6 +14119,86 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableCentralControl.Description1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description1\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.Description1Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableCentralControl.Description2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description2\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.Description2Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableCentralControl.Description3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description3\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.Description3Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableCentralControl.Description4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description4\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.Description4Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Description5 {
+                get {
+                    try {
+                        return ((string)(this[this.tableCentralControl.Description5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description5\' in table \'CentralControl\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCentralControl.Description5Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsControlNameCNNull() {
                 return this.IsNull(this.tableCentralControl.ControlNameCNColumn);
             }
@@ -14027,14 +14223,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsModelNull() {
-                return this.IsNull(this.tableCentralControl.ModelColumn);
+            public bool IsControlModelNull() {
+                return this.IsNull(this.tableCentralControl.ControlModelColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetModelNull() {
-                this[this.tableCentralControl.ModelColumn] = global::System.Convert.DBNull;
+            public void SetControlModelNull() {
+                this[this.tableCentralControl.ControlModelColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -14132,13 +14328,71 @@ namespace AlteVan {
             public void Setlang_idNull() {
                 this[this.tableCentralControl.lang_idColumn] = global::System.Convert.DBNull;
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescription1Null() {
+                return this.IsNull(this.tableCentralControl.Description1Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescription1Null() {
+                this[this.tableCentralControl.Description1Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescription2Null() {
+                return this.IsNull(this.tableCentralControl.Description2Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescription2Null() {
+                this[this.tableCentralControl.Description2Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescription3Null() {
+                return this.IsNull(this.tableCentralControl.Description3Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescription3Null() {
+                this[this.tableCentralControl.Description3Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescription4Null() {
+                return this.IsNull(this.tableCentralControl.Description4Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescription4Null() {
+                this[this.tableCentralControl.Description4Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsDescription5Null() {
+                return this.IsNull(this.tableCentralControl.Description5Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetDescription5Null() {
+                this[this.tableCentralControl.Description5Column] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusPressureDataTable : global::System.Data.TypedTableBase<IdusPressureRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -14494,8 +14748,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class odus_imDataTable : global::System.Data.TypedTableBase<odus_imRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -16655,8 +16907,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class AttibuteSetingDataTable : global::System.Data.TypedTableBase<AttibuteSetingRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -17135,8 +17385,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusCapacityDataTable : global::System.Data.TypedTableBase<IdusCapacityRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -17574,11 +17822,15 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ImperialUnitDataTable : global::System.Data.TypedTableBase<ImperialUnitRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnUnitName;
+            
+            private global::System.Data.DataColumn columnMetricUnit;
+            
+            private global::System.Data.DataColumn columnFactor;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -17611,6 +17863,30 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn UnitNameColumn {
+                get {
+                    return this.columnUnitName;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn MetricUnitColumn {
+                get {
+                    return this.columnMetricUnit;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FactorColumn {
+                get {
+                    return this.columnFactor;
                 }
             }
             
@@ -17662,6 +17938,9 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnUnitName = base.Columns["UnitName"];
+                this.columnMetricUnit = base.Columns["MetricUnit"];
+                this.columnFactor = base.Columns["Factor"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -17669,6 +17948,12 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnUnitName = new global::System.Data.DataColumn("UnitName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUnitName);
+                this.columnMetricUnit = new global::System.Data.DataColumn("MetricUnit", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMetricUnit);
+                this.columnFactor = new global::System.Data.DataColumn("Factor", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFactor);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -17721,13 +18006,95 @@ namespace AlteVan {
                     this[this.tableImperialUnit.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string UnitName {
+                get {
+                    try {
+                        return ((string)(this[this.tableImperialUnit.UnitNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'UnitName\' in table \'ImperialUnit\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableImperialUnit.UnitNameColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string MetricUnit {
+                get {
+                    try {
+                        return ((string)(this[this.tableImperialUnit.MetricUnitColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MetricUnit\' in table \'ImperialUnit\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableImperialUnit.MetricUnitColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Factor {
+                get {
+                    try {
+                        return ((double)(this[this.tableImperialUnit.FactorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Factor\' in table \'ImperialUnit\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableImperialUnit.FactorColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsUnitNameNull() {
+                return this.IsNull(this.tableImperialUnit.UnitNameColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetUnitNameNull() {
+                this[this.tableImperialUnit.UnitNameColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsMetricUnitNull() {
+                return this.IsNull(this.tableImperialUnit.MetricUnitColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetMetricUnitNull() {
+                this[this.tableImperialUnit.MetricUnitColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFactorNull() {
+                return this.IsNull(this.tableImperialUnit.FactorColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFactorNull() {
+                this[this.tableImperialUnit.FactorColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class idus_imDataTable : global::System.Data.TypedTableBase<idus_imRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -18288,8 +18655,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusImportParameterDataTable : global::System.Data.TypedTableBase<OdusImportParameterRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -18522,8 +18887,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class idusDataTable : global::System.Data.TypedTableBase<idusRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -20847,8 +21210,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusSpecNewWindDataTable : global::System.Data.TypedTableBase<IdusSpecNewWindRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -20999,8 +21360,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class odusDataTable : global::System.Data.TypedTableBase<odusRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -23611,8 +23970,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FH_CapacityDataTable : global::System.Data.TypedTableBase<FH_CapacityRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -24050,8 +24407,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterContentDataTable : global::System.Data.TypedTableBase<HW_WaterContentRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -24407,8 +24762,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OutdoorDataTable : global::System.Data.TypedTableBase<OutdoorRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -24427,9 +24780,23 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnDisplayOrder;
             
+            private global::System.Data.DataColumn columnSortNumber;
+            
+            private global::System.Data.DataColumn columnIsHeatPump;
+            
+            private global::System.Data.DataColumn columnFrequency;
+            
+            private global::System.Data.DataColumn columnFrequency2;
+            
             private global::System.Data.DataColumn columnVoltage;
             
+            private global::System.Data.DataColumn columnVoltage2;
+            
+            private global::System.Data.DataColumn columnPhase;
+            
             private global::System.Data.DataColumn columnRemark;
+            
+            private global::System.Data.DataColumn columnRefrigerant;
             
             private global::System.Data.DataColumn columnDefaultCoolLr;
             
@@ -24535,6 +24902,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortNumberColumn {
+                get {
+                    return this.columnSortNumber;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsHeatPumpColumn {
+                get {
+                    return this.columnIsHeatPump;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FrequencyColumn {
+                get {
+                    return this.columnFrequency;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Frequency2Column {
+                get {
+                    return this.columnFrequency2;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn VoltageColumn {
                 get {
                     return this.columnVoltage;
@@ -24543,9 +24942,33 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn Voltage2Column {
+                get {
+                    return this.columnVoltage2;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PhaseColumn {
+                get {
+                    return this.columnPhase;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn RemarkColumn {
                 get {
                     return this.columnRemark;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn RefrigerantColumn {
+                get {
+                    return this.columnRefrigerant;
                 }
             }
             
@@ -24652,8 +25075,15 @@ namespace AlteVan {
                 this.columnOdusSeries = base.Columns["OdusSeries"];
                 this.columnIsStandard = base.Columns["IsStandard"];
                 this.columnDisplayOrder = base.Columns["DisplayOrder"];
+                this.columnSortNumber = base.Columns["SortNumber"];
+                this.columnIsHeatPump = base.Columns["IsHeatPump"];
+                this.columnFrequency = base.Columns["Frequency"];
+                this.columnFrequency2 = base.Columns["Frequency2"];
                 this.columnVoltage = base.Columns["Voltage"];
+                this.columnVoltage2 = base.Columns["Voltage2"];
+                this.columnPhase = base.Columns["Phase"];
                 this.columnRemark = base.Columns["Remark"];
+                this.columnRefrigerant = base.Columns["Refrigerant"];
                 this.columnDefaultCoolLr = base.Columns["DefaultCoolLr"];
                 this.columnDefaultHeatLr = base.Columns["DefaultHeatLr"];
                 this.columnMinCoolLr = base.Columns["MinCoolLr"];
@@ -24681,10 +25111,24 @@ namespace AlteVan {
                 base.Columns.Add(this.columnIsStandard);
                 this.columnDisplayOrder = new global::System.Data.DataColumn("DisplayOrder", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDisplayOrder);
+                this.columnSortNumber = new global::System.Data.DataColumn("SortNumber", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSortNumber);
+                this.columnIsHeatPump = new global::System.Data.DataColumn("IsHeatPump", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsHeatPump);
+                this.columnFrequency = new global::System.Data.DataColumn("Frequency", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFrequency);
+                this.columnFrequency2 = new global::System.Data.DataColumn("Frequency2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFrequency2);
                 this.columnVoltage = new global::System.Data.DataColumn("Voltage", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVoltage);
+                this.columnVoltage2 = new global::System.Data.DataColumn("Voltage2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVoltage2);
+                this.columnPhase = new global::System.Data.DataColumn("Phase", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPhase);
                 this.columnRemark = new global::System.Data.DataColumn("Remark", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRemark);
+                this.columnRefrigerant = new global::System.Data.DataColumn("Refrigerant", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRefrigerant);
                 this.columnDefaultCoolLr = new global::System.Data.DataColumn("DefaultCoolLr", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDefaultCoolLr);
                 this.columnDefaultHeatLr = new global::System.Data.DataColumn("DefaultHeatLr", typeof(double), null, global::System.Data.MappingType.Element);
@@ -24864,6 +25308,70 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SortNumber {
+                get {
+                    try {
+                        return ((int)(this[this.tableOutdoor.SortNumberColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SortNumber\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.SortNumberColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsHeatPump {
+                get {
+                    try {
+                        return ((int)(this[this.tableOutdoor.IsHeatPumpColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsHeatPump\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.IsHeatPumpColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Frequency {
+                get {
+                    try {
+                        return ((string)(this[this.tableOutdoor.FrequencyColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Frequency\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.FrequencyColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Frequency2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableOutdoor.Frequency2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Frequency2\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.Frequency2Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string Voltage {
                 get {
                     try {
@@ -24880,6 +25388,38 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Voltage2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableOutdoor.Voltage2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Voltage2\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.Voltage2Column] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Phase {
+                get {
+                    try {
+                        return ((int)(this[this.tableOutdoor.PhaseColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Phase\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.PhaseColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public string Remark {
                 get {
                     try {
@@ -24891,6 +25431,22 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableOutdoor.RemarkColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Refrigerant {
+                get {
+                    try {
+                        return ((string)(this[this.tableOutdoor.RefrigerantColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Refrigerant\' in table \'Outdoor\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOutdoor.RefrigerantColumn] = value;
                 }
             }
             
@@ -25076,6 +25632,54 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortNumberNull() {
+                return this.IsNull(this.tableOutdoor.SortNumberColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortNumberNull() {
+                this[this.tableOutdoor.SortNumberColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsHeatPumpNull() {
+                return this.IsNull(this.tableOutdoor.IsHeatPumpColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsHeatPumpNull() {
+                this[this.tableOutdoor.IsHeatPumpColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFrequencyNull() {
+                return this.IsNull(this.tableOutdoor.FrequencyColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFrequencyNull() {
+                this[this.tableOutdoor.FrequencyColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFrequency2Null() {
+                return this.IsNull(this.tableOutdoor.Frequency2Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFrequency2Null() {
+                this[this.tableOutdoor.Frequency2Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsVoltageNull() {
                 return this.IsNull(this.tableOutdoor.VoltageColumn);
             }
@@ -25088,6 +25692,30 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsVoltage2Null() {
+                return this.IsNull(this.tableOutdoor.Voltage2Column);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetVoltage2Null() {
+                this[this.tableOutdoor.Voltage2Column] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPhaseNull() {
+                return this.IsNull(this.tableOutdoor.PhaseColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPhaseNull() {
+                this[this.tableOutdoor.PhaseColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsRemarkNull() {
                 return this.IsNull(this.tableOutdoor.RemarkColumn);
             }
@@ -25096,6 +25724,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetRemarkNull() {
                 this[this.tableOutdoor.RemarkColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsRefrigerantNull() {
+                return this.IsNull(this.tableOutdoor.RefrigerantColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetRefrigerantNull() {
+                this[this.tableOutdoor.RefrigerantColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -25174,13 +25814,13 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SysCheckItemDataTable : global::System.Data.TypedTableBase<SysCheckItemRow> {
             
             private global::System.Data.DataColumn columnID;
             
             private global::System.Data.DataColumn columnSysCheckId;
+            
+            private global::System.Data.DataColumn columnType;
             
             private global::System.Data.DataColumn columnSortNumber;
             
@@ -25237,6 +25877,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn SysCheckIdColumn {
                 get {
                     return this.columnSysCheckId;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn TypeColumn {
+                get {
+                    return this.columnType;
                 }
             }
             
@@ -25353,6 +26001,7 @@ namespace AlteVan {
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
                 this.columnSysCheckId = base.Columns["SysCheckId"];
+                this.columnType = base.Columns["Type"];
                 this.columnSortNumber = base.Columns["SortNumber"];
                 this.columnCheckType = base.Columns["CheckType"];
                 this.columnCheckValue = base.Columns["CheckValue"];
@@ -25370,6 +26019,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnID);
                 this.columnSysCheckId = new global::System.Data.DataColumn("SysCheckId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSysCheckId);
+                this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnType);
                 this.columnSortNumber = new global::System.Data.DataColumn("SortNumber", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSortNumber);
                 this.columnCheckType = new global::System.Data.DataColumn("CheckType", typeof(int), null, global::System.Data.MappingType.Element);
@@ -25452,6 +26103,22 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableSysCheckItem.SysCheckIdColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Type {
+                get {
+                    try {
+                        return ((int)(this[this.tableSysCheckItem.TypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Type\' in table \'SysCheckItem\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSysCheckItem.TypeColumn] = value;
                 }
             }
             
@@ -25597,6 +26264,18 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsTypeNull() {
+                return this.IsNull(this.tableSysCheckItem.TypeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetTypeNull() {
+                this[this.tableSysCheckItem.TypeColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsSortNumberNull() {
                 return this.IsNull(this.tableSysCheckItem.SortNumberColumn);
             }
@@ -25695,8 +26374,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class DisplaySeriesDataTable : global::System.Data.TypedTableBase<DisplaySeriesRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -26052,8 +26729,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class LanguageTypeDataTable : global::System.Data.TypedTableBase<LanguageTypeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -26286,8 +26961,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FunTypeDataTable : global::System.Data.TypedTableBase<FunTypeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -26643,8 +27316,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusDesignConditionDataTable : global::System.Data.TypedTableBase<OdusDesignConditionRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -27041,8 +27712,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CoefficientSHDataTable : global::System.Data.TypedTableBase<CoefficientSHRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -28013,8 +28682,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterTankDataTable : global::System.Data.TypedTableBase<HW_WaterTankRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -28329,8 +28996,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_GeneratorDataTable : global::System.Data.TypedTableBase<HW_GeneratorRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -28686,8 +29351,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterTank_OdusDataTable : global::System.Data.TypedTableBase<HW_WaterTank_OdusRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -28961,11 +29624,13 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterBoxVolDataTable : global::System.Data.TypedTableBase<HW_WaterBoxVolRow> {
             
             private global::System.Data.DataColumn columnID;
+            
+            private global::System.Data.DataColumn columnModel;
+            
+            private global::System.Data.DataColumn columnVolume;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -28998,6 +29663,22 @@ namespace AlteVan {
             public global::System.Data.DataColumn IDColumn {
                 get {
                     return this.columnID;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn ModelColumn {
+                get {
+                    return this.columnModel;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn VolumeColumn {
+                get {
+                    return this.columnVolume;
                 }
             }
             
@@ -29049,6 +29730,8 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
+                this.columnModel = base.Columns["Model"];
+                this.columnVolume = base.Columns["Volume"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -29056,6 +29739,10 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
+                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnModel);
+                this.columnVolume = new global::System.Data.DataColumn("Volume", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVolume);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -29108,13 +29795,67 @@ namespace AlteVan {
                     this[this.tableHW_WaterBoxVol.IDColumn] = value;
                 }
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Model {
+                get {
+                    try {
+                        return ((string)(this[this.tableHW_WaterBoxVol.ModelColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'HW_WaterBoxVol\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterBoxVol.ModelColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public double Volume {
+                get {
+                    try {
+                        return ((double)(this[this.tableHW_WaterBoxVol.VolumeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Volume\' in table \'HW_WaterBoxVol\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHW_WaterBoxVol.VolumeColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsModelNull() {
+                return this.IsNull(this.tableHW_WaterBoxVol.ModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetModelNull() {
+                this[this.tableHW_WaterBoxVol.ModelColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsVolumeNull() {
+                return this.IsNull(this.tableHW_WaterBoxVol.VolumeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetVolumeNull() {
+                this[this.tableHW_WaterBoxVol.VolumeColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterPipeDataTable : global::System.Data.TypedTableBase<HW_WaterPipeRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -29347,8 +30088,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HW_WaterTankMaxQtyDataTable : global::System.Data.TypedTableBase<HW_WaterTankMaxQtyRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -29581,8 +30320,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RefrigerantModelDataTable : global::System.Data.TypedTableBase<RefrigerantModelRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -29815,15 +30552,15 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OdusLimitCapacityDataTable : global::System.Data.TypedTableBase<OdusLimitCapacityRow> {
             
             private global::System.Data.DataColumn columnID;
             
-            private global::System.Data.DataColumn columnModel;
+            private global::System.Data.DataColumn columnOdusModel;
             
             private global::System.Data.DataColumn columnFHCapacity;
+            
+            private global::System.Data.DataColumn columnWaterVolume;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -29861,9 +30598,9 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public global::System.Data.DataColumn ModelColumn {
+            public global::System.Data.DataColumn OdusModelColumn {
                 get {
-                    return this.columnModel;
+                    return this.columnOdusModel;
                 }
             }
             
@@ -29872,6 +30609,14 @@ namespace AlteVan {
             public global::System.Data.DataColumn FHCapacityColumn {
                 get {
                     return this.columnFHCapacity;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn WaterVolumeColumn {
+                get {
+                    return this.columnWaterVolume;
                 }
             }
             
@@ -29923,8 +30668,9 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
                 this.columnID = base.Columns["ID"];
-                this.columnModel = base.Columns["Model"];
+                this.columnOdusModel = base.Columns["OdusModel"];
                 this.columnFHCapacity = base.Columns["FHCapacity"];
+                this.columnWaterVolume = base.Columns["WaterVolume"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -29932,10 +30678,12 @@ namespace AlteVan {
             private void InitClass() {
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
-                this.columnModel = new global::System.Data.DataColumn("Model", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnModel);
+                this.columnOdusModel = new global::System.Data.DataColumn("OdusModel", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOdusModel);
                 this.columnFHCapacity = new global::System.Data.DataColumn("FHCapacity", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFHCapacity);
+                this.columnWaterVolume = new global::System.Data.DataColumn("WaterVolume", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnWaterVolume);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -29991,17 +30739,17 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string Model {
+            public string OdusModel {
                 get {
                     try {
-                        return ((string)(this[this.tableOdusLimitCapacity.ModelColumn]));
+                        return ((string)(this[this.tableOdusLimitCapacity.OdusModelColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'Model\' in table \'OdusLimitCapacity\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'OdusModel\' in table \'OdusLimitCapacity\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableOdusLimitCapacity.ModelColumn] = value;
+                    this[this.tableOdusLimitCapacity.OdusModelColumn] = value;
                 }
             }
             
@@ -30023,14 +30771,30 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public bool IsModelNull() {
-                return this.IsNull(this.tableOdusLimitCapacity.ModelColumn);
+            public double WaterVolume {
+                get {
+                    try {
+                        return ((double)(this[this.tableOdusLimitCapacity.WaterVolumeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'WaterVolume\' in table \'OdusLimitCapacity\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusLimitCapacity.WaterVolumeColumn] = value;
+                }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public void SetModelNull() {
-                this[this.tableOdusLimitCapacity.ModelColumn] = global::System.Convert.DBNull;
+            public bool IsOdusModelNull() {
+                return this.IsNull(this.tableOdusLimitCapacity.OdusModelColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetOdusModelNull() {
+                this[this.tableOdusLimitCapacity.OdusModelColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -30044,13 +30808,23 @@ namespace AlteVan {
             public void SetFHCapacityNull() {
                 this[this.tableOdusLimitCapacity.FHCapacityColumn] = global::System.Convert.DBNull;
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsWaterVolumeNull() {
+                return this.IsNull(this.tableOdusLimitCapacity.WaterVolumeColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetWaterVolumeNull() {
+                this[this.tableOdusLimitCapacity.WaterVolumeColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusImportParameterDataTable : global::System.Data.TypedTableBase<IdusImportParameterRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -30283,8 +31057,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class AccessoryDataTable : global::System.Data.TypedTableBase<AccessoryRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -30968,8 +31740,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class KITModelDataTable : global::System.Data.TypedTableBase<KITModelRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -31003,6 +31773,8 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnCapacity;
             
             private global::System.Data.DataColumn columnCap_Switch;
+            
+            private global::System.Data.DataColumn columnCap;
             
             private global::System.Data.DataColumn columnCorrOne;
             
@@ -31166,6 +31938,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn CapColumn {
+                get {
+                    return this.columnCap;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public global::System.Data.DataColumn CorrOneColumn {
                 get {
                     return this.columnCorrOne;
@@ -31251,6 +32031,7 @@ namespace AlteVan {
                 this.columnCubage_Max = base.Columns["Cubage_Max"];
                 this.columnCapacity = base.Columns["Capacity"];
                 this.columnCap_Switch = base.Columns["Cap_Switch"];
+                this.columnCap = base.Columns["Cap"];
                 this.columnCorrOne = base.Columns["CorrOne"];
                 this.columnLine_Cur = base.Columns["Line_Cur"];
                 this.columnIsComponent = base.Columns["IsComponent"];
@@ -31289,8 +32070,10 @@ namespace AlteVan {
                 base.Columns.Add(this.columnCubage_Max);
                 this.columnCapacity = new global::System.Data.DataColumn("Capacity", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCapacity);
-                this.columnCap_Switch = new global::System.Data.DataColumn("Cap_Switch", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnCap_Switch = new global::System.Data.DataColumn("Cap_Switch", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCap_Switch);
+                this.columnCap = new global::System.Data.DataColumn("Cap", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCap);
                 this.columnCorrOne = new global::System.Data.DataColumn("CorrOne", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCorrOne);
                 this.columnLine_Cur = new global::System.Data.DataColumn("Line_Cur", typeof(string), null, global::System.Data.MappingType.Element);
@@ -31576,10 +32359,10 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Cap_Switch {
+            public string Cap_Switch {
                 get {
                     try {
-                        return ((double)(this[this.tableKITModel.Cap_SwitchColumn]));
+                        return ((string)(this[this.tableKITModel.Cap_SwitchColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'Cap_Switch\' in table \'KITModel\' is DBNull.", e);
@@ -31587,6 +32370,22 @@ namespace AlteVan {
                 }
                 set {
                     this[this.tableKITModel.Cap_SwitchColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Cap {
+                get {
+                    try {
+                        return ((string)(this[this.tableKITModel.CapColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Cap\' in table \'KITModel\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableKITModel.CapColumn] = value;
                 }
             }
             
@@ -31820,6 +32619,18 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsCapNull() {
+                return this.IsNull(this.tableKITModel.CapColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetCapNull() {
+                this[this.tableKITModel.CapColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsCorrOneNull() {
                 return this.IsNull(this.tableKITModel.CorrOneColumn);
             }
@@ -31858,8 +32669,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BranchModelDataTable : global::System.Data.TypedTableBase<BranchModelRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -32338,8 +33147,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SeriesDataTable : global::System.Data.TypedTableBase<SeriesRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -32351,6 +33158,16 @@ namespace AlteVan {
             private global::System.Data.DataColumn columnName_English;
             
             private global::System.Data.DataColumn columnAreaID;
+            
+            private global::System.Data.DataColumn columnFreq;
+            
+            private global::System.Data.DataColumn columnVolt;
+            
+            private global::System.Data.DataColumn columnPhase;
+            
+            private global::System.Data.DataColumn columnIsHeatPump;
+            
+            private global::System.Data.DataColumn columnSortNumber;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -32420,6 +33237,46 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn FreqColumn {
+                get {
+                    return this.columnFreq;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn VoltColumn {
+                get {
+                    return this.columnVolt;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn PhaseColumn {
+                get {
+                    return this.columnPhase;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsHeatPumpColumn {
+                get {
+                    return this.columnIsHeatPump;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn SortNumberColumn {
+                get {
+                    return this.columnSortNumber;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -32470,6 +33327,11 @@ namespace AlteVan {
                 this.columnName_Chinese = base.Columns["Name_Chinese"];
                 this.columnName_English = base.Columns["Name_English"];
                 this.columnAreaID = base.Columns["AreaID"];
+                this.columnFreq = base.Columns["Freq"];
+                this.columnVolt = base.Columns["Volt"];
+                this.columnPhase = base.Columns["Phase"];
+                this.columnIsHeatPump = base.Columns["IsHeatPump"];
+                this.columnSortNumber = base.Columns["SortNumber"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -32485,6 +33347,16 @@ namespace AlteVan {
                 base.Columns.Add(this.columnName_English);
                 this.columnAreaID = new global::System.Data.DataColumn("AreaID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAreaID);
+                this.columnFreq = new global::System.Data.DataColumn("Freq", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFreq);
+                this.columnVolt = new global::System.Data.DataColumn("Volt", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVolt);
+                this.columnPhase = new global::System.Data.DataColumn("Phase", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPhase);
+                this.columnIsHeatPump = new global::System.Data.DataColumn("IsHeatPump", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsHeatPump);
+                this.columnSortNumber = new global::System.Data.DataColumn("SortNumber", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSortNumber);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -32604,6 +33476,86 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Freq {
+                get {
+                    try {
+                        return ((string)(this[this.tableSeries.FreqColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Freq\' in table \'Series\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSeries.FreqColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string Volt {
+                get {
+                    try {
+                        return ((string)(this[this.tableSeries.VoltColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Volt\' in table \'Series\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSeries.VoltColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int Phase {
+                get {
+                    try {
+                        return ((int)(this[this.tableSeries.PhaseColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Phase\' in table \'Series\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSeries.PhaseColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public string IsHeatPump {
+                get {
+                    try {
+                        return ((string)(this[this.tableSeries.IsHeatPumpColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsHeatPump\' in table \'Series\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSeries.IsHeatPumpColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int SortNumber {
+                get {
+                    try {
+                        return ((int)(this[this.tableSeries.SortNumberColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'SortNumber\' in table \'Series\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSeries.SortNumberColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsSeries_IDNull() {
                 return this.IsNull(this.tableSeries.Series_IDColumn);
             }
@@ -32649,13 +33601,71 @@ namespace AlteVan {
             public void SetAreaIDNull() {
                 this[this.tableSeries.AreaIDColumn] = global::System.Convert.DBNull;
             }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsFreqNull() {
+                return this.IsNull(this.tableSeries.FreqColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetFreqNull() {
+                this[this.tableSeries.FreqColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsVoltNull() {
+                return this.IsNull(this.tableSeries.VoltColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetVoltNull() {
+                this[this.tableSeries.VoltColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsPhaseNull() {
+                return this.IsNull(this.tableSeries.PhaseColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetPhaseNull() {
+                this[this.tableSeries.PhaseColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsHeatPumpNull() {
+                return this.IsNull(this.tableSeries.IsHeatPumpColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsHeatPumpNull() {
+                this[this.tableSeries.IsHeatPumpColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsSortNumberNull() {
+                return this.IsNull(this.tableSeries.SortNumberColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetSortNumberNull() {
+                this[this.tableSeries.SortNumberColumn] = global::System.Convert.DBNull;
+            }
         }
         
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IdusPressureItem_imDataTable : global::System.Data.TypedTableBase<IdusPressureItem_imRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -32806,8 +33816,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class KITModel_imDataTable : global::System.Data.TypedTableBase<KITModel_imRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -32958,8 +33966,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class AHUCheckDataTable : global::System.Data.TypedTableBase<AHUCheckRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -33192,8 +34198,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ModeConverterModelDataTable : global::System.Data.TypedTableBase<ModeConverterModelRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -33713,8 +34717,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SysCheckDataTable : global::System.Data.TypedTableBase<SysCheckRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -33947,8 +34949,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class PipingThicknessDataTable : global::System.Data.TypedTableBase<PipingThicknessRow> {
             
             private global::System.Data.DataColumn columnID;
@@ -34263,8 +35263,6 @@ namespace AlteVan {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class MaxIDUConnCountDataTable : global::System.Data.TypedTableBase<MaxIDUConnCountRow> {
             
             private global::System.Data.DataColumn columnID;

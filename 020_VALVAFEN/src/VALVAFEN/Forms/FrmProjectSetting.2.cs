@@ -7,7 +7,6 @@ using VALVAFEN.Comm;
 using GarsaLin.Common;
 using AlteVan;
 using AlteVan.db5DataSetTableAdapters;
-using AlteVan.VRFProject;
 using VALVAFEN.Common;
 using VALVAFEN.Project;
 using VALVAFEN.Room;

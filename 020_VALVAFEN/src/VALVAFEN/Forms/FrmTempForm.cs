@@ -9,7 +9,6 @@ using VALVAFEN.ACSystem;
 using AlteVan;
 using AlteVan.db5DataSetTableAdapters;
 using System.IO;
-using AlteVan.ProjectTableAdapters;
 using VALVAFEN.Room;
 using VALVAFEN.Project;
 using VALVAFEN.UIUtil;
