@@ -15,7 +15,7 @@ namespace GarsaLin.Draw
 
         public static void Draw(Graphics g, Control panel)
         {
-            if (!GarsaLin.Common.ViewSetting.Grid)
+            if (!VALVAFEN.ViewSetting.Grid)
             {
                 return;
             }

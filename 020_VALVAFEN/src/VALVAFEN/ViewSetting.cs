@@ -3,7 +3,7 @@ using System.IO;
 using System.Xml.Linq;
 using VALVAFEN.Common;
 
-namespace GarsaLin.Common
+namespace VALVAFEN
 {
     /// <summary>
     /// 图面显示设置（FrmViewSet）：保存在xml\ViewSetting.xml，启动时读回
