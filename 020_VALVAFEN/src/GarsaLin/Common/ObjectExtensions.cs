@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using GarsaLin.Common;
@@ -157,6 +158,14 @@ namespace System
                 return new string[0];
             }
             return value.ToString().Split(separators, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).Where(s => s.Length > 0).ToArray();
+        }
+
+        /// <summary>
+        /// 列表为空或没有项
+        /// </summary>
+        public static bool IsNullOrEmpty<T>(this ICollection<T> list)
+        {
+            return list == null || list.Count == 0;
         }
 
         #endregion
