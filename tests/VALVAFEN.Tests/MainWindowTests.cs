@@ -143,19 +143,32 @@ namespace VALVAFEN.Tests
                 TreeView tree = (TreeView)Field(frm, "ktvProjectInfo");
                 Assert.Equal("P1", tree.Nodes[0].Text);
 
+                // a new system: named, then set up in the project settings on its own page
+                WhenShown<FrmFloor>(f =>
+                {
+                    ((Control)Field(f, "txtFloorName")).Text = "Added";
+                    WhenShown<FrmProjectSetting>(p => Click(p, "btnOk_Click"));
+                    Click(f, "kbOK_Click");
+                });
+                Click(frm, "kcmFloorNew_Click");
+                Floor added = project.AllFloor.Last();
+                Assert.Equal(new[] { first.FloorName, "Added" }, project.AllFloor.Select(x => x.FloorName).ToArray());
+                Assert.NotEqual(first.Num, added.Num);
+                Assert.Same(added, Field(frm, "currChooseFloor"));
+
                 WhenShown<FrmFloor>(f =>
                 {
                     ((Control)Field(f, "txtFloorName")).Text = "Copy";
                     Click(f, "kbOK_Click");
                 });
                 Click(frm, "kcmFloorCopy_Click");
-                Assert.Equal(2, project.AllFloor.Count);
-                Floor copy = project.AllFloor[1];
+                Floor copy = project.AllFloor.Last();
+                Assert.Equal(3, project.AllFloor.Count);
                 Assert.Equal("Copy", copy.FloorName);
-                Assert.NotEqual(first.Num, copy.Num);
-                Assert.NotEqual(first.FloorId, copy.FloorId);
+                Assert.NotEqual(added.Num, copy.Num);
+                Assert.NotEqual(added.FloorId, copy.FloorId);
                 Assert.Same(copy, View_Common.CurrentFloor);
-                Assert.Equal(new[] { first.FloorName, "Copy" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                Assert.Equal(new[] { first.FloorName, "Added", "Copy" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
 
                 // a name that another system holds is refused; the dialog stays open until cancelled
                 WhenShown<FrmFloor>(f =>
@@ -175,13 +188,13 @@ namespace VALVAFEN.Tests
                 });
                 Click(frm, "kcmFloorEdit_Click");
                 Assert.Equal("Renamed", copy.FloorName);
-                Assert.Equal("Renamed", tree.Nodes[0].Nodes[1].Text);
+                Assert.Equal("Renamed", tree.Nodes[0].Nodes[2].Text);
 
                 AnswerMessageBox(DialogResult.Yes);
                 Click(frm, "kcmFloorDelete_Click");
-                Assert.Same(first, Assert.Single(project.AllFloor));
+                Assert.Equal(new[] { first, added }, project.AllFloor.ToArray());
                 Assert.Same(first, Field(frm, "currChooseFloor"));
-                Assert.Single(tree.Nodes[0].Nodes.Cast<TreeNode>());
+                Assert.Equal(2, tree.Nodes[0].Nodes.Count);
             }
         }
 
