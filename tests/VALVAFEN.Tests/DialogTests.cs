@@ -6,8 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using AlteVan;
 using GarsaLin.Forms;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
 using VALVAFEN.Common;
 using VALVAFEN.Forms;
 using Xunit;
@@ -23,12 +21,26 @@ namespace VALVAFEN.Tests
     {
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        private static object Field(object owner, string name)
+        /// <summary>
+        /// The dialogs open files at base directory + name (BaseForm reads LogoFrom.ico so), which
+        /// needs the base directory to end in a separator, as it does for the program; the xunit
+        /// domain's base has none, so one is added (Mono keeps the setup behind this property).
+        /// </summary>
+        static DialogTests()
+        {
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
+            if (!setup.ApplicationBase.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            {
+                setup.ApplicationBase += Path.DirectorySeparatorChar;
+            }
+        }
+
+        internal static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, Members).GetValue(owner);
         }
 
-        private static void Click(object owner, string handler)
+        internal static void Click(object owner, string handler)
         {
             owner.GetType().GetMethod(handler, Members).Invoke(owner, new object[] { null, EventArgs.Empty });
         }
@@ -36,7 +48,7 @@ namespace VALVAFEN.Tests
         /// <summary>
         /// Answers every message box shown while the action runs, and counts them.
         /// </summary>
-        private static int AnsweringMessages(Action action)
+        internal static int AnsweringMessages(Action action)
         {
             int count = 0;
             Timer timer = new Timer { Interval = 100 };
@@ -64,7 +76,7 @@ namespace VALVAFEN.Tests
             return count;
         }
 
-        private static T Open<T>() where T : Form, new()
+        internal static T Open<T>() where T : Form, new()
         {
             T frm = new T();
             frm.Show();
@@ -167,12 +179,12 @@ namespace VALVAFEN.Tests
             {
                 r["ControlNameCN"] = "集中控制器T";
                 r["ControlNameEN"] = "Central T";
-                r["Model"] = "CC-T1";
+                r["ControlModel"] = "CC-T1";
                 r["MaxIdusCount"] = 64;
                 r["MaxFloorCount"] = 4;
             });
             FrmCentralControl again = Open<FrmCentralControl>();
-            DataRow saved = Grid(again, "dgvHotWater").Select("Model = 'CC-T1'").Single();
+            DataRow saved = Grid(again, "dgvHotWater").Select("ControlModel = 'CC-T1'").Single();
             Assert.Equal(64, Convert.ToInt32(saved["MaxIdusCount"]));
             again.Close();
             Assert.True(CentralControHelper.Delete(Convert.ToInt32(saved["ID"])));
@@ -235,61 +247,22 @@ namespace VALVAFEN.Tests
         {
             AddAndSave(Open<FrmHeatingMatchCoefficient>(), "dgvHeatingMatchCoefficient", r =>
             {
-                r["Percent"] = 135;
-                r["OutDBT"] = 7;
-                r["OutWBT"] = 6;
+                r["DistributionRate"] = 135;
+                r["Odoor_WBT"] = 6;
                 r["InDBT"] = 20;
-                r["Coefficient"] = 0.91;
+                r["TC"] = 0.91;
+                r["PI"] = 0.95;
             });
             FrmHeatingMatchCoefficient edit = Open<FrmHeatingMatchCoefficient>();
-            Grid(edit, "dgvHeatingMatchCoefficient").Select("Percent = 135").Single()["Coefficient"] = 0.93;
+            Grid(edit, "dgvHeatingMatchCoefficient").Select("DistributionRate = 135").Single()["TC"] = 0.93;
             AnsweringMessages(() => Click(edit, "kbOK_Click"));
             edit.Close();
 
             FrmHeatingMatchCoefficient again = Open<FrmHeatingMatchCoefficient>();
-            DataRow saved = Grid(again, "dgvHeatingMatchCoefficient").Select("Percent = 135").Single();
-            Assert.Equal(0.93, Convert.ToDouble(saved["Coefficient"]), 3);
+            DataRow saved = Grid(again, "dgvHeatingMatchCoefficient").Select("DistributionRate = 135").Single();
+            Assert.Equal(0.93, Convert.ToDouble(saved["TC"]), 3);
             again.Close();
             Assert.True(HeatingMatchCoefficientHelper.Delete(Convert.ToInt32(saved["ID"])));
-        }
-
-        [Fact]
-        public void GeneratorImportAddsGoodRowsAndRefusesABadOne()
-        {
-            string mark = "GEN-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string path = Path.Combine(Path.GetTempPath(), mark + ".xls");
-            HSSFWorkbook book = new HSSFWorkbook();
-            ISheet sheet = book.CreateSheet("数据");
-            string[][] lines =
-            {
-                new[] { "Name", "NameCustomer", "Type", "Freq", "IsCN" },
-                new[] { mark + "A", mark + "A", "1", "50", "1" },
-                new[] { mark + "B", mark + "B", "1", "fifty", "1" }
-            };
-            for (int i = 0; i < lines.Length; i++)
-            {
-                IRow row = sheet.CreateRow(i);
-                for (int j = 0; j < lines[i].Length; j++)
-                {
-                    row.CreateCell(j).SetCellValue(lines[i][j]);
-                }
-            }
-            using (FileStream fs = File.Create(path))
-            {
-                book.Write(fs);
-            }
-
-            FrmHW_GeneratorImport frm = Open<FrmHW_GeneratorImport>();
-            ((TextBox)Field(frm, "txt_path")).Text = path;
-            AnsweringMessages(() => Click(frm, "btnImport_Click"));
-            Assert.Equal("1", ((Label)Field(frm, "lbSuccessCount")).Text);
-            Assert.Equal("1", ((Label)Field(frm, "lbFailCount")).Text);
-            Assert.StartsWith("3: Freq", ((TextBox)Field(frm, "txtShow")).Text);
-            frm.Close();
-
-            var added = HW_GeneratorHelper.GetAll().Where(p => p.Name.StartsWith(mark)).ToList();
-            Assert.Equal(mark + "A", added.Single().Name);
-            Assert.Equal(50.0, added.Single().Freq);
         }
     }
 }
