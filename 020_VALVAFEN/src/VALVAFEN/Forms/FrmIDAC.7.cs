@@ -74,7 +74,7 @@ namespace VALVAFEN.Forms
                 {
                     cmb_IdusSerial.SelectedValue = view_IDUS.IN_Unit.ID;
                 }
-                txtUnitCount.Text = View_CurrChooseRoom.ListViewIDUS.Count.ToString();
+                txtUnitCount.Text = View_CurrChooseRoom.UnitCount.ToString();
                 txtLocalMark.Text = view_IDUS.strSystemDIYName;
 
                 // Kept so that ReLoadView can put them back after a new recommendation.
