@@ -537,13 +537,13 @@ namespace VALVAFEN
             List<Floor> floors = currProject.AllFloor;
             try
             {
-                NPOIHelper.OutputSysImgFilePath = Application.StartupPath + "\\temp";
+                NPOIHelper.OutputSysImgFilePath = System.IO.Path.Combine(Application.StartupPath, "temp");
                 if (currChooseFloor != null)
                 {
                     using (Bitmap bmp = new Bitmap(panel1.Width, panel1.Height))
                     {
                         panel1.DrawToBitmap(bmp, new Rectangle(0, 0, panel1.Width, panel1.Height));
-                        bmp.Save(NPOIHelper.OutputSysImgFilePath + "\\" + currChooseFloor.FloorId + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                        bmp.Save(System.IO.Path.Combine(NPOIHelper.OutputSysImgFilePath, currChooseFloor.FloorId + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                 }
                 switch (kind)

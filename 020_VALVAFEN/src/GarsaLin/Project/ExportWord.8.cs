@@ -434,7 +434,7 @@ namespace GarsaLin.Project
                     type = (int)PictureType.JPEG;//图片扩展名
                     break;
             }
-            Image img = Image.FromFile(strImageName);
+            Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(strImageName)));
             // k is height over width and is used to keep the aspect ratio when a fixed size is
             // applied.
             double k = (double)img.Height / (double)img.Width;
@@ -516,7 +516,7 @@ namespace GarsaLin.Project
                     type = (int)PictureType.JPEG;//图片扩展名
                     break;
             }
-            Image img = Image.FromFile(strImageName);
+            Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(strImageName)));
             // The logo uses the same 10000 EMU per pixel, times douScale. At 0.4, a 500 px logo
             // becomes about 5.6 cm.
             int w = System.Convert.ToInt32(img.Width * 10000 * douScale);

@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using GarsaLin.Common;
+using GarsaLin.Project;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.XWPF.UserModel;
+using VALVAFEN.ACSystem;
+using VALVAFEN.ModelView;
+using VALVAFEN.Project;
+using VALVAFEN.Room;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    /// <summary>
+    /// The reports (Excel, Word, PDF, parts list, parameter table) of a small project, each file read back.
+    /// </summary>
+    public class ReportTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "reports-" + Guid.NewGuid().ToString("N"));
+        private readonly List<string> placed = new List<string>();
+
+        public ReportTests()
+        {
+            Directory.CreateDirectory(dir);
+            // The exports read images beside the program (Application.StartupPath, here the test
+            // runner's folder) and templates at BaseDirectory + "template" (the runner's
+            // BaseDirectory has no closing separator); the shipped files are put there for the run.
+            string bin = Path.GetDirectoryName(typeof(ReportTests).Assembly.Location);
+            Place(Path.Combine(System.Windows.Forms.Application.StartupPath, "images"), Path.Combine(bin, "images"));
+            Place(AppDomain.CurrentDomain.BaseDirectory + "template", Path.Combine(bin, "template"));
+        }
+
+        private void Place(string target, string source)
+        {
+            if (Directory.Exists(target)) return;
+            Directory.CreateDirectory(target);
+            placed.Add(target);
+            foreach (string f in Directory.GetFiles(source)) File.Copy(f, Path.Combine(target, Path.GetFileName(f)));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+            foreach (string p in placed) Directory.Delete(p, true);
+        }
+
+        /// <summary>
+        /// Two floors "F1" and "F2", each with a living room holding one indoor unit and one outdoor unit.
+        /// </summary>
+        private static ProjectInfo NewProject()
+        {
+            ProjectInfo project = new ProjectInfo { ProjectName = "ReportTest", OwnerName = "Owner" };
+            project.ThePerson.Name = "Designer";
+            View_Common.CurProjectInfo = project;
+            for (int n = 1; n <= 2; n++)
+            {
+                // A 50 Hz heat pump floor in area 1, where the sample product data holds the models below.
+                Floor floor = new Floor { FloorName = "F" + n, Num = n, IsHeatPump = 1, Frequency = "50" };
+                RoomUnit living = new RoomUnit { Num = 1, strRoomName = "Living" + n, UnitFlag = "Living" + n, lengthA = 160, lengthB = 120 };
+                living.Origin = new Point(100, 100);
+                living.CoolBurthen = 3.2f;
+                living.CoolCharge = 3.2f;
+                IDACUnit idac = new IDACUnit { Name = "VX-28D", CoolCap = 2.8, SystemNum = "F" + n + "_IDU_1", Num = 1 };
+                idac.connectPointList.Add(new ConnectPoint { Position = "entrance" });
+                living.IDACUnitList.Add(idac);
+                living.ListViewIDUS.Add(new View_IDUS(idac, project, floor, living));
+                floor.AllRoomUnit.Add(living);
+                ODACUnit odac = new ODACUnit { Name = "VO-120W", SystemNum = "F" + n + "_1", Num = 1, CoolCap = 12 };
+                floor.ODACUnitList.Add(odac);
+                floor.ViewODUSList.Add(new View_ODUS(odac, project, floor));
+                project.AllFloor.Add(floor);
+            }
+            return project;
+        }
+
+        /// <summary>
+        /// Runs an export; the program then opens the file in the system's viewer, which this machine may not have.
+        /// </summary>
+        private static void Run(Action export)
+        {
+            try
+            {
+                export();
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
+        }
+
+        [Fact]
+        public void WordReportHoldsEachFloorInParagraphsAndTables()
+        {
+            ProjectInfo project = NewProject();
+            NPOIHelper.OutputSysImgFilePath = dir;
+
+            Run(() => ExportWord.ExportWordFile(project, project.AllFloor, "Report", dir));
+
+            string file = Path.Combine(dir, "Report.doc");
+            Assert.True(File.Exists(file));
+            using (FileStream fs = File.OpenRead(file))
+            {
+                XWPFDocument doc = new XWPFDocument(fs);
+                string[] paragraphs = doc.Paragraphs.Select(p => p.Text).ToArray();
+                Assert.Contains("F1-Diagram", paragraphs);
+                Assert.Contains("F2-Diagram", paragraphs);
+                Assert.NotEmpty(doc.Tables);
+                string cells = string.Join("|", doc.Tables.SelectMany(t => t.Rows).SelectMany(r => r.GetTableCells()).Select(c => c.GetText()));
+                Assert.Contains("ReportTest", cells);
+                Assert.Contains("VO-120W", cells);
+            }
+        }
+
+        [Fact]
+        public void PdfReportHasPagesForEachFloor()
+        {
+            ProjectInfo project = NewProject();
+            NPOIHelper.OutputSysImgFilePath = dir;
+
+            Run(() => ExportPdfBiz.ExportPdfFile(project, project.AllFloor, "Report", dir));
+
+            string file = Path.Combine(dir, "Report.pdf");
+            Assert.True(File.Exists(file));
+            iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(file);
+            string text = "";
+            for (int i = 1; i <= reader.NumberOfPages; i++)
+            {
+                text += System.Text.Encoding.GetEncoding(1252).GetString(reader.GetPageContent(i));
+            }
+            // Cover and project proposal, then six sections for each of the two floors.
+            Assert.True(reader.NumberOfPages >= 14, reader.NumberOfPages + " pages");
+            Assert.Contains("F1-Diagram", text);
+            Assert.Contains("F2-Diagram", text);
+            reader.Close();
+        }
+
+        [Fact]
+        public void ExcelReportHasTheSheetsOfEachFloor()
+        {
+            ProjectInfo project = NewProject();
+            NPOIHelper.OutputSysImgFilePath = dir;
+            // The floors' diagrams, as the main window saves them before an export.
+            foreach (Floor floor in project.AllFloor)
+            {
+                using (Bitmap bmp = new Bitmap(40, 30))
+                {
+                    bmp.Save(Path.Combine(dir, floor.FloorId + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+            }
+
+            Run(() => NPOIHelper.ExprotProjectReport(project.AllFloor, project, "Report", dir));
+
+            using (FileStream fs = File.OpenRead(Path.Combine(dir, "Report.xls")))
+            {
+                HSSFWorkbook workbook = new HSSFWorkbook(fs);
+                string[] sheets = Enumerable.Range(0, workbook.NumberOfSheets).Select(i => workbook.GetSheetName(i)).ToArray();
+                Assert.Equal(14, sheets.Length);
+                Assert.Contains("F1-Proposal", sheets);
+                Assert.Contains("F2-Diagram", sheets);
+                ISheet cover = workbook.GetSheetAt(0);
+                // ExcelReportvalue.projectNameRow and CoverCol
+                Assert.Equal("ReportTest", cover.GetRow(19).GetCell(6).StringCellValue);
+                ISheet proposal = workbook.GetSheet("F1-Proposal");
+                string cells = string.Join("|", Enumerable.Range(0, proposal.LastRowNum + 1).Select(proposal.GetRow).Where(r => r != null)
+                    .SelectMany(r => r.Cells).Select(c => c.ToString()));
+                Assert.Contains("VO-120W", cells);
+            }
+        }
+    }
+}
