@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
 using VALVAFEN.Comm;
 
 namespace VALVAFEN.UIUtil
@@ -21,18 +23,32 @@ namespace VALVAFEN.UIUtil
         public event RefreshedLanguageHandler OnRefreshedLanguage;
 
         /// <summary>
-        /// 确定、取消按钮：各对话框的设计器只设置它们的位置与事件，按钮由基类创建
+        /// 对话框的确定、取消按钮：各对话框的设计器只设其位置、次序与Click
         /// </summary>
-        public System.Windows.Forms.Button kbOK;
-        public System.Windows.Forms.Button kbCancel;
+        public Button kbOK;
+        public Button kbCancel;
 
         public MyForm()
         {
-            kbOK = new System.Windows.Forms.Button { Name = "kbOK", Text = "OK", Size = new System.Drawing.Size(90, 28) };
-            kbCancel = new System.Windows.Forms.Button { Name = "kbCancel", Text = "Cancel", Size = new System.Drawing.Size(90, 28) };
-            kbCancel.Click += (s, e) => { DialogResult = System.Windows.Forms.DialogResult.Cancel; Close(); };
-            Controls.Add(kbOK);
-            Controls.Add(kbCancel);
+            this.kbOK = CreateButton("kbOK", "确定", new Point(340, 395));
+            this.kbCancel = CreateButton("kbCancel", "取消", new Point(445, 395));
+        }
+
+        private Button CreateButton(string name, string text, Point location)
+        {
+            Button button = new Button();
+            button.Name = name;
+            button.Text = text;
+            button.Location = location;
+            button.Size = new Size(99, 39);
+            button.BackColor = Color.Transparent;
+            button.BackgroundImage = GarsaLin.Properties.Resources.button;
+            button.BackgroundImageLayout = ImageLayout.Stretch;
+            button.FlatStyle = FlatStyle.Flat;
+            button.ForeColor = Color.White;
+            button.UseVisualStyleBackColor = false;
+            this.Controls.Add(button);
+            return button;
         }
 
         protected override void OnLoad(EventArgs e)
