@@ -60,19 +60,24 @@ namespace VALVAFEN.Tests
             for (int n = 1; n <= 2; n++)
             {
                 // A 50 Hz heat pump floor in area 1, where the sample product data holds the models below.
-                Floor floor = new Floor { FloorName = "F" + n, Num = n, IsHeatPump = 1, Frequency = "50" };
+                Floor floor = new Floor { FloorName = "F" + n, Num = n, IsHeatPump = 1, Frequency = "50", Refrigerant = "R410A", Isstarded = 2 };
                 RoomUnit living = new RoomUnit { Num = 1, strRoomName = "Living" + n, UnitFlag = "Living" + n, lengthA = 160, lengthB = 120 };
                 living.Origin = new Point(100, 100);
                 living.CoolBurthen = 3.2f;
                 living.CoolCharge = 3.2f;
-                IDACUnit idac = new IDACUnit { Name = "VX-28D", CoolCap = 2.8, SystemNum = "F" + n + "_IDU_1", Num = 1 };
+                IDACUnit idac = new IDACUnit { Name = "VX-28D", CoolCap = 2.8, SubSerial = "Duct", SubSerialEN = "Duct", SystemNum = "F" + n + "_IDU_1", Num = 1 };
                 idac.connectPointList.Add(new ConnectPoint { Position = "entrance" });
                 living.IDACUnitList.Add(idac);
-                living.ListViewIDUS.Add(new View_IDUS(idac, project, floor, living));
+                // The models chosen from the product data, as the indoor and outdoor dialogs choose them.
+                View_IDUS viewIdus = new View_IDUS(idac, project, floor, living);
+                viewIdus.SelectedModelItem.ImportRow(AlteVan.IDUSHelper.GetIDUSByName("VX-28D", 2.8, "50"));
+                living.ListViewIDUS.Add(viewIdus);
                 floor.AllRoomUnit.Add(living);
-                ODACUnit odac = new ODACUnit { Name = "VO-120W", SystemNum = "F" + n + "_1", Num = 1, CoolCap = 12 };
+                ODACUnit odac = new ODACUnit { Name = "VO-120W", SubSerial = "VS", SubSerialEN = "VS", SystemNum = "F" + n + "_1", Num = 1, CoolCap = 12 };
                 floor.ODACUnitList.Add(odac);
-                floor.ViewODUSList.Add(new View_ODUS(odac, project, floor));
+                View_ODUS viewOdus = new View_ODUS(odac, project, floor);
+                viewOdus.SelectedModelItem.ImportRow(AlteVan.ODUSHelper.GetODUSByName("1", "VO-120W", 1, 50, true));
+                floor.ViewODUSList.Add(viewOdus);
                 project.AllFloor.Add(floor);
             }
             return project;

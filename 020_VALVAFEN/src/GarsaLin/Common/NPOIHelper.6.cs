@@ -927,8 +927,8 @@ namespace GarsaLin.Common
 
         /// <summary>
         /// Sorts by the named string column, either as numbers (text that ConvertDouble cannot
-        /// parse keeps whatever value it returns) or as plain strings, and returns a new table. An
-        /// empty table makes AsDataView throw on the empty sequence.
+        /// parse keeps whatever value it returns) or as plain strings, and returns a new table (an
+        /// empty one for an empty table; Mono has no AsDataView, so the rows are copied).
         /// </summary>
         public static DataTable LinqSortDataTable(DataTable tmpDt, string OrderByName, bool bString)
         {
@@ -938,7 +938,7 @@ namespace GarsaLin.Common
                 var Dttemp = from x in tmpDt.AsEnumerable()
                              orderby Utiltity.ConvertDouble(x.Field<string>(OrderByName))
                              select x;
-                dv = Dttemp.AsDataView();
+                dv = Dttemp.Any() ? Dttemp.CopyToDataTable().DefaultView : tmpDt.Clone().DefaultView;
 
             }
             else
@@ -946,7 +946,7 @@ namespace GarsaLin.Common
                 var Dttemp = from x in tmpDt.AsEnumerable()
                              orderby x.Field<string>(OrderByName)
                              select x;
-                dv = Dttemp.AsDataView();
+                dv = Dttemp.Any() ? Dttemp.CopyToDataTable().DefaultView : tmpDt.Clone().DefaultView;
 
             }
             return dv.ToTable();

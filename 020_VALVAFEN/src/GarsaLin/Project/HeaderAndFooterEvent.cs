@@ -82,9 +82,9 @@ namespace GarsaLin.Project
         public override void OnCloseDocument(PdfWriter writer, Document document)
         {
 
-            // The font is loaded from a fixed Windows path. The file must exist, or closing the
-            // document throws.
-            BaseFont bf = BaseFont.CreateFont(@"c:\windows\fonts\SIMYOU.TTF", BaseFont.IDENTITY_H, false);
+            // The page count is written in the report's own font (SIMYOU.TTF for Chinese reports),
+            // so an English report needs no Windows font file.
+            BaseFont bf = m_WatermaskTextFont;
             tpl.BeginText();//开始写入对象  
             tpl.SetFontAndSize(bf, 10);//模板的字体
 
