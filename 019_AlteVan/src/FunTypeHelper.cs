@@ -21,15 +21,15 @@ namespace AlteVan
         }
 
         /// <summary>
-        /// 改写显示标记；该区域没有此类型时为 false
+        /// 改写显示标记，返回改写的行数；该区域没有此类型时为 0
         /// </summary>
-        public static bool UpdateFunType(int isDisPlay, int areaId, int funTypeId)
+        public static int UpdateFunType(int isDisPlay, int areaId, int funTypeId)
         {
             db5DataSet.FunTypeRow row = adapter.GetData().FirstOrDefault(p => p.AreaId == areaId && p.FunTypeId == funTypeId);
             if (row == null)
-                return false;
+                return 0;
             row.IsDisPlay = isDisPlay;
-            return adapter.Update(row) > 0;
+            return adapter.Update(row);
         }
 
         public static bool InsertFunType(int areaId, int funTypeId, string funTypeNameCN, string funTypeNameEN, int isDisPlay)

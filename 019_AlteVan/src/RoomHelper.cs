@@ -38,9 +38,9 @@ namespace AlteVan
             return adapter.GetData().FirstOrDefault(p => p.RoomId == roomId);
         }
 
-        public static bool AddRoom(string typeChinese, string coolLoad, string windLoad, string heatLoad, string remark, int roomId, int sortNumber, string langId)
+        public static bool AddRoom(string typeChinese, string coolLoad, string windLoad, string heatLoad, string remark, int roomId, int sortNumber, string langId, int listType)
         {
-            return Insert(typeChinese, typeChinese, coolLoad, windLoad, heatLoad, remark, "", roomId, sortNumber, langId, 0);
+            return Insert(typeChinese, typeChinese, coolLoad, windLoad, heatLoad, remark, "", roomId, sortNumber, langId, listType);
         }
 
         public static bool ImportRoom(string typeChinese, string typeEnglish, string coolLoad, string windLoad, string heatLoad, string remark, string maxLoadRemark, string maxLoad, int roomId, int sortNumber, int listType)

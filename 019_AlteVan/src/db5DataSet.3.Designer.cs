@@ -19609,7 +19609,7 @@ namespace AlteVan {
                 base.Columns.Add(this.columnDrain_pipeDia);
                 this.columnDrain_pipeThic = new global::System.Data.DataColumn("Drain_pipeThic", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDrain_pipeThic);
-                this.columnFan_Curr = new global::System.Data.DataColumn("Fan_Curr", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnFan_Curr = new global::System.Data.DataColumn("Fan_Curr", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFan_Curr);
                 this.columnFan_Power = new global::System.Data.DataColumn("Fan_Power", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFan_Power);
@@ -20092,10 +20092,10 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public double Fan_Curr {
+            public string Fan_Curr {
                 get {
                     try {
-                        return ((double)(this[this.tableidus.Fan_CurrColumn]));
+                        return ((string)(this[this.tableidus.Fan_CurrColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'Fan_Curr\' in table \'idus\' is DBNull.", e);
@@ -27332,6 +27332,8 @@ namespace AlteVan {
             
             private global::System.Data.DataColumn columnMinOutDBT;
             
+            private global::System.Data.DataColumn columnIsCooling;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public OdusDesignConditionDataTable() {
@@ -27416,6 +27418,14 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public global::System.Data.DataColumn IsCoolingColumn {
+                get {
+                    return this.columnIsCooling;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -27468,6 +27478,7 @@ namespace AlteVan {
                 this.columnMaxOutDBT = base.Columns["MaxOutDBT"];
                 this.columnMinInDBT = base.Columns["MinInDBT"];
                 this.columnMinOutDBT = base.Columns["MinOutDBT"];
+                this.columnIsCooling = base.Columns["IsCooling"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -27487,6 +27498,8 @@ namespace AlteVan {
                 base.Columns.Add(this.columnMinInDBT);
                 this.columnMinOutDBT = new global::System.Data.DataColumn("MinOutDBT", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMinOutDBT);
+                this.columnIsCooling = new global::System.Data.DataColumn("IsCooling", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsCooling);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -27638,6 +27651,22 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public int IsCooling {
+                get {
+                    try {
+                        return ((int)(this[this.tableOdusDesignCondition.IsCoolingColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsCooling\' in table \'OdusDesignCondition\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOdusDesignCondition.IsCoolingColumn] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public bool IsLangIDNull() {
                 return this.IsNull(this.tableOdusDesignCondition.LangIDColumn);
             }
@@ -27706,6 +27735,18 @@ namespace AlteVan {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void SetMinOutDBTNull() {
                 this[this.tableOdusDesignCondition.MinOutDBTColumn] = global::System.Convert.DBNull;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public bool IsIsCoolingNull() {
+                return this.IsNull(this.tableOdusDesignCondition.IsCoolingColumn);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
+            public void SetIsCoolingNull() {
+                this[this.tableOdusDesignCondition.IsCoolingColumn] = global::System.Convert.DBNull;
             }
         }
         

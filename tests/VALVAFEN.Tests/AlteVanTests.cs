@@ -60,5 +60,28 @@ namespace VALVAFEN.Tests
             Assert.Equal(0.91, (double)row["Coefficien"]);
             Assert.Equal(1, AccessHelper.DeleteFromDB5("delete from CoolingFallHeightCoefficien where Type =7 and ( Capacity like '%999%' )"));
         }
+
+        [Fact]
+        public void FunTypeUpdateCountsRowsSoTheAreaDialogKnowsWhenToInsert()
+        {
+            // FrmAREAEdit inserts the type for the area when the update changed no row.
+            Assert.Equal(1, FunTypeHelper.UpdateFunType(1, 1, 1));
+            Assert.Equal(0, FunTypeHelper.UpdateFunType(1, 3, 1));
+        }
+
+        [Fact]
+        public void DesignConditionKeepsItsCoolingOrHeatingMode()
+        {
+            var table = OdusDesignConditionHelper.Get();
+            Assert.Equal(new[] { 0, 1 }, table.Where(p => p.LangID == 1 && p.RegionID == 2).Select(p => p.IsCooling).OrderBy(p => p));
+
+            var row = table.NewOdusDesignConditionRow();
+            row.LangID = 1; row.RegionID = 99; row.IsCooling = 1; row.MinOutDBT = -25;
+            table.AddOdusDesignConditionRow(row);
+            Assert.True(OdusDesignConditionHelper.Add(row));
+            var saved = OdusDesignConditionHelper.Get().Single(p => p.RegionID == 99);
+            Assert.Equal(1, saved.IsCooling);
+            Assert.True(OdusDesignConditionHelper.Delete(saved.ID));
+        }
     }
 }

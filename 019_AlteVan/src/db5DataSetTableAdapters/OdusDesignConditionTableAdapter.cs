@@ -149,6 +149,7 @@ namespace AlteVan.db5DataSetTableAdapters
             tableMapping.ColumnMappings.Add("MaxOutDBT", "MaxOutDBT");
             tableMapping.ColumnMappings.Add("MinInDBT", "MinInDBT");
             tableMapping.ColumnMappings.Add("MinOutDBT", "MinOutDBT");
+            tableMapping.ColumnMappings.Add("IsCooling", "IsCooling");
             this._adapter.TableMappings.Add(tableMapping);
 
             this._adapter.DeleteCommand = new OleDbCommand();
@@ -159,7 +160,7 @@ namespace AlteVan.db5DataSetTableAdapters
 
             this._adapter.InsertCommand = new OleDbCommand();
             this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO `OdusDesignCondition` (`LangID`, `RegionID`, `MaxInDBT`, `MaxOutDBT`, `MinInDBT`, `MinOutDBT`) VALUES (?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandText = "INSERT INTO `OdusDesignCondition` (`LangID`, `RegionID`, `MaxInDBT`, `MaxOutDBT`, `MinInDBT`, `MinOutDBT`, `IsCooling`) VALUES (?, ?, ?, ?, ?, ?, ?)";
             this._adapter.InsertCommand.CommandType = CommandType.Text;
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("LangID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LangID", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("RegionID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RegionID", DataRowVersion.Current, false, null));
@@ -167,10 +168,11 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MaxOutDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxOutDBT", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MinInDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinInDBT", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("MinOutDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinOutDBT", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("IsCooling", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsCooling", DataRowVersion.Current, false, null));
 
             this._adapter.UpdateCommand = new OleDbCommand();
             this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE `OdusDesignCondition` SET `LangID` = ?, `RegionID` = ?, `MaxInDBT` = ?, `MaxOutDBT` = ?, `MinInDBT` = ?, `MinOutDBT` = ? WHERE (`ID` = ?)";
+            this._adapter.UpdateCommand.CommandText = "UPDATE `OdusDesignCondition` SET `LangID` = ?, `RegionID` = ?, `MaxInDBT` = ?, `MaxOutDBT` = ?, `MinInDBT` = ?, `MinOutDBT` = ?, `IsCooling` = ? WHERE (`ID` = ?)";
             this._adapter.UpdateCommand.CommandType = CommandType.Text;
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("LangID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LangID", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("RegionID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "RegionID", DataRowVersion.Current, false, null));
@@ -178,6 +180,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MaxOutDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MaxOutDBT", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MinInDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinInDBT", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("MinOutDBT", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "MinOutDBT", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("IsCooling", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "IsCooling", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_ID", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", DataRowVersion.Original, false, null));
         }
 
@@ -196,7 +199,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._commandCollection = new OleDbCommand[2];
             this._commandCollection[0] = new OleDbCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, LangID, RegionID, MaxInDBT, MaxOutDBT, MinInDBT, MinOutDBT FROM OdusDesignCondition";
+            this._commandCollection[0].CommandText = "SELECT ID, LangID, RegionID, MaxInDBT, MaxOutDBT, MinInDBT, MinOutDBT, IsCooling FROM OdusDesignCondition";
             this._commandCollection[0].CommandType = CommandType.Text;
             this._commandCollection[1] = new OleDbCommand();
             this._commandCollection[1].Connection = this.Connection;
@@ -296,7 +299,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> LangID, Nullable<int> RegionID, Nullable<double> MaxInDBT, Nullable<double> MaxOutDBT, Nullable<double> MinInDBT, Nullable<double> MinOutDBT)
+        public virtual int Insert(Nullable<int> LangID, Nullable<int> RegionID, Nullable<double> MaxInDBT, Nullable<double> MaxOutDBT, Nullable<double> MinInDBT, Nullable<double> MinOutDBT, Nullable<int> IsCooling)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((LangID.HasValue == true))
@@ -346,6 +349,14 @@ namespace AlteVan.db5DataSetTableAdapters
             else
             {
                 parameters[5].Value = DBNull.Value;
+            }
+            if ((IsCooling.HasValue == true))
+            {
+                parameters[6].Value = ((IsCooling.Value));
+            }
+            else
+            {
+                parameters[6].Value = DBNull.Value;
             }
             OleDbConnection connection = this.Adapter.InsertCommand.Connection;
             ConnectionState previousConnectionState = connection.State;

@@ -231,7 +231,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("DrPipeThickness", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DrPipeThickness", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Drain_pipeDia", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Drain_pipeDia", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Drain_pipeThic", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Drain_pipeThic", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Fan_Curr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fan_Curr", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Fan_Curr", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fan_Curr", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Fan_Power", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fan_Power", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GPipe_Unit", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GPipe_Unit", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GasPipeDia", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GasPipeDia", DataRowVersion.Current, false, null));
@@ -289,7 +289,7 @@ namespace AlteVan.db5DataSetTableAdapters
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("DrPipeThickness", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "DrPipeThickness", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Drain_pipeDia", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Drain_pipeDia", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Drain_pipeThic", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Drain_pipeThic", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Fan_Curr", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fan_Curr", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Fan_Curr", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fan_Curr", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Fan_Power", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fan_Power", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GPipe_Unit", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GPipe_Unit", DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GasPipeDia", OleDbType.VarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GasPipeDia", DataRowVersion.Current, false, null));
@@ -404,7 +404,7 @@ namespace AlteVan.db5DataSetTableAdapters
         [System.Diagnostics.DebuggerNonUserCode]
         [System.ComponentModel.Design.HelpKeyword("vs.data.TableAdapter")]
         [DataObjectMethod(DataObjectMethodType.Insert, true)]
-        public virtual int Insert(Nullable<int> AreaID, string Name, string NameCN, string NameCustomer, string SeriesName, string Class, Nullable<double> Freq, Nullable<double> FuncType, Nullable<double> CoolCap, Nullable<double> HeatCap, Nullable<double> AddRefrigerant, Nullable<double> AdjSurPres, Nullable<double> AiHeatPower, Nullable<double> AiHeat_Curr, string Breaker, string Comment, string ConMethod, string CorrOne, string DPipe_Unit, string DrPipeODia, Nullable<double> DrPipeThickness, string Drain_pipeDia, Nullable<double> Drain_pipeThic, Nullable<double> Fan_Curr, string Fan_Power, string GPipe_Unit, string GasPipeDia, string Height, Nullable<double> HighPressure, string Kit_Line, string Length, string LiPipeDia, string MCA, string MOP, string Model, Nullable<double> Noise, string PDF_Name, Nullable<double> PLineCount, Nullable<double> PLineDia, string PacDim_D, string PacDim_H, string PacDim_W, Nullable<double> Phases, string Refrigerant, Nullable<double> StaSurPres, string Static_Pressure, string Volt, string Weight, string Width, string WindVol, string WindVol_L, string WindVol_M, string _Anti_electric_shock_protect_type)
+        public virtual int Insert(Nullable<int> AreaID, string Name, string NameCN, string NameCustomer, string SeriesName, string Class, Nullable<double> Freq, Nullable<double> FuncType, Nullable<double> CoolCap, Nullable<double> HeatCap, Nullable<double> AddRefrigerant, Nullable<double> AdjSurPres, Nullable<double> AiHeatPower, Nullable<double> AiHeat_Curr, string Breaker, string Comment, string ConMethod, string CorrOne, string DPipe_Unit, string DrPipeODia, Nullable<double> DrPipeThickness, string Drain_pipeDia, Nullable<double> Drain_pipeThic, string Fan_Curr, string Fan_Power, string GPipe_Unit, string GasPipeDia, string Height, Nullable<double> HighPressure, string Kit_Line, string Length, string LiPipeDia, string MCA, string MOP, string Model, Nullable<double> Noise, string PDF_Name, Nullable<double> PLineCount, Nullable<double> PLineDia, string PacDim_D, string PacDim_H, string PacDim_W, Nullable<double> Phases, string Refrigerant, Nullable<double> StaSurPres, string Static_Pressure, string Volt, string Weight, string Width, string WindVol, string WindVol_L, string WindVol_M, string _Anti_electric_shock_protect_type)
         {
             OleDbParameterCollection parameters = this.Adapter.InsertCommand.Parameters;
             if ((AreaID.HasValue == true))
@@ -591,13 +591,13 @@ namespace AlteVan.db5DataSetTableAdapters
             {
                 parameters[22].Value = DBNull.Value;
             }
-            if ((Fan_Curr.HasValue == true))
+            if ((Fan_Curr == null))
             {
-                parameters[23].Value = ((Fan_Curr.Value));
+                parameters[23].Value = DBNull.Value;
             }
             else
             {
-                parameters[23].Value = DBNull.Value;
+                parameters[23].Value = ((Fan_Curr));
             }
             if ((Fan_Power == null))
             {

@@ -624,10 +624,11 @@ namespace GarsaLin.Project
                     View_IDUS viewFirstKit = floor.AllViewIDUS[0];
                     View_IDUS viewSecondKit = floor.AllViewIDUS[1];
                     // Each kit is matched by an exact floating-point equality between Cap_Switch
-                    // and ActualBurthenSH. First throws InvalidOperationException when nothing
-                    // matches, which aborts the whole page through the outer catch.
-                    AlteVan.db5DataSet.KITModelRow rowKit = AlteVan.KITModelHelper.GetDataListByClass(valvafenPlugCfgAreaIDSecond, isInFlag).First(x => x.Cap_Switch == viewFirstKit.ActualBurthenSH);
-                    AlteVan.db5DataSet.KITModelRow rowKit2 = AlteVan.KITModelHelper.GetDataListByClass(valvafenPlugCfgAreaIDSecond, isInFlag).First(x => x.Cap_Switch == viewSecondKit.ActualBurthenSH);
+                    // (text, read as a number) and ActualBurthenSH. First throws
+                    // InvalidOperationException when nothing matches, which aborts the whole page
+                    // through the outer catch.
+                    AlteVan.db5DataSet.KITModelRow rowKit = AlteVan.KITModelHelper.GetDataListByClass(valvafenPlugCfgAreaIDSecond, isInFlag).First(x => Utiltity.ConvertDouble(x.Cap_Switch) == viewFirstKit.ActualBurthenSH);
+                    AlteVan.db5DataSet.KITModelRow rowKit2 = AlteVan.KITModelHelper.GetDataListByClass(valvafenPlugCfgAreaIDSecond, isInFlag).First(x => Utiltity.ConvertDouble(x.Cap_Switch) == viewSecondKit.ActualBurthenSH);
                     
                     string strKitModel = viewFirstKit.GetSelectModelItem().Name + "+" + viewSecondKit.GetSelectModelItem().Name;
                     // The pair's key is built as "capA+capB", using the default double formatting.
