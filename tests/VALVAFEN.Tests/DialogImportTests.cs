@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using AlteVan;
@@ -16,31 +17,63 @@ namespace VALVAFEN.Tests
     /// </summary>
     public class DialogImportTests
     {
-        [Fact]
-        public void GeneratorImportAddsGoodRowsAndRefusesABadOne()
+        /// <summary>
+        /// An .xls file whose sheet "数据" holds the lines as text cells; an empty text leaves the
+        /// cell out.
+        /// </summary>
+        private static string WriteSheet(string name, string[][] lines)
         {
-            string mark = "GEN-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string path = Path.Combine(Path.GetTempPath(), mark + ".xls");
+            string path = Path.Combine(Path.GetTempPath(), name + ".xls");
             HSSFWorkbook book = new HSSFWorkbook();
             ISheet sheet = book.CreateSheet("数据");
-            string[][] lines =
-            {
-                new[] { "Name", "NameCustomer", "Type", "Freq", "IsCN" },
-                new[] { mark + "A", mark + "A", "1", "50", "1" },
-                new[] { mark + "B", mark + "B", "1", "fifty", "1" }
-            };
             for (int i = 0; i < lines.Length; i++)
             {
                 IRow row = sheet.CreateRow(i);
                 for (int j = 0; j < lines[i].Length; j++)
                 {
-                    row.CreateCell(j).SetCellValue(lines[i][j]);
+                    if (lines[i][j] != "") row.CreateCell(j).SetCellValue(lines[i][j]);
                 }
             }
             using (FileStream fs = File.Create(path))
             {
                 book.Write(fs);
             }
+            return path;
+        }
+
+        [Fact]
+        public void FallHeightCoefficientsAreImportedFromExcel()
+        {
+            // A capacity of its own for each run, so rows left by an earlier run cannot pass for it.
+            string capacity = new Random().Next(1000, 9999).ToString();
+            string path = WriteSheet("fallheight", new[]
+            {
+                new[] { "H", "10", "50" },
+                new[] { capacity + "kW", "", "" },
+                new[] { "0", "1", "0.97" },
+                new[] { "10", "0.98", "0.95" }
+            });
+            FrmEcelxImport frm = DialogTests.Open<FrmEcelxImport>();
+            ((TextBox)DialogTests.Field(frm, "txt_path")).Text = path;
+            DialogTests.AnsweringMessages(() => DialogTests.Click(frm, "btnImport_Click"));
+            frm.Close();
+
+            var rows = CoolingFallHeightCoefficienHelper.GetDataByType(0).AsEnumerable()
+                .Where(r => r["Capacity"].ToString() == capacity).ToList();
+            Assert.Equal(4, rows.Count);
+            Assert.Equal(0.95, rows.Single(r => Convert.ToDouble(r["FallHeight"]) == 10 && Convert.ToDouble(r["PipeLength"]) == 50).Field<double>("Coefficien"), 3);
+        }
+
+        [Fact]
+        public void GeneratorImportAddsGoodRowsAndRefusesABadOne()
+        {
+            string mark = "GEN-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string path = WriteSheet(mark, new[]
+            {
+                new[] { "Name", "NameCustomer", "Type", "Freq", "IsCN" },
+                new[] { mark + "A", mark + "A", "1", "50", "1" },
+                new[] { mark + "B", mark + "B", "1", "fifty", "1" }
+            });
 
             FrmHW_GeneratorImport frm = DialogTests.Open<FrmHW_GeneratorImport>();
             ((TextBox)DialogTests.Field(frm, "txt_path")).Text = path;
