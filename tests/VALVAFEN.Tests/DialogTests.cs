@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using AlteVan;
 using GarsaLin.Forms;
+using VALVAFEN.ACSystem;
 using VALVAFEN.Common;
 using VALVAFEN.Forms;
 using Xunit;
@@ -263,6 +264,23 @@ namespace VALVAFEN.Tests
             Assert.Equal(0.93, Convert.ToDouble(saved["TC"]), 3);
             again.Close();
             Assert.True(HeatingMatchCoefficientHelper.Delete(Convert.ToInt32(saved["ID"])));
+        }
+
+        [Fact]
+        public void GeneratorRefusesAPipeOfNoLength()
+        {
+            GeneratorUnti unit = new GeneratorUnti { PipingLength = 5 };
+            VALVAFEN.Room.Floor floor = new VALVAFEN.Room.Floor();
+            floor.GeneratorUntiList.Add(unit);
+            FrmGenerator frm = new FrmGenerator(new VALVAFEN.Project.ProjectInfo(), floor, unit, null);
+            frm.Show();
+            Application.DoEvents();
+            ((TextBox)Field(frm, "txtBranchLength")).Text = "0";
+            int messages = AnsweringMessages(() => Click(frm, "KbOK_Click"));
+            Assert.Equal(1, messages);
+            Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(5, floor.GeneratorUntiList.Single().PipingLength);
+            frm.Close();
         }
     }
 }
