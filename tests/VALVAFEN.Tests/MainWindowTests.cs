@@ -107,10 +107,15 @@ namespace VALVAFEN.Tests
             WhenShown<FrmProjectSetting>(f =>
             {
                 ((Control)Field(f, "txtProjectName")).Text = "P1";
+                // through its pages as a user goes: project, system, then OK on the last
+                Click(f, "btnDown_Click");
+                Click(f, "btnDown_Click");
                 Click(f, "btnOk_Click");
             });
             Click(frm, "kcmProjectNew_Click");
-            return (ProjectInfo)Field(frm, "currProject");
+            ProjectInfo project = (ProjectInfo)Field(frm, "currProject");
+            Assert.NotNull(project);
+            return project;
         }
 
         [Fact]

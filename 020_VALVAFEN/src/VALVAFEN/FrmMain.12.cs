@@ -333,13 +333,13 @@ namespace VALVAFEN
 
                     try
                     {
-                        Imgl.Images.Add(System.Drawing.Image.FromFile(td.image));
+                        Imgl.Images.Add(System.Drawing.Image.FromFile(td.image.Replace('\\', System.IO.Path.DirectorySeparatorChar)));
                     }
                     catch
                     {
                         // If the fallback image itself fails to load, the exception escapes to the
                         // outer catch and no ListView is returned for this group.
-                        Imgl.Images.Add(System.Drawing.Image.FromFile(System.Windows.Forms.Application.StartupPath + @"\images\ToolImage\none.bmp"));
+                        Imgl.Images.Add(System.Drawing.Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "images", "ToolImage", "none.bmp")));
                     }
 
                     // Each item gets exactly one image added just before it, so the newest image

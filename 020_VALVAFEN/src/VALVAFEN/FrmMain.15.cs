@@ -35,7 +35,8 @@ namespace VALVAFEN
         {
             if (image == null)
             {
-                image = Image.FromFile(Application.StartupPath + "\\skin\\" + fileName);
+                // Path.Combine: libgdiplus opens the path as given, without Mono's backslash mapping
+                image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "skin", fileName));
             }
             return image;
         }

@@ -727,7 +727,6 @@ namespace VALVAFEN
                     if (!string.IsNullOrEmpty(ss))
                     {
                         this.newProject = FileMag.OpenProject(ss);
-                        this.currProject = newProject;
                         this.isOpenGhs = true;
 
                         this.kcmProjectOpen_Click(sender, e);
