@@ -33,6 +33,12 @@ namespace VALVAFEN.Tests
             string bin = Path.GetDirectoryName(typeof(ReportTests).Assembly.Location);
             Place(Path.Combine(System.Windows.Forms.Application.StartupPath, "images"), Path.Combine(bin, "images"));
             Place(AppDomain.CurrentDomain.BaseDirectory + "template", Path.Combine(bin, "template"));
+            string icon = AppDomain.CurrentDomain.BaseDirectory + "LogoFrom.ico";
+            if (!File.Exists(icon))
+            {
+                File.Copy(Path.Combine(bin, "LogoFrom.ico"), icon);
+                placed.Add(icon);
+            }
         }
 
         private void Place(string target, string source)
@@ -46,7 +52,10 @@ namespace VALVAFEN.Tests
         public void Dispose()
         {
             Directory.Delete(dir, true);
-            foreach (string p in placed) Directory.Delete(p, true);
+            foreach (string p in placed)
+            {
+                if (Directory.Exists(p)) Directory.Delete(p, true); else File.Delete(p);
+            }
         }
 
         /// <summary>
@@ -65,12 +74,13 @@ namespace VALVAFEN.Tests
                 living.Origin = new Point(100, 100);
                 living.CoolBurthen = 3.2f;
                 living.CoolCharge = 3.2f;
-                IDACUnit idac = new IDACUnit { Name = "VX-28D", CoolCap = 2.8, SubSerial = "Duct", SubSerialEN = "Duct", SystemNum = "F" + n + "_IDU_1", Num = 1 };
+                IDACUnit idac = new IDACUnit { Name = "VX-28D", Serial = "Duct", CoolCap = 2.8, SubSerial = "Duct", SubSerialEN = "Duct", SystemNum = "F" + n + "_IDU_1", Num = 1 };
                 idac.connectPointList.Add(new ConnectPoint { Position = "entrance" });
                 living.IDACUnitList.Add(idac);
                 // The models chosen from the product data, as the indoor and outdoor dialogs choose them.
                 View_IDUS viewIdus = new View_IDUS(idac, project, floor, living);
                 viewIdus.SelectedModelItem.ImportRow(AlteVan.IDUSHelper.GetIDUSByName("VX-28D", 2.8, "50"));
+                viewIdus.IdacControllerList.Add(new IdacController { ControllerName = "RC-" + n, CustomerName = "RC-" + n, Quantity = 1, ControllerType = 1 });
                 living.ListViewIDUS.Add(viewIdus);
                 floor.AllRoomUnit.Add(living);
                 ODACUnit odac = new ODACUnit { Name = "VO-120W", SubSerial = "VS", SubSerialEN = "VS", SystemNum = "F" + n + "_1", Num = 1, CoolCap = 12 };
@@ -173,6 +183,71 @@ namespace VALVAFEN.Tests
                 string cells = string.Join("|", Enumerable.Range(0, proposal.LastRowNum + 1).Select(proposal.GetRow).Where(r => r != null)
                     .SelectMany(r => r.Cells).Select(c => c.ToString()));
                 Assert.Contains("VO-120W", cells);
+            }
+        }
+    
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        [Fact]
+        public void PartsListShowsTheChosenFloorsUnitsAndExportsThemToAWorkbook()
+        {
+            ProjectInfo project = NewProject();
+            using (VALVAFEN.Forms.FrmPartsList form = new VALVAFEN.Forms.FrmPartsList(project))
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dvgparts");
+                // The first floor is chosen: its one indoor unit with its remote controller.
+                System.Windows.Forms.DataGridViewRow row = Assert.Single(grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>());
+                Assert.Equal("VX-28D", row.Cells["Colidusmodel1"].Value.ToString());
+                Assert.Equal("F1_IDU_1", row.Cells["SystemNum"].Value.ToString());
+                Assert.Contains("RC-1", row.Cells["ColRemote"].Value.ToString());
+
+                // What the export button writes to the file the user picks.
+                System.Data.DataTable table = (System.Data.DataTable)form.GetType().GetMethod("Getdt", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { grid });
+                string file = Path.Combine(dir, "Parts.xls");
+                NPOIHelper.Export(table, "配件清单", file);
+                using (FileStream fs = File.OpenRead(file))
+                {
+                    ISheet sheet = new HSSFWorkbook(fs).GetSheetAt(0);
+                    string cells = string.Join("|", Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
+                        .SelectMany(r => r.Cells).Select(c => c.ToString()));
+                    Assert.Contains("配件清单", cells);
+                    Assert.Contains("VX-28D", cells);
+                    Assert.Contains("RC-1", cells);
+                }
+            }
+        }
+
+        [Fact]
+        public void ParameterTableWritesTheTickedUnitsOfEachFloor()
+        {
+            ProjectInfo project = NewProject();
+            using (VALVAFEN.Forms.FrmParameterTable form = new VALVAFEN.Forms.FrmParameterTable(project.AllFloor, "Report", dir, true, false))
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                // The user ticks the units to list.
+                Field<VALVAFEN.ControlEx.DataGridViewEx>(form, "dvgIDUSModel").CheckAll = true;
+                Field<VALVAFEN.ControlEx.DataGridViewEx>(form, "dvgODUSModel").CheckAll = true;
+                Field<System.Windows.Forms.Button>(form, "btnExport").PerformClick();
+            }
+
+            using (FileStream fs = File.OpenRead(Path.Combine(dir, "Report_Specifications.xls")))
+            {
+                HSSFWorkbook workbook = new HSSFWorkbook(fs);
+                string[] sheets = Enumerable.Range(0, workbook.NumberOfSheets).Select(i => workbook.GetSheetName(i)).ToArray();
+                Assert.Contains("F1_IDU_Specifications", sheets);
+                Assert.Contains("F2_ODU_Specifications", sheets);
+                // The outdoor unit's attributes that the product data lists (AttibuteSeting), each with its value.
+                ISheet odu = workbook.GetSheet("F1_ODU_Specifications");
+                string cells = string.Join("|", Enumerable.Range(0, odu.LastRowNum + 1).Select(odu.GetRow).Where(r => r != null)
+                    .SelectMany(r => r.Cells).Select(c => c.ToString()).Where(c => c != ""));
+                Assert.Contains("Cooling capacity", cells);
+                Assert.Contains("Heating capacity", cells);
             }
         }
     }

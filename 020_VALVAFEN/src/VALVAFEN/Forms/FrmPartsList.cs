@@ -422,7 +422,7 @@ namespace VALVAFEN.Forms
         {
             try
             {
-                string Filter = "Excel 文件(*.Excel)|*.xlsx;||";
+                string Filter = "Excel 文件(*.Excel)|*.xls;||";
                 SaveFileDialog SD = new SaveFileDialog();
                 // A file name is preset only when the dialog starts without one.
                 if (string.IsNullOrEmpty(SD.FileName)) SD.FileName = "Detault";
@@ -465,13 +465,13 @@ namespace VALVAFEN.Forms
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
                 DataRow dr = dt.NewRow();
-                dr["系统标识"] = dgv.Rows[i].Cells["System"].Value.ToString();
-                dr["内机型号"] = dgv.Rows[i].Cells["IdusName"].Value.ToString();
+                dr["系统标识"] = dgv.Rows[i].Cells["colsystem"].Value.ToString();
+                dr["内机型号"] = dgv.Rows[i].Cells["Colidusmodel1"].Value.ToString();
                 dr["内机标识"] = dgv.Rows[i].Cells["SystemNum"].Value.ToString();
-                dr["遥控器"] = dgv.Rows[i].Cells["Remote"].Value.ToString();
-                dr["线控器"] = dgv.Rows[i].Cells["Linecontrol"].Value.ToString();
-                dr["遥控接收灯板"] = dgv.Rows[i].Cells["RomoteReciever"].Value.ToString();
-                dr["集中控制方案"] = dgv.Rows[i].Cells["Control"].Value.ToString();
+                dr["遥控器"] = dgv.Rows[i].Cells["ColRemote"].Value.ToString();
+                dr["线控器"] = dgv.Rows[i].Cells["collinecontrol"].Value.ToString();
+                dr["遥控接收灯板"] = dgv.Rows[i].Cells["ColRomoteReciever"].Value.ToString();
+                dr["集中控制方案"] = dgv.Rows[i].Cells["Colcontrol"].Value.ToString();
                 dt.Rows.Add(dr);
             }
             return dt;
