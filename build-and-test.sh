@@ -9,6 +9,8 @@ if [ -z "${DISPLAY:-}" ]; then
   xvfb=$!; trap 'kill $xvfb' EXIT; export DISPLAY=:99; sleep 1
 fi
 export MONO_IOMAP=all
+# the tests start from the shipped data (db5.sql), not from a database an earlier run changed
+rm -f tests/VALVAFEN.Tests/bin/Debug/db5.mdb
 set +e
 mono "$runner" tests/VALVAFEN.Tests/bin/Debug/VALVAFEN.Tests.dll -noshadow -parallel none | tee /tmp/xunit.out
 rc=${PIPESTATUS[0]}
