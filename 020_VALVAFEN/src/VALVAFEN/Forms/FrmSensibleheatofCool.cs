@@ -583,7 +583,8 @@ namespace VALVAFEN.Forms
             this.listIndoorSerial.ItemHeight = 12;
             this.listIndoorSerial.Location = new System.Drawing.Point(513, 172);
             this.listIndoorSerial.Name = "listIndoorSerial";
-            this.listIndoorSerial.SelectionMode = System.Windows.Forms.SelectionMode.None;
+            // The hidden list keeps the default selection mode: Mono's ListBox selects the first
+            // bound item and throws under SelectionMode.None (the .NET ListBox skips that).
             this.listIndoorSerial.Size = new System.Drawing.Size(250, 36);
             this.listIndoorSerial.TabIndex = 24;
             this.listIndoorSerial.Visible = false;

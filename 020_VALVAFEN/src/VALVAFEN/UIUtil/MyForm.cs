@@ -32,6 +32,8 @@ namespace VALVAFEN.UIUtil
         {
             this.kbOK = CreateButton("kbOK", "确定", new Point(340, 395));
             this.kbCancel = CreateButton("kbCancel", "取消", new Point(445, 395));
+            // 取消关闭对话框（多数对话框的设计器不为它接Click）
+            this.kbCancel.DialogResult = DialogResult.Cancel;
         }
 
         private Button CreateButton(string name, string text, Point location)
