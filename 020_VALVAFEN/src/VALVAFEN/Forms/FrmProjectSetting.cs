@@ -595,6 +595,8 @@ namespace VALVAFEN.Forms
                 OutputInfo();
 
             }
+            // Mono leaves a page attached after the selected one was detached hidden (.NET shows it)
+            tabControl1.TabPages[0].Show();
             VALVAFEN.Comm.Localization.RefreshLanguage(this);
         }
         /// <summary>
@@ -641,6 +643,8 @@ namespace VALVAFEN.Forms
                 btnlast.Visible = true;
                 OutputInfo();
             }
+            // Mono leaves a page attached after the selected one was detached hidden (.NET shows it)
+            tabControl1.TabPages[0].Show();
             VALVAFEN.Comm.Localization.RefreshLanguage(this);
         }
 
