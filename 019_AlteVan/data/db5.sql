@@ -127,7 +127,7 @@ INSERT INTO `odusmodify` (`Type`,`OutName`,`InTemp`,`OutTemp`,`Capacity`,`Q`) VA
 INSERT INTO `LanguageType` (`LanguageName`,`LanguageCode`) VALUES ('中文','lang-zh'),('English','lang-en');
 INSERT INTO `CalculateParameter` (`ParaValue`,`OtherParaValue`,`ParaRangeMin`,`ParaRangeMax`,`OtherMin`,`OtherMax`,`ParaType`,`CalculateValue`) VALUES ('1','-','0','30','-','-','1','0.022'),('2','-','30','60','-','-','1','0.054'),('3','-','0','10','-','-','2','1.0');
 INSERT INTO `RefrigerantModel` (`Type`,`OdusModel`) VALUES (1,'VO-120W,VO-224W'),(2,'VO-280W');
-INSERT INTO `DesignCondition` (`IsCooling`,`OutDBT`,`OutWBT`,`InDBT`,`InWBT`,`InRelativeHumidity`,`FuncType`,`OutRelativeHumidity`) VALUES (0,'-5~48','-','16~32','14~24','30~80',1,'-'),(1,'-20~24','-20~18','15~27','-','30~80',1,'30~90');
+INSERT INTO `DesignCondition` (`IsCooling`,`OutDBT`,`OutWBT`,`InDBT`,`InWBT`,`InRelativeHumidity`,`FuncType`,`OutRelativeHumidity`) VALUES (0,'-5,48','-5,30','16,32','14,24','30,80',1,'30,90'),(1,'-20,24','-20,18','15,27','10,24','30,80',1,'30,90'),(0,'-5,48','-5,30','16,32','14,24','30,80',0,'30,90');
 INSERT INTO `IdusCapacity` (`Area_ID`,`MaxCapacity`,`IdusCapacity`,`MinCapacity`,`ConductingSectional`,`GroundSectional`,`Type`) VALUES (1,3.0,10,0,1.5,1.5,1),(1,6.0,16,3.0,2.5,2.5,1),(1,12.0,25,6.0,4,4,1);
 INSERT INTO `OdusPressure` (`Outdoor_ID`,`Series`,`OdusModel`,`Pressure_Optional`,`Description`,`IsRecommend`) VALUES (1,'VS','VO-120W','0~40','',1),(1,'VS','VO-224W,VO-280W','0~80','',1);
 INSERT INTO `ModeConverterModel` (`AreaId`,`Model`,`Frequency`,`SplitCount`,`OduType`,`Breaker`,`Voltage`,`PLineCount`,`PLineDia`) VALUES (1,'MC-1',50,1,'VHR','6A','220-240',3,1.5),(1,'MC-4',50,4,'VHR','10A','220-240',3,1.5);

@@ -194,7 +194,7 @@ namespace VALVAFEN.Forms
             }
             else
             {
-                path = Application.StartupPath + "\\Xml\\IDUSParameter_inch.xml";
+                path = Application.StartupPath + "\\Xml\\IDUSParameter_Inch.xml";
             }
             XmlDocument xmlDocument = new XmlDocument();
             // With no resolver, external entities and DTDs named in the file are not fetched while
@@ -240,7 +240,7 @@ namespace VALVAFEN.Forms
             }
             else
             {
-                path = Application.StartupPath + "\\Xml\\ODUSParameter_inch.xml";
+                path = Application.StartupPath + "\\Xml\\ODUSParameter_Inch.xml";
 
             }
             XmlDocument xmlDocument = new XmlDocument();

@@ -22,6 +22,9 @@ namespace VALVAFEN.Forms
         /// </summary>
         private void FrmProjectSetting_Load(object sender, EventArgs e)
         {
+            // Mono binds no list on a detached page once it is attached again (.NET does): the
+            // pages get the form's binding context before their lists are bound
+            tp1.BindingContext = tp2.BindingContext = tp3.BindingContext = this.BindingContext;
             BindFunType();
 
             UintSetting();
