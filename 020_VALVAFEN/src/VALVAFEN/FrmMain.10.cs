@@ -514,9 +514,9 @@ namespace VALVAFEN
         private void tsmiExportDwg_Click(object sender, EventArgs e) { ExportReport("dwg"); }
 
         /// <summary>
-        /// Asks for the file name and folder, saves the current floor's drawing as the diagram
-        /// image the reports read (NPOIHelper.OutputSysImgFilePath\FloorId.jpg), then writes the
-        /// report of every floor of the project.
+        /// Asks for the file name and folder, saves each floor's drawing as the diagram image the
+        /// reports read (NPOIHelper.OutputSysImgFilePath\FloorId.jpg), then writes the report of
+        /// every floor of the project.
         /// </summary>
         private void ExportReport(string kind)
         {
@@ -538,13 +538,29 @@ namespace VALVAFEN
             try
             {
                 NPOIHelper.OutputSysImgFilePath = System.IO.Path.Combine(Application.StartupPath, "temp");
-                if (currChooseFloor != null)
+                Floor shown = currChooseFloor;
+                try
                 {
-                    using (Bitmap bmp = new Bitmap(panel1.Width, panel1.Height))
+                    // The drawing area paints the chosen floor: each floor is chosen in turn.
+                    foreach (Floor floor in floors)
                     {
-                        panel1.DrawToBitmap(bmp, new Rectangle(0, 0, panel1.Width, panel1.Height));
-                        bmp.Save(System.IO.Path.Combine(NPOIHelper.OutputSysImgFilePath, currChooseFloor.FloorId + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        currChooseFloor = floor;
+                        using (Bitmap bmp = new Bitmap(panel1.Width, panel1.Height))
+                        using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+                        {
+                            panel1.DrawToBitmap(bmp, new Rectangle(0, 0, panel1.Width, panel1.Height));
+                            bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                            byte[] jpg = ms.ToArray();
+                            // A JFIF header without a resolution (libgdiplus writes none) makes
+                            // NPOI size the picture at 1 dpi: it is given the screen's 96 dpi.
+                            if (jpg.Length > 18 && jpg[13] == 0) { jpg[13] = 1; jpg[14] = 0; jpg[15] = 96; jpg[16] = 0; jpg[17] = 96; }
+                            System.IO.File.WriteAllBytes(System.IO.Path.Combine(NPOIHelper.OutputSysImgFilePath, floor.FloorId + ".jpg"), jpg);
+                        }
                     }
+                }
+                finally
+                {
+                    currChooseFloor = shown;
                 }
                 switch (kind)
                 {
