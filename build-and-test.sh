@@ -5,8 +5,12 @@ cd "$(dirname "$0")"
 dotnet build VALVAFEN.sln -nologo -v q -clp:NoSummary
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 if [ -z "${DISPLAY:-}" ]; then
-  Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
-  xvfb=$!; trap 'kill $xvfb' EXIT; export DISPLAY=:99; sleep 1
+  # a free display number, chosen by Xvfb itself
+  dfile=$(mktemp)
+  Xvfb -displayfd 3 -screen 0 1280x1024x24 3>"$dfile" >/dev/null 2>&1 &
+  xvfb=$!; trap 'kill $xvfb; rm -f "$dfile"' EXIT
+  for _ in $(seq 50); do [ -s "$dfile" ] && break; sleep 0.1; done
+  export DISPLAY=:$(cat "$dfile")
 fi
 export MONO_IOMAP=all
 # the tests start from the shipped data (db5.sql), not from a database an earlier run changed
