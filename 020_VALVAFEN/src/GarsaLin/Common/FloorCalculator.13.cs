@@ -992,7 +992,7 @@ namespace GarsaLin.Common
                 string[] modelList = dataList.Select(e => e.OdusModel).FirstOrDefault().Split(new char[] { ',', '，' }, StringSplitOptions.RemoveEmptyEntries);
                 // HC counts indoor units whose outdoor model is in the type 3 list. It stays 0
                 // when that list is null or empty, so the P part then adds nothing.
-                HC = _Floor.AllViewIDUS.Count(e => modelList.Contains(_Floor.ODACUnitList[0].Name.Trim()));
+                HC = _Floor.AllViewIDUS.Count(e => modelList.Contains(e.OUModel.Trim()));
                 HC = (HC < 0) ? 0 : HC;
             }
             double dbP = HC * PValue;

@@ -285,6 +285,9 @@ namespace VALVAFEN.Forms
                     ODUS.odusPressure = (VALVAFEN.Common.Utiltity.ConvertDouble(txtPresure.Text)).ToInputUnit(UnitCode.PressureUnit, false);
                     ODUS.IsHandChoose = tempODUS.IsHandChoose;
                     ODUS.SelectedModelItem = tempSelectedItem;
+                    // 各室内机记下所接室外机型号（读 SelectedModelItem 时 OUT_Unit.Name 随之更新）
+                    if (CurrentFloor != null && ODUS.SelectedModelItem.Rows.Count > 0)
+                        CurrentFloor.AllViewIDUS.ForEach(v => v.OUModel = ODUS.OUT_Unit.Name);
 
                     DataRowView drvSeries = this.cbOurdoor.SelectedItem as DataRowView;
                     ODUS.OUT_Unit.SubSerial = drvSeries.Row["Name_Chinese"].ToString();

@@ -82,6 +82,10 @@ namespace VALVAFEN.ModelView
         /// NDX液配管管路（多区域）
         /// </summary>
         public string PipingName { get; set; }
+        /// <summary>
+        /// 所接室外机型号（室外机选型应用时写入）
+        /// </summary>
+        public string OUModel { get; set; } = "";
 
         public db5DataSet.idusDataTable SelectedModelItem
         {
