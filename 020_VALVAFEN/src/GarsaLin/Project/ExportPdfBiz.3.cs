@@ -371,8 +371,9 @@ namespace GarsaLin.Project
                             foreach (VALVAFEN.ACSystem.BranchUnit mode in floor.BranchUnitList)
                             {
                                 // Sort is read from the first unit on this floor with the same
-                                // Model, which may be a different unit from the current one.
-                                string branchsort = floor.BranchUnitList.Find(p => p.Model == mode.Model).Sort;
+                                // NodeIndex. If node indexes repeat, that may be a different unit
+                                // from the current one.
+                                string branchsort = floor.BranchUnitList.Find(p => p.NodeIndex == mode.NodeIndex).Sort;
 
                                 string strModel = mode.Model.Trim(' ');
 

@@ -63,5 +63,7 @@ namespace VALVAFEN.ACSystem
       get { return _isFirst; }
       set { _isFirst = value; }
     }
+
+    public int NodeIndex { get; set; }
     }
 }
