@@ -69,5 +69,9 @@ namespace VALVAFEN.ACSystem
         /// 同一房间内各室内机连接点的错开量
         /// </summary>
         public int PointOffSet { get; set; }
+        /// <summary>
+        /// 位置名称：图上标注的 UnitFlag（系统号/DIY名称）
+        /// </summary>
+        public string unitPosiName { get { return UnitFlag; } }
     }
 }

@@ -318,7 +318,7 @@ namespace VALVAFEN.Forms
                 item.IN_Unit.CoolCap = idus.CoolCap;
                 item.IN_Unit.HeatCap = idus.HeatCap;
 
-                IDACUnit in_unit = CurrChooseRoom.IDACUnitList.Find(btx => Utiltity.Matches(btx.SystemNum, item.strSystemDIYName));
+                IDACUnit in_unit = CurrChooseRoom.IDACUnitList.Find(btx => Utiltity.Matches(btx.unitPosiName, item.strSystemDIYName));
 
                 if (in_unit != null)
                 {
@@ -348,7 +348,7 @@ namespace VALVAFEN.Forms
                 // A unit whose first connection ends at an "odac" unit is taken as tied to the
                 // outdoor unit. The branch length limit applies only to the other units.
                 bool havaODU = false;
-                var uni = CurrChooseRoom.ListViewIDUS.Find(btx => Utiltity.Matches(btx.strSystemDIYName, item.strSystemDIYName));
+                var uni = CurrChooseRoom.ListViewIDUS.Find(btx => Utiltity.Matches(btx.PosiName, item.PosiName));
                 if (uni!=null)
                 {
                     IDACUnit in_unit = uni.IN_Unit;

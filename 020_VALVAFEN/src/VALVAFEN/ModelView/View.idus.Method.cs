@@ -86,6 +86,10 @@ namespace VALVAFEN.ModelView
         /// 所接室外机型号（室外机选型应用时写入）
         /// </summary>
         public string OUModel { get; set; } = "";
+        /// <summary>
+        /// 位置名称：所选室内机的位置名称
+        /// </summary>
+        public string PosiName { get { return IN_Unit == null ? null : IN_Unit.unitPosiName; } }
 
         public db5DataSet.idusDataTable SelectedModelItem
         {
