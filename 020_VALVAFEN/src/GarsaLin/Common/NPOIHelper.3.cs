@@ -670,8 +670,8 @@ namespace GarsaLin.Common
                 if (project.groupIdusList != null && ((List<VALVAFEN.Forms.GroupIdus>)project.groupIdusList).Count() > 0)
                 {
                     // A group entry counts only when its ControlModel is not the literal text
-                    // "null" and its FloorId is this floor.
-                    var Groups = ((List<VALVAFEN.Forms.GroupIdus>)project.groupIdusList).Where(p => p.ControlModel != "null" && p.FloorId == currChooseFloor.FloorId).GroupBy(item => item.GroupId);
+                    // "null" and its AreaId matches a room on this floor.
+                    var Groups = ((List<VALVAFEN.Forms.GroupIdus>)project.groupIdusList).Where(p => p.ControlModel != "null" && currChooseFloor.RoomUnitList.Exists(r => r.AreaId.Equals(p.AreaId.ToString()))).GroupBy(item => item.GroupId);
                     if (Groups != null && (Groups.Count() > 0))
                     {
                         foreach (IGrouping<Guid, GroupIdus> itemControls in Groups)

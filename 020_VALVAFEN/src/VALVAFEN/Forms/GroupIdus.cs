@@ -71,6 +71,16 @@ namespace VALVAFEN.Forms
         /// </summary>
         public int CreateType { get; set; }
 
+        /// <summary>
+        /// 室内机所在房间的 UnitId（RoomUnit.AreaId）
+        /// </summary>
+        private Guid _areaId;
+        public Guid AreaId
+        {
+            get { return _areaId; }
+            set { _areaId = value; }
+        }
+
         private Guid _floorId;
         public Guid FloorId
         {

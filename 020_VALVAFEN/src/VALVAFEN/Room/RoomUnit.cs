@@ -29,6 +29,10 @@ namespace VALVAFEN.Room
         public RoomTypeEnum RoomType { get { return _roomType; } set { _roomType = value; } }
         public RoomUnitTypeEnum RoomUnitType { get; set; }
         /// <summary>
+        /// 区域标识：房间的 UnitId（分组 GroupIdus.AreaId 指向它）
+        /// </summary>
+        public string AreaId { get { return UnitId.ToString(); } }
+        /// <summary>
         /// 房间的图块
         /// </summary>
         public List<DrawBase> AllDrawBase { get { return _allDrawBase; } set { _allDrawBase = value; } }

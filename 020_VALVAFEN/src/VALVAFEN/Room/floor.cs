@@ -447,6 +447,14 @@ namespace VALVAFEN.Room
                 _listAllRoomUnit = value;
             }
         }
+        /// <summary>
+        /// 同 AllRoomUnit（不另存）
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public List<RoomUnit> RoomUnitList
+        {
+            get { return AllRoomUnit; }
+        }
         public Guid FloorId
         {
             get
