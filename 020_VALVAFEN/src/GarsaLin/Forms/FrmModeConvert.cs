@@ -386,7 +386,7 @@ namespace GarsaLin.Forms
             this.txt_Length.Place = Places.Two;
             this.txt_Length.Size = new System.Drawing.Size(57, 21);
             this.txt_Length.TabIndex = 0;
-            this.txt_Length.Type = AllowType.Decmail;
+            this.txt_Length.Type = AllowType.Decimal;
             // 
             // txt_Count
             // 

@@ -26,6 +26,7 @@ namespace VALVAFEN.ControlEx
         IfNumber,
         /// <summary>小数（可负）</summary>
         Decmail,
+        Decimal = Decmail,
         /// <summary>非负小数</summary>
         PositiveNumber,
         /// <summary>非负小数</summary>
