@@ -29,11 +29,6 @@ namespace VALVAFEN.UndoSupport
         /// The lists are kept by reference, so changes the caller makes later alter what undo and
         /// redo replay.
         /// </summary>
-        public void SetUndoTarget(List<object> lstData)
-        {
-            SetUndoTarget(lstData, null, null, null, null, null);
-        }
-
         public void SetUndoTarget(List<object> lstData, List<UndoConnectPoint> lstLineAdd, List<UndoConnectPoint> lstLineDelete, List<BaseUnit> unitAdd, List<BaseUnit> lstUnitDelete, RoomUnit room)
         {
             this.m_beforeData = lstData;
@@ -48,6 +43,11 @@ namespace VALVAFEN.UndoSupport
                 string ele_serializer = SerializerHelper<RoomUnit>.XmlSerialize(room);
                 this.m_fatherRoom = SerializerHelper<RoomUnit>.XmlDeserializeStr(ele_serializer);
             }
+        }
+
+        public void SetUndoTarget(List<object> lstData)
+        {
+            SetUndoTarget(lstData, null, null, null, null, null);
         }
 
 
