@@ -785,9 +785,9 @@ namespace GarsaLin.Project
                         {
                             foreach(VALVAFEN.Room.Floor floor in floorList)
                             {
-                                // Groups are matched to floors by FloorId, so groups whose floor
-                                // fits no floor are not counted.
-                                var groupitem = project.groupIdusList.Where(item => item.FloorId == floor.FloorId);
+                                // Groups are matched to floors by FloorName, so groups whose floor
+                                // name fits no floor are not counted.
+                                var groupitem = project.groupIdusList.Where(item => item.FloorName == floor.FloorName);
 
                                 if (groupitem != null && groupitem.Count() > 0)
                                 {

@@ -629,8 +629,8 @@ namespace GarsaLin.Project
                     {
                         // Only groups created with CreateType 1 whose ControlType is not "无" are
                         // counted, and only those on the floor being visited, since the filter
-                        // matches FloorId against floor.FloorId.
-                        var floorGroupDuZi = project.groupIdusList.Where(p => p.FloorId == floor.FloorId && p.ControlType != "无" && p.CreateType == 1).GroupBy(item => item.GroupId);
+                        // matches FloorName against floor.Name.
+                        var floorGroupDuZi = project.groupIdusList.Where(p => p.FloorName == floor.Name && p.ControlType != "无" && p.CreateType == 1).GroupBy(item => item.GroupId);
                         if (floorGroupDuZi != null && floorGroupDuZi.Count() > 0)
                         {
                             foreach (var groupId in floorGroupDuZi)

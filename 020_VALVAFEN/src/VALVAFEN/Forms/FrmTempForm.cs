@@ -333,6 +333,7 @@ namespace VALVAFEN.Forms
                                     // The floor is taken from the combo box, not from the tree
                                     // node the unit came from.
                                     idus.FloorId = currFloor.FloorId;
+                                    idus.FloorName = currFloor.FloorName;
                                     idus.AreaId = (item.Tag as IDACUnit).RoomUnitId;
                                     idus.ControlType = group.ControlType;
                                     groupIdusList.Add(idus);
@@ -359,6 +360,7 @@ namespace VALVAFEN.Forms
                                     idus.SystemNum = (item.Tag as IDACUnit).SystemNum;
                                     idus.ControlModel = tem.ControlModel;
                                     idus.FloorId = currFloor.FloorId;
+                                    idus.FloorName = currFloor.FloorName;
                                     idus.AreaId = (item.Tag as IDACUnit).RoomUnitId;
                                     idus.ControlType = tem.ControlType;
                                     groupIdusList.Add(idus);

@@ -81,6 +81,16 @@ namespace VALVAFEN.Forms
             set { _areaId = value; }
         }
 
+        /// <summary>
+        /// 楼层（系统）名称，加入分组时写入
+        /// </summary>
+        private string _floorName;
+        public string FloorName
+        {
+            get { return _floorName; }
+            set { _floorName = value; }
+        }
+
         private Guid _floorId;
         public Guid FloorId
         {

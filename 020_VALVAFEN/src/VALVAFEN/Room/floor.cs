@@ -504,6 +504,14 @@ namespace VALVAFEN.Room
             }
         }
         /// <summary>
+        /// 同 FloorName（不另存）
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string Name
+        {
+            get { return FloorName; }
+        }
+        /// <summary>
         /// 楼层名称相同即视为同一楼层
         /// </summary>
         public bool IsNameEquals(Floor floor)
