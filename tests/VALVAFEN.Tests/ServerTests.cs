@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using DranoRen;
 using DranoRen.ServiceEntity;
@@ -111,6 +112,35 @@ namespace VALVAFEN.Tests
             }
             finally
             {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void OnlyAnAcceptedOnlineSignInOpensTheProjectUpload()
+        {
+            // FrmMain's upload item refuses ("network not connected") until NetworkManager.isCheckOK is set
+            WebConfigHelper.LogonUri = "http://127.0.0.1:" + port + "/api/logon/";
+            VALVAFEN.Common.NetworkManager.isCheckOK = false;
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xml", "LoginSetting.xml");
+            MyUser user = UserBase.User;
+            int states = user.States;
+            string name = user.UserName, password = user.Password;
+            try
+            {
+                using (VALVAFEN.Forms.FrmLogon logon = new VALVAFEN.Forms.FrmLogon())
+                {
+                    typeof(VALVAFEN.Forms.FrmLogon).GetMethod("CheckUser_Online", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(logon, new object[] { "anna", "secret" });
+                    Assert.True(VALVAFEN.Common.NetworkManager.isCheckOK);
+                }
+            }
+            finally
+            {
+                VALVAFEN.Common.NetworkManager.isCheckOK = false;
+                user.States = states;
+                user.UserName = name;
+                user.Password = password;
                 File.Delete(file);
             }
         }

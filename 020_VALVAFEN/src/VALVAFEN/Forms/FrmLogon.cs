@@ -435,6 +435,7 @@ namespace VALVAFEN.Forms
                 myUser.States = (int)UserStates.Success;
                 myUser.UserName = username;
                 myUser.Password = password;
+                NetworkManager.isCheckOK = true;
 
                 try
                 {
