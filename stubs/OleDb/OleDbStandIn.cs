@@ -55,19 +55,33 @@ namespace System.Data.OleDb
             if (inner != null && inner.State == ConnectionState.Open)
                 return;
             string path = FilePath();
-            bool create = !File.Exists(path) || new FileInfo(path).Length == 0;
-            inner = new SqliteConnection("Data Source=" + path + ";Version=3");
-            inner.Open();
-            if (create)
+            if (!File.Exists(path) || new FileInfo(path).Length == 0)
             {
-                // A new database is made from the SQL text shipped beside it (db5.sql).
+                // A new database is made from the SQL text shipped beside it (db5.sql), in a file of
+                // its own that then takes the database's name, so no other connection sees it half made.
                 string script = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + ".sql");
                 if (!File.Exists(script))
                     script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db5.sql");
-                if (File.Exists(script))
-                    using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(script), inner))
-                        cmd.ExecuteNonQuery();
+                string made = path + "." + Guid.NewGuid().ToString("N");
+                using (SqliteConnection maker = new SqliteConnection("Data Source=" + made + ";Version=3"))
+                {
+                    maker.Open();
+                    if (File.Exists(script))
+                        using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(script), maker))
+                            cmd.ExecuteNonQuery();
+                }
+                lock (typeof(OleDbConnection))
+                {
+                    if (!File.Exists(path) || new FileInfo(path).Length == 0)
+                    {
+                        File.Delete(path);
+                        File.Move(made, path);
+                    }
+                }
+                File.Delete(made);
             }
+            inner = new SqliteConnection("Data Source=" + path + ";Version=3");
+            inner.Open();
         }
 
         public override void Close()
