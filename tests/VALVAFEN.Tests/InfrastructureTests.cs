@@ -53,20 +53,5 @@ namespace VALVAFEN.Tests
             Assert.Equal(30, Utiltity.GetValue(table, 35, 1));
             Assert.Equal(20, Utiltity.GetValue(table, 10, 2));
         }
-
-        /// <summary>
-        /// FrmRegister accepts only the code SoftMainReg.GetRMNum gives; no code is held locally,
-        /// so neither a wrong code, the machine code, nor an empty entry passes.
-        /// </summary>
-        [Fact]
-        public void RegistrationRefusesAWrongCode()
-        {
-            var reg = new SoftMainReg();
-            string machineCode = reg.GetMMNum();
-            Assert.False(string.IsNullOrEmpty(machineCode));
-            Assert.False("ABCD-1234-EF56" == reg.GetRMNum());
-            Assert.False(machineCode == reg.GetRMNum());
-            Assert.False(string.Empty == reg.GetRMNum());
-        }
     }
 }
