@@ -223,21 +223,21 @@ namespace VALVAFEN
                 if (!isPlay)
 				{
 					isPlay = true;
-					picBtnFlow_DynArrow.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\DynArrow.gif");
+					picBtnFlow_DynArrow.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "DynArrow.gif"));
 				}
 			}
 			else if (info == 1)
 			{
                 if (!isPlay)
 				{
-					picBtnFlow_DynArrow.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\StaticArrow.png");
+					picBtnFlow_DynArrow.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "StaticArrow.png"));
 				}
 			}
 			else
 			{
                 if (!isPlay)
 				{
-					picBtnFlow_DynArrow.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\StaticArrow_Unable.png");
+					picBtnFlow_DynArrow.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "StaticArrow_Unable.png"));
 				}
 			}
 			
@@ -504,12 +504,12 @@ namespace VALVAFEN
         {
             try
             {
-                picUndo.Image = Image.FromFile(Application.StartupPath + "\\skin\\undof.png");
-                picRedo.Image = Image.FromFile(Application.StartupPath + "\\skin\\redof.png");
-                picDelete.Image = Image.FromFile(Application.StartupPath + "\\skin\\deletef.png");
-                picDownProject.Image = Image.FromFile(Application.StartupPath + "\\skin\\Downf.png");
-                picCheckOk.Image = Image.FromFile(Application.StartupPath + "\\skin\\checkokf.png");
-                picCheckNo.Image = Image.FromFile(Application.StartupPath + "\\skin\\checknof.png");
+                picUndo.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "skin", "undof.png"));
+                picRedo.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "skin", "redof.png"));
+                picDelete.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "skin", "deletef.png"));
+                picDownProject.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "skin", "Downf.png"));
+                picCheckOk.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "skin", "checkokf.png"));
+                picCheckNo.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "skin", "checknof.png"));
             }
             catch (System.Exception ex)
             {

@@ -44,7 +44,7 @@ namespace GarsaLin.Common
                 // The arrow is hosted on the strip's grandparent so it can overlap the strip, and
                 // Location is read in that control's coordinates.
                 arrow.Parent = MyToolStrip.Parent.Parent;
-                arrow.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\StaticArrow_Unable.png");
+                arrow.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "StaticArrow_Unable.png"));
                 // Every item after the first has to be a ToolStripButton already placed on the
                 // strip, otherwise btn is null.
                 arrow.Location = new Point(Location.X + 9 + x, Location.Y + btn.Bounds.Location.Y + 10);
@@ -72,16 +72,16 @@ namespace GarsaLin.Common
                     switch (info)
                     {
                         case 0:
-                            img.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\StaticArrow_Unable.png");
+                            img.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "StaticArrow_Unable.png"));
                             break;
                         case 1:
-                            img.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\StaticArrow.png");
+                            img.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "StaticArrow.png"));
                             break;
                         case 2:
-                            img.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\DynArrow.gif");
+                            img.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "DynArrow.gif"));
                             break; ;
                         default:
-                            img.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\StaticArrow_Unable.png");
+                            img.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "StaticArrow_Unable.png"));
                             break;
                     }
                 }

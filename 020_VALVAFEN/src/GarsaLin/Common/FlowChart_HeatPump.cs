@@ -136,13 +136,13 @@ namespace GarsaLin.Common
             ICFlowBtns.Insert(++i, tsBtnFlow_Report);
 
             // 设置按钮图片
-            tsBtnFlow_IDAC.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\highEspduct.png");
-            tsBtnFlow_Branch.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\Branch-Y.png");
-            tsBtnFlow_ODAC.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\odus.png");
+            tsBtnFlow_IDAC.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "highEspduct.png"));
+            tsBtnFlow_Branch.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Branch-Y.png"));
+            tsBtnFlow_ODAC.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "odus.png"));
 
-            tsBtnFlow_Cal.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\SelectCal.png");
-            tsBtnFlow_Spec.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\Spec.png");
-            tsBtnFlow_Report.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\Report.png");
+            tsBtnFlow_Cal.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "SelectCal.png"));
+            tsBtnFlow_Spec.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Spec.png"));
+            tsBtnFlow_Report.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Report.png"));
 
             MyToolStrip.AutoSize = false;          // 设为false后，toolstrip就可以任意修改大小
             MyToolStrip.ImageScalingSize = new Size(32, 40);

@@ -85,14 +85,14 @@ namespace GarsaLin.Common
             tsBtnFlow_Report = CreateToolStripButton(key, value);
             ICFlowBtns.Insert(++tsBIndex, tsBtnFlow_Report);
 
-            tsBtnFlow_IDAC.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\highEspduct.png");
-            tsBtnFlow_Branch.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\Branch-Y.png");
-            tsBtnFlow_Mode.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\M1TO1.png");
-            tsBtnFlow_ODAC.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\odus.png");
+            tsBtnFlow_IDAC.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "highEspduct.png"));
+            tsBtnFlow_Branch.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Branch-Y.png"));
+            tsBtnFlow_Mode.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "M1TO1.png"));
+            tsBtnFlow_ODAC.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "odus.png"));
 
-            tsBtnFlow_Cal.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\SelectCal.png");
-            tsBtnFlow_Spec.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\Spec.png");
-            tsBtnFlow_Report.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\Report.png");
+            tsBtnFlow_Cal.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "SelectCal.png"));
+            tsBtnFlow_Spec.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Spec.png"));
+            tsBtnFlow_Report.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Report.png"));
 
 
             MyToolStrip.AutoSize = false;

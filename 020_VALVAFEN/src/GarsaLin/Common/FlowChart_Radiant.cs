@@ -41,7 +41,7 @@ namespace GarsaLin.Common
             // the button keeps its current image.
             if (View_Common.CurrentFloor.GeneratorUntiList.Count > 0)
             {
-                tsBtnFlow_Generator.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\generator.png");
+                tsBtnFlow_Generator.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "generator.png"));
                 isGenerator = true;
             }
             else
@@ -149,15 +149,15 @@ namespace GarsaLin.Common
             tsBtnFlow_Report = CreateToolStripButton(key, value);
             ICFlowBtns.Insert(++tsBIndex, tsBtnFlow_Report);
 
-            tsBtnFlow_IDAC.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\highEspduct.png");
-            tsBtnFlow_Branch.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\Branch-Y.png");
-            tsBtnFlow_ODAC.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\odus.png");
-            tsBtnFlow_Generator.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\generator.png");
-            tsBtnFlow_FloorHeat.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\floor.png");
+            tsBtnFlow_IDAC.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "highEspduct.png"));
+            tsBtnFlow_Branch.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Branch-Y.png"));
+            tsBtnFlow_ODAC.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "odus.png"));
+            tsBtnFlow_Generator.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "generator.png"));
+            tsBtnFlow_FloorHeat.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "floor.png"));
 
-            tsBtnFlow_Cal.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\SelectCal.png");
-            tsBtnFlow_Spec.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\Spec.png");
-            tsBtnFlow_Report.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\Report.png");
+            tsBtnFlow_Cal.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "SelectCal.png"));
+            tsBtnFlow_Spec.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Spec.png"));
+            tsBtnFlow_Report.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Report.png"));
 
 
             MyToolStrip.AutoSize = false;

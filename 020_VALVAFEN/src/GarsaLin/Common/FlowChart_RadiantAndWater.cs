@@ -67,13 +67,13 @@ namespace GarsaLin.Common
             if (View_Common.CurrentFloor.GeneratorUntiList.Count > 0)
             {
                 isGeneratorUntiList = true;
-                this.tsBtnFlow_Generator.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\generator.png");
+                this.tsBtnFlow_Generator.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "generator.png"));
                
             }
             else
             {
                 isGeneratorUntiList = false;
-                this.tsBtnFlow_Generator.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\Adapter.png");
+                this.tsBtnFlow_Generator.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Adapter.png"));
             }
            
 
@@ -189,15 +189,15 @@ namespace GarsaLin.Common
             #endregion
 
             //设置引擎流程按钮图标
-            tsBtnFlow_IDAC.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\highEspduct.png");
-            tsBtnFlow_Branch.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\Branch-Y.png");
-            tsBtnFlow_ODAC.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\odus.png");
-            tsBtnFlow_Generator.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\generator.png");
-            tsBtnFlow_Water.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\waterIn.png");
-            tsBtnFlow_FloorHeat.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\floor.png");
-            tsBtnFlow_Cal.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\SelectCal.png");
-            tsBtnFlow_Spec.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\Spec.png");
-            tsBtnFlow_Report.Image = Image.FromFile(Application.StartupPath + "\\Pic\\FlowPic\\Report.png");
+            tsBtnFlow_IDAC.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "highEspduct.png"));
+            tsBtnFlow_Branch.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Branch-Y.png"));
+            tsBtnFlow_ODAC.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "odus.png"));
+            tsBtnFlow_Generator.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "generator.png"));
+            tsBtnFlow_Water.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "waterIn.png"));
+            tsBtnFlow_FloorHeat.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "floor.png"));
+            tsBtnFlow_Cal.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "SelectCal.png"));
+            tsBtnFlow_Spec.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Spec.png"));
+            tsBtnFlow_Report.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Report.png"));
 
             MyToolStrip.AutoSize = false;
             // Toolbar icons are scaled to 32 by 40 pixels. AutoSize is turned off first so the

@@ -45,13 +45,13 @@ namespace GarsaLin.Common
             if (View_Common.CurrentFloor.GeneratorUntiList.Count > 0)
             {
                 isGeneratorUntiList = true;
-                tsBtnFlow_Generator.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\generator.png");
+                tsBtnFlow_Generator.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "generator.png"));
 
             }
             else
             {
                 isGeneratorUntiList = false;
-                tsBtnFlow_Generator.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\Adapter.png");
+                tsBtnFlow_Generator.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Adapter.png"));
             }
             switch (action)
             {
@@ -156,15 +156,15 @@ namespace GarsaLin.Common
             tsBtnFlow_Report = CreateToolStripButton(key, value);
             ICFlowBtns.Insert(++tsBIndex, tsBtnFlow_Report);
 
-            tsBtnFlow_IDAC.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\highEspduct.png");
-            tsBtnFlow_Branch.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\Branch-Y.png");
-            tsBtnFlow_ODAC.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\odus.png");
-            tsBtnFlow_Generator.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\generator.png");
-            tsBtnFlow_Water.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\waterIn.png");
+            tsBtnFlow_IDAC.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "highEspduct.png"));
+            tsBtnFlow_Branch.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Branch-Y.png"));
+            tsBtnFlow_ODAC.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "odus.png"));
+            tsBtnFlow_Generator.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "generator.png"));
+            tsBtnFlow_Water.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "waterIn.png"));
 
-            tsBtnFlow_Cal.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\SelectCal.png");
-            tsBtnFlow_Spec.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\Spec.png");
-            tsBtnFlow_Report.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\Pic\FlowPic\Report.png");
+            tsBtnFlow_Cal.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "SelectCal.png"));
+            tsBtnFlow_Spec.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Spec.png"));
+            tsBtnFlow_Report.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Pic", "FlowPic", "Report.png"));
 
 
             // The strip is sized by hand and icons are scaled to 32x40. Arrows are added only

@@ -26,13 +26,13 @@ namespace GarsaLin.Common
                 // The key is used as a file path.
                 if (System.IO.File.Exists(strKey))
                 {
-                    _img=Image.FromFile(strKey);
+                    _img=Image.FromFile(strKey.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     _imgHash.Add(strKey, _img);
                 }
                 else {
                     // A missing file falls back to none.bmp, cached under its own path. The
                     // missing key is never cached, so the file check repeats on every call for it.
-                    string _key = Application.StartupPath + "\\images\\ToolImage\\none.bmp";
+                    string _key = System.IO.Path.Combine(Application.StartupPath, "images", "ToolImage", "none.bmp");
                     if (_imgHash.ContainsKey(_key))
                     {
                         _img = (Image)_imgHash[_key];

@@ -78,7 +78,7 @@ namespace GarsaLin.Forms
             lab2.BackColor = Color.Transparent;
             lab2.AutoSize = true;
             lab2.Font = new Font(FontFamily.GenericSerif, 9);
-            picBackImg.ImageLocation = Application.StartupPath + @"\images\Welcome.png";
+            picBackImg.ImageLocation = System.IO.Path.Combine(Application.StartupPath, "images", "Welcome.png");
             picBackImg.SizeMode = PictureBoxSizeMode.StretchImage;
             picBar.BackColor = System.Drawing.Color.FromArgb(50, 52, 54);
             picBackImg.SendToBack();

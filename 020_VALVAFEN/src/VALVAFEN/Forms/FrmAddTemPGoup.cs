@@ -79,7 +79,7 @@ namespace VALVAFEN.Forms
               // below would then throw.
               CentralControlRow centralrow = cbosolutionModel.SelectedItem as CentralControlRow;
               //图片
-              string file = System.Windows.Forms.Application.StartupPath + @"\Pic\Controller\" + centralrow.PicName;
+              string file = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Pic", "Controller", centralrow.PicName);
               if (File.Exists(file))
               {
                   Image myImage = Image.FromFile(file);
@@ -317,7 +317,7 @@ namespace VALVAFEN.Forms
             // Null when the list is empty, and PicName would then throw.
             CentralControlRow centralrow = cbosolutionModel.SelectedItem as CentralControlRow;
             //图片
-            string file = System.Windows.Forms.Application.StartupPath + @"\Pic\Controller\" + centralrow.PicName;
+            string file = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Pic", "Controller", centralrow.PicName);
             if (File.Exists(file))
             {
                 // Image.FromFile keeps the file open for as long as the image lives, and the image

@@ -206,7 +206,7 @@ namespace VALVAFEN.Forms
             // executable. If no such file exists the preview is cleared rather than left showing
             // the previous controller.
             string strPath = cmb_Telecontroller.SelectedValue.ToString();
-            string fileName = System.Windows.Forms.Application.StartupPath + "\\Pic\\Controller\\" + strPath + ".png";
+            string fileName = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Pic", "Controller", strPath + ".png");
             if (File.Exists(fileName))
             {
                 Image img = Image.FromFile(fileName);
@@ -234,7 +234,7 @@ namespace VALVAFEN.Forms
             }
             string strPath = cmb_Remote.SelectedValue.ToString();
 
-            string fileName = System.Windows.Forms.Application.StartupPath + "\\Pic\\Controller\\" + strPath + ".png";
+            string fileName = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Pic", "Controller", strPath + ".png");
             if (File.Exists(fileName))
             {
                 Image img = Image.FromFile(fileName);
@@ -472,7 +472,7 @@ namespace VALVAFEN.Forms
             }
 
             string strPath = cmb_Telecontroller1.SelectedValue.ToString();
-            string fileName = System.Windows.Forms.Application.StartupPath + "\\Pic\\Controller\\" + strPath + ".png";
+            string fileName = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Pic", "Controller", strPath + ".png");
             if (File.Exists(fileName))
             {
                 Image img = Image.FromFile(fileName);
@@ -499,7 +499,7 @@ namespace VALVAFEN.Forms
 
             string strPath = cmb_Remote1.SelectedValue.ToString();
 
-            string fileName = System.Windows.Forms.Application.StartupPath + "\\Pic\\Controller\\" + strPath + ".png";
+            string fileName = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Pic", "Controller", strPath + ".png");
             if (File.Exists(fileName))
             {
                 Image img = Image.FromFile(fileName);

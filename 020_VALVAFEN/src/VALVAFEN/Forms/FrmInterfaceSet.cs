@@ -18,7 +18,7 @@ namespace VALVAFEN.Forms
             this.InitializeComponent();
             ApplicationLogo.ImageLocation = AppDomain.CurrentDomain.BaseDirectory + "LogoFrom.ico";
             picBox_Logon.ImageLocation = AppDomain.CurrentDomain.BaseDirectory + "Logon.png";
-            pic_Loading.ImageLocation = AppDomain.CurrentDomain.BaseDirectory + "\\images\\Welcome.png";
+            pic_Loading.ImageLocation = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "Welcome.png");
         }
 
         #region 界面设置
@@ -426,7 +426,7 @@ namespace VALVAFEN.Forms
                     // Replaces the splash picture under images. The copy fails if the images
                     // folder does not exist, and the error is shown by the catch below.
                     defaultPicBox.CopyTo(Utiltity.GetStartPath + "\\images\\Welcome.png", true);
-                    pic_Loading.ImageLocation = Utiltity.GetStartPath + "\\images\\Welcome.png";
+                    pic_Loading.ImageLocation = System.IO.Path.Combine(Utiltity.GetStartPath, "images", "Welcome.png");
                 }
                 catch (Exception ex)
                 {

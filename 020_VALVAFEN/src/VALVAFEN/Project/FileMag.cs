@@ -364,7 +364,7 @@ namespace VALVAFEN.Project
         /// <returns></returns>
         public static string GetTempletPath()
         {
-            return Application.StartupPath + "\\Files\\Templet\\";
+            return System.IO.Path.Combine(Application.StartupPath, "Files", "Templet") + System.IO.Path.DirectorySeparatorChar;
         }
 
         #region 序列化表单的方法，序列化为XML文件

@@ -1148,27 +1148,27 @@ namespace VALVAFEN.Room
 
                 if (strRoomType == "卧室" || strRoomType == "主卧" || strRoomType == "次卧" || strRoomType == "客房" || strRoomType == "工人房")
                 {
-                    image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\woshi.jpg");
+                    image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "skin", "woshi.jpg"));
                 }
                 else if (strRoomType == "卫生间")
                 {
-                    image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\weishengjian.jpg");
+                    image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "skin", "weishengjian.jpg"));
                 }
                 else if (strRoomType == "客厅" || strRoomType == "餐厅" || strRoomType == "阳台" || strRoomType == "酒窖" || strRoomType == "过道" || strRoomType == "健身室" || strRoomType == "娱乐室")
                 {
-                    image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\keting.jpg");
+                    image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "skin", "keting.jpg"));
                 }
                 else if (strRoomType == "厨房")
                 {
-                    image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\cufang.jpg");
+                    image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "skin", "cufang.jpg"));
                 }
                 else if (strRoomType == "书房")
                 {
-                    image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\shufang.jpg");
+                    image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "skin", "shufang.jpg"));
                 }
                 else
                 {
-                    image = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\skin\\keting.jpg");
+                    image = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "skin", "keting.jpg"));
                 }
 
                 // The file image is copied into a Bitmap and disposed at once. Image.FromFile
