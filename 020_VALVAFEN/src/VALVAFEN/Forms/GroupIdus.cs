@@ -71,6 +71,26 @@ namespace VALVAFEN.Forms
         /// </summary>
         public int CreateType { get; set; }
 
+        /// <summary>
+        /// 室内机所在房间的 UnitId（RoomUnit.AreaId）
+        /// </summary>
+        private Guid _areaId;
+        public Guid AreaId
+        {
+            get { return _areaId; }
+            set { _areaId = value; }
+        }
+
+        /// <summary>
+        /// 楼层（系统）名称，加入分组时写入
+        /// </summary>
+        private string _floorName;
+        public string FloorName
+        {
+            get { return _floorName; }
+            set { _floorName = value; }
+        }
+
         private Guid _floorId;
         public Guid FloorId
         {
