@@ -447,6 +447,14 @@ namespace VALVAFEN.Room
                 _listAllRoomUnit = value;
             }
         }
+        /// <summary>
+        /// 同 AllRoomUnit（不另存）
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public List<RoomUnit> RoomUnitList
+        {
+            get { return AllRoomUnit; }
+        }
         public Guid FloorId
         {
             get
@@ -494,6 +502,14 @@ namespace VALVAFEN.Room
             {
                 _nameFloor = value;
             }
+        }
+        /// <summary>
+        /// 同 FloorName（不另存）
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string Name
+        {
+            get { return FloorName; }
         }
         /// <summary>
         /// 楼层名称相同即视为同一楼层
