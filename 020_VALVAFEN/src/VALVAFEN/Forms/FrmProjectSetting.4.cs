@@ -488,10 +488,10 @@ namespace VALVAFEN.Forms
                 // DesignCondition.xml.
                 if (View_Common.CurProjectInfo.AreaId == "2")
                 {
-                    path = Application.StartupPath + @"\Xml\DesignCondition_U.xml";
+                    path = Application.StartupPath + @"\xml\DesignCondition_U.xml";
                 }
                 else
-                    path = Application.StartupPath + @"\Xml\DesignCondition.xml";
+                    path = Application.StartupPath + @"\xml\DesignCondition.xml";
                 XmlDocument doc = new XmlDocument();
                 doc.Load(path);
                 XmlNode root = doc.SelectSingleNode("DesignCondition");//查找<DesignCondition>

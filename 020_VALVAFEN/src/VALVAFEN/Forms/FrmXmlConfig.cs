@@ -87,7 +87,7 @@ namespace VALVAFEN.Forms
                 dt.Columns.Add(new DataColumn("flag"));
                 dt.Columns.Add(new DataColumn("defvalue"));
                 dt.Columns.Add(new DataColumn("colID"));
-                string path = Application.StartupPath + @"\Xml\" + FileName;
+                string path = Application.StartupPath + @"\xml\" + FileName;
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(path);
@@ -127,7 +127,7 @@ namespace VALVAFEN.Forms
         /// </summary>
         private void SaveData()
         {
-            string path = Application.StartupPath + @"\Xml\" + FileName;
+            string path = Application.StartupPath + @"\xml\" + FileName;
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.Load(path);
