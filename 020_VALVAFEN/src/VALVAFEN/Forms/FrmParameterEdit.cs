@@ -157,11 +157,11 @@ namespace VALVAFEN.Forms
                 string fileDir = "";
                 if (type == 0)//IDUS
                 {
-                    fileDir = Application.StartupPath + "\\xml\\IDUSseriesName.xml";
+                    fileDir = Application.StartupPath + "\\Xml\\IDUSseriesName.xml";
                 }
                 else
                 {
-                    fileDir = Application.StartupPath + "\\xml\\ODUSseriesName.xml";
+                    fileDir = Application.StartupPath + "\\Xml\\ODUSseriesName.xml";
                 }
                 XmlDocument xmlDoc = new XmlDocument();
                 // With no resolver, external DTDs and entities in the series file are not fetched
@@ -304,7 +304,7 @@ namespace VALVAFEN.Forms
         {
             try
             {
-                string fileDir = Application.StartupPath + "\\xml\\ImportConfig.xml";
+                string fileDir = Application.StartupPath + "\\Xml\\ImportConfig.xml";
                 XDocument xml = XDocument.Load(fileDir);
                 XElement rows = xml.Element("item");
 
@@ -381,7 +381,7 @@ namespace VALVAFEN.Forms
         {
             try
             {
-                string fileDir = Application.StartupPath + "\\xml\\ImportConfig.xml";
+                string fileDir = Application.StartupPath + "\\Xml\\ImportConfig.xml";
                 // The existing file is loaded and only five elements are overwritten, so any other
                 // content in it is kept. The file and all five elements must already exist.
                 XDocument doc = XDocument.Load(fileDir);

@@ -187,14 +187,14 @@ namespace VALVAFEN.Forms
         {
             Dictionary<string, string> dic = new Dictionary<string, string>();
 
-            string path = Application.StartupPath + "\\xml\\IDUSParameter.xml";
+            string path = Application.StartupPath + "\\Xml\\IDUSParameter.xml";
             if (Rad_Metric.Checked)
             {
-                path = Application.StartupPath + "\\xml\\IDUSParameter.xml";
+                path = Application.StartupPath + "\\Xml\\IDUSParameter.xml";
             }
             else
             {
-                path = Application.StartupPath + "\\xml\\IDUSParameter_Inch.xml";
+                path = Application.StartupPath + "\\Xml\\IDUSParameter_Inch.xml";
             }
             XmlDocument xmlDocument = new XmlDocument();
             // With no resolver, external entities and DTDs named in the file are not fetched while
@@ -236,11 +236,11 @@ namespace VALVAFEN.Forms
             string path;
             if (Rad_Metric.Checked)
             {
-                path = Application.StartupPath + "\\xml\\ODUSParameter.xml";
+                path = Application.StartupPath + "\\Xml\\ODUSParameter.xml";
             }
             else
             {
-                path = Application.StartupPath + "\\xml\\ODUSParameter_Inch.xml";
+                path = Application.StartupPath + "\\Xml\\ODUSParameter_Inch.xml";
 
             }
             XmlDocument xmlDocument = new XmlDocument();

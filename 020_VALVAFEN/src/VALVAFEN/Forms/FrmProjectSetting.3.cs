@@ -216,8 +216,8 @@ namespace VALVAFEN.Forms
                 #region 写XML
                 // Region "2" uses its own conditions file. The same file is overwritten on every
                 // confirm, so the next project starts with these values as its defaults.
-                String path = Application.StartupPath + "\\xml\\DesignCondition.xml";
-                if (View_Common.CurProjectInfo.AreaId == "2") path = Application.StartupPath + "\\xml\\DesignCondition_U.xml";
+                String path = Application.StartupPath + "\\Xml\\DesignCondition.xml";
+                if (View_Common.CurProjectInfo.AreaId == "2") path = Application.StartupPath + "\\Xml\\DesignCondition_U.xml";
                 XmlDocument xmldoc = new XmlDocument();
                 // Turning off XmlResolver stops external entities and DTDs from being fetched
                 // while loading.
