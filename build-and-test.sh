@@ -16,7 +16,10 @@ export MONO_IOMAP=all
 # the tests start from the shipped data (db5.sql), not from a database an earlier run changed
 rm -f tests/VALVAFEN.Tests/bin/Debug/db5.mdb
 set +e
-mono "$runner" tests/VALVAFEN.Tests/bin/Debug/VALVAFEN.Tests.dll -noshadow -parallel none | tee /tmp/xunit.out
+# the runner beside the tests and in their own domain: the code opens files by Application.StartupPath
+# and AppDomain.BaseDirectory + "name"
+cp -n "$(dirname "$runner")"/xunit.* tests/VALVAFEN.Tests/bin/Debug/
+mono tests/VALVAFEN.Tests/bin/Debug/xunit.console.exe tests/VALVAFEN.Tests/bin/Debug/VALVAFEN.Tests.dll -noshadow -parallel none -appdomains denied | tee /tmp/xunit.out
 rc=${PIPESTATUS[0]}
 set -e
 # the closing line in the plain form: N passed, N failed

@@ -102,13 +102,19 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
-        /// A drawing project P1 with one heat-pump system, saved by the program's own project file
-        /// code and dropped on the drawing area, as a user opens a project file.
+        /// A drawing project P1 with one heat-pump system and its outdoor unit, saved by the program's
+        /// own project file code and dropped on the drawing area, as a user opens a project file.
         /// </summary>
         private static ProjectInfo OpenProject(FrmMain frm)
         {
             ProjectInfo saved = new ProjectInfo { ProjectName = "P1", IsDrawProject = true, AreaId = VALVAFEN.Common.LocalSetting.SettingPar.AREA };
-            saved.AllFloor.Add(new Floor { FloorName = "System1", Num = 1, IsHeatPump = 1, Frequency = "50" });
+            Floor system = new Floor { FloorName = "System1", Num = 1, IsHeatPump = 1, Frequency = "50" };
+            // each system has its outdoor unit, as the project settings create it
+            ODACUnit odu = new ODACUnit { ID = 1, Num = 1, Level = "odus", ImgFileName = "odus.png", Origin = new Point(106, 65), SystemNum = "System1_Odac", floorNum = 1 };
+            DrawConnectLines.GetODACConnectPoints(ref odu);
+            system.ODACUnitList.Add(odu);
+            system.ViewODUSList.Add(new View_ODUS(odu, saved, system));
+            saved.AllFloor.Add(system);
             string file = Path.Combine(Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N") + ".ghs");
             FileMag.SaveProjectWithPath(saved, file);
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
