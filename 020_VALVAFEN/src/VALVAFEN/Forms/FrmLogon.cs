@@ -279,7 +279,7 @@ namespace VALVAFEN.Forms
 
             if (area != "")
             {
-                cmbAREA.SelectedValue = area;
+                cmbAREA.SelectedValue = Convert.ToInt32(area);
                 // SettingPar.AREA is set here directly as well, in case the selection does not
                 // change and the handler below does not fire.
                 SettingPar.AREA = area;
@@ -287,7 +287,7 @@ namespace VALVAFEN.Forms
             else
             {
                 // With no saved area, area ID "1" is preselected and stored.
-                cmbAREA.SelectedValue = "1";
+                cmbAREA.SelectedValue = 1;
                 SettingPar.AREA = "1";
             }
         }
