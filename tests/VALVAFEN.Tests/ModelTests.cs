@@ -21,6 +21,9 @@ namespace VALVAFEN.Tests
         /// </summary>
         private static ProjectInfo NewProject(out Floor floor)
         {
+            // metric units, as signing in to an area with metric units sets them (other tests sign in elsewhere)
+            GarsaLin.Common.UnitConversion.m_bTemperatureC = GarsaLin.Common.UnitConversion.m_bLengthM = GarsaLin.Common.UnitConversion.m_bDimensionsMm = true;
+            GarsaLin.Common.UnitConversion.m_bWeightKg = GarsaLin.Common.UnitConversion.m_bCapacityKw = GarsaLin.Common.UnitConversion.m_bPressurePa = GarsaLin.Common.UnitConversion.m_bVolumeUnit = true;
             ProjectInfo project = new ProjectInfo { ProjectName = "ModelTest", OwnerName = "Owner" };
             project.ThePerson.Name = "Designer";
             floor = new Floor { FloorName = "F1", Num = 1 };
