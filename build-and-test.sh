@@ -2,6 +2,9 @@
 # Restores, builds every project and runs the tests under Mono (windows under Xvfb).
 set -euo pipefail
 cd "$(dirname "$0")"
+# the tests start from the shipped data (db5.sql) and settings (xml), not from those an earlier run changed:
+# the build copies them anew
+rm -rf tests/VALVAFEN.Tests/bin/Debug/db5.mdb tests/VALVAFEN.Tests/bin/Debug/xml
 dotnet build VALVAFEN.sln -nologo -v q -clp:NoSummary
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 if [ -z "${DISPLAY:-}" ]; then
@@ -13,8 +16,6 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:$(cat "$dfile")
 fi
 export MONO_IOMAP=all
-# the tests start from the shipped data (db5.sql), not from a database an earlier run changed
-rm -f tests/VALVAFEN.Tests/bin/Debug/db5.mdb
 set +e
 # the runner beside the tests and in their own domain: the code opens files by Application.StartupPath
 # and AppDomain.BaseDirectory + "name"

@@ -14,6 +14,10 @@ namespace VALVAFEN.Tests
         [Fact]
         public void UnitConversionsFollowTheSwitchesBothWays()
         {
+            // from metric units, whatever area an earlier test chose
+            UnitConversion.m_bTemperatureC = true;
+            UnitConversion.m_bLengthM = true;
+            UnitConversion.m_bCapacityKw = true;
             try
             {
                 Assert.Equal(27, (27.0).ToOutputUnit(UnitCode.TemperatureUnit));

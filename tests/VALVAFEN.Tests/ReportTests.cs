@@ -105,6 +105,11 @@ namespace VALVAFEN.Tests
             catch (System.ComponentModel.Win32Exception)
             {
             }
+            finally
+            {
+                // as the report menu does: the wait dialog the export opened is closed
+                VALVAFEN.Common.ThreadManager.IsClose();
+            }
         }
 
         [Fact]
