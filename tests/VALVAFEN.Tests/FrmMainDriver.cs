@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarsaLin.Common;
+using VALVAFEN.ACSystem;
+using VALVAFEN.Forms;
+using VALVAFEN.ModelView;
+using VALVAFEN.Project;
+using VALVAFEN.Room;
+using Xunit;
+
+namespace VALVAFEN.Tests
+{
+    /// <summary>
+    /// Drives FrmMain through its own handlers, as its menus call them (under Xvfb). The modal
+    /// dialogs they open are answered from a timer on the same thread.
+    /// </summary>
+    internal static class FrmMainDriver
+    {
+        internal const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        internal static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, Members).GetValue(owner);
+        }
+
+        internal static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, Members).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs answer on the first modal form that matches, once it is open.
+        /// </summary>
+        internal static void WhenShown(Func<Form, bool> match, Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.Modal && match(f));
+                if (form != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    answer(form);
+                }
+            };
+            timer.Start();
+        }
+
+        internal static void WhenShown<T>(Action<T> answer) where T : Form
+        {
+            WhenShown(f => f is T, f => answer((T)f));
+        }
+
+        internal static void AnswerMessageBox(DialogResult result)
+        {
+            WhenShown(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = result);
+        }
+
+        /// <summary>
+        /// The screen point the drop code turns into (x, y) on the drawing area.
+        /// </summary>
+        internal static Point DrawingPoint(FrmMain frm, int x, int y)
+        {
+            Control panel = (Control)Field(frm, "panel1");
+            return new Point(frm.Location.X + panel.Left + x, frm.Location.Y + panel.Top + y);
+        }
+
+        internal static void Drop(FrmMain frm, object item, Point at)
+        {
+            DragEventArgs drop = new DragEventArgs(new DataObject(item), 0, at.X, at.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+            frm.GetType().GetMethod("panel1_DragDrop", Members).Invoke(frm, new object[] { null, drop });
+        }
+
+        /// <summary>
+        /// A rectangle room from the tool box tab's building group, dropped at (200, 150).
+        /// </summary>
+        internal static RoomUnit DropRoom(FrmMain frm)
+        {
+            TabControl tabs = (TabControl)Field(frm, "tabCustomerProject");
+            tabs.SelectedTab = (TabPage)Field(frm, "tabToolbox");
+            Panel roomTool = (Panel)Field(frm, "pnl_Room");
+            roomTool.Controls.OfType<Button>().First(b => b.Text == "建筑结构").PerformClick();
+            Floor floor = (Floor)Field(frm, "currChooseFloor");
+            Drop(frm, new ListViewItem("矩形房间"), DrawingPoint(frm, 200, 150));
+            return floor.AllRoomUnit.Last();
+        }
+
+        internal static FrmMain OpenMainWindow()
+        {
+            // the templates folder the build makes beside the program
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Files", "Templet"));
+            FrmMain frm = new FrmMain();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        /// <summary>
+        /// A drawing project P1 with one heat-pump system and its outdoor unit, saved by the program's
+        /// own project file code and dropped on the drawing area, as a user opens a project file.
+        /// </summary>
+        internal static ProjectInfo OpenProject(FrmMain frm)
+        {
+            ProjectInfo saved = new ProjectInfo { ProjectName = "P1", IsDrawProject = true, AreaId = VALVAFEN.Common.LocalSetting.SettingPar.AREA };
+            Floor system = new Floor { FloorName = "System1", Num = 1, IsHeatPump = 1, Frequency = "50" };
+            // each system has its outdoor unit, as the project settings create it
+            ODACUnit odu = new ODACUnit { ID = 1, Num = 1, Level = "odus", ImgFileName = "odus.png", Origin = new Point(106, 65), SystemNum = "System1_Odac", floorNum = 1 };
+            DrawConnectLines.GetODACConnectPoints(ref odu);
+            system.ODACUnitList.Add(odu);
+            system.ViewODUSList.Add(new View_ODUS(odu, saved, system));
+            saved.AllFloor.Add(system);
+            string file = Path.Combine(Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N") + ".ghs");
+            FileMag.SaveProjectWithPath(saved, file);
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
+            DragEventArgs drop = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link);
+            frm.GetType().GetMethod("panel1_DragDrop", Members).Invoke(frm, new object[] { null, drop });
+            ProjectInfo project = (ProjectInfo)Field(frm, "currProject");
+            Assert.NotNull(project);
+            return project;
+        }
+    }
+}
