@@ -413,7 +413,7 @@ namespace VALVAFEN
             // tsmiSave
             // 
             this.tsmiSave.Name = "tsmiSave";
-            this.tsmiSave.Text = "另存为";
+            this.tsmiSave.Text = "定时保存";
             this.tsmiSave.Click += new System.EventHandler(this.tsmiSave_Click);
             // 
             // tsmiClose
