@@ -78,7 +78,9 @@ namespace VALVAFEN.Tests
                 Assert.Equal("System1", system.FloorName);
                 Assert.Same(system, Field(frm, "currChooseFloor"));
                 Assert.Equal("System1_Odac", Assert.Single(system.ODACUnitList).SystemNum);
-                Assert.Equal(system.RoomNumber, system.AllRoomUnit.Count);
+                // the wizard's room count (1) gives rooms that have a size on the drawing area
+                RoomUnit room = Assert.Single(system.AllRoomUnit);
+                Assert.True(room.lengthA > 0 && room.lengthB > 0);
                 Assert.True(((Control)Field(frm, "panel1")).Visible);
                 TreeView tree = (TreeView)Field(frm, "ktvProjectInfo");
                 Assert.Equal("PJ", tree.Nodes[0].Text);

@@ -18,6 +18,7 @@ namespace VALVAFEN.Room
         private List<RadiantFloorHeatingUnit> _listFloorHeatUnit = new List<RadiantFloorHeatingUnit>();
         private RoomTypeEnum _roomType = RoomTypeEnum.Rectangle;
         private int _wallHeight = 2800;
+        private int _lengthB = 56;
 
         public RoomUnit()
         {
@@ -40,7 +41,10 @@ namespace VALVAFEN.Room
         /// 边长（平面尺寸），矩形房间 lengthA 为高、lengthB 为宽
         /// </summary>
         public int lengthA { get; set; }
-        public int lengthB { get; set; }
+        /// <summary>
+        /// 宽：项目设置、地暖与快速连线自动生成的房间只给 lengthA（56），宽取此默认值；无室内机的房间重新布局时高取宽
+        /// </summary>
+        public int lengthB { get { return _lengthB; } set { _lengthB = value; } }
         public int lengthC { get; set; }
         public int lengthD { get; set; }
         /// <summary>
