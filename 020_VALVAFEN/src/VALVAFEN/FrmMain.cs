@@ -482,7 +482,6 @@ namespace VALVAFEN
             try
             {
                 InitializeComponent();
-                this.tsmiProjectManager.DropDownItems.Add(new ToolStripMenuItem("上传方案", null, UploadProjectFileToolStripMenuItem_Click));//主菜单工程维护里的上传方案文件
                 #region  颜色
                 //系统菜单
                 changeColor();
