@@ -823,7 +823,7 @@ namespace GarsaLin.Common
                                     FloorId = floor.FloorId,
                                     FloorName = floor.FloorName,
                                     Content = strUnitName1,
-                                    UnitType = (int)UnitType.branchUnit
+                                    UnitType = (int)UnitType.branchUnit_T
                                 });
                                 AllSelectorError.Add(new UnitErrorMsg()
                                 {
@@ -831,7 +831,7 @@ namespace GarsaLin.Common
                                     FloorId = floor.FloorId,
                                     FloorName = floor.FloorName,
                                     Content = strUnitName1,
-                                    UnitType = (int)UnitType.branchUnit
+                                    UnitType = (int)UnitType.branchUnit_T
                                 });
                                 return false;
                             }
