@@ -16,13 +16,14 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:$(cat "$dfile")
 fi
 export MONO_IOMAP=all
+out=$(mktemp)
 set +e
 # the runner beside the tests and in their own domain: the code opens files by Application.StartupPath
 # and AppDomain.BaseDirectory + "name"
 cp -n "$(dirname "$runner")"/xunit.* tests/VALVAFEN.Tests/bin/Debug/
-mono tests/VALVAFEN.Tests/bin/Debug/xunit.console.exe tests/VALVAFEN.Tests/bin/Debug/VALVAFEN.Tests.dll -noshadow -parallel none -appdomains denied | tee /tmp/xunit.out
+mono tests/VALVAFEN.Tests/bin/Debug/xunit.console.exe tests/VALVAFEN.Tests/bin/Debug/VALVAFEN.Tests.dll -noshadow -parallel none -appdomains denied | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e
 # the closing line in the plain form: N passed, N failed
-awk '/^=== TEST EXECUTION SUMMARY ===/{s=1} s && /Total:/{gsub(",","");for(i=1;i<=NF;i++){if($i=="Total:")t=$(i+1);if($i=="Failed:")f=$(i+1);if($i=="Errors:")e=$(i+1)}} END{print "tests: " t-f-e " passed, " f+e " failed"}' /tmp/xunit.out
+awk '/^=== TEST EXECUTION SUMMARY ===/{s=1} s && /Total:/{gsub(",","");for(i=1;i<=NF;i++){if($i=="Total:")t=$(i+1);if($i=="Failed:")f=$(i+1);if($i=="Errors:")e=$(i+1)}} END{print "tests: " t-f-e " passed, " f+e " failed"}' "$out"
 exit $rc
