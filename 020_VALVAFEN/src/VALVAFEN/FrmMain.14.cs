@@ -116,6 +116,7 @@ namespace VALVAFEN
                     // a floor start at 1 and are never reused after a deletion.
                     currChooseFloor.RoomNum += 1;
                     tempRoomUnit.Num = currChooseFloor.RoomNum;
+                    tempRoomUnit.UnitFlag = currChooseFloor.FloorName + "_Room_" + tempRoomUnit.Num;
                     // The room is drawn and initialised before it is added to the floor, so the
                     // floor only ever holds initialised rooms.
                     DrawRoomUnit.NewDrawRoom(tempRoomUnit, sb.Text);

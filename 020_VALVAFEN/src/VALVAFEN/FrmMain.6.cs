@@ -978,6 +978,25 @@ namespace VALVAFEN
                 string oldFloorName = currChooseTemplet;
                 tmpFloor = null;
                 List<string> strFiles = FileMag.GetTempletFiles();
+                // 新名称不能与已有样板间重复；样板间文件与缩略图一同改名
+                GarsaLin.Forms.FrmRenameSystem frm = new GarsaLin.Forms.FrmRenameSystem(oldFloorName);
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    if (strFiles.Contains(frm.SystemName + ".ghst"))
+                    {
+                        MessageBox.Show("当前名称的样板间已存在,请重新命名!", "提示");
+                    }
+                    else
+                    {
+                        string path = FileMag.GetTempletPath();
+                        System.IO.File.Move(path + oldFloorName + ".ghst", path + frm.SystemName + ".ghst");
+                        if (System.IO.File.Exists(path + oldFloorName + ".jpg"))
+                        {
+                            System.IO.File.Move(path + oldFloorName + ".jpg", path + frm.SystemName + ".jpg");
+                        }
+                        ToolBox_LoadRoom();
+                    }
+                }
                 strFiles.Clear();
             }
             catch (Exception err)

@@ -137,7 +137,7 @@ namespace VALVAFEN
                     string stats;
                     Guid newConGuid;
                     IDACUnit idacUnit = roomUnit.IDACUnitList[i];
-                    var fview_idus = roomUnit.ListViewIDUS.Find(v => v.IN_Unit == idacUnit);
+                    var fview_idus = roomUnit.ListViewIDUS.Find(v => v.IN_Unit.UnitId == idacUnit.UnitId);
 
                     // Only indoor units that already have a selected model are checked against the
                     // floor's heating/cooling mode. A unit whose load for the active mode is zero
