@@ -316,26 +316,26 @@ namespace GarsaLin.Forms
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.TabControl kryptonNavigator1;
-        private System.Windows.Forms.TabPage tabGenerator;
-        private VALVAFEN.ControlEx.TextBoxEx txtFallHeight;
-        private VALVAFEN.ControlEx.TextBoxEx txtCurveNum;
-        private VALVAFEN.ControlEx.TextBoxEx txtBranchLength;
+        protected System.Windows.Forms.TabControl kryptonNavigator1;
+        protected System.Windows.Forms.TabPage tabGenerator;
+        protected VALVAFEN.ControlEx.TextBoxEx txtFallHeight;
+        protected VALVAFEN.ControlEx.TextBoxEx txtCurveNum;
+        protected VALVAFEN.ControlEx.TextBoxEx txtBranchLength;
         private System.Windows.Forms.Label lblBranchLength;
         private System.Windows.Forms.Label lblCurveNum;
-        private System.Windows.Forms.Label lbl_txtBranchLength;
+        protected System.Windows.Forms.Label lbl_txtBranchLength;
         private System.Windows.Forms.Label lblOdusDuwnUp;
-        private System.Windows.Forms.Label lblFallHeightUnit;
+        protected System.Windows.Forms.Label lblFallHeightUnit;
         private System.Windows.Forms.Label lblFallHeight;
         private System.Windows.Forms.Button btnRemove;
         private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.Label lblModel;
-        private VALVAFEN.ControlEx.TextBoxEx txtModel;
+        protected VALVAFEN.ControlEx.TextBoxEx txtModel;
         private System.Windows.Forms.TabPage pageParameterslist;
-        private System.Windows.Forms.DataGridView dgvParams;
+        protected System.Windows.Forms.DataGridView dgvParams;
         private System.Windows.Forms.DataGridViewTextBoxColumn colNameCN;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColValue;
-        private VALVAFEN.ControlEx.TextBoxEx txtFlag;
+        protected VALVAFEN.ControlEx.TextBoxEx txtFlag;
         private System.Windows.Forms.Label lblFlag;
     }
 }

@@ -23,6 +23,13 @@ namespace GarsaLin.Forms
         private TranslatorUnit mTranslatorUnitTemp = null;//暂存
         private GeneratorUnti mGeneratorUntiTemp = null;//暂存
 
+        /// <summary>
+        /// The same layout for another unit's pipe (FrmWaterTank), with that dialog's own handlers.
+        /// </summary>
+        protected FrmGenerator()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// Only one of _unit and _transUnit is used; _unit wins when both are given. The dialog

@@ -15,9 +15,9 @@ namespace GarsaLin.Forms
 {
     /// <summary>
     /// 生活热水水箱详情: the pipe of one water tank (length, elbows, fall, flag) and the parameters
-    /// of its model, edited on a copy like FrmGenerator edits a generator.
+    /// of its model, edited on a copy like FrmGenerator edits a generator, on FrmGenerator's layout.
     /// </summary>
-    public partial class FrmWaterTank : MyForm
+    public class FrmWaterTank : FrmGenerator
     {
         private Floor currChooseFloor = null;
         private ProjectInfo currProject = null;
@@ -26,7 +26,8 @@ namespace GarsaLin.Forms
 
         public FrmWaterTank(ProjectInfo _project, Floor _floor, WaterTankUnit _unit)
         {
-            InitializeComponent();
+            this.Name = this.Text = "FrmWaterTank";
+            this.tabGenerator.Text = "编辑水箱";
 
             currChooseFloor = _floor;
             currProject = _project;
