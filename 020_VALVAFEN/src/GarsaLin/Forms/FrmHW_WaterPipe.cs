@@ -1,152 +1,18 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Windows.Forms;
 using AlteVan;
-using VALVAFEN.Comm;
-using VALVAFEN.Common;
 
 namespace GarsaLin.Forms
 {
     /// <summary>
-    /// 生活热水水箱配管表维护: the grid shows every row of the table; OK saves the rows added, edited and
-    /// deleted in it, the delete button removes the checked rows at once.
+    /// 生活热水水箱配管表维护 (FrmTableUpkeep).
     /// </summary>
-    public partial class FrmHW_WaterPipe : VALVAFEN.UIUtil.MyForm
+    public class FrmHW_WaterPipe : FrmTableUpkeep
     {
+        private VALVAFEN.ControlEx.DataGridViewEx dgvWaterPipe = new VALVAFEN.ControlEx.DataGridViewEx();
+
         public FrmHW_WaterPipe()
         {
-            InitializeComponent();
-            //出错的时候的界面处理
-            this.dgvWaterPipe.DataError += (sender, e) =>
-            {
-            };
-        }
-
-        private void FrmHW_WaterPipe_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                Bind();
-            }
-            catch (Exception ex)
-            {
-                Logger.WriteSystemlog("FrmHW_WaterPipe_Load  " + ex.Message + Environment.NewLine + ex.StackTrace);
-                MessageBox.Show(ex.Message);
-            }
-        }
-
-        /// <summary>
-        /// 增、删、修改操作后刷新列表
-        /// </summary>
-        void Bind()
-        {
-            DataTable dt = HW_WaterPipeHelper.GetAll();
-            if (dt != null)
-            {
-                dgvWaterPipe.DataSource = dt;
-                // The columns come from the table itself; its key stays hidden.
-                if (dgvWaterPipe.Columns.Contains("ID"))
-                {
-                    dgvWaterPipe.Columns["ID"].Visible = false;
-                }
-            }
-        }
-
-        private void btnDelete_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                List<string> list = dgvWaterPipe.SelectedVales;
-                if (list.Count == 0)
-                {
-                    MessageBox.Show(Localization.GetShonMsg("1099"));
-                    return;
-                }
-                DialogResult result = MessageBox.Show(Localization.GetShonMsg("1098"), Localization.GetShonMsg("2000"),
-                   MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                if (!(result == DialogResult.OK))
-                {
-                    return;
-                }
-
-                bool isSucced = false;
-                foreach (string str in list)
-                {
-                    isSucced = HW_WaterPipeHelper.Delete(Utiltity.ConvertInt(str));
-                }
-                if (isSucced)
-                {
-                    MessageBox.Show(Localization.GetShonMsg("1030"));
-                }
-                else
-                {
-                    MessageBox.Show(Localization.GetShonMsg("1031"));
-                }
-
-                Bind();
-            }
-            catch (Exception ex)
-            {
-                Logger.WriteSystemlog("FrmHW_WaterPipe-btnDelete_Click  " + ex.Message + Environment.NewLine + ex.StackTrace);
-            }
-        }
-
-        /// <summary>
-        /// 保存表格中新增、修改、删除的行，并刷新列表
-        /// </summary>
-        private void kbOK_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                DataTable dt = dgvWaterPipe.DataSource as DataTable;
-                DataTable changedTbl = dt == null ? null : dt.GetChanges();
-                if (changedTbl == null)
-                {
-                    this.DialogResult = DialogResult.OK;
-                    return;
-                }
-
-                bool isSucced = false;
-                foreach (DataRow row in changedTbl.Rows)
-                {
-                    if (row.RowState == DataRowState.Added)
-                    {
-                        isSucced = HW_WaterPipeHelper.Add((db5DataSet.HW_WaterPipeRow)row);
-                    }
-                    else if (row.RowState == DataRowState.Modified)
-                    {
-                        isSucced = HW_WaterPipeHelper.Update(row);
-                    }
-                    else if (row.RowState == DataRowState.Deleted)
-                    {
-                        // Deleted rows give their values only in the Original version.
-                        int id = Utiltity.ConvertInt(row["ID", DataRowVersion.Original].ToString());
-                        isSucced = HW_WaterPipeHelper.Delete(id);
-                    }
-                }
-
-                if (isSucced)
-                {
-                    MessageBox.Show(Localization.GetShonMsg("5003"));
-                }
-                else
-                {
-                    MessageBox.Show(Localization.GetShonMsg("5004"));
-                }
-
-                Bind();
-            }
-            catch (Exception ex)
-            {
-                Logger.WriteSystemlog("FrmHW_WaterPipe-kbOK_Click  " + ex.Message + Environment.NewLine + ex.StackTrace);
-                MessageBox.Show(Localization.GetShonMsg("1032") + Environment.NewLine + ex.Message);
-            }
-        }
-
-        private void kbCancel_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
+            InitializeTable(dgvWaterPipe, "热水水管", HW_WaterPipeHelper.GetAll,
+                row => HW_WaterPipeHelper.Add((db5DataSet.HW_WaterPipeRow)row), HW_WaterPipeHelper.Update, HW_WaterPipeHelper.Delete);
         }
     }
 }

@@ -1,152 +1,18 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Windows.Forms;
 using AlteVan;
-using VALVAFEN.Comm;
-using VALVAFEN.Common;
 
 namespace GarsaLin.Forms
 {
     /// <summary>
-    /// 室内机推荐表维护: the grid shows every row of the table; OK saves the rows added, edited and
-    /// deleted in it, the delete button removes the checked rows at once.
+    /// 室内机推荐表维护 (FrmTableUpkeep).
     /// </summary>
-    public partial class FrmRoomIdus : VALVAFEN.UIUtil.MyForm
+    public class FrmRoomIdus : FrmTableUpkeep
     {
+        private VALVAFEN.ControlEx.DataGridViewEx dgvRoomIdus = new VALVAFEN.ControlEx.DataGridViewEx();
+
         public FrmRoomIdus()
         {
-            InitializeComponent();
-            //出错的时候的界面处理
-            this.dgvRoomIdus.DataError += (sender, e) =>
-            {
-            };
-        }
-
-        private void FrmRoomIdus_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                Bind();
-            }
-            catch (Exception ex)
-            {
-                Logger.WriteSystemlog("FrmRoomIdus_Load  " + ex.Message + Environment.NewLine + ex.StackTrace);
-                MessageBox.Show(ex.Message);
-            }
-        }
-
-        /// <summary>
-        /// 增、删、修改操作后刷新列表
-        /// </summary>
-        void Bind()
-        {
-            DataTable dt = IdusRecommendHelper.GetIdusRecommend();
-            if (dt != null)
-            {
-                dgvRoomIdus.DataSource = dt;
-                // The columns come from the table itself; its key stays hidden.
-                if (dgvRoomIdus.Columns.Contains("ID"))
-                {
-                    dgvRoomIdus.Columns["ID"].Visible = false;
-                }
-            }
-        }
-
-        private void btnDelete_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                List<string> list = dgvRoomIdus.SelectedVales;
-                if (list.Count == 0)
-                {
-                    MessageBox.Show(Localization.GetShonMsg("1099"));
-                    return;
-                }
-                DialogResult result = MessageBox.Show(Localization.GetShonMsg("1098"), Localization.GetShonMsg("2000"),
-                   MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                if (!(result == DialogResult.OK))
-                {
-                    return;
-                }
-
-                bool isSucced = false;
-                foreach (string str in list)
-                {
-                    isSucced = IdusRecommendHelper.Delete(Utiltity.ConvertInt(str));
-                }
-                if (isSucced)
-                {
-                    MessageBox.Show(Localization.GetShonMsg("1030"));
-                }
-                else
-                {
-                    MessageBox.Show(Localization.GetShonMsg("1031"));
-                }
-
-                Bind();
-            }
-            catch (Exception ex)
-            {
-                Logger.WriteSystemlog("FrmRoomIdus-btnDelete_Click  " + ex.Message + Environment.NewLine + ex.StackTrace);
-            }
-        }
-
-        /// <summary>
-        /// 保存表格中新增、修改、删除的行，并刷新列表
-        /// </summary>
-        private void kbOK_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                DataTable dt = dgvRoomIdus.DataSource as DataTable;
-                DataTable changedTbl = dt == null ? null : dt.GetChanges();
-                if (changedTbl == null)
-                {
-                    this.DialogResult = DialogResult.OK;
-                    return;
-                }
-
-                bool isSucced = false;
-                foreach (DataRow row in changedTbl.Rows)
-                {
-                    if (row.RowState == DataRowState.Added)
-                    {
-                        isSucced = IdusRecommendHelper.Add((db5DataSet.IdusRecommendRow)row);
-                    }
-                    else if (row.RowState == DataRowState.Modified)
-                    {
-                        isSucced = IdusRecommendHelper.Update(row);
-                    }
-                    else if (row.RowState == DataRowState.Deleted)
-                    {
-                        // Deleted rows give their values only in the Original version.
-                        int id = Utiltity.ConvertInt(row["ID", DataRowVersion.Original].ToString());
-                        isSucced = IdusRecommendHelper.Delete(id);
-                    }
-                }
-
-                if (isSucced)
-                {
-                    MessageBox.Show(Localization.GetShonMsg("5003"));
-                }
-                else
-                {
-                    MessageBox.Show(Localization.GetShonMsg("5004"));
-                }
-
-                Bind();
-            }
-            catch (Exception ex)
-            {
-                Logger.WriteSystemlog("FrmRoomIdus-kbOK_Click  " + ex.Message + Environment.NewLine + ex.StackTrace);
-                MessageBox.Show(Localization.GetShonMsg("1032") + Environment.NewLine + ex.Message);
-            }
-        }
-
-        private void kbCancel_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
+            InitializeTable(dgvRoomIdus, "室内机推荐", IdusRecommendHelper.GetIdusRecommend,
+                row => IdusRecommendHelper.Add((db5DataSet.IdusRecommendRow)row), IdusRecommendHelper.Update, IdusRecommendHelper.Delete);
         }
     }
 }

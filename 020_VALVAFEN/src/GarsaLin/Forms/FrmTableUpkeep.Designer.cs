@@ -1,6 +1,6 @@
 namespace GarsaLin.Forms
 {
-    partial class FrmRoomIdus
+    partial class FrmTableUpkeep
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -15,9 +15,7 @@ namespace GarsaLin.Forms
 
         private void InitializeComponent()
         {
-            this.dgvRoomIdus = new VALVAFEN.ControlEx.DataGridViewEx();
             this.btnDelete = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvRoomIdus)).BeginInit();
             this.SuspendLayout();
             // 
             // kbCancel
@@ -31,27 +29,6 @@ namespace GarsaLin.Forms
             this.kbOK.FlatAppearance.BorderSize = 0;
             this.kbOK.Location = new System.Drawing.Point(633, 365);
             this.kbOK.Click += new System.EventHandler(this.kbOK_Click);
-            // 
-            // lblFormText
-            // 
-            this.lblFormText.Text = "室内机推荐";
-            // 
-            // dgvRoomIdus
-            // 
-            this.dgvRoomIdus.AllowUserToOrderColumns = true;
-            this.dgvRoomIdus.AutoGenerateColumns = true;
-            this.dgvRoomIdus.BackgroundColor = System.Drawing.Color.White;
-            this.dgvRoomIdus.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvRoomIdus.FileName = null;
-            this.dgvRoomIdus.KeyFieldName = "ID";
-            this.dgvRoomIdus.Language = "lang-zh";
-            this.dgvRoomIdus.Location = new System.Drawing.Point(2, 46);
-            this.dgvRoomIdus.Name = "dgvRoomIdus";
-            this.dgvRoomIdus.PagerSize = 0;
-            this.dgvRoomIdus.ShowCheckBox = true;
-            this.dgvRoomIdus.ShowRowPost = true;
-            this.dgvRoomIdus.Size = new System.Drawing.Size(844, 307);
-            this.dgvRoomIdus.TabIndex = 11;
             // 
             // btnDelete
             // 
@@ -68,26 +45,22 @@ namespace GarsaLin.Forms
             this.btnDelete.UseVisualStyleBackColor = false;
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
-            // FrmRoomIdus
+            // FrmTableUpkeep
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(848, 414);
-            this.Controls.Add(this.dgvRoomIdus);
             this.Controls.Add(this.btnDelete);
-            this.Name = "FrmRoomIdus";
-            this.Text = "室内机推荐";
-            this.Load += new System.EventHandler(this.FrmRoomIdus_Load);
+            this.Name = "FrmTableUpkeep";
+            this.Text = "FrmTableUpkeep";
+            this.Load += new System.EventHandler(this.FrmTableUpkeep_Load);
             this.Controls.SetChildIndex(this.kbOK, 0);
             this.Controls.SetChildIndex(this.kbCancel, 0);
             this.Controls.SetChildIndex(this.btnDelete, 0);
-            this.Controls.SetChildIndex(this.dgvRoomIdus, 0);
-            ((System.ComponentModel.ISupportInitialize)(this.dgvRoomIdus)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        private VALVAFEN.ControlEx.DataGridViewEx dgvRoomIdus;
         private System.Windows.Forms.Button btnDelete;
     }
 }

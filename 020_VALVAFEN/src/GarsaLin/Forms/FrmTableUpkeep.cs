@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using VALVAFEN.Comm;
+using VALVAFEN.Common;
+
+namespace GarsaLin.Forms
+{
+    /// <summary>
+    /// 产品数据表维护（各表的对话框由此派生）: the grid shows every row of the table; OK saves the rows
+    /// added, edited and deleted in it, the delete button removes the checked rows at once.
+    /// </summary>
+    public partial class FrmTableUpkeep : VALVAFEN.UIUtil.MyForm
+    {
+        private VALVAFEN.ControlEx.DataGridViewEx dgvTable;
+        private Func<DataTable> getAll;
+        private Func<DataRow, bool> add;
+        private Func<DataRow, bool> update;
+        private Func<int, bool> delete;
+
+        protected FrmTableUpkeep()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Lays out the dialog's own grid and names its table: the rows come from getAll, and OK
+        /// hands the added, edited and deleted rows to add, update and delete (by ID).
+        /// </summary>
+        protected void InitializeTable(VALVAFEN.ControlEx.DataGridViewEx grid, string title, Func<DataTable> getAll,
+            Func<DataRow, bool> add, Func<DataRow, bool> update, Func<int, bool> delete)
+        {
+            this.dgvTable = grid;
+            this.getAll = getAll;
+            this.add = add;
+            this.update = update;
+            this.delete = delete;
+            ((System.ComponentModel.ISupportInitialize)(grid)).BeginInit();
+            grid.AllowUserToOrderColumns = true;
+            grid.AutoGenerateColumns = true;
+            grid.BackgroundColor = System.Drawing.Color.White;
+            grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            grid.FileName = null;
+            grid.KeyFieldName = "ID";
+            grid.Language = "lang-zh";
+            grid.Location = new System.Drawing.Point(2, 46);
+            grid.PagerSize = 0;
+            grid.ShowCheckBox = true;
+            grid.ShowRowPost = true;
+            grid.Size = new System.Drawing.Size(844, 307);
+            grid.TabIndex = 11;
+            //出错的时候的界面处理
+            grid.DataError += (sender, e) =>
+            {
+            };
+            this.Controls.Add(grid);
+            this.Controls.SetChildIndex(grid, 0);
+            ((System.ComponentModel.ISupportInitialize)(grid)).EndInit();
+            this.Name = GetType().Name;
+            this.lblFormText.Text = this.Text = title;
+        }
+
+        private void FrmTableUpkeep_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                Bind();
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteSystemlog(this.Name + "_Load  " + ex.Message + Environment.NewLine + ex.StackTrace);
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 增、删、修改操作后刷新列表
+        /// </summary>
+        void Bind()
+        {
+            DataTable dt = getAll();
+            if (dt != null)
+            {
+                dgvTable.DataSource = dt;
+                // The columns come from the table itself; its key stays hidden.
+                if (dgvTable.Columns.Contains("ID"))
+                {
+                    dgvTable.Columns["ID"].Visible = false;
+                }
+            }
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                List<string> list = dgvTable.SelectedVales;
+                if (list.Count == 0)
+                {
+                    MessageBox.Show(Localization.GetShonMsg("1099"));
+                    return;
+                }
+                DialogResult result = MessageBox.Show(Localization.GetShonMsg("1098"), Localization.GetShonMsg("2000"),
+                   MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (!(result == DialogResult.OK))
+                {
+                    return;
+                }
+
+                bool isSucced = false;
+                foreach (string str in list)
+                {
+                    isSucced = delete(Utiltity.ConvertInt(str));
+                }
+                if (isSucced)
+                {
+                    MessageBox.Show(Localization.GetShonMsg("1030"));
+                }
+                else
+                {
+                    MessageBox.Show(Localization.GetShonMsg("1031"));
+                }
+
+                Bind();
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteSystemlog(this.Name + "-btnDelete_Click  " + ex.Message + Environment.NewLine + ex.StackTrace);
+            }
+        }
+
+        /// <summary>
+        /// 保存表格中新增、修改、删除的行，并刷新列表
+        /// </summary>
+        protected void kbOK_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                DataTable dt = dgvTable.DataSource as DataTable;
+                DataTable changedTbl = dt == null ? null : dt.GetChanges();
+                if (changedTbl == null)
+                {
+                    this.DialogResult = DialogResult.OK;
+                    return;
+                }
+
+                bool isSucced = false;
+                foreach (DataRow row in changedTbl.Rows)
+                {
+                    if (row.RowState == DataRowState.Added)
+                    {
+                        isSucced = add(row);
+                    }
+                    else if (row.RowState == DataRowState.Modified)
+                    {
+                        isSucced = update(row);
+                    }
+                    else if (row.RowState == DataRowState.Deleted)
+                    {
+                        // Deleted rows give their values only in the Original version.
+                        int id = Utiltity.ConvertInt(row["ID", DataRowVersion.Original].ToString());
+                        isSucced = delete(id);
+                    }
+                }
+
+                if (isSucced)
+                {
+                    MessageBox.Show(Localization.GetShonMsg("5003"));
+                }
+                else
+                {
+                    MessageBox.Show(Localization.GetShonMsg("5004"));
+                }
+
+                Bind();
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteSystemlog(this.Name + "-kbOK_Click  " + ex.Message + Environment.NewLine + ex.StackTrace);
+                MessageBox.Show(Localization.GetShonMsg("1032") + Environment.NewLine + ex.Message);
+            }
+        }
+
+        private void kbCancel_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+        }
+    }
+}
