@@ -1,6 +1,6 @@
 namespace VALVAFEN.Forms
 {
-    partial class FrmHW_WaterTankImport
+    partial class FrmHW_Import
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -37,10 +37,6 @@ namespace VALVAFEN.Forms
             this.kbOK.FlatAppearance.BorderSize = 0;
             this.kbOK.Location = new System.Drawing.Point(333, 300);
             this.kbOK.Click += new System.EventHandler(this.kbOK_Click);
-            // 
-            // lblFormText
-            // 
-            this.lblFormText.Text = "热水水箱导入";
             // 
             // lblPath
             // 
@@ -125,7 +121,7 @@ namespace VALVAFEN.Forms
             this.txtShow.Size = new System.Drawing.Size(538, 190);
             this.txtShow.TabIndex = 19;
             // 
-            // FrmHW_WaterTankImport
+            // FrmHW_Import
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -139,8 +135,8 @@ namespace VALVAFEN.Forms
             this.Controls.Add(this.lblFail);
             this.Controls.Add(this.lbFailCount);
             this.Controls.Add(this.txtShow);
-            this.Name = "FrmHW_WaterTankImport";
-            this.Text = "热水水箱导入";
+            this.Name = "FrmHW_Import";
+            this.Text = "FrmHW_Import";
             this.Controls.SetChildIndex(this.kbOK, 0);
             this.Controls.SetChildIndex(this.kbCancel, 0);
             this.ResumeLayout(false);
@@ -148,13 +144,13 @@ namespace VALVAFEN.Forms
         }
 
         private System.Windows.Forms.Label lblPath;
-        private System.Windows.Forms.TextBox txt_path;
+        protected System.Windows.Forms.TextBox txt_path;
         private System.Windows.Forms.Button btnCheck;
         private System.Windows.Forms.Button btnImport;
         private System.Windows.Forms.Label lblSuccess;
-        private System.Windows.Forms.Label lbSuccessCount;
+        protected System.Windows.Forms.Label lbSuccessCount;
         private System.Windows.Forms.Label lblFail;
-        private System.Windows.Forms.Label lbFailCount;
-        private System.Windows.Forms.TextBox txtShow;
+        protected System.Windows.Forms.Label lbFailCount;
+        protected System.Windows.Forms.TextBox txtShow;
     }
 }
