@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using AlteVan;
@@ -44,21 +43,8 @@ namespace GarsaLin.Forms
         /// </summary>
         void Bind()
         {
-            BindGrid(dgvOdusTubeTie, OdusTubeTieHelper.GetOdusTubeTie());
-            BindGrid(dgvIdusBranchTubeTie, IdusBranchTubeTieHelper.GetIdusBranchTubeTie());
-        }
-
-        private void BindGrid(VALVAFEN.ControlEx.DataGridViewEx dgv, DataTable dt)
-        {
-            if (dt != null)
-            {
-                dgv.DataSource = dt;
-                // The columns come from the table itself; its key stays hidden.
-                if (dgv.Columns.Contains("ID"))
-                {
-                    dgv.Columns["ID"].Visible = false;
-                }
-            }
+            FrmTableUpkeep.BindGrid(dgvOdusTubeTie, OdusTubeTieHelper.GetOdusTubeTie());
+            FrmTableUpkeep.BindGrid(dgvIdusBranchTubeTie, IdusBranchTubeTieHelper.GetIdusBranchTubeTie());
         }
 
         /// <summary>
@@ -73,35 +59,11 @@ namespace GarsaLin.Forms
         {
             try
             {
-                List<string> list = IsOdusPage ? dgvOdusTubeTie.SelectedVales : dgvIdusBranchTubeTie.SelectedVales;
-                if (list.Count == 0)
+                if (IsOdusPage ? FrmTableUpkeep.DeleteChecked(dgvOdusTubeTie, OdusTubeTieHelper.Delete)
+                    : FrmTableUpkeep.DeleteChecked(dgvIdusBranchTubeTie, IdusBranchTubeTieHelper.Delete))
                 {
-                    MessageBox.Show(Localization.GetShonMsg("1099"));
-                    return;
+                    Bind();
                 }
-                DialogResult result = MessageBox.Show(Localization.GetShonMsg("1098"), Localization.GetShonMsg("2000"),
-                   MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                if (!(result == DialogResult.OK))
-                {
-                    return;
-                }
-
-                bool isSucced = false;
-                foreach (string str in list)
-                {
-                    int id = Utiltity.ConvertInt(str);
-                    isSucced = IsOdusPage ? OdusTubeTieHelper.Delete(id) : IdusBranchTubeTieHelper.Delete(id);
-                }
-                if (isSucced)
-                {
-                    MessageBox.Show(Localization.GetShonMsg("1030"));
-                }
-                else
-                {
-                    MessageBox.Show(Localization.GetShonMsg("1031"));
-                }
-
-                Bind();
             }
             catch (Exception ex)
             {
@@ -127,39 +89,13 @@ namespace GarsaLin.Forms
                 bool isSucced = false;
                 if (odusChanged != null)
                 {
-                    foreach (DataRow row in odusChanged.Rows)
-                    {
-                        if (row.RowState == DataRowState.Added)
-                        {
-                            isSucced = OdusTubeTieHelper.Add((db5DataSet.OdusTubeTieRow)row);
-                        }
-                        else if (row.RowState == DataRowState.Modified)
-                        {
-                            isSucced = OdusTubeTieHelper.Update(row);
-                        }
-                        else if (row.RowState == DataRowState.Deleted)
-                        {
-                            isSucced = OdusTubeTieHelper.Delete(Utiltity.ConvertInt(row["ID", DataRowVersion.Original].ToString()));
-                        }
-                    }
+                    isSucced = FrmTableUpkeep.SaveChanges(odusChanged, row => OdusTubeTieHelper.Add((db5DataSet.OdusTubeTieRow)row),
+                        OdusTubeTieHelper.Update, OdusTubeTieHelper.Delete);
                 }
                 if (idusChanged != null)
                 {
-                    foreach (DataRow row in idusChanged.Rows)
-                    {
-                        if (row.RowState == DataRowState.Added)
-                        {
-                            isSucced = IdusBranchTubeTieHelper.Add((db5DataSet.IdusBranchTubeTieRow)row);
-                        }
-                        else if (row.RowState == DataRowState.Modified)
-                        {
-                            isSucced = IdusBranchTubeTieHelper.Update(row);
-                        }
-                        else if (row.RowState == DataRowState.Deleted)
-                        {
-                            isSucced = IdusBranchTubeTieHelper.Delete(Utiltity.ConvertInt(row["ID", DataRowVersion.Original].ToString()));
-                        }
-                    }
+                    isSucced = FrmTableUpkeep.SaveChanges(idusChanged, row => IdusBranchTubeTieHelper.Add((db5DataSet.IdusBranchTubeTieRow)row),
+                        IdusBranchTubeTieHelper.Update, IdusBranchTubeTieHelper.Delete);
                 }
 
                 if (isSucced)

@@ -79,14 +79,18 @@ namespace GarsaLin.Forms
         /// </summary>
         void Bind()
         {
-            DataTable dt = getAll();
+            BindGrid(dgvTable, getAll());
+        }
+
+        internal static void BindGrid(VALVAFEN.ControlEx.DataGridViewEx dgv, DataTable dt)
+        {
             if (dt != null)
             {
-                dgvTable.DataSource = dt;
+                dgv.DataSource = dt;
                 // The columns come from the table itself; its key stays hidden.
-                if (dgvTable.Columns.Contains("ID"))
+                if (dgv.Columns.Contains("ID"))
                 {
-                    dgvTable.Columns["ID"].Visible = false;
+                    dgv.Columns["ID"].Visible = false;
                 }
             }
         }
@@ -95,39 +99,50 @@ namespace GarsaLin.Forms
         {
             try
             {
-                List<string> list = dgvTable.SelectedVales;
-                if (list.Count == 0)
+                if (DeleteChecked(dgvTable, delete))
                 {
-                    MessageBox.Show(Localization.GetShonMsg("1099"));
-                    return;
+                    Bind();
                 }
-                DialogResult result = MessageBox.Show(Localization.GetShonMsg("1098"), Localization.GetShonMsg("2000"),
-                   MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                if (!(result == DialogResult.OK))
-                {
-                    return;
-                }
-
-                bool isSucced = false;
-                foreach (string str in list)
-                {
-                    isSucced = delete(Utiltity.ConvertInt(str));
-                }
-                if (isSucced)
-                {
-                    MessageBox.Show(Localization.GetShonMsg("1030"));
-                }
-                else
-                {
-                    MessageBox.Show(Localization.GetShonMsg("1031"));
-                }
-
-                Bind();
             }
             catch (Exception ex)
             {
                 Logger.WriteSystemlog(this.Name + "-btnDelete_Click  " + ex.Message + Environment.NewLine + ex.StackTrace);
             }
+        }
+
+        /// <summary>
+        /// Deletes the grid's checked rows by their ID once the user confirms, and says whether the
+        /// last deletion worked. False when nothing is checked or the user declines.
+        /// </summary>
+        internal static bool DeleteChecked(VALVAFEN.ControlEx.DataGridViewEx dgv, Func<int, bool> delete)
+        {
+            List<string> list = dgv.SelectedVales;
+            if (list.Count == 0)
+            {
+                MessageBox.Show(Localization.GetShonMsg("1099"));
+                return false;
+            }
+            DialogResult result = MessageBox.Show(Localization.GetShonMsg("1098"), Localization.GetShonMsg("2000"),
+               MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+            if (!(result == DialogResult.OK))
+            {
+                return false;
+            }
+
+            bool isSucced = false;
+            foreach (string str in list)
+            {
+                isSucced = delete(Utiltity.ConvertInt(str));
+            }
+            if (isSucced)
+            {
+                MessageBox.Show(Localization.GetShonMsg("1030"));
+            }
+            else
+            {
+                MessageBox.Show(Localization.GetShonMsg("1031"));
+            }
+            return true;
         }
 
         /// <summary>
@@ -145,26 +160,7 @@ namespace GarsaLin.Forms
                     return;
                 }
 
-                bool isSucced = false;
-                foreach (DataRow row in changedTbl.Rows)
-                {
-                    if (row.RowState == DataRowState.Added)
-                    {
-                        isSucced = add(row);
-                    }
-                    else if (row.RowState == DataRowState.Modified)
-                    {
-                        isSucced = update(row);
-                    }
-                    else if (row.RowState == DataRowState.Deleted)
-                    {
-                        // Deleted rows give their values only in the Original version.
-                        int id = Utiltity.ConvertInt(row["ID", DataRowVersion.Original].ToString());
-                        isSucced = delete(id);
-                    }
-                }
-
-                if (isSucced)
+                if (SaveChanges(changedTbl, add, update, delete))
                 {
                     MessageBox.Show(Localization.GetShonMsg("5003"));
                 }
@@ -180,6 +176,33 @@ namespace GarsaLin.Forms
                 Logger.WriteSystemlog(this.Name + "-kbOK_Click  " + ex.Message + Environment.NewLine + ex.StackTrace);
                 MessageBox.Show(Localization.GetShonMsg("1032") + Environment.NewLine + ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Hands each added, edited and deleted row of the changes to add, update and delete (by
+        /// ID), and says whether the last of them worked.
+        /// </summary>
+        internal static bool SaveChanges(DataTable changedTbl, Func<DataRow, bool> add, Func<DataRow, bool> update, Func<int, bool> delete)
+        {
+            bool isSucced = false;
+            foreach (DataRow row in changedTbl.Rows)
+            {
+                if (row.RowState == DataRowState.Added)
+                {
+                    isSucced = add(row);
+                }
+                else if (row.RowState == DataRowState.Modified)
+                {
+                    isSucced = update(row);
+                }
+                else if (row.RowState == DataRowState.Deleted)
+                {
+                    // Deleted rows give their values only in the Original version.
+                    int id = Utiltity.ConvertInt(row["ID", DataRowVersion.Original].ToString());
+                    isSucced = delete(id);
+                }
+            }
+            return isSucced;
         }
 
         private void kbCancel_Click(object sender, EventArgs e)
