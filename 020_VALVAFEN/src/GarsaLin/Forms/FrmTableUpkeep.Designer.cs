@@ -16,6 +16,7 @@ namespace GarsaLin.Forms
         private void InitializeComponent()
         {
             this.btnDelete = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvTable)).BeginInit();
             this.SuspendLayout();
             // 
             // kbCancel
@@ -29,6 +30,23 @@ namespace GarsaLin.Forms
             this.kbOK.FlatAppearance.BorderSize = 0;
             this.kbOK.Location = new System.Drawing.Point(633, 365);
             this.kbOK.Click += new System.EventHandler(this.kbOK_Click);
+            // 
+            // dgvTable
+            // 
+            this.dgvTable.AllowUserToOrderColumns = true;
+            this.dgvTable.AutoGenerateColumns = true;
+            this.dgvTable.BackgroundColor = System.Drawing.Color.White;
+            this.dgvTable.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvTable.FileName = null;
+            this.dgvTable.KeyFieldName = "ID";
+            this.dgvTable.Language = "lang-zh";
+            this.dgvTable.Location = new System.Drawing.Point(2, 46);
+            this.dgvTable.Name = "dgvTable";
+            this.dgvTable.PagerSize = 0;
+            this.dgvTable.ShowCheckBox = true;
+            this.dgvTable.ShowRowPost = true;
+            this.dgvTable.Size = new System.Drawing.Size(844, 307);
+            this.dgvTable.TabIndex = 11;
             // 
             // btnDelete
             // 
@@ -50,6 +68,7 @@ namespace GarsaLin.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(848, 414);
+            this.Controls.Add(this.dgvTable);
             this.Controls.Add(this.btnDelete);
             this.Name = "FrmTableUpkeep";
             this.Text = "FrmTableUpkeep";
@@ -57,6 +76,8 @@ namespace GarsaLin.Forms
             this.Controls.SetChildIndex(this.kbOK, 0);
             this.Controls.SetChildIndex(this.kbCancel, 0);
             this.Controls.SetChildIndex(this.btnDelete, 0);
+            this.Controls.SetChildIndex(this.dgvTable, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvTable)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -21,12 +21,11 @@ namespace GarsaLin.Forms
 
         protected FrmTableUpkeep()
         {
-            InitializeComponent();
         }
 
         /// <summary>
-        /// Lays out the dialog's own grid and names its table: the rows come from getAll, and OK
-        /// hands the added, edited and deleted rows to add, update and delete (by ID).
+        /// Lays out the form with the dialog's own grid and names its table: the rows come from
+        /// getAll, and OK hands the added, edited and deleted rows to add, update and delete (by ID).
         /// </summary>
         protected void InitializeTable(VALVAFEN.ControlEx.DataGridViewEx grid, string title, Func<DataTable> getAll,
             Func<DataRow, bool> add, Func<DataRow, bool> update, Func<int, bool> delete)
@@ -36,29 +35,13 @@ namespace GarsaLin.Forms
             this.add = add;
             this.update = update;
             this.delete = delete;
-            ((System.ComponentModel.ISupportInitialize)(grid)).BeginInit();
-            grid.AllowUserToOrderColumns = true;
-            grid.AutoGenerateColumns = true;
-            grid.BackgroundColor = System.Drawing.Color.White;
-            grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            grid.FileName = null;
-            grid.KeyFieldName = "ID";
-            grid.Language = "lang-zh";
-            grid.Location = new System.Drawing.Point(2, 46);
-            grid.PagerSize = 0;
-            grid.ShowCheckBox = true;
-            grid.ShowRowPost = true;
-            grid.Size = new System.Drawing.Size(844, 307);
-            grid.TabIndex = 11;
-            //出错的时候的界面处理
-            grid.DataError += (sender, e) =>
-            {
-            };
-            this.Controls.Add(grid);
-            this.Controls.SetChildIndex(grid, 0);
-            ((System.ComponentModel.ISupportInitialize)(grid)).EndInit();
+            InitializeComponent();
             this.Name = GetType().Name;
             this.lblFormText.Text = this.Text = title;
+            //出错的时候的界面处理
+            this.dgvTable.DataError += (sender, e) =>
+            {
+            };
         }
 
         private void FrmTableUpkeep_Load(object sender, EventArgs e)
