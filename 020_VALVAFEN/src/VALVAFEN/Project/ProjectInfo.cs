@@ -19,7 +19,6 @@ namespace VALVAFEN.Project
         private PersonInfo _customInf = new PersonInfo();
         private DateTime _dateCreate = DateTime.Now;
         private float _scaling = 1;
-        private bool _isDrawProject = true;
 
         /// <summary>
         /// 工程名称
@@ -59,10 +58,7 @@ namespace VALVAFEN.Project
         public int Corner { get; set; }
         public float SyncIndex { get; set; }
         public int UndoNum { get; set; }
-        /// <summary>
-        /// 可绘制工程（专业选型）：新建向导的专业选型默认选中且不显示，工程默认可绘制
-        /// </summary>
-        public bool IsDrawProject { get { return _isDrawProject; } set { _isDrawProject = value; } }
+        public bool IsDrawProject { get; set; }
         /// <summary>
         /// 0=自动校核，1=手动校核
         /// </summary>
