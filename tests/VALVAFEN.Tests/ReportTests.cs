@@ -66,6 +66,9 @@ namespace VALVAFEN.Tests
             ProjectInfo project = new ProjectInfo { ProjectName = "ReportTest", OwnerName = "Owner" };
             project.ThePerson.Name = "Designer";
             View_Common.CurProjectInfo = project;
+            // area 1 with metric units, as signing in there sets them (other tests choose other areas)
+            VALVAFEN.Common.LocalSetting.SettingPar.AREA = "1";
+            UnitConversion.m_bTemperatureC = UnitConversion.m_bLengthM = UnitConversion.m_bDimensionsMm = UnitConversion.m_bCapacityKw = true;
             for (int n = 1; n <= 2; n++)
             {
                 // A 50 Hz heat pump floor in area 1, where the sample product data holds the models below.
