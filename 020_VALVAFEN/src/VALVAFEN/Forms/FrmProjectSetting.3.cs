@@ -159,7 +159,7 @@ namespace VALVAFEN.Forms
                         // project.AllFloor.
                         project.AllFloor.Add(CurrFloor);
                        
-                        CurrFloor.IsDrawProject = rbtIsprofessional.Checked;
+                        CurrFloor.IsDrawProject = project.IsDrawProject = rbtIsprofessional.Checked;
                         // These three checks are independent and the last checked button wins. If
                         // none is checked, HeatingCool keeps its previous value.
                         if (rbtCool.Checked)
