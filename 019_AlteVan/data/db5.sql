@@ -117,7 +117,7 @@ INSERT INTO `IdusPressure` (`DisPlay`,`IndoorSerialId`,`Remark`,`AreaID`,`Type`)
 INSERT INTO `IdusPressureItem` (`IdusPressureId`,`Model`,`DefaultPressure`,`Pressure_Optional`,`CapacityMin`,`CapacityMax`,`Desctiption`,`IndoorSerialId`,`Hz`) VALUES
  (1,'VX-22D','30','0~50',2.2,3.6,'',1,50),(1,'VX-28D','30','0~50',2.2,3.6,'',1,50),(2,'VX-36D','50','10~100',3.6,7.1,'',1,50);
 INSERT INTO `BranchSort` (`ID`,`Sort`,`SortCN`,`SortEN`,`ImageName`,`Level`,`Type`,`DisplayOrder`,`IsDisPlay`,`Remark`) VALUES
- (1,'Y-Branch','Y型分歧管','Y branch','ybranch.png',1,1,1,1,''),(2,'T-Branch','T型分歧管','T branch','tbranch.png',1,2,2,1,''),(3,'Distributor','分配器','Distributor','dist.png',1,3,3,1,'');
+ (1,'Branch-Y','Y型分歧管','Branch','ybranch.png',1,1,1,1,''),(2,'Branch-T4','T型分歧管','T branch','tbranch.png',1,2,2,1,''),(3,'Branch-G','分配器','Distributor','dist.png',1,3,3,1,'');
 INSERT INTO `ModeConverterSort` (`ID`,`Sort`,`SortCN`,`SortEN`,`ImageName`,`Level`,`SplitCount`,`DisplayOrder`,`IsDisPlay`,`Remark`) VALUES (1,'MC-1','模式转换器1','Mode converter 1','mc1.png',1,1,1,1,''),(2,'MC-4','模式转换器4','Mode converter 4','mc4.png',1,4,2,1,'');
 INSERT INTO `Resolution` (`ID`,`Level`,`Remark`) VALUES (1,'1','');
 INSERT INTO `BuildingType` (`BuildingType_Ch`,`BuildingType_En`,`BuildingType_ID`,`Display_Order`,`Type`,`Remark`,`lang_id`) VALUES ('住宅','Residence',1,1,0,'',0),('办公楼','Office building',2,2,0,'',0),('酒店','Hotel',3,3,0,'',0),('住宅','Residence',1,1,1,'',0);
@@ -155,6 +155,7 @@ INSERT INTO `NewWindPressure` (`AreaId`,`Model`,`IsRecommend`,`Pressure`) VALUES
 INSERT INTO `MaxIDUConnCount` (`SeriesType`,`Capacity`,`MaxCount`) VALUES (1,12.0,7),(1,22.4,13),(1,28.0,16);
 INSERT INTO `OdusTubeTie` (`AreaId`,`Type`,`MinEnergy`,`MaxEnergy`,`LTubeDiameter`,`GTubeDiameter1`,`GTubeDiameter2`) VALUES (1,1,'','16.6','9.52','15.88',''),(1,1,'16.6','23','9.52','19.05',''),(1,1,'23','','12.7','22.2','');
 INSERT INTO `IdusBranchTubeTie` (`AreaId`,`Type`,`MinEnergy`,`MaxEnergy`,`LTubeDiameter`,`GTubeDiameter1`,`GTubeDiameter2`) VALUES (1,1,'','2.8','6.35','9.52',''),(1,1,'2.8','5.6','6.35','12.7',''),(1,1,'5.6','','9.52','15.88','');
+INSERT INTO `IdusBranchTubeTie` (`AreaId`,`Type`,`MinEnergy`,`MaxEnergy`,`LTubeDiameter`,`GTubeDiameter1`,`GTubeDiameter2`) VALUES (1,4,'','2.8','6.35','9.52',''),(1,4,'2.8','5.6','6.35','12.7',''),(1,4,'5.6','','9.52','15.88',''),(1,5,'','5.6','6.35','12.7',''),(1,5,'5.6','','9.52','15.88','');
 INSERT INTO `OdusSeriesRecommend` (`FuncType`,`AreaId`,`Model`,`BuildingTypeID`,`IsRecommend`) VALUES (1,1,'VS','1,2,3',1),(0,1,'VS','1,2',0);
 INSERT INTO `OdusLimitCapacity` (`OdusModel`,`FHCapacity`,`WaterVolume`) VALUES ('VO-120W',8,300),('VO-224W',16,600);
 INSERT INTO `OdusDesignCondition` (`LangID`,`RegionID`,`IsCooling`,`MaxInDBT`,`MinInDBT`,`MaxOutDBT`,`MinOutDBT`) VALUES (0,1,0,32,16,48,-5),(0,1,1,27,15,24,-20),(0,2,0,32,16,48,-5),(0,2,1,27,15,24,-20),(0,3,0,32,16,48,-5),(0,3,1,27,15,24,-20),(1,1,0,32,16,48,-5),(1,1,1,27,15,24,-20),(1,2,0,32,16,48,-5),(1,2,1,27,15,24,-20),(1,3,0,32,16,48,-5),(1,3,1,27,15,24,-20);
