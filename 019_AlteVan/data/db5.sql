@@ -77,7 +77,7 @@ CREATE TABLE `PipingThickness` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `Caliber
 CREATE TABLE `MaxIDUConnCount` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `SeriesType` INTEGER DEFAULT 0 CHECK (typeof(`SeriesType`) IN ('integer','null')), `Capacity` DOUBLE DEFAULT 0 CHECK (typeof(`Capacity`) IN ('real','integer','null')), `MaxCount` INTEGER DEFAULT 0 CHECK (typeof(`MaxCount`) IN ('integer','null')));
 -- sample rows (invented)
 INSERT INTO `area` (`Area_ID`,`Name`,`Area_Chinese`,`Area_English`,`OutDoor_Default`,`Series_Default`,`Unit_Default`) VALUES (1,'Asia','亚洲','Asia','1','1,3',0),(2,'North America','北美','North America','2','2',1),(3,'Europe','欧洲','Europe','3','1',0);
-INSERT INTO `Series` (`Series_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`Freq`,`Volt`,`Phase`,`IsHeatPump`,`SortNumber`) VALUES (1,'多联机 V系列','Multi V series',1,'50','380~415V',3,'0,1',1),(2,'多联机 V系列 北美','Multi V series NA',2,'60','208~230V',1,'1',2),(3,'热回收系列','Heat recovery series',1,'50','380~415V',3,'1',3);
+INSERT INTO `Series` (`Series_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`Freq`,`Volt`,`Phase`,`IsHeatPump`,`SortNumber`) VALUES (1,'多联机 V系列','Multi V series',1,'50','380~415V',3,'0,1',1),(2,'多联机 V系列 北美','Multi V series NA',2,'60','208~230V',1,'1',2),(3,'热回收系列','Heat recovery series',1,'50','380~415V',3,'1,3',3);
 INSERT INTO `Outdoor` (`Outdoor_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`OdusSeries`,`IsStandard`,`DisplayOrder`,`SortNumber`,`IsHeatPump`,`Frequency`,`Frequency2`,`Voltage`,`Voltage2`,`Phase`,`Remark`,`Refrigerant`,`DefaultCoolLr`,`DefaultHeatLr`,`MinCoolLr`,`MinHeatLr`,`MaxCoolLr`,`MaxHeatLr`) VALUES
  (1,'V系列','V series',1,'VS',1,1,1,1,'50','','380~415V','',3,'标准系列','R410A',1.0,1.0,0.5,0.5,1.3,1.3),(2,'V系列北美','V series NA',2,'VSN',1,2,2,1,'60','','208~230V','',1,'North America','R410A',1.0,1.0,0.5,0.5,1.3,1.3),(3,'热回收','Heat recovery',1,'VHR',0,3,3,1,'50','','380~415V','',3,'','R410A',1.0,1.0,0.5,0.5,1.3,1.3);
 INSERT INTO `odus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Freq`,`FuncType`,`Volt`,`Phases`,`CoolCap`,`HeatCap`,`IsCN`,`MA2`,`IsHeat`,`TypeFAC`,`sType`,`MaxIDUs`,`Weight`,`Noise`,`Height`,`Width`,`Length`,`Refrigerant`,`GasPipeDia`,`LiPipeDia`,`HPGasPipeDia`,`Pic_Name`,`ModulesBranchName`,`Breaker`,`MCA`,`MOP`,`RefVol`,`GPipe_Unit`) VALUES
@@ -113,6 +113,7 @@ INSERT INTO `IndoorSerial` (`ID`,`Serial`,`SubSerial`,`SubSerialEN`,`ImageName`,
  (1,'Duct','风管机','Duct','duct.png',1,0,'',1,1),(2,'Cassette','卡式机','Cassette','cassette.png',1,0,'',2,1),(3,'AHUKIT','AHU KIT','AHU KIT','kit.png',1,0,'',3,1),
  (4,'WaterIn','水箱','Water tank','tank.png',1,0,'',4,1),(5,'FloorHeating','地暖','Floor heating','floor.png',1,0,'',5,1);
 INSERT INTO `DisplaySeries` (`Type`,`SeriesId`,`AreaId`,`FunType`,`IsEnabled`) VALUES (6,1,1,1,1),(6,2,1,1,1),(6,3,1,1,1),(6,4,1,4,1),(6,5,1,4,1),(1,1,1,1,1),(2,2,1,1,1),(8,1,1,1,1);
+INSERT INTO `DisplaySeries` (`Type`,`SeriesId`,`AreaId`,`FunType`,`IsEnabled`) VALUES (6,1,1,3,1),(6,2,1,3,1),(1,1,1,3,1),(4,1,1,3,1),(4,2,1,3,1);
 INSERT INTO `IdusPressure` (`DisPlay`,`IndoorSerialId`,`Remark`,`AreaID`,`Type`) VALUES (1,1,'',1,1),(2,1,'',1,1);
 INSERT INTO `IdusPressureItem` (`IdusPressureId`,`Model`,`DefaultPressure`,`Pressure_Optional`,`CapacityMin`,`CapacityMax`,`Desctiption`,`IndoorSerialId`,`Hz`) VALUES
  (1,'VX-22D','30','0~50',2.2,3.6,'',1,50),(1,'VX-28D','30','0~50',2.2,3.6,'',1,50),(2,'VX-36D','50','10~100',3.6,7.1,'',1,50);
@@ -136,6 +137,7 @@ INSERT INTO `FH_Capacity` (`RoomID`,`BuildingTypeID`,`Capacity`,`Description`,`T
 INSERT INTO `HW_WaterContent` (`BuildingTypeId`,`WaterContent`,`MinWater`,`MaxWater`,`MaxUsageRate`) VALUES (1,60,40,80,0.7),(3,120,80,160,0.5);
 INSERT INTO `AttibuteSeting` (`AttributeName`,`AttributeZH`,`AttributeEN`,`Type`,`IsMetric`,`SortNumber`,`TransType`,`SplitString`) VALUES ('CoolCap','制冷量','Cooling capacity',1,1,1,1,''),('HeatCap','制热量','Heating capacity',1,1,2,1,''),('Noise','噪音','Noise',1,1,3,0,'');
 INSERT INTO `FunType` (`AreaId`,`FunTypeId`,`FunTypeNameCN`,`FunTypeNameEN`,`IsDisPlay`) VALUES (1,1,'热泵','Heat pump',1),(1,0,'单冷','Cooling only',1),(1,4,'热水','Hot water',1),(2,1,'热泵','Heat pump',1);
+INSERT INTO `FunType` (`AreaId`,`FunTypeId`,`FunTypeNameCN`,`FunTypeNameEN`,`IsDisPlay`) VALUES (1,3,'热回收','Heat recovery',1);
 INSERT INTO `FrostingCoefficient` (`Odoor_DBT`,`Coefficient`) VALUES (-7,0.88),(-5,0.86),(0,0.84),(2,0.85),(5,0.92);
 INSERT INTO `IdusRecommend` (`AreaId`,`RoomId`,`IndoorSerialId`,`IdusName`,`Freq`,`Phase`,`Volt`,`DisPlay`,`IsRecommend`) VALUES (1,1,2,'VX-56C',50,1,'220-240',1,1),(1,2,1,'VX-28D',50,1,'220-240',1,1);
 INSERT INTO `HW_Generator` (`Type`,`Freq`,`IsCN`,`Name`,`NameCustomer`) VALUES (1,50,0,'HG-80','HG-80'),(2,50,0,'HT-80','HT-80');

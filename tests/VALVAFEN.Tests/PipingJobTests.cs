@@ -23,11 +23,12 @@ namespace VALVAFEN.Tests
         /// <summary>
         /// 项目 > 新建项目: the wizard's three pages with their defaults, then Finish.
         /// </summary>
-        static ProjectInfo NewProject(FrmMain frm)
+        static ProjectInfo NewProject(FrmMain frm, int funType = 1)
         {
             WhenShown<FrmProjectSetting>(f =>
             {
                 Click(f, "btnDown_Click");
+                ((ComboBox)Field(f, "cmbFunType")).SelectedValue = funType;
                 Click(f, "btnDown_Click");
                 Click(f, "btnOk_Click");
             });
@@ -204,6 +205,46 @@ namespace VALVAFEN.Tests
                 // first outlet), the pipes for the 2.8 + 3.6 kW below it, the length and the bends
                 Assert.Equal(new[] { "B1", "B2" }, floor.BranchUnitList.Select(b => b.UnitFlag));
                 Assert.Equal("B1_1:  Φ9.52/Φ15.88(12.00m)  (3)", PipingHelper.GetPipingSizeAndLength(project, floor, branch.UnitId.ToString()));
+            }
+        }
+
+        [Fact]
+        public void ModeConverterIsPlacedJoinedAndSetInItsDialog()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                // a heat recovery system (外机功能类型 热回收) has mode converters in its unit list
+                NewProject(frm, 3);
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+                Assert.Equal(3, floor.IsHeatPump);
+                IDACUnit idu = DropRoomWithIndoorUnit(frm, 200, 300);
+                DropTool(frm, "mode", 150, 150);
+                ModeConvertUnit converter = Assert.Single(floor.ModeConvertUnitList);
+                Assert.Equal("M1", converter.UnitFlag);
+
+                ClickAt(frm, Point(floor.ODACUnitList[0], "exit_first").headPoint);
+                ClickAt(frm, Point(converter, "entrance").headPoint);
+                ConnectPoint exit = converter.connectPointList.First(p => p.Position != "entrance");
+                ClickAt(frm, exit.headPoint);
+                ClickAt(frm, Point(idu, "entrance").headPoint);
+                Paint(frm);
+
+                Assert.Equal(floor.ODACUnitList[0].SystemNum, converter.SystemNum);
+                Assert.Equal(Point(floor.ODACUnitList[0], "exit_first").headPoint, Point(converter, "entrance").tailUnit.tailPoint);
+                Assert.Equal(Point(idu, "entrance").headPoint, exit.tailUnit.tailPoint);
+                Assert.Equal("modeconvert", Point(idu, "entrance").tailUnit.conUnitName);
+                Assert.Contains(floor.conLineList, l => l.primeHeadPoint == exit.headPoint && l.primeTailPoint == Point(idu, "entrance").headPoint);
+
+                WhenShown<GarsaLin.Forms.FrmModeConvert>(f =>
+                {
+                    Assert.Equal("M1", ((Control)Field(f, "txt_ModeFlag")).Text);
+                    ((Control)Field(f, "txt_Length")).Text = "5";
+                    ((Control)Field(f, "txt_Count")).Text = "2";
+                    Click(f, "kbOK_Click");
+                });
+                DoubleClickAt(frm, new Point(converter.Origin.X + 5, converter.Origin.Y + 5));
+                Assert.Equal(5, converter.PipingLength, 6);
+                Assert.Equal(2, converter.ElbowPipe);
             }
         }
 
