@@ -21,7 +21,10 @@ namespace VALVAFEN.Tests
     public class PipingJobTests
     {
         /// <summary>
-        /// 项目 > 新建项目: the wizard's three pages with their defaults, then Finish.
+        /// 项目 > 新建项目: the wizard's three pages with their defaults, then Finish; with no
+        /// rooms of its own (房间数 0), so that only the rooms and units the test places stand on the
+        /// floor (the wizard puts a recommended indoor unit into each room it makes, which the quick
+        /// link would join too).
         /// </summary>
         static ProjectInfo NewProject(FrmMain frm, int funType = 1)
         {
@@ -29,6 +32,7 @@ namespace VALVAFEN.Tests
             {
                 Click(f, "btnDown_Click");
                 ((ComboBox)Field(f, "cmbFunType")).SelectedValue = funType;
+                ((Control)Field(f, "txt_RoomNumber")).Text = "0";
                 Click(f, "btnDown_Click");
                 Click(f, "btnOk_Click");
             });
