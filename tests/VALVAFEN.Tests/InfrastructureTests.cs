@@ -32,8 +32,9 @@ namespace VALVAFEN.Tests
                 Assert.Equal(32.81, (10.0).ToOutputUnit(UnitCode.LengthUnit, false), 2);
                 Assert.Equal(10, "32.8084".ToInputUnit(UnitCode.LengthUnit, false, 2));
                 Assert.Equal(34.12, (10.0).ToOutputUnit(UnitCode.CapacityUnit));
-                // a metric limit shown against imperial entries
-                Assert.Equal(90 / 0.3048, (90).ToConstConvert(UnitCode.LengthUnit), 6);
+                // a metric limit against imperial entries: 295 ft is within 90 m, 296 ft is not
+                Assert.True("295".ToInputUnit(UnitCode.LengthUnit, false, 2) <= (90).ToConstConvert(UnitCode.LengthUnit));
+                Assert.True("296".ToInputUnit(UnitCode.LengthUnit, false, 2) > (90).ToConstConvert(UnitCode.LengthUnit));
             }
             finally
             {

@@ -47,11 +47,11 @@ namespace System
         }
 
         /// <summary>
-        /// 以公制给出的常量（限值等）转为当前显示单位
+        /// 以公制给出的常量（限值等）作保存值（公制）：与ToInputUnit的值比较，显示时再ToOutputUnit
         /// </summary>
         public static double ToConstConvert(this object value, UnitCode code)
         {
-            return UnitConversion.GetOutputUnit(code, Utiltity.ConvertDouble(value), false);
+            return Utiltity.ConvertDouble(value);
         }
 
         /// <summary>
