@@ -107,7 +107,9 @@ namespace VALVAFEN.Tests
         /// </summary>
         internal static ProjectInfo OpenProject(FrmMain frm)
         {
-            ProjectInfo saved = new ProjectInfo { ProjectName = "P1", IsDrawProject = true, AreaId = VALVAFEN.Common.LocalSetting.SettingPar.AREA };
+            ProjectInfo saved = new ProjectInfo { ProjectName = "P1", IsDrawProject = true, AreaId = VALVAFEN.Common.LocalSetting.SettingPar.AREA, IsMetric = true,
+                // metric units, as a project made in a metric area keeps them
+                m_bCapacityKw = true, m_bDimensionsMm = true, m_bLengthM = true, m_bPressurePa = true, m_bTemperatureC = true, m_bWeightKg = true, m_bVolumeUnit = true };
             Floor system = new Floor { FloorName = "System1", Num = 1, IsHeatPump = 1, Frequency = "50" };
             // each system has its outdoor unit, as the project settings create it
             ODACUnit odu = new ODACUnit { ID = 1, Num = 1, Level = "odus", ImgFileName = "odus.png", Origin = new Point(106, 65), SystemNum = "System1_Odac", floorNum = 1 };
