@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using VALVAFEN.ACSystem;
+using VALVAFEN.Forms;
+using VALVAFEN.ModelView;
+using VALVAFEN.Project;
+using VALVAFEN.Room;
+using Xunit;
+using static VALVAFEN.Tests.FrmMainDriver;
+
+namespace VALVAFEN.Tests
+{
+    /// <summary>
+    /// Jobs 7 and 8: indoor and outdoor units chosen from the product data, through FrmMain's own
+    /// handlers (FrmMainDriver).
+    /// </summary>
+    public class UnitJobTests
+    {
+        /// <summary>
+        /// Answers every message box that opens until disposed, and keeps its text: a box the
+        /// step did not expect fails the test instead of stopping the run.
+        /// </summary>
+        private sealed class MessageBoxes : IDisposable
+        {
+            private readonly Timer timer = new Timer { Interval = 100 };
+            public readonly List<string> Texts = new List<string>();
+
+            public MessageBoxes()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        FieldInfo text = box.GetType().GetField("msgbox_text", Members);
+                        Texts.Add(text == null ? box.Text : (string)text.GetValue(box));
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        private static void DoubleClick(FrmMain frm, Point at)
+        {
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 2, at.X, at.Y, 0);
+            frm.GetType().GetMethod("panel1_MouseDoubleClick", Members).Invoke(frm, new object[] { null, click });
+        }
+
+        /// <summary>
+        /// An indoor unit from the project tab's package list, dropped into the room.
+        /// </summary>
+        private static IDACUnit DropIndoorUnit(FrmMain frm, RoomUnit room)
+        {
+            TabControl tabs = (TabControl)Field(frm, "tabCustomerProject");
+            tabs.SelectedTab = (TabPage)Field(frm, "tabProjectExplorer");
+            Panel group = (Panel)frm.panelHash[frm.strCurrChooseACGroup];
+            ListViewItem idu = group.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
+                .First(i => ((FrmMain.ToolData)i.Tag).Type == "idac");
+            Drop(frm, idu, DrawingPoint(frm, 220, 170));
+            return room.IDACUnitList.Last();
+        }
+
+        /// <summary>
+        /// 项目 > 新建项目: the wizard's three pages with their defaults but no rooms, then Finish:
+        /// one system with its outdoor unit.
+        /// </summary>
+        private static Floor OpenSystem(FrmMain frm)
+        {
+            WhenShown<FrmProjectSetting>(f =>
+            {
+                // no rooms of its own: the rooms are drawn
+                ((Control)Field(f, "txt_RoomNumber")).Text = "0";
+                Click(f, "btnDown_Click");
+                Click(f, "btnDown_Click");
+                Click(f, "btnOk_Click");
+            });
+            Click(frm, "kcmProjectNew_Click");
+            Assert.NotNull(Field(frm, "currProject"));
+            // the project tab: the system's unit group
+            TabControl tabs = (TabControl)Field(frm, "tabCustomerProject");
+            tabs.SelectedTab = (TabPage)Field(frm, "tabProjectExplorer");
+            return (Floor)Field(frm, "currChooseFloor");
+        }
+
+        /// <summary>
+        /// FrmIDAC opened by a double click on the unit, as the user fills it: the room's type (its
+        /// load limit asks once: Yes, no limit), the series, the loads in kW and the branch pipe in
+        /// m, then 其他型号 (FrmIDACExp, or FrmIDACExp_AHUKit for the kit series) and the row
+        /// picked there, then OK. Returns the models the list offered.
+        /// </summary>
+        private static List<string> ChooseIndoorModel(FrmMain frm, IDACUnit unit, int series, string cool, string heat, Func<List<string>, int> pick)
+        {
+            List<string> offered = null;
+            WhenShown<FrmIDAC>(f =>
+            {
+                WhenShown<GarsaLin.UIUtil.MessageBoxExp>(b => b.DialogResult = DialogResult.Yes);
+                ((ComboBox)Field(f, "cmbRoomType")).SelectedValue = 3;
+                ((ComboBox)Field(f, "cmb_IdusSerial")).SelectedValue = series;
+                ((Control)Field(f, "txtCalBurthen")).Text = cool;
+                ((Control)Field(f, "txtCalBurthenH")).Text = heat;
+                ((Control)Field(f, "txtBranchLength")).Text = "5";
+                WhenShown(x => x is GarsaLin.Forms.FrmIDACExp || x is GarsaLin.Forms.FrmIDACExp_AHUKit, x =>
+                {
+                    DataGridView grid = (DataGridView)Field(x, "dgvIDU");
+                    string column = x is GarsaLin.Forms.FrmIDACExp ? "ClmModel" : "ClmKitModel";
+                    offered = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[column].Value).ToList();
+                    grid.CurrentCell = grid.Rows[pick(offered)].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Click(x, "kbOK_Click");
+                });
+                Click(f, "btn_OtherModel_Click");
+                Click(f, "kbOK_Click");
+                // a refusal keeps the dialog open: it is closed, and the test fails on its message
+                if (f.Visible) f.DialogResult = DialogResult.Cancel;
+            });
+            DoubleClick(frm, new Point(unit.Origin.X + 2, unit.Origin.Y + 2));
+            return offered;
+        }
+
+        /// <summary>
+        /// A left click on the drawing area at a plan point, pressed and released: two of them
+        /// join two connect points.
+        /// </summary>
+        private static void ClickAt(FrmMain frm, Point at)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+            frm.GetType().GetMethod("panel1_MouseDown", Members).Invoke(frm, new object[] { null, e });
+            frm.GetType().GetMethod("panel1_MouseUp", Members).Invoke(frm, new object[] { null, e });
+        }
+
+        private static Point HeadPoint(BaseUnit unit, string position)
+        {
+            return unit.connectPointList.Single(p => p.Position == position).headPoint;
+        }
+
+        /// <summary>
+        /// A room drawn on the system with an indoor unit dropped in it, given the model offered
+        /// last for the series.
+        /// </summary>
+        private static RoomUnit RoomWithChosenIndoorModel(FrmMain frm, Floor floor, int series, string cool, string heat, out List<string> offered)
+        {
+            RoomUnit room = DropRoom(frm);
+            offered = ChooseIndoorModel(frm, DropIndoorUnit(frm, room), series, cool, heat, models => models.Count - 1);
+            // the dialog writes the room back to the system as a new copy
+            return floor.AllRoomUnit.Single(r => r.UnitId == room.UnitId);
+        }
+
+        [Fact]
+        public void IndoorUnitTakesTheModelChosenFromTheProductData()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                Floor floor = OpenSystem(frm);
+                List<string> offered;
+                RoomUnit saved = RoomWithChosenIndoorModel(frm, floor, 2, "6", "7", out offered);
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal(new[] { "VX-56C", "VX-71C" }, offered);
+                IDACUnit chosen = Assert.Single(saved.IDACUnitList);
+                Assert.Equal("VX-71C", chosen.Model);
+                Assert.Equal(7.1, chosen.CoolCap, 2);
+                Assert.Equal("VX-71C", Assert.Single(saved.ListViewIDUS).GetSelectModelItem().Name);
+                Assert.Equal(3, saved.RoomNameID);
+                Assert.Equal(6, saved.RoomBurthen, 2);
+                // the drawn room started from the system's indoor conditions (FrmIDAC refuses a
+                // room whose dry bulb is not above its wet bulb)
+                Assert.Equal(floor.InDBT_C, saved.InDBT_C);
+                Assert.True(saved.InDBT_C > saved.InWBT_C);
+            }
+        }
+
+        [Fact]
+        public void IndoorUnitOfTheAhuKitSeriesTakesAKitFromTheProductData()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                Floor floor = OpenSystem(frm);
+                // the AHU kit series: its models are the kits that have an indoor model
+                List<string> offered;
+                RoomUnit saved = RoomWithChosenIndoorModel(frm, floor, 3, "12", "14", out offered);
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal(new[] { "KIT-140" }, offered);
+                View_IDUS kit = Assert.Single(saved.ListViewIDUS);
+                Assert.Equal(2, kit.IsNewWind);
+                Assert.Equal("KIT-140", kit.IN_Unit.Model);
+                Assert.Equal(14.0, kit.IN_Unit.CoolCap, 2);
+            }
+        }
+    }
+}
