@@ -198,5 +198,92 @@ namespace VALVAFEN.Tests
                 Assert.Equal(14.0, kit.IN_Unit.CoolCap, 2);
             }
         }
+
+        [Fact]
+        public void OutdoorUnitPipedToTheIndoorUnitTakesTheModelChosenFromTheProductData()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                Floor floor = OpenSystem(frm);
+                List<string> offered;
+                RoomUnit room = RoomWithChosenIndoorModel(frm, floor, 2, "6", "7", out offered);
+                ODACUnit odu = floor.ODACUnitList[0];
+                // the outdoor unit piped to the indoor unit by two clicks
+                ClickAt(frm, HeadPoint(odu, "exit_first"));
+                ClickAt(frm, HeadPoint(room.IDACUnitList[0], "entrance"));
+                WhenShown<FrmODAC>(f =>
+                {
+                    // the series whose models carry their capacity in the name, then 其他型号: its
+                    // outdoor models, smallest first
+                    ((ComboBox)Field(f, "cbOurdoor")).SelectedValue = 4;
+                    WhenShown<FrmODACexp>(x =>
+                    {
+                        DataGridView grid = (DataGridView)Field(x, "dgvODU");
+                        offered = ((List<AlteVan.db5DataSet.odusRow>)grid.DataSource).Select(r => r.Name).ToList();
+                        grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        Click(x, "kbOK_Click");
+                    });
+                    Click(f, "btnother_Click");
+                    Click(f, "kbOK_Click");
+                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                });
+                DoubleClick(frm, new Point(odu.Origin.X + 2, odu.Origin.Y + 2));
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal(new[] { "VM-120W/A", "VM-224W/A", "VM-280W/A" }, offered);
+                View_ODUS view = Assert.Single(floor.ViewODUSList);
+                Assert.Equal("VM-120W/A", view.GetSelectModelItem().Name);
+                Assert.Equal("VM-120W/A", floor.ODACUnitList[0].Model);
+            }
+        }
+
+        /// <summary>
+        /// 推荐 (FrmODAC's recommendation) sizes the outdoor unit for the indoor units piped to it:
+        /// the load over the chosen capacity ratio gives the capacity needed, the smallest model of
+        /// the series that has it is taken if the indoor units fill it to at least the least ratio
+        /// (50 %), and nothing is taken otherwise.
+        /// </summary>
+        [Fact]
+        public void OutdoorRecommendationTakesTheSmallestModelThatTheIndoorUnitsFillEnough()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                Floor floor = OpenSystem(frm);
+                List<string> offered;
+                // one 7.1 kW indoor unit
+                RoomUnit room = RoomWithChosenIndoorModel(frm, floor, 2, "6", "7", out offered);
+                ODACUnit odu = floor.ODACUnitList[0];
+                ClickAt(frm, HeadPoint(odu, "exit_first"));
+                ClickAt(frm, HeadPoint(room.IDACUnitList[0], "entrance"));
+                List<string> recommended = new List<string>();
+                WhenShown<FrmODAC>(f =>
+                {
+                    ((ComboBox)Field(f, "cbOurdoor")).SelectedValue = 4;
+                    Control ratio = (Control)Field(f, "cboCapacityPercent");
+                    Control model = (Control)Field(f, "txtChooseModel");
+                    // 100 %: 7.1 kW needed, the 12 kW model, filled to 59 %
+                    ratio.Text = "100";
+                    Click(f, "btnCal_Click");
+                    recommended.Add(model.Text);
+                    // 50 %: 14.2 kW needed, the 22.4 kW model would be filled to 32 %: none
+                    ratio.Text = "50";
+                    Click(f, "btnCal_Click");
+                    recommended.Add(model.Text);
+                    ratio.Text = "100";
+                    Click(f, "btnCal_Click");
+                    recommended.Add(model.Text);
+                    Click(f, "kbOK_Click");
+                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                });
+                DoubleClick(frm, new Point(odu.Origin.X + 2, odu.Origin.Y + 2));
+
+                Assert.Equal(new[] { "VM-120W/A", "", "VM-120W/A" }, recommended);
+                // the one refusal: no outdoor unit recommended
+                Assert.Single(boxes.Texts);
+                Assert.Equal("VM-120W/A", Assert.Single(floor.ViewODUSList).GetSelectModelItem().Name);
+            }
+        }
     }
 }
