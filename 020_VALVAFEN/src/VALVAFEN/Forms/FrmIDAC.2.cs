@@ -648,8 +648,8 @@ namespace VALVAFEN.Forms
                     // The limits are converted to the display temperature unit, while the entry is
                     // converted with ToInputUnit3. The comparison depends on both ending up in the
                     // same unit.
-                    min_tC = Utiltity.ConvertDouble(SearchItem_C[0].InDBT.Split(charArray, StringSplitOptions.RemoveEmptyEntries)[0]).ToConstConvert(UnitCode.TemperatureUnit);
-                    max_tC = Utiltity.ConvertDouble(SearchItem_C[0].InDBT.Split(charArray, StringSplitOptions.RemoveEmptyEntries)[1]).ToConstConvert(UnitCode.TemperatureUnit);
+                    min_tC = Utiltity.ConvertDouble(SearchItem_C[0].InDBT.Split(charArray, StringSplitOptions.RemoveEmptyEntries)[0]).ToOutputUnit(UnitCode.TemperatureUnit, false);
+                    max_tC = Utiltity.ConvertDouble(SearchItem_C[0].InDBT.Split(charArray, StringSplitOptions.RemoveEmptyEntries)[1]).ToOutputUnit(UnitCode.TemperatureUnit, false);
 
                     double thatValue = Utiltity.ConvertDouble(txtInDBT_Cool.Text).ToInputUnit3(UnitCode.TemperatureUnit);
                     if (!string.IsNullOrEmpty(txtInDBT_Cool.Text))
@@ -683,8 +683,8 @@ namespace VALVAFEN.Forms
                         return tipsMessage;
                     }            
 
-                    min_tH = Utiltity.ConvertDouble(SearchItem_H[0].InDBT.Split(charArray, StringSplitOptions.RemoveEmptyEntries)[0]).ToConstConvert(UnitCode.TemperatureUnit);
-                    max_tH = Utiltity.ConvertDouble(SearchItem_H[0].InDBT.Split(charArray, StringSplitOptions.RemoveEmptyEntries)[1]).ToConstConvert(UnitCode.TemperatureUnit);
+                    min_tH = Utiltity.ConvertDouble(SearchItem_H[0].InDBT.Split(charArray, StringSplitOptions.RemoveEmptyEntries)[0]).ToOutputUnit(UnitCode.TemperatureUnit, false);
+                    max_tH = Utiltity.ConvertDouble(SearchItem_H[0].InDBT.Split(charArray, StringSplitOptions.RemoveEmptyEntries)[1]).ToOutputUnit(UnitCode.TemperatureUnit, false);
 
                     double thatValue = Utiltity.ConvertDouble(txtInDBT_Heat.Text).ToInputUnit3(UnitCode.TemperatureUnit);
                     if (!string.IsNullOrEmpty(txtInDBT_Heat.Text))
