@@ -285,5 +285,39 @@ namespace VALVAFEN.Tests
                 Assert.Equal("VM-120W/A", Assert.Single(floor.ViewODUSList).GetSelectModelItem().Name);
             }
         }
+
+        private static List<string> GridCells(Form f, string grid)
+        {
+            return ((DataGridView)Field(f, grid)).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToList();
+        }
+
+        /// <summary>
+        /// The tables the unit choices read, opened from the main window's menus: 维护 >
+        /// 内机静压高低顺序维护 (static pressures by model), 系统 > 推荐 > 室外机推荐 and 推荐内机.
+        /// </summary>
+        [Fact]
+        public void UnitTablesOpenFromTheMenusWithTheProductRows()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                List<string> pressures = null, outdoor = null, indoor = null;
+                WhenShown<FrmidusPressEdit>(f => { pressures = GridCells(f, "dvgparts"); f.DialogResult = DialogResult.Cancel; });
+                Click(frm, "内机静压高低顺序维护ToolStripMenuItem_Click");
+                WhenShown<GarsaLin.Forms.FrmODURecommend>(f => { outdoor = GridCells(f, "dgvODURecommend"); f.DialogResult = DialogResult.Cancel; });
+                Click(frm, "toolStripMenuItem1_Click");
+                WhenShown<GarsaLin.Forms.FrmRoomIdus>(f => { indoor = GridCells(f, "dgvRoomIdus"); f.DialogResult = DialogResult.Cancel; });
+                Click(frm, "tsmiRecommendIdu_Click");
+
+                Assert.Empty(boxes.Texts);
+                Assert.Contains("VX-22D", pressures);
+                Assert.Contains("VX-36D", pressures);
+                Assert.Contains("10~100", pressures);
+                Assert.Contains("VO-224W;VO-280W", outdoor);
+                Assert.Contains("VX-56C", indoor);
+                Assert.Contains("VX-28D", indoor);
+            }
+        }
     }
 }
