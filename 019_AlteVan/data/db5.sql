@@ -83,10 +83,10 @@ INSERT INTO `Outdoor` (`Outdoor_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`Odus
 -- the outdoor models named as the product names them (capacity, then '/'), which FrmODAC reads the capacity from
 INSERT INTO `Outdoor` (`Outdoor_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`OdusSeries`,`IsStandard`,`DisplayOrder`,`SortNumber`,`IsHeatPump`,`Frequency`,`Frequency2`,`Voltage`,`Voltage2`,`Phase`,`Remark`,`Refrigerant`,`DefaultCoolLr`,`DefaultHeatLr`,`MinCoolLr`,`MinHeatLr`,`MaxCoolLr`,`MaxHeatLr`) VALUES (4,'V系列迷你','V series Mini',1,'VM',0,4,4,1,'50','','380~415V','',3,'型号名带能力','R410A',1.0,1.0,0.5,0.5,1.3,1.3);
 INSERT INTO `odus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Freq`,`FuncType`,`Volt`,`Phases`,`CoolCap`,`HeatCap`,`IsCN`,`MA2`,`IsHeat`,`TypeFAC`,`sType`,`MaxIDUs`,`Weight`,`Noise`,`Height`,`Width`,`Length`,`Refrigerant`,`GasPipeDia`,`LiPipeDia`,`HPGasPipeDia`,`Pic_Name`,`ModulesBranchName`,`Breaker`,`MCA`,`MOP`,`RefVol`,`GPipe_Unit`) VALUES
- (1,'VO-120W','V外机120','VO-120W','VS',50,1,'380-415',3,12.0,13.5,0,0,1,1,0,7,180,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','32A','22','32',5.2,'mm'),
- (1,'VO-224W','V外机224','VO-224W','VS',50,1,'380-415',3,22.4,25.0,0,0,1,1,0,13,230,58,'1615','1340','765','R410A',22.2,9.52,19.05,'vo224.png','','40A','30','40',8.0,'mm'),
- (1,'VO-280W','V外机280','VO-280W','VS',50,1,'380-415',3,28.0,31.5,0,0,1,1,0,16,250,60,'1615','1340','765','R410A',25.4,12.7,22.2,'vo280.png','','50A','36','50',9.5,'mm'),
- (1,'VO-224C','V外机224单冷','VO-224C','VS',50,0,'380-415',3,22.4,0,0,0,0,1,0,13,225,58,'1615','1340','765','R410A',22.2,9.52,19.05,'vo224.png','','40A','30','40',8.0,'mm'),
+ (1,'VO-120W/A','V外机120','VO-120W/A','VS',50,1,'380-415',3,12.0,13.5,0,0,1,1,0,7,180,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','32A','22','32',5.2,'mm'),
+ (1,'VO-224W/A','V外机224','VO-224W/A','VS',50,1,'380-415',3,22.4,25.0,0,0,1,1,0,13,230,58,'1615','1340','765','R410A',22.2,9.52,19.05,'vo224.png','','40A','30','40',8.0,'mm'),
+ (1,'VO-280W/A','V外机280','VO-280W/A','VS',50,1,'380-415',3,28.0,31.5,0,0,1,1,0,16,250,60,'1615','1340','765','R410A',25.4,12.7,22.2,'vo280.png','','50A','36','50',9.5,'mm'),
+ (1,'VO-224C/A','V外机224单冷','VO-224C/A','VS',50,0,'380-415',3,22.4,0,0,0,0,1,0,13,225,58,'1615','1340','765','R410A',22.2,9.52,19.05,'vo224.png','','40A','30','40',8.0,'mm'),
  (2,'VO-120N','VO-120N','VO-120N','VSN',60,1,'208-230',1,12.0,13.5,2,0,1,1,0,7,175,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','40A','28','40',5.2,'inch');
 INSERT INTO `odus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Freq`,`FuncType`,`Volt`,`Phases`,`CoolCap`,`HeatCap`,`IsCN`,`MA2`,`IsHeat`,`TypeFAC`,`sType`,`MaxIDUs`,`Weight`,`Noise`,`Height`,`Width`,`Length`,`Refrigerant`,`GasPipeDia`,`LiPipeDia`,`HPGasPipeDia`,`Pic_Name`,`ModulesBranchName`,`Breaker`,`MCA`,`MOP`,`RefVol`,`GPipe_Unit`) VALUES
  (1,'VM-120W/A','V迷你120','VM-120W/A','VM',50,1,'380-415',3,12.0,13.5,0,0,1,1,0,7,180,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','32A','22','32',5.2,'mm'),
@@ -129,15 +129,15 @@ INSERT INTO `BranchSort` (`ID`,`Sort`,`SortCN`,`SortEN`,`ImageName`,`Level`,`Typ
 INSERT INTO `ModeConverterSort` (`ID`,`Sort`,`SortCN`,`SortEN`,`ImageName`,`Level`,`SplitCount`,`DisplayOrder`,`IsDisPlay`,`Remark`) VALUES (1,'MC-1','模式转换器1','Mode converter 1','mc1.png',1,1,1,1,''),(2,'MC-4','模式转换器4','Mode converter 4','mc4.png',1,4,2,1,'');
 INSERT INTO `Resolution` (`ID`,`Level`,`Remark`) VALUES (1,'1','');
 INSERT INTO `BuildingType` (`BuildingType_Ch`,`BuildingType_En`,`BuildingType_ID`,`Display_Order`,`Type`,`Remark`,`lang_id`) VALUES ('住宅','Residence',1,1,0,'',0),('办公楼','Office building',2,2,0,'',0),('酒店','Hotel',3,3,0,'',0),('住宅','Residence',1,1,1,'',0);
-INSERT INTO `OdusImportParameter` (`OdusName`,`PictureName`) VALUES ('VO-120W','vo120.png'),('VO-224W','vo224.png');
-INSERT INTO `OdusRecommend` (`AreaId`,`IdusName`,`OdusName`,`IsRecommend`) VALUES (1,'VX-28D','VO-120W',1),(1,'VX-56C','VO-224W;VO-280W',0);
+INSERT INTO `OdusImportParameter` (`OdusName`,`PictureName`) VALUES ('VO-120W/A','vo120.png'),('VO-224W/A','vo224.png');
+INSERT INTO `OdusRecommend` (`AreaId`,`IdusName`,`OdusName`,`IsRecommend`) VALUES (1,'VX-28D','VO-120W/A',1),(1,'VX-56C','VO-224W/A;VO-280W/A',0);
 INSERT INTO `odusmodify` (`Type`,`OutName`,`InTemp`,`OutTemp`,`Capacity`,`Q`) VALUES (1,1,27,35,100,12.0),(1,1,27,35,50,6.3),(2,1,20,7,100,13.5);
 INSERT INTO `LanguageType` (`LanguageName`,`LanguageCode`) VALUES ('中文','lang-zh'),('English','lang-en');
 INSERT INTO `CalculateParameter` (`ParaValue`,`OtherParaValue`,`ParaRangeMin`,`ParaRangeMax`,`OtherMin`,`OtherMax`,`ParaType`,`CalculateValue`) VALUES ('1','-','0','30','-','-','1','0.022'),('2','-','30','60','-','-','1','0.054'),('3','-','0','10','-','-','2','1.0');
-INSERT INTO `RefrigerantModel` (`Type`,`OdusModel`) VALUES (1,'VO-120W,VO-224W'),(2,'VO-280W');
+INSERT INTO `RefrigerantModel` (`Type`,`OdusModel`) VALUES (1,'VO-120W/A,VO-224W/A'),(2,'VO-280W/A');
 INSERT INTO `DesignCondition` (`IsCooling`,`OutDBT`,`OutWBT`,`InDBT`,`InWBT`,`InRelativeHumidity`,`FuncType`,`OutRelativeHumidity`) VALUES (0,'-5,48','-5,30','16,32','14,24','30,80',0,'30,90'),(1,'-20,24','-20,18','15,27','10,24','30,80',0,'30,90'),(0,'-5,48','-5,30','16,32','14,24','30,80',1,'30,90'),(1,'-20,24','-20,18','15,27','10,24','30,80',1,'30,90'),(0,'-5,48','-5,30','16,32','14,24','30,80',2,'30,90'),(1,'-20,24','-20,18','15,27','10,24','30,80',2,'30,90'),(0,'-5,48','-5,30','16,32','14,24','30,80',3,'30,90'),(1,'-20,24','-20,18','15,27','10,24','30,80',3,'30,90'),(0,'-5,48','-5,30','16,32','14,24','30,80',4,'30,90'),(1,'-20,24','-20,18','15,27','10,24','30,80',4,'30,90');
 INSERT INTO `IdusCapacity` (`Area_ID`,`MaxCapacity`,`IdusCapacity`,`MinCapacity`,`ConductingSectional`,`GroundSectional`,`Type`) VALUES (1,3.0,10,0,1.5,1.5,1),(1,6.0,16,3.0,2.5,2.5,1),(1,12.0,25,6.0,4,4,1);
-INSERT INTO `OdusPressure` (`Outdoor_ID`,`Series`,`OdusModel`,`Pressure_Optional`,`Description`,`IsRecommend`) VALUES (1,'VS','VO-120W','0~40','',1),(1,'VS','VO-224W,VO-280W','0~80','',1);
+INSERT INTO `OdusPressure` (`Outdoor_ID`,`Series`,`OdusModel`,`Pressure_Optional`,`Description`,`IsRecommend`) VALUES (1,'VS','VO-120W/A','0~40','',1),(1,'VS','VO-224W/A,VO-280W/A','0~80','',1);
 INSERT INTO `ModeConverterModel` (`AreaId`,`Model`,`Frequency`,`SplitCount`,`OduType`,`Breaker`,`Voltage`,`PLineCount`,`PLineDia`) VALUES (1,'MC-1',50,1,'VHR','6A','220-240',3,1.5),(1,'MC-4',50,4,'VHR','10A','220-240',3,1.5);
 INSERT INTO `IdusImportParameter` (`IdusName`,`PictureName`) VALUES ('VX-28D','duct.png'),('VX-56C','cassette.png');
 INSERT INTO `FH_Capacity` (`RoomID`,`BuildingTypeID`,`Capacity`,`Description`,`Type`,`CapacityMin`,`CapacityMax`) VALUES (1,1,80,'',1,60,100),(2,1,70,'',1,50,90);
@@ -149,15 +149,15 @@ INSERT INTO `FrostingCoefficient` (`Odoor_DBT`,`Coefficient`) VALUES (-7,0.88),(
 INSERT INTO `IdusRecommend` (`AreaId`,`RoomId`,`IndoorSerialId`,`IdusName`,`Freq`,`Phase`,`Volt`,`DisPlay`,`IsRecommend`) VALUES (1,1,2,'VX-56C',50,1,'220-240',1,1),(1,2,1,'VX-28D',50,1,'220-240',1,1);
 INSERT INTO `HW_Generator` (`Type`,`Freq`,`IsCN`,`Name`,`NameCustomer`) VALUES (1,50,0,'HG-80','HG-80'),(2,50,0,'HT-80','HT-80');
 INSERT INTO `HW_WaterTank` (`Class`,`Name`,`NameCustomer`,`Volume`) VALUES ('1','WT-200','WT-200',200),('1','WT-300','WT-300',300);
-INSERT INTO `HW_WaterTank_Odus` (`WaterTankModel`,`OdusModel`,`IsCollocation`) VALUES ('WT-200','VO-120W',2),('WT-300','VO-224W',2);
-INSERT INTO `HW_WaterTankMaxQty` (`OdusModel`,`MaxQty`) VALUES ('VO-120W',1),('VO-224W',2),('VO-280W',2);
+INSERT INTO `HW_WaterTank_Odus` (`WaterTankModel`,`OdusModel`,`IsCollocation`) VALUES ('WT-200','VO-120W/A',2),('WT-300','VO-224W/A',2);
+INSERT INTO `HW_WaterTankMaxQty` (`OdusModel`,`MaxQty`) VALUES ('VO-120W/A',1),('VO-224W/A',2),('VO-280W/A',2);
 INSERT INTO `HW_WaterPipe` (`WaterTankModel`,`PipeModel`) VALUES ('WT-200','DN20'),('WT-300','DN25');
 INSERT INTO `CoolingFallHeightCoefficien` (`Type`,`Capacity`,`FallHeight`,`PipeLength`,`Coefficien`) VALUES (0,'|120|224|280|',0,10,1.0),(0,'|120|224|280|',10,50,0.95),(0,'|120|224|280|',30,100,0.9);
 INSERT INTO `HeatingFallHeightCoefficien` (`Type`,`Capacity`,`FallHeight`,`PipeLength`,`Coefficien`) VALUES (0,'|120|224|280|',0,10,1.0),(0,'|120|224|280|',10,50,0.97),(0,'|120|224|280|',30,100,0.93);
 INSERT INTO `CoolingMatchCoefficient` (`DistributionRate`,`Odoor_DBT`,`InDBT`,`TC`,`PI`) VALUES (1.0,35,19,1.0,1.0),(1.2,35,19,1.05,1.08),(0.8,35,19,0.9,0.85);
 INSERT INTO `HeatingMatchCoefficient` (`DistributionRate`,`Odoor_WBT`,`InDBT`,`TC`,`PI`) VALUES (1.0,6,20,1.0,1.0),(1.2,6,20,1.04,1.07),(0.8,6,20,0.92,0.86);
-INSERT INTO `SysCheck` (`Model`,`Type`) VALUES ('VO-120W',1),('VO-224W',1),('VO-280W',2);
-INSERT INTO `SysCheckItem` (`Type`,`SysCheckId`,`SortNumber`,`CheckType`,`CheckValue`,`Title`,`OdusModels`,`OdusCoolCaps`,`OutdoorIds`,`Description`) VALUES (1,1,1,1,'90','最大配管长度','VO-120W,VO-224W','12,22.4','1',''),(1,1,2,2,'30','最大落差','VO-120W,VO-224W','12,22.4','1',''),(2,2,1,1,'120','最大配管长度','VO-280W','28','1','');
+INSERT INTO `SysCheck` (`Model`,`Type`) VALUES ('VO-120W/A',1),('VO-224W/A',1),('VO-280W/A',2);
+INSERT INTO `SysCheckItem` (`Type`,`SysCheckId`,`SortNumber`,`CheckType`,`CheckValue`,`Title`,`OdusModels`,`OdusCoolCaps`,`OutdoorIds`,`Description`) VALUES (1,1,1,1,'90','最大配管长度','VO-120W/A,VO-224W/A','12,22.4','1',''),(1,1,2,2,'30','最大落差','VO-120W/A,VO-224W/A','12,22.4','1',''),(2,2,1,1,'120','最大配管长度','VO-280W/A','28','1','');
 INSERT INTO `PipingThickness` (`Caliber`,`PipingType`,`Thickness_metric`,`Thickness_im`) VALUES ('6.35','O','0.8','0.031'),('9.52','O','0.8','0.031'),('12.7','O','0.8','0.031'),('15.88','O','1.0','0.039'),('19.05','1/2H','1.0','0.039'),('22.2','1/2H','1.0','0.039');
 INSERT INTO `Accessory` (`AreaId`,`IsFan`,`Model`,`Name`,`NameCN`,`XK`,`YK`,`JS`,`BPXH`,`BPLX`,`XKCustomer`,`YKCustomer`,`BPXHCustomer`) VALUES (1,0,'WC-1','Wired controller','线控器','WC-1','RC-1','WC-1/RC-1','','','WC-1','RC-1',''),(1,1,'WC-2','Wired controller','线控器','WC-2','RC-2','WC-2/RC-2','','','WC-2','RC-2','');
 INSERT INTO `NewWindPressure` (`AreaId`,`Model`,`IsRecommend`,`Pressure`) VALUES (1,'VX-71C',1,100);
@@ -166,14 +166,14 @@ INSERT INTO `OdusTubeTie` (`AreaId`,`Type`,`MinEnergy`,`MaxEnergy`,`LTubeDiamete
 INSERT INTO `IdusBranchTubeTie` (`AreaId`,`Type`,`MinEnergy`,`MaxEnergy`,`LTubeDiameter`,`GTubeDiameter1`,`GTubeDiameter2`) VALUES (1,1,'','2.8','6.35','9.52',''),(1,1,'2.8','5.6','6.35','12.7',''),(1,1,'5.6','','9.52','15.88','');
 INSERT INTO `IdusBranchTubeTie` (`AreaId`,`Type`,`MinEnergy`,`MaxEnergy`,`LTubeDiameter`,`GTubeDiameter1`,`GTubeDiameter2`) VALUES (1,4,'','2.8','6.35','9.52',''),(1,4,'2.8','5.6','6.35','12.7',''),(1,4,'5.6','','9.52','15.88',''),(1,5,'','5.6','6.35','12.7',''),(1,5,'5.6','','9.52','15.88','');
 INSERT INTO `OdusSeriesRecommend` (`FuncType`,`AreaId`,`Model`,`BuildingTypeID`,`IsRecommend`) VALUES (1,1,'VS','1,2,3',1),(0,1,'VS','1,2',0);
-INSERT INTO `OdusLimitCapacity` (`OdusModel`,`FHCapacity`,`WaterVolume`) VALUES ('VO-120W',8,300),('VO-224W',16,600);
+INSERT INTO `OdusLimitCapacity` (`OdusModel`,`FHCapacity`,`WaterVolume`) VALUES ('VO-120W/A',8,300),('VO-224W/A',16,600);
 INSERT INTO `OdusDesignCondition` (`LangID`,`RegionID`,`IsCooling`,`MaxInDBT`,`MinInDBT`,`MaxOutDBT`,`MinOutDBT`) VALUES (0,1,0,32,16,48,-5),(0,1,1,27,15,24,-20),(0,2,0,32,16,48,-5),(0,2,1,27,15,24,-20),(0,3,0,32,16,48,-5),(0,3,1,27,15,24,-20),(1,1,0,32,16,48,-5),(1,1,1,27,15,24,-20),(1,2,0,32,16,48,-5),(1,2,1,27,15,24,-20),(1,3,0,32,16,48,-5),(1,3,1,27,15,24,-20);
-INSERT INTO `modifyID` (`SeriesName`,`ModelName`,`SortId`) VALUES ('VS','VO-120W',1),('VS','VO-224W',1),('VS','VO-280W',1);
+INSERT INTO `modifyID` (`SeriesName`,`ModelName`,`SortId`) VALUES ('VS','VO-120W/A',1),('VS','VO-224W/A',1),('VS','VO-280W/A',1);
 INSERT INTO `AHUCheck` (`Model`,`Cap_Switch`) VALUES ('KIT-140','1'),('KIT-280','2'),('KIT-140+KIT-140','1+1');
 INSERT INTO `CoefficientSH` (`Serial`,`GroupID`,`Capacity`,`I_RelHumid`,`Odoor_DBT`,`InDBT_20`,`InDBT_22`,`InDBT_24`,`InDBT_26`,`InDBT_27`) VALUES ('Duct',1,2.8,0.5,35,0.78,0.8,0.82,0.84,0.85),('Duct',1,3.6,0.5,35,0.76,0.78,0.8,0.82,0.83);
 INSERT INTO `CoolingCoefficient` (`I_RelHumid`,`Odoor_DBT`,`InDBT_19`,`InDBT_20`,`InDBT_22`,`InDBT_24`,`InDBT_26`,`InDBT_27`) VALUES (0.5,35,0.94,0.96,0.98,1.0,1.02,1.03),(0.5,30,0.98,1.0,1.02,1.04,1.06,1.07);
 INSERT INTO `HeatingCoefficient` (`I_RelHumid`,`Odoor_DBT`,`InDBT_15`,`InDBT_18`,`InDBT_20`,`InDBT_22`) VALUES (0.85,7,1.05,1.02,1.0,0.98),(0.85,-7,0.8,0.78,0.76,0.74);
-INSERT INTO `BranchModel` (`AreaId`,`BranchModel`,`BranchModelCustomer`,`LoadMax`,`LoadMin`,`SplitCount`,`Type`,`OdusModels`) VALUES (1,'YB-01','YB-01','20','-',2,1,'VO-120W,VO-224W'),(1,'YB-02','YB-02','30','20',2,1,'VO-280W'),(1,'TB-04','TB-04','40','-',4,2,'VO-224W,VO-280W');
+INSERT INTO `BranchModel` (`AreaId`,`BranchModel`,`BranchModelCustomer`,`LoadMax`,`LoadMin`,`SplitCount`,`Type`,`OdusModels`) VALUES (1,'YB-01','YB-01','20','-',2,1,'VO-120W/A,VO-224W/A'),(1,'YB-02','YB-02','30','20',2,1,'VO-280W/A'),(1,'TB-04','TB-04','40','-',4,2,'VO-224W/A,VO-280W/A');
 INSERT INTO `idus_im` (`Name`,`NameCN`,`SeriesName`,`FuncType`,`Class`,`Freq`,`CoolCap`,`HeatCap`,`Breaker`,`PLineDia`) VALUES ('VX-28N','VX-28N','Duct','1','Duct','60',9.6,10.9,'15A',14);
 INSERT INTO `odus_im` (`Name`,`SeriesName`,`FuncType`,`Freq`,`Volt`,`CoolCap`,`HeatCap`,`NameCN`,`NameCustomer`) VALUES ('VO-120N','VSN','1','60','208-230','41000','46000','VO-120N','VO-120N');
 -- load-calculation parameters read by BurthenParameterHelper (not part of the typed DataSet)

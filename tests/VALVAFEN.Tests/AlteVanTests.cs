@@ -23,7 +23,7 @@ namespace VALVAFEN.Tests
         public void OutdoorListFiltersByAreaSeriesFrequencyAndType()
         {
             var names = ODUSHelper.GetList(true, "1", "VS", 50, 1, true).Select(p => p.Name).ToList();
-            Assert.Equal(new[] { "VO-120W", "VO-224W", "VO-280W" }, names);
+            Assert.Equal(new[] { "VO-120W/A", "VO-224W/A", "VO-280W/A" }, names);
             Assert.Empty(ODUSHelper.GetList(true, "2", "VSN", 60, 1, true));
             Assert.Single(ODUSHelper.GetList(false, "2", "VSN", 60, 1, true));
         }

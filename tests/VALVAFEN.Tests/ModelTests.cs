@@ -40,7 +40,7 @@ namespace VALVAFEN.Tests
             floor.AllRoomUnit.Add(living);
             floor.AllRoomUnit.Add(bedroom);
 
-            floor.ODACUnitList.Add(new ODACUnit { Name = "VO-120W", SystemNum = "F1_1", Num = 1, CoolCap = 12 });
+            floor.ODACUnitList.Add(new ODACUnit { Name = "VO-120W/A", SystemNum = "F1_1", Num = 1, CoolCap = 12 });
             project.AllFloor.Add(floor);
             return project;
         }
@@ -75,7 +75,7 @@ namespace VALVAFEN.Tests
                 Assert.Equal("entrance", Assert.Single(idac.connectPointList).Position);
                 Assert.Equal(idac.UnitId, Assert.Single(living.ListViewIDUS).IN_Unit.UnitId);
                 ODACUnit odac = Assert.Single(f.ODACUnitList);
-                Assert.Equal("VO-120W", odac.Name);
+                Assert.Equal("VO-120W/A", odac.Name);
                 Assert.Equal("F1_1", odac.SystemNum);
             }
             finally
@@ -96,13 +96,13 @@ namespace VALVAFEN.Tests
             Assert.NotSame(floor, copy);
             Assert.Equal(floor.FloorName, copy.FloorName);
             Assert.Equal(2, copy.AllRoomUnit.Count);
-            Assert.Equal("VO-120W", Assert.Single(copy.ODACUnitList).Name);
+            Assert.Equal("VO-120W/A", Assert.Single(copy.ODACUnitList).Name);
             Assert.Equal("IDU-28", copy.AllRoomUnit[0].IDACUnitList[0].Name);
             // Changing the copy leaves the source floor as it was.
             copy.AllRoomUnit[0].IDACUnitList.Clear();
-            copy.ODACUnitList[0].Name = "VO-224W";
+            copy.ODACUnitList[0].Name = "VO-224W/A";
             Assert.Single(floor.AllRoomUnit[0].IDACUnitList);
-            Assert.Equal("VO-120W", floor.ODACUnitList[0].Name);
+            Assert.Equal("VO-120W/A", floor.ODACUnitList[0].Name);
         }
 
         [Fact]

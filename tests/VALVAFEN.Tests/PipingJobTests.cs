@@ -189,7 +189,7 @@ namespace VALVAFEN.Tests
                 ChooseModel(second, "VX-36D");
                 // as FrmODAC leaves the chosen outdoor model
                 AlteVan.db5DataSet.odusDataTable odus = new AlteVan.db5DataSet.odusDataTable();
-                odus.ImportRow(new AlteVan.db5DataSetTableAdapters.odusTableAdapter().GetData().First(r => r.Name == "VO-120W"));
+                odus.ImportRow(new AlteVan.db5DataSetTableAdapters.odusTableAdapter().GetData().First(r => r.Name == "VO-120W/A"));
                 floor.ViewODUSList[0].SelectedModelItem = odus;
                 // the second branch, below the first, feeds both indoor units
                 branch = floor.BranchUnitList[1];
@@ -268,7 +268,7 @@ namespace VALVAFEN.Tests
                 BranchQuickLinkedToTwoIndoorUnits(frm, out IDACUnit first, out IDACUnit second);
                 BranchUnit below = floor.BranchUnitList[1];
                 AlteVan.db5DataSet.odusDataTable odus = new AlteVan.db5DataSet.odusDataTable();
-                odus.ImportRow(new AlteVan.db5DataSetTableAdapters.odusTableAdapter().GetData().First(r => r.Name == "VO-120W"));
+                odus.ImportRow(new AlteVan.db5DataSetTableAdapters.odusTableAdapter().GetData().First(r => r.Name == "VO-120W/A"));
                 floor.ViewODUSList[0].SelectedModelItem = odus;
 
                 // an indoor unit's own pipe by its capacity, up to 2.8 kW, then up to 5.6 kW

@@ -86,10 +86,10 @@ namespace VALVAFEN.Tests
                 viewIdus.IdacControllerList.Add(new IdacController { ControllerName = "RC-" + n, CustomerName = "RC-" + n, Quantity = 1, ControllerType = 1 });
                 living.ListViewIDUS.Add(viewIdus);
                 floor.AllRoomUnit.Add(living);
-                ODACUnit odac = new ODACUnit { Name = "VO-120W", SubSerial = "VS", SubSerialEN = "VS", SystemNum = "F" + n + "_1", Num = 1, CoolCap = 12 };
+                ODACUnit odac = new ODACUnit { Name = "VO-120W/A", SubSerial = "VS", SubSerialEN = "VS", SystemNum = "F" + n + "_1", Num = 1, CoolCap = 12 };
                 floor.ODACUnitList.Add(odac);
                 View_ODUS viewOdus = new View_ODUS(odac, project, floor);
-                viewOdus.SelectedModelItem.ImportRow(AlteVan.ODUSHelper.GetODUSByName("1", "VO-120W", 1, 50, true));
+                viewOdus.SelectedModelItem.ImportRow(AlteVan.ODUSHelper.GetODUSByName("1", "VO-120W/A", 1, 50, true));
                 floor.ViewODUSList.Add(viewOdus);
                 project.AllFloor.Add(floor);
             }
@@ -134,7 +134,7 @@ namespace VALVAFEN.Tests
                 Assert.NotEmpty(doc.Tables);
                 string cells = string.Join("|", doc.Tables.SelectMany(t => t.Rows).SelectMany(r => r.GetTableCells()).Select(c => c.GetText()));
                 Assert.Contains("ReportTest", cells);
-                Assert.Contains("VO-120W", cells);
+                Assert.Contains("VO-120W/A", cells);
             }
         }
 
@@ -190,7 +190,7 @@ namespace VALVAFEN.Tests
                 ISheet proposal = workbook.GetSheet("F1-Proposal");
                 string cells = string.Join("|", Enumerable.Range(0, proposal.LastRowNum + 1).Select(proposal.GetRow).Where(r => r != null)
                     .SelectMany(r => r.Cells).Select(c => c.ToString()));
-                Assert.Contains("VO-120W", cells);
+                Assert.Contains("VO-120W/A", cells);
             }
         }
     

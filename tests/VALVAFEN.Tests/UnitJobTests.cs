@@ -314,7 +314,7 @@ namespace VALVAFEN.Tests
                 Assert.Contains("VX-22D", pressures);
                 Assert.Contains("VX-36D", pressures);
                 Assert.Contains("10~100", pressures);
-                Assert.Contains("VO-224W;VO-280W", outdoor);
+                Assert.Contains("VO-224W/A;VO-280W/A", outdoor);
                 Assert.Contains("VX-56C", indoor);
                 Assert.Contains("VX-28D", indoor);
             }
