@@ -14,7 +14,9 @@ namespace AlteVan
 
         public static List<db5DataSet.SysCheckRow> getDataByModel(string model)
         {
-            return adapter.GetData().Where(p => p.Model == model).ToList();
+            // null when the model has no check rows: the callers test for null, then read row 0
+            List<db5DataSet.SysCheckRow> rows = adapter.GetData().Where(p => p.Model == model).ToList();
+            return rows.Count > 0 ? rows : null;
         }
 
     }

@@ -340,6 +340,23 @@ namespace VALVAFEN
         }
 
         /// <summary>
+        /// 流程图的校核（Check，FlowChart_*的"other_Cal"）：选择系统，再选型校核
+        /// </summary>
+        private void toolStripFlow_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            if (currProject == null || e.ClickedItem.Name != "other_Cal")
+                return;
+            VALVAFEN.Forms.FrmChooseFloor frm = new VALVAFEN.Forms.FrmChooseFloor(currProject);
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                GarsaLin.Forms.FrmAdjustType adjustFrm = new GarsaLin.Forms.FrmAdjustType(this, currProject, frm.ChooseFloor);
+                adjustFrm.ShowDialog();
+                tfNeedPaint = true;
+                FlowChartCommon.Action(FlowAction.IDUS);
+            }
+        }
+
+        /// <summary>
         /// 工具箱页（房间与样板间）拖入的是房间，项目页拖入的是机组
         /// </summary>
         private void tabCustomerProject_SelectedIndexChanged(object sender, EventArgs e)

@@ -1365,6 +1365,7 @@ namespace VALVAFEN
             this.toolStripFlow.Size = new System.Drawing.Size(1280, 64);
             this.toolStripFlow.TabIndex = 0;
             this.toolStripFlow.Text = "toolStripFlow";
+            this.toolStripFlow.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStripFlow_ItemClicked);
             // 
             // btnopenError
             // 

@@ -167,6 +167,7 @@ namespace GarsaLin.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.kbCancel;
             this.ClientSize = new System.Drawing.Size(353, 397);
             this.Controls.Add(this.gbProjectModificationType);
             this.Controls.Add(this.gbchecking);
