@@ -24,36 +24,6 @@ namespace VALVAFEN.Tests
     public class CheckJobTests
     {
         /// <summary>
-        /// The unit switches (UnitConversion) as they were: opening a project changes them.
-        /// </summary>
-        private sealed class KeptUnits : IDisposable
-        {
-            private readonly Dictionary<FieldInfo, object> kept = typeof(UnitConversion).GetFields(BindingFlags.Static | BindingFlags.Public)
-                .Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
-
-            public void Dispose()
-            {
-                foreach (KeyValuePair<FieldInfo, object> field in kept)
-                {
-                    field.Key.SetValue(null, field.Value);
-                }
-            }
-        }
-
-        private static void ClickAt(FrmMain frm, Point at)
-        {
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
-            frm.GetType().GetMethod("panel1_MouseDown", Members).Invoke(frm, new object[] { null, e });
-            frm.GetType().GetMethod("panel1_MouseUp", Members).Invoke(frm, new object[] { null, e });
-        }
-
-        private static void Paint(FrmMain frm)
-        {
-            ((Control)Field(frm, "panel1")).Refresh();
-            Application.DoEvents();
-        }
-
-        /// <summary>
         /// A metric drawing project whose system has the settings' design conditions and its outdoor
         /// unit of the given model (as FrmODAC leaves it), one room with an indoor unit of the first
         /// model (as FrmIDAC leaves it), joined to the outdoor unit by a line drawn with two clicks.

@@ -126,5 +126,56 @@ namespace VALVAFEN.Tests
             Assert.NotNull(project);
             return project;
         }
+            /// <summary>
+        /// The unit switches (UnitConversion) as they were: the main window sets them from the project it
+        /// opens, and later tests expect the ones they started with.
+        /// </summary>
+        internal sealed class KeptUnits : IDisposable
+        {
+            private readonly Dictionary<FieldInfo, object> kept = typeof(GarsaLin.Common.UnitConversion).GetFields(BindingFlags.Static | BindingFlags.Public)
+                .Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
+
+            public void Dispose()
+            {
+                foreach (KeyValuePair<FieldInfo, object> field in kept)
+                {
+                    field.Key.SetValue(null, field.Value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A left click on the drawing area at a plan point (zoom 100%), pressed and released: two of
+        /// them join two connect points.
+        /// </summary>
+        internal static void ClickAt(FrmMain frm, Point at)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+            frm.GetType().GetMethod("panel1_MouseDown", Members).Invoke(frm, new object[] { null, e });
+            frm.GetType().GetMethod("panel1_MouseUp", Members).Invoke(frm, new object[] { null, e });
+        }
+
+        /// <summary>
+        /// The lines are laid out when the drawing area paints.
+        /// </summary>
+        internal static void Paint(FrmMain frm)
+        {
+            ((Control)Field(frm, "panel1")).Refresh();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// An indoor unit from the project tab's package list, dropped into the room.
+        /// </summary>
+        internal static IDACUnit DropIndoorUnit(FrmMain frm, RoomUnit room)
+        {
+            TabControl tabs = (TabControl)Field(frm, "tabCustomerProject");
+            tabs.SelectedTab = (TabPage)Field(frm, "tabProjectExplorer");
+            Panel group = (Panel)frm.panelHash[frm.strCurrChooseACGroup];
+            ListViewItem idu = group.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
+                .First(i => ((FrmMain.ToolData)i.Tag).Type == "idac");
+            Drop(frm, idu, DrawingPoint(frm, 220, 170));
+            return room.IDACUnitList.Last();
+        }
     }
 }

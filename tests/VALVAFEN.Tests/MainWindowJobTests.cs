@@ -165,12 +165,7 @@ namespace VALVAFEN.Tests
                 RoomUnit room = DropRoom(frm);
 
                 // the project tab drops units from the package list of the system's series
-                TabControl tabs = (TabControl)Field(frm, "tabCustomerProject");
-                tabs.SelectedTab = (TabPage)Field(frm, "tabProjectExplorer");
-                Panel group = (Panel)frm.panelHash[frm.strCurrChooseACGroup];
-                ListViewItem idu = group.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
-                    .First(i => ((FrmMain.ToolData)i.Tag).Type == "idac");
-                Drop(frm, idu, DrawingPoint(frm, 220, 170));
+                DropIndoorUnit(frm, room);
                 IDACUnit unit = Assert.Single(room.IDACUnitList);
                 Assert.Single(room.ListViewIDUS, v => v.IN_Unit == unit);
 

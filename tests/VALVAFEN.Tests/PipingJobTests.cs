@@ -65,29 +65,10 @@ namespace VALVAFEN.Tests
             Drop(frm, tool, DrawingPoint(frm, x, y));
         }
 
-        /// <summary>
-        /// A left click on the drawing area at a plan point (zoom 100%), pressed and released.
-        /// </summary>
-        static void ClickAt(FrmMain frm, Point at)
-        {
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
-            frm.GetType().GetMethod("panel1_MouseDown", Members).Invoke(frm, new object[] { null, e });
-            frm.GetType().GetMethod("panel1_MouseUp", Members).Invoke(frm, new object[] { null, e });
-        }
-
         static void DoubleClickAt(FrmMain frm, Point at)
         {
             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 2, at.X, at.Y, 0);
             frm.GetType().GetMethod("panel1_MouseDoubleClick", Members).Invoke(frm, new object[] { null, e });
-        }
-
-        /// <summary>
-        /// The lines are laid out when the drawing area paints.
-        /// </summary>
-        static void Paint(FrmMain frm)
-        {
-            ((Control)Field(frm, "panel1")).Refresh();
-            Application.DoEvents();
         }
 
         static ConnectPoint Point(BaseUnit unit, string position)

@@ -24,38 +24,6 @@ namespace VALVAFEN.Tests
     public class SystemJobTests
     {
         /// <summary>
-        /// The unit switches (UnitConversion) as they were before: the main window sets them from the
-        /// project it opens, and later test classes expect the ones they started with.
-        /// </summary>
-        private sealed class KeptUnits : IDisposable
-        {
-            private readonly Dictionary<FieldInfo, object> kept = typeof(UnitConversion).GetFields(BindingFlags.Static | BindingFlags.Public)
-                .Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
-
-            public void Dispose()
-            {
-                foreach (KeyValuePair<FieldInfo, object> field in kept)
-                {
-                    field.Key.SetValue(null, field.Value);
-                }
-            }
-        }
-
-        /// <summary>
-        /// An indoor unit from the project tab's package list, dropped into the room.
-        /// </summary>
-        private static IDACUnit DropIndoorUnit(FrmMain frm, RoomUnit room)
-        {
-            TabControl tabs = (TabControl)Field(frm, "tabCustomerProject");
-            tabs.SelectedTab = (TabPage)Field(frm, "tabProjectExplorer");
-            Panel group = (Panel)frm.panelHash[frm.strCurrChooseACGroup];
-            ListViewItem idu = group.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
-                .First(i => ((FrmMain.ToolData)i.Tag).Type == "idac");
-            Drop(frm, idu, DrawingPoint(frm, 220, 170));
-            return room.IDACUnitList.Last();
-        }
-
-        /// <summary>
         /// The rows that the main window's error list (错误列表) shows for the current system.
         /// </summary>
         private static List<DataRow> ErrorList(FrmMain frm)

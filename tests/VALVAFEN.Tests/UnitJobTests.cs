@@ -57,20 +57,6 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
-        /// An indoor unit from the project tab's package list, dropped into the room.
-        /// </summary>
-        private static IDACUnit DropIndoorUnit(FrmMain frm, RoomUnit room)
-        {
-            TabControl tabs = (TabControl)Field(frm, "tabCustomerProject");
-            tabs.SelectedTab = (TabPage)Field(frm, "tabProjectExplorer");
-            Panel group = (Panel)frm.panelHash[frm.strCurrChooseACGroup];
-            ListViewItem idu = group.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
-                .First(i => ((FrmMain.ToolData)i.Tag).Type == "idac");
-            Drop(frm, idu, DrawingPoint(frm, 220, 170));
-            return room.IDACUnitList.Last();
-        }
-
-        /// <summary>
         /// 项目 > 新建项目: the wizard's three pages with their defaults but no rooms, then Finish:
         /// one system with its outdoor unit.
         /// </summary>
@@ -124,17 +110,6 @@ namespace VALVAFEN.Tests
             });
             DoubleClick(frm, new Point(unit.Origin.X + 2, unit.Origin.Y + 2));
             return offered;
-        }
-
-        /// <summary>
-        /// A left click on the drawing area at a plan point, pressed and released: two of them
-        /// join two connect points.
-        /// </summary>
-        private static void ClickAt(FrmMain frm, Point at)
-        {
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
-            frm.GetType().GetMethod("panel1_MouseDown", Members).Invoke(frm, new object[] { null, e });
-            frm.GetType().GetMethod("panel1_MouseUp", Members).Invoke(frm, new object[] { null, e });
         }
 
         private static Point HeadPoint(BaseUnit unit, string position)
