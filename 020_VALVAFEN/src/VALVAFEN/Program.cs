@@ -14,6 +14,8 @@ namespace VALVAFEN
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // 注册要本地化的窗体（配置langform）并加载语言
+            Facade.LoadFacade.LoadLangFrm();
             FrmLogon frmLogon = new FrmLogon();
             if (frmLogon.ShowDialog() == DialogResult.OK)
             {
