@@ -76,8 +76,8 @@ CREATE TABLE `SysCheck` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `Model` TEXT DE
 CREATE TABLE `PipingThickness` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `Caliber` TEXT DEFAULT '', `PipingType` TEXT DEFAULT '', `Thickness_metric` TEXT DEFAULT '', `Thickness_im` TEXT DEFAULT '');
 CREATE TABLE `MaxIDUConnCount` (`ID` INTEGER PRIMARY KEY AUTOINCREMENT, `SeriesType` INTEGER DEFAULT 0 CHECK (typeof(`SeriesType`) IN ('integer','null')), `Capacity` DOUBLE DEFAULT 0 CHECK (typeof(`Capacity`) IN ('real','integer','null')), `MaxCount` INTEGER DEFAULT 0 CHECK (typeof(`MaxCount`) IN ('integer','null')));
 -- sample rows (invented)
-INSERT INTO `area` (`Area_ID`,`Name`,`Area_Chinese`,`Area_English`,`OutDoor_Default`,`Series_Default`,`Unit_Default`) VALUES (1,'Asia','亚洲','Asia','1','1,3',0),(2,'North America','北美','North America','2','2',1),(3,'Europe','欧洲','Europe','3','1',0);
-INSERT INTO `Series` (`Series_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`Freq`,`Volt`,`Phase`,`IsHeatPump`,`SortNumber`) VALUES (1,'多联机 V系列','Multi V series',1,'50','380~415V',3,'0,1',1),(2,'多联机 V系列 北美','Multi V series NA',2,'60','208~230V',1,'1',2),(3,'热回收系列','Heat recovery series',1,'50','380~415V',3,'1,3',3);
+INSERT INTO `area` (`Area_ID`,`Name`,`Area_Chinese`,`Area_English`,`OutDoor_Default`,`Series_Default`,`Unit_Default`) VALUES (1,'Asia','亚洲','Asia','1','1,3,4',0),(2,'North America','北美','North America','2','2',1),(3,'Europe','欧洲','Europe','3','1',0);
+INSERT INTO `Series` (`Series_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`Freq`,`Volt`,`Phase`,`IsHeatPump`,`SortNumber`) VALUES (1,'多联机 V系列','Multi V series',1,'50','380~415V',3,'0,1',1),(2,'多联机 V系列 北美','Multi V series NA',2,'60','208~230V',1,'1',2),(3,'热回收系列','Heat recovery series',1,'50','380~415V',3,'1,3',3),(4,'热水系列','Hot water series',1,'50','380~415V',3,'4',4);
 INSERT INTO `Outdoor` (`Outdoor_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`OdusSeries`,`IsStandard`,`DisplayOrder`,`SortNumber`,`IsHeatPump`,`Frequency`,`Frequency2`,`Voltage`,`Voltage2`,`Phase`,`Remark`,`Refrigerant`,`DefaultCoolLr`,`DefaultHeatLr`,`MinCoolLr`,`MinHeatLr`,`MaxCoolLr`,`MaxHeatLr`) VALUES
  (1,'V系列','V series',1,'VS',1,1,1,1,'50','','380~415V','',3,'标准系列','R410A',1.0,1.0,0.5,0.5,1.3,1.3),(2,'V系列北美','V series NA',2,'VSN',1,2,2,1,'60','','208~230V','',1,'North America','R410A',1.0,1.0,0.5,0.5,1.3,1.3),(3,'热回收','Heat recovery',1,'VHR',0,3,3,1,'50','','380~415V','',3,'','R410A',1.0,1.0,0.5,0.5,1.3,1.3);
 -- the outdoor models named as the product names them (capacity, then '/'), which FrmODAC reads the capacity from
@@ -124,13 +124,15 @@ INSERT INTO `CentralControl` (`ControlNameCN`,`ControlNameEN`,`ControlModel`,`Un
 INSERT INTO `IndoorSerial` (`ID`,`Serial`,`SubSerial`,`SubSerialEN`,`ImageName`,`Level`,`lang_id`,`Remark`,`DisplayOrder`,`IsDisPlay`) VALUES
  (1,'Duct','风管机','Duct','duct.png',1,0,'',1,1),(2,'Cassette','卡式机','Cassette','cassette.png',1,0,'',2,1),(3,'AHUKIT','AHU KIT','AHU KIT','kit.png',1,0,'',3,1),
  (4,'WaterIn','水箱','Water tank','tank.png',1,0,'',4,1),(5,'FloorHeating','地暖','Floor heating','floor.png',1,0,'',5,1);
-INSERT INTO `DisplaySeries` (`Type`,`SeriesId`,`AreaId`,`FunType`,`IsEnabled`) VALUES (6,1,1,1,1),(6,2,1,1,1),(6,3,1,1,1),(6,4,1,4,1),(6,5,1,4,1),(1,1,1,1,1),(2,2,1,1,1),(8,1,1,1,1);
+INSERT INTO `DisplaySeries` (`Type`,`SeriesId`,`AreaId`,`FunType`,`IsEnabled`) VALUES (6,1,1,1,1),(6,2,1,1,1),(6,3,1,1,1),(6,1,1,4,1),(6,2,1,4,1),(1,1,1,1,1),(2,2,1,1,1),(8,1,1,1,1);
 INSERT INTO `DisplaySeries` (`Type`,`SeriesId`,`AreaId`,`FunType`,`IsEnabled`) VALUES (6,1,1,3,1),(6,2,1,3,1),(1,1,1,3,1),(4,1,1,3,1),(4,2,1,3,1);
+INSERT INTO `DisplaySeries` (`Type`,`SeriesId`,`AreaId`,`FunType`,`IsEnabled`) VALUES (1,1,1,4,1),(2,2,1,4,1),(3,3,1,4,1),(9,4,1,4,1),(10,5,1,4,1),(12,6,1,4,1);
 INSERT INTO `IdusPressure` (`DisPlay`,`IndoorSerialId`,`Remark`,`AreaID`,`Type`) VALUES (1,1,'',1,1),(2,1,'',1,1);
 INSERT INTO `IdusPressureItem` (`IdusPressureId`,`Model`,`DefaultPressure`,`Pressure_Optional`,`CapacityMin`,`CapacityMax`,`Desctiption`,`IndoorSerialId`,`Hz`) VALUES
  (1,'VX-22D','30','0~50',2.2,3.6,'',1,50),(1,'VX-28D','30','0~50',2.2,3.6,'',1,50),(2,'VX-36D','50','10~100',3.6,7.1,'',1,50);
 INSERT INTO `BranchSort` (`ID`,`Sort`,`SortCN`,`SortEN`,`ImageName`,`Level`,`Type`,`DisplayOrder`,`IsDisPlay`,`Remark`) VALUES
- (1,'Branch-Y','Y型分歧管','Branch','ybranch.png',1,1,1,1,''),(2,'Branch-T4','T型分歧管','T branch','tbranch.png',1,2,2,1,''),(3,'Branch-G','分配器','Distributor','dist.png',1,3,3,1,'');
+ (1,'Branch-Y','Y型分歧管','Branch','ybranch.png',1,1,1,1,''),(2,'Branch-T4','T型分歧管','T branch','tbranch.png',1,2,2,1,''),(3,'Branch-G','分配器','Distributor','dist.png',1,3,3,1,''),
+ (4,'Translator','转换器','Translator','translator.png',1,9,4,1,''),(5,'Generator','发生器','Generator','generator.png',1,10,5,1,''),(6,'WaterPipeLink','补水管连接器','Water pipe link','waterpipelink.png',1,12,6,1,'');
 INSERT INTO `ModeConverterSort` (`ID`,`Sort`,`SortCN`,`SortEN`,`ImageName`,`Level`,`SplitCount`,`DisplayOrder`,`IsDisPlay`,`Remark`) VALUES (1,'MC-1','模式转换器1','Mode converter 1','mc1.png',1,1,1,1,''),(2,'MC-4','模式转换器4','Mode converter 4','mc4.png',1,4,2,1,'');
 INSERT INTO `Resolution` (`ID`,`Level`,`Remark`) VALUES (1,'1','');
 INSERT INTO `BuildingType` (`BuildingType_Ch`,`BuildingType_En`,`BuildingType_ID`,`Display_Order`,`Type`,`Remark`,`lang_id`) VALUES ('住宅','Residence',1,1,0,'',0),('办公楼','Office building',2,2,0,'',0),('酒店','Hotel',3,3,0,'',0),('住宅','Residence',1,1,1,'',0);

@@ -1,0 +1,55 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using VALVAFEN.ACSystem;
+using VALVAFEN.Forms;
+using VALVAFEN.Project;
+using VALVAFEN.Room;
+using Xunit;
+using static VALVAFEN.Tests.FrmMainDriver;
+
+namespace VALVAFEN.Tests
+{
+    /// <summary>
+    /// Job 11, hot water, through FrmMain's own handlers (FrmMainDriver): a hot-water system made
+    /// by the new-project wizard with its generator and water tank, the generator and the tank
+    /// chosen in the dialogs FrmMain opens for them, and a water branch placed and joined.
+    /// </summary>
+    public class HotWaterJobTests
+    {
+        /// <summary>
+        /// 项目 > 新建项目 with the hot-water function type (4) and 空调+热水 ticked, no rooms.
+        /// </summary>
+        static ProjectInfo NewHotWaterProject(FrmMain frm)
+        {
+            WhenShown<FrmProjectSetting>(f =>
+            {
+                Click(f, "btnDown_Click");
+                ((ComboBox)Field(f, "cmbFunType")).SelectedValue = 4;
+                ((CheckBox)Field(f, "chkAC")).Checked = true;
+                ((CheckBox)Field(f, "chkWater")).Checked = true;
+                ((Control)Field(f, "txt_RoomNumber")).Text = "0";
+                Click(f, "btnDown_Click");
+                Click(f, "btnOk_Click");
+            });
+            Click(frm, "kcmProjectNew_Click");
+            return (ProjectInfo)Field(frm, "currProject");
+        }
+
+        [Fact]
+        public void NewHotWaterSystemHasItsGeneratorAndWaterTankBesideTheOutdoorUnit()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                NewHotWaterProject(frm);
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+
+                Assert.Equal(4, floor.IsHeatPump);
+                GeneratorUnti generator = Assert.Single(floor.GeneratorUntiList);
+                WaterTankUnit tank = Assert.Single(floor.WaterTankUnitList);
+                Assert.True(generator.Origin.X > floor.ODACUnitList[0].Origin.X);
+                Assert.True(tank.Origin.X > generator.Origin.X);
+            }
+        }
+    }
+}
