@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using VALVAFEN.ACSystem;
+using GarsaLin.Forms;
 using VALVAFEN.Forms;
 using VALVAFEN.Project;
 using VALVAFEN.Room;
@@ -49,6 +51,56 @@ namespace VALVAFEN.Tests
                 WaterTankUnit tank = Assert.Single(floor.WaterTankUnitList);
                 Assert.True(generator.Origin.X > floor.ODACUnitList[0].Origin.X);
                 Assert.True(tank.Origin.X > generator.Origin.X);
+            }
+        }
+
+        static void DoubleClickAt(FrmMain frm, BaseUnit unit)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 2, unit.Origin.X + 5, unit.Origin.Y + 5, 0);
+            frm.GetType().GetMethod("panel1_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, e });
+        }
+
+        [Fact]
+        public void GeneratorPipeIsSetInTheDialogADoubleClickOpens()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                NewHotWaterProject(frm);
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+                WhenShown<FrmGenerator>(f =>
+                {
+                    ((TextBox)Field(f, "txtBranchLength")).Text = "12";
+                    ((TextBox)Field(f, "txtCurveNum")).Text = "3";
+                    Click(f, "KbOK_Click");
+                });
+                DoubleClickAt(frm, floor.GeneratorUntiList[0]);
+
+                GeneratorUnti generator = Assert.Single(floor.GeneratorUntiList);
+                Assert.Equal(12, generator.PipingLength);
+                Assert.Equal(3, generator.ElbowPipe);
+            }
+        }
+
+        [Fact]
+        public void WaterTankPipeIsSetInTheDialogADoubleClickOpensOnceTheUserAgrees()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                NewHotWaterProject(frm);
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+                AnswerMessageBox(DialogResult.Yes);
+                WhenShown<FrmWaterTank>(f =>
+                {
+                    ((TextBox)Field(f, "txtBranchLength")).Text = "8";
+                    Click(f, "KbOK_Click");
+                });
+                DoubleClickAt(frm, floor.WaterTankUnitList[0]);
+
+                WaterTankUnit tank = Assert.Single(floor.WaterTankUnitList);
+                Assert.Equal(8, tank.PipingLength);
+                // the pipe data was refreshed after the change: the dialog closed with OK
+                Assert.Empty(Application.OpenForms.OfType<FrmWaterTank>());
+                Assert.False(floor.NeedPromptIDACSelected);
             }
         }
     }

@@ -353,8 +353,8 @@ namespace GarsaLin.Common
             }
             
             // The tank's pipe link gets its own relationship row under the link's UnitId, with a
-            // generator or translator parent. Its tail is not checked for null here, unlike the
-            // other loops.
+            // generator or translator parent. A link with no joined entrance is skipped, as in the
+            // other loops (a tank copied by its dialog holds an empty link).
             foreach (var unit in floor.WaterTankUnitList)
             {
                 Predicate<ConnectPoint> prefunc1 = null;
@@ -364,6 +364,7 @@ namespace GarsaLin.Common
                     continue;
 
                 var cpEntrance = unit.WaterPipeLinkUnit.connectPointList.Find(o => o.Position == "entrance");
+                if (cpEntrance == null || cpEntrance.tailUnit == null) continue;
                 if (cpEntrance.tailUnit.conUnitName == "generator")
                 {
                     dr = DataRelationship.NewRow();
