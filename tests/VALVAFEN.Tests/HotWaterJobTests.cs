@@ -20,9 +20,10 @@ namespace VALVAFEN.Tests
     public class HotWaterJobTests
     {
         /// <summary>
-        /// 项目 > 新建项目 with the hot-water function type (4) and 空调+热水 ticked, no rooms.
+        /// 项目 > 新建项目 with the hot-water function type (4) and 空调+热水 ticked (and 地暖 too when
+        /// floorHeating), no rooms.
         /// </summary>
-        static ProjectInfo NewHotWaterProject(FrmMain frm)
+        static ProjectInfo NewHotWaterProject(FrmMain frm, bool floorHeating = false)
         {
             WhenShown<FrmProjectSetting>(f =>
             {
@@ -30,6 +31,7 @@ namespace VALVAFEN.Tests
                 ((ComboBox)Field(f, "cmbFunType")).SelectedValue = 4;
                 ((CheckBox)Field(f, "chkAC")).Checked = true;
                 ((CheckBox)Field(f, "chkWater")).Checked = true;
+                ((CheckBox)Field(f, "chkFloor")).Checked = floorHeating;
                 ((Control)Field(f, "txt_RoomNumber")).Text = "0";
                 Click(f, "btnDown_Click");
                 Click(f, "btnOk_Click");
@@ -101,6 +103,30 @@ namespace VALVAFEN.Tests
                 // the pipe data was refreshed after the change: the dialog closed with OK
                 Assert.Empty(Application.OpenForms.OfType<FrmWaterTank>());
                 Assert.False(floor.NeedPromptIDACSelected);
+            }
+        }
+
+        [Fact]
+        public void WaterPipeLinkOfAWaterAndFloorHeatingSystemIsNamedInTheDialogADoubleClickOpens()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                NewHotWaterProject(frm, true);
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+                WaterTankUnit tank = Assert.Single(floor.WaterTankUnitList);
+                Assert.NotEmpty(floor.RadiantFloorHeatingUnitList);
+                WaterPipeLinkUnit link = tank.WaterPipeLinkUnit;
+                Assert.True(link.Origin.X > floor.GeneratorUntiList[0].Origin.X && link.Origin.X < tank.Origin.X);
+                WhenShown<FrmBranchGAndST>(f =>
+                {
+                    ((TextBox)Field(f, "txtFlag")).Text = "WL-A";
+                    Click(f, "KbOK_Click");
+                });
+                DoubleClickAt(frm, link);
+
+                Assert.Equal("WL-A", tank.WaterPipeLinkUnit.UnitFlag);
+                Assert.Equal(link.UnitId, tank.WaterPipeLinkUnit.UnitId);
+                Assert.Empty(Application.OpenForms.OfType<FrmBranchGAndST>());
             }
         }
     }
