@@ -117,6 +117,8 @@ namespace VALVAFEN.Tests
                 Assert.NotEmpty(floor.RadiantFloorHeatingUnitList);
                 WaterPipeLinkUnit link = tank.WaterPipeLinkUnit;
                 Assert.True(link.Origin.X > floor.GeneratorUntiList[0].Origin.X && link.Origin.X < tank.Origin.X);
+                // the wizard joins the link's entrance to the generator
+                Assert.Equal("generator", link.connectPointList.Single(p => p.Position == "entrance").tailUnit.conUnitName);
                 WhenShown<FrmBranchGAndST>(f =>
                 {
                     ((TextBox)Field(f, "txtFlag")).Text = "WL-A";
