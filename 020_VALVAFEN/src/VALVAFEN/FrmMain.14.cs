@@ -118,10 +118,7 @@ namespace VALVAFEN
                     tempRoomUnit.Num = currChooseFloor.RoomNum;
                     tempRoomUnit.UnitFlag = currChooseFloor.FloorName + "_Room_" + tempRoomUnit.Num;
                     // the room starts from the system's indoor conditions, as the project settings hand them on
-                    tempRoomUnit.InDBT_C = currChooseFloor.InDBT_C;
-                    tempRoomUnit.InWBT_C = currChooseFloor.InWBT_C;
-                    tempRoomUnit.RelativeHumidity_C = currChooseFloor.RelativeHumidity_C;
-                    tempRoomUnit.InDBT_H = currChooseFloor.InDBT_H;
+                    tempRoomUnit.TakeIndoorConditions(currChooseFloor);
                     // The room is drawn and initialised before it is added to the floor, so the
                     // floor only ever holds initialised rooms.
                     DrawRoomUnit.NewDrawRoom(tempRoomUnit, sb.Text);

@@ -363,10 +363,7 @@ namespace VALVAFEN.Forms
                             curUnit.FloorId = curFloor.FloorId;
                             curUnit.UnitFlag = curFloor.FloorName + "_Room_" + (j + 1);
                             // the room starts from the system's indoor conditions, as the settings hand them on
-                            curUnit.InDBT_C = curFloor.InDBT_C;
-                            curUnit.InWBT_C = curFloor.InWBT_C;
-                            curUnit.RelativeHumidity_C = curFloor.RelativeHumidity_C;
-                            curUnit.InDBT_H = curFloor.InDBT_H;
+                            curUnit.TakeIndoorConditions(curFloor);
                             // Every default room takes the first entry of the room-type list. If
                             // the list is empty the room has no name, and no indoor unit is
                             // recommended for it.

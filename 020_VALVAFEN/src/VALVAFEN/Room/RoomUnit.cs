@@ -110,6 +110,16 @@ namespace VALVAFEN.Room
         public bool ChangedInWBT_C { get; set; }
         public bool ChangedRelativeHumidity_C { get; set; }
         public bool ChangedInDBT_H { get; set; }
+        /// <summary>
+        /// 新房间从系统的室内设计条件开始（项目设置交给系统的条件）
+        /// </summary>
+        public void TakeIndoorConditions(Floor floor)
+        {
+            InDBT_C = floor.InDBT_C;
+            InWBT_C = floor.InWBT_C;
+            RelativeHumidity_C = floor.RelativeHumidity_C;
+            InDBT_H = floor.InDBT_H;
+        }
         #endregion
 
         #region 设备
