@@ -26,4 +26,5 @@ rc=${PIPESTATUS[0]}
 set -e
 # the closing line in the plain form: N passed, N failed
 awk '/^=== TEST EXECUTION SUMMARY ===/{s=1} s && /Total:/{gsub(",","");for(i=1;i<=NF;i++){if($i=="Total:")t=$(i+1);if($i=="Failed:")f=$(i+1);if($i=="Errors:")e=$(i+1)}} END{print "tests: " t-f-e " passed, " f+e " failed"}' "$out"
+rm -f "$out"
 exit $rc
