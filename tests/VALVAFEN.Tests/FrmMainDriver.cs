@@ -177,5 +177,24 @@ namespace VALVAFEN.Tests
             Drop(frm, idu, DrawingPoint(frm, 220, 170));
             return room.IDACUnitList.Last();
         }
+            /// <summary>
+        /// 项目 > 新建项目: the wizard's pages with their defaults but the function type (and what
+        /// secondPage sets there), with no rooms of its own (房间数 0: the wizard puts a recommended
+        /// indoor unit into each room it makes), then Finish.
+        /// </summary>
+        internal static ProjectInfo NewProjectWithoutRooms(FrmMain frm, int funType = 1, Action<FrmProjectSetting> secondPage = null)
+        {
+            WhenShown<FrmProjectSetting>(f =>
+            {
+                Click(f, "btnDown_Click");
+                ((ComboBox)Field(f, "cmbFunType")).SelectedValue = funType;
+                secondPage?.Invoke(f);
+                ((Control)Field(f, "txt_RoomNumber")).Text = "0";
+                Click(f, "btnDown_Click");
+                Click(f, "btnOk_Click");
+            });
+            Click(frm, "kcmProjectNew_Click");
+            return (ProjectInfo)Field(frm, "currProject");
+        }
     }
 }

@@ -25,19 +25,12 @@ namespace VALVAFEN.Tests
         /// </summary>
         static ProjectInfo NewHotWaterProject(FrmMain frm, bool floorHeating = false)
         {
-            WhenShown<FrmProjectSetting>(f =>
+            return NewProjectWithoutRooms(frm, 4, f =>
             {
-                Click(f, "btnDown_Click");
-                ((ComboBox)Field(f, "cmbFunType")).SelectedValue = 4;
                 ((CheckBox)Field(f, "chkAC")).Checked = true;
                 ((CheckBox)Field(f, "chkWater")).Checked = true;
                 ((CheckBox)Field(f, "chkFloor")).Checked = floorHeating;
-                ((Control)Field(f, "txt_RoomNumber")).Text = "0";
-                Click(f, "btnDown_Click");
-                Click(f, "btnOk_Click");
             });
-            Click(frm, "kcmProjectNew_Click");
-            return (ProjectInfo)Field(frm, "currProject");
         }
 
         [Fact]

@@ -21,26 +21,6 @@ namespace VALVAFEN.Tests
     public class PipingJobTests
     {
         /// <summary>
-        /// 项目 > 新建项目: the wizard's three pages with their defaults, then Finish; with no
-        /// rooms of its own (房间数 0), so that only the rooms and units the test places stand on the
-        /// floor (the wizard puts a recommended indoor unit into each room it makes, which the quick
-        /// link would join too).
-        /// </summary>
-        static ProjectInfo NewProject(FrmMain frm, int funType = 1)
-        {
-            WhenShown<FrmProjectSetting>(f =>
-            {
-                Click(f, "btnDown_Click");
-                ((ComboBox)Field(f, "cmbFunType")).SelectedValue = funType;
-                ((Control)Field(f, "txt_RoomNumber")).Text = "0";
-                Click(f, "btnDown_Click");
-                Click(f, "btnOk_Click");
-            });
-            Click(frm, "kcmProjectNew_Click");
-            return (ProjectInfo)Field(frm, "currProject");
-        }
-
-        /// <summary>
         /// A rectangle room from the tool box dropped at (x, y), and an indoor unit from the project
         /// tab dropped into it.
         /// </summary>
@@ -110,7 +90,7 @@ namespace VALVAFEN.Tests
         {
             using (FrmMain frm = OpenMainWindow())
             {
-                NewProject(frm);
+                NewProjectWithoutRooms(frm);
                 Floor floor = (Floor)Field(frm, "currChooseFloor");
                 IDACUnit idu = DropRoomWithIndoorUnit(frm, 200, 150);
                 ConnectPoint exit = Point(floor.ODACUnitList[0], "exit_first");
@@ -137,7 +117,7 @@ namespace VALVAFEN.Tests
         {
             using (FrmMain frm = OpenMainWindow())
             {
-                NewProject(frm);
+                NewProjectWithoutRooms(frm);
                 Floor floor = (Floor)Field(frm, "currChooseFloor");
                 BranchUnit branch = BranchQuickLinkedToTwoIndoorUnits(frm, out IDACUnit first, out IDACUnit second);
                 BranchUnit below = floor.BranchUnitList[1];
@@ -163,7 +143,7 @@ namespace VALVAFEN.Tests
         {
             using (FrmMain frm = OpenMainWindow())
             {
-                ProjectInfo project = NewProject(frm);
+                ProjectInfo project = NewProjectWithoutRooms(frm);
                 Floor floor = (Floor)Field(frm, "currChooseFloor");
                 BranchUnit branch = BranchQuickLinkedToTwoIndoorUnits(frm, out IDACUnit first, out IDACUnit second);
                 ChooseModel(first, "VX-28D");
@@ -199,7 +179,7 @@ namespace VALVAFEN.Tests
             using (FrmMain frm = OpenMainWindow())
             {
                 // a heat recovery system (外机功能类型 热回收) has mode converters in its unit list
-                NewProject(frm, 3);
+                NewProjectWithoutRooms(frm, 3);
                 Floor floor = (Floor)Field(frm, "currChooseFloor");
                 Assert.Equal(3, floor.IsHeatPump);
                 IDACUnit idu = DropRoomWithIndoorUnit(frm, 200, 300);
@@ -244,7 +224,7 @@ namespace VALVAFEN.Tests
         {
             using (FrmMain frm = OpenMainWindow())
             {
-                NewProject(frm);
+                NewProjectWithoutRooms(frm);
                 Floor floor = (Floor)Field(frm, "currChooseFloor");
                 BranchQuickLinkedToTwoIndoorUnits(frm, out IDACUnit first, out IDACUnit second);
                 BranchUnit below = floor.BranchUnitList[1];

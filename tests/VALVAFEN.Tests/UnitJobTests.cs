@@ -62,16 +62,8 @@ namespace VALVAFEN.Tests
         /// </summary>
         private static Floor OpenSystem(FrmMain frm)
         {
-            WhenShown<FrmProjectSetting>(f =>
-            {
-                // no rooms of its own: the rooms are drawn
-                ((Control)Field(f, "txt_RoomNumber")).Text = "0";
-                Click(f, "btnDown_Click");
-                Click(f, "btnDown_Click");
-                Click(f, "btnOk_Click");
-            });
-            Click(frm, "kcmProjectNew_Click");
-            Assert.NotNull(Field(frm, "currProject"));
+            // no rooms of its own: the rooms are drawn
+            Assert.NotNull(NewProjectWithoutRooms(frm));
             // the project tab: the system's unit group
             TabControl tabs = (TabControl)Field(frm, "tabCustomerProject");
             tabs.SelectedTab = (TabPage)Field(frm, "tabProjectExplorer");
