@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Data;
 using System.Linq;
@@ -62,6 +63,38 @@ namespace VALVAFEN.Tests
                 .Where(r => r["Capacity"].ToString() == capacity).ToList();
             Assert.Equal(4, rows.Count);
             Assert.Equal(0.95, rows.Single(r => Convert.ToDouble(r["FallHeight"]) == 10 && Convert.ToDouble(r["PipeLength"]) == 50).Field<double>("Coefficien"), 3);
+        }
+
+        [Fact]
+        public void IndoorUnitsAreImportedFromAFolderForTheAreasOfTheFileName()
+        {
+            // The series and areas come from the file name; the sheet is laid out as
+            // xml/IDUSParameter.xml maps it: a row label in its third column, a unit a column from
+            // the seventh on, the header in the fourth row.
+            string folder = Path.Combine(Path.GetTempPath(), "idus-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var lines = new List<string[]> { new string[0], new string[0], new string[0], new[] { "", "", "No", "Item", "ESP", "Unit", "A", "B" } };
+            foreach (string[] v in new[] { new[] { "1", "ZQ", "ZQ" }, new[] { "3", "ZQ-KT28", "ZQ-KT56" }, new[] { "4", "Heat Pump", "Heat Pump" },
+                new[] { "6", "2.8", "5.6" }, new[] { "7", "3.2", "6.3" }, new[] { "27", "50", "50" } })
+            {
+                lines.Add(new[] { "", "", v[0], "", "", "", v[1], v[2] });
+            }
+            WriteSheet(Path.Combine(Path.GetFileName(folder), "ZQ-[1;2]IDU"), lines.ToArray());
+
+            FrmParameterImport frm = DialogTests.Open<FrmParameterImport>();
+            ((RadioButton)DialogTests.Field(frm, "rad_idus")).Checked = true;
+            ((TextBox)DialogTests.Field(frm, "txt_path")).Text = folder;
+            DialogTests.AnsweringMessages(() => DialogTests.Click(frm, "bntImport_Click"));
+            Assert.Equal("1", ((Label)DialogTests.Field(frm, "lbSuccessCount")).Text);
+            frm.Close();
+
+            foreach (string area in new[] { "1", "2" })
+            {
+                var units = IDUSHelper.GetIDUSRowByRClassAndSeries(true, 1, "ZQ", area, 50, false);
+                Assert.Equal(new[] { "ZQ-KT28", "ZQ-KT56" }, units.Select(p => p.Name));
+                Assert.Equal(5.6, units[1].CoolCap);
+                Assert.Equal("1;2", units[1].Class);
+            }
         }
 
         [Fact]

@@ -33,7 +33,7 @@ namespace VALVAFEN.Forms
         private string excelseries = "";
         /// <summary>
         /// Area list from the brackets in the file name. Every indoor row from that file is stored
-        /// under it as Class.
+        /// under it as Class, and in idus once for each of its areas as AreaID.
         /// </summary>
         private string AreaClass = "";//区域类型,用'/'分隔。
         public FrmParameterImport()
@@ -167,12 +167,12 @@ namespace VALVAFEN.Forms
                 lbSuccessCount.Text = "0";
                 lbFailCount.Text = "0";
                 txt_path.Text = ofd.SelectedPath;
-                // Returns full paths. The text after the last '\' is the bare file name.
+                // Returns full paths. Path.GetFileName gives the bare file name on every system.
                 string[] strName = Directory.GetFiles(txt_path.Text); //获得指定路径下所有的文件名
                 int num = 0;
                 foreach (string s in strName)
                 {
-                    txtShow.Text = txtShow.Text + s.Substring(s.LastIndexOf('\\') + 1) + "\r\n";
+                    txtShow.Text = txtShow.Text + Path.GetFileName(s) + "\r\n";
                     num++;
                 }
 
@@ -687,7 +687,16 @@ namespace VALVAFEN.Forms
                 bSuccess = false;
                 try
                 {
-                    bSuccess = AccessHelper.ExecuteSQL(GetSql(idusNewrow, tableName)) > 0;
+                    // idus holds the unit once for each area of its Class list ("1;2"), under the
+                    // AreaID that the selection reads; idus_im has no AreaID.
+                    foreach (string area in bMetric ? idusNewrow.Class.Split(';') : new string[] { null })
+                    {
+                        if (area != null)
+                        {
+                            idusNewrow.AreaID = Utiltity.ConvertInt(area);
+                        }
+                        bSuccess = AccessHelper.ExecuteSQL(GetSql(idusNewrow, tableName)) > 0;
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -1069,7 +1078,7 @@ namespace VALVAFEN.Forms
             foreach (string s in strName)
             {
                 // The file name is used without its folder. Area and series are both read from it.
-                string filename = s.Substring(s.LastIndexOf('\\') + 1);
+                string filename = Path.GetFileName(s);
                 if (dotype == 0)
                 {
                     int p = filename.IndexOf('[');
