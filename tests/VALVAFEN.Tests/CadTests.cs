@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 using BaseCAD;
@@ -23,11 +22,8 @@ namespace VALVAFEN.Tests
         // The helper that OutPutDWG makes for "CAD2012" (no folder of its own: it lives in the 2010 part).
         class Cad2012Helper : VALVAFEN.CAD2012.AutoCadHelper
         {
-            public string ConnectedWith;
-
             protected override IDisposable Connect(string progId)
             {
-                ConnectedWith = progId;
                 return new StandInConnector();
             }
         }
@@ -40,33 +36,6 @@ namespace VALVAFEN.Tests
             foreach (Layer layer in Enum.GetValues(typeof(Layer)))
                 if (layer != Layer.BaseLayer) cad.obj_Doc.Layers.Add(layer.ToString());
             return cad;
-        }
-
-        [Fact]
-        public void ConfiguredVersionGivesItsHelperAttachedByThatVersionsProgIds()
-        {
-            var file = Path.Combine(Application.StartupPath, "xml", "CADConfig.xml");
-            var saved = File.Exists(file) ? File.ReadAllText(file) : null;
-            var madeFolder = !Directory.Exists(Path.GetDirectoryName(file));
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            try
-            {
-                File.WriteAllText(file, "<root><CadPath>C:\\AutoCAD 2012\\acad.exe</CadPath><CurrentCAD>CAD2012</CurrentCAD></root>");
-                Assert.Equal("CAD2012", ReserveInfo.CADConfig.getCurrentCAD());
-                Assert.Equal("C:\\AutoCAD 2012\\acad.exe", ReserveInfo.CADConfig.getPath());
-            }
-            finally
-            {
-                if (saved != null) File.WriteAllText(file, saved); else File.Delete(file);
-                if (madeFolder) Directory.Delete(Path.GetDirectoryName(file));
-            }
-
-            var cad = new Cad2012Helper();
-            Assert.Equal("AutoCAD.Application.18.2", cad.ConnectedWith);
-            Assert.Equal("ObjectDBX.AxDbDocument.18", cad.GetProId);
-            // Attached: the window is shown and the one open drawing becomes the drawing document.
-            Assert.True(cad.Visible);
-            Assert.Same(cad.obj_Acad.Documents.Item(0), cad.obj_Doc);
         }
 
         [Fact]

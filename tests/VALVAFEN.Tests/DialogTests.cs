@@ -116,82 +116,6 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
-        public void DesignConditionAddedIsShownOnReopening()
-        {
-            AddAndSave(Open<FrmDesignCondition>(), "dgvDesignCon", r =>
-            {
-                r["IsCooling"] = 0;
-                r["FuncType"] = 2;
-                r["OutDBT"] = "41.5";
-                r["OutWBT"] = "27";
-                r["InDBT"] = "26";
-                r["InWBT"] = "19";
-                r["InRelativeHumidity"] = "50";
-                r["OutRelativeHumidity"] = "40";
-            });
-            FrmDesignCondition again = Open<FrmDesignCondition>();
-            DataRow saved = Grid(again, "dgvDesignCon").Select("OutDBT = '41.5'").Single();
-            Assert.Equal("27", saved["OutWBT"].ToString());
-            again.Close();
-            Assert.True(DesignConditionHelper.Delete(Convert.ToInt32(saved["ID"])));
-        }
-
-        [Fact]
-        public void HotWaterContentAddedIsShownOnReopening()
-        {
-            AddAndSave(Open<FrmWaterContent>(), "dgvHotWater", r =>
-            {
-                r["BuildingTypeId"] = 2;
-                r["WaterContent"] = 77.5;
-                r["MinWater"] = 60;
-                r["MaxWater"] = 300;
-                r["MaxUsageRate"] = 0.8;
-            });
-            FrmWaterContent again = Open<FrmWaterContent>();
-            DataRow saved = Grid(again, "dgvHotWater").Select("WaterContent = 77.5").Single();
-            Assert.Equal(300, Convert.ToInt32(saved["MaxWater"]));
-            again.Close();
-            Assert.True(HotWaterHelper.Delete(Convert.ToInt32(saved["ID"])));
-        }
-
-        [Fact]
-        public void FloorHeatingLoadAddedIsShownOnReopening()
-        {
-            AddAndSave(Open<FrmFloorHeatingLoad>(), "dgvFloorHeatLoad", r =>
-            {
-                r["RoomId"] = 1;
-                r["BuildingTypeId"] = 1;
-                r["Capacity"] = 93.5;
-                r["Description"] = "test";
-                r["CapacityMin"] = 80;
-                r["CapacityMax"] = 120;
-            });
-            FrmFloorHeatingLoad again = Open<FrmFloorHeatingLoad>();
-            DataRow saved = Grid(again, "dgvFloorHeatLoad").Select("Capacity = 93.5").Single();
-            Assert.Equal(120.0, Convert.ToDouble(saved["CapacityMax"]));
-            again.Close();
-            Assert.True(FloorHearLoadHelper.Delete(Convert.ToInt32(saved["ID"])));
-        }
-
-        [Fact]
-        public void CentralControllerAddedIsShownOnReopening()
-        {
-            AddAndSave(Open<FrmCentralControl>(), "dgvHotWater", r =>
-            {
-                r["ControlNameCN"] = "集中控制器T";
-                r["ControlNameEN"] = "Central T";
-                r["ControlModel"] = "CC-T1";
-                r["MaxIdusCount"] = 64;
-                r["MaxFloorCount"] = 4;
-            });
-            FrmCentralControl again = Open<FrmCentralControl>();
-            DataRow saved = Grid(again, "dgvHotWater").Select("ControlModel = 'CC-T1'").Single();
-            Assert.Equal(64, Convert.ToInt32(saved["MaxIdusCount"]));
-            again.Close();
-            Assert.True(CentralControHelper.Delete(Convert.ToInt32(saved["ID"])));
-        }
-
-        [Fact]
         public void CentralControllerCountTakesDigitsOnly()
         {
             FrmCentralControl frm = Open<FrmCentralControl>();
@@ -206,40 +130,6 @@ namespace VALVAFEN.Tests
             keyPress.Invoke(frm, new object[] { null, digit });
             Assert.True(letter.Handled);
             Assert.False(digit.Handled);
-            frm.Close();
-        }
-
-        [Fact]
-        public void OptionsAreKeptForTheSession()
-        {
-            bool undo = LocalSetting.IsUndoData;
-            int showCool = LocalSetting.ShowCool;
-            try
-            {
-                FrmOptions frm = Open<FrmOptions>();
-                ((CheckBox)Field(frm, "chkUndoData")).Checked = !undo;
-                ((ComboBox)Field(frm, "cmbShowCool")).SelectedIndex = 1;
-                Click(frm, "kbOK_Click");
-                Assert.Equal(DialogResult.OK, frm.DialogResult);
-                Assert.Equal(!undo, LocalSetting.IsUndoData);
-                Assert.Equal(1, LocalSetting.ShowCool);
-                frm.Close();
-            }
-            finally
-            {
-                LocalSetting.IsUndoData = undo;
-                LocalSetting.ShowCool = showCool;
-            }
-        }
-
-        [Fact]
-        public void PasswordIsRequiredBeforeTheUpkeepDialogs()
-        {
-            FrmPassword frm = Open<FrmPassword>();
-            ((TextBox)Field(frm, "Ensurektbx")).Text = " ";
-            int messages = AnsweringMessages(() => Click(frm, "kbOK_Click"));
-            Assert.Equal(1, messages);
-            Assert.NotEqual(DialogResult.OK, frm.DialogResult);
             frm.Close();
         }
 

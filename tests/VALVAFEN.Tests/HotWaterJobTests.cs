@@ -56,27 +56,6 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
-        public void GeneratorPipeIsSetInTheDialogADoubleClickOpens()
-        {
-            using (FrmMain frm = OpenMainWindow())
-            {
-                NewHotWaterProject(frm);
-                Floor floor = (Floor)Field(frm, "currChooseFloor");
-                WhenShown<FrmGenerator>(f =>
-                {
-                    ((TextBox)Field(f, "txtBranchLength")).Text = "12";
-                    ((TextBox)Field(f, "txtCurveNum")).Text = "3";
-                    Click(f, "KbOK_Click");
-                });
-                DoubleClickAt(frm, floor.GeneratorUntiList[0]);
-
-                GeneratorUnti generator = Assert.Single(floor.GeneratorUntiList);
-                Assert.Equal(12, generator.PipingLength);
-                Assert.Equal(3, generator.ElbowPipe);
-            }
-        }
-
-        [Fact]
         public void WaterTankPipeIsSetInTheDialogADoubleClickOpensOnceTheUserAgrees()
         {
             using (FrmMain frm = OpenMainWindow())

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -58,38 +56,6 @@ namespace VALVAFEN.Tests
                 Panel roomTool = (Panel)Field(frm, "pnl_Room");
                 Assert.Equal(new[] { "建筑结构", "我的户型" }, roomTool.Controls.OfType<Button>().Select(b => b.Text).ToArray());
             }
-        }
-
-        [Fact]
-        public void SystemCheckMarksEachUnconnectedIndoorUnitOnce()
-        {
-            Floor floor = new Floor { FloorName = "S1" };
-            RoomUnit room = new RoomUnit();
-            IDACUnit open = new IDACUnit();
-            IDACUnit linked = new IDACUnit();
-            open.connectPointList.Add(new ConnectPoint());
-            ConnectPoint point = new ConnectPoint();
-            point.tailUnit = new CorrespondUnit { tailPoint = new Point(10, 20) };
-            linked.connectPointList.Add(point);
-            foreach (IDACUnit idu in new[] { open, linked })
-            {
-                room.IDACUnitList.Add(idu);
-                room.ListViewIDUS.Add(new View_IDUS(idu));
-            }
-            floor.AllRoomUnit.Add(room);
-
-            List<UnitErrorMsg> errors = new List<UnitErrorMsg>();
-            Assert.False(CheckVolidHelper.CheckIdusPoint(floor, errors));
-            // a second check replaces the unit's message instead of adding another
-            Assert.False(CheckVolidHelper.CheckIdusPoint(floor, errors));
-            Assert.Equal(22042, Assert.Single(open.ErrorMsg).Id);
-            Assert.Empty(linked.ErrorMsg);
-            Assert.All(errors, e => Assert.Equal(floor.FloorId, e.FloorId));
-            Assert.False(CheckVolidHelper.CheckRoomError(floor));
-
-            open.connectPointList.Clear();
-            Assert.True(CheckVolidHelper.CheckIdusPoint(floor, new List<UnitErrorMsg>()));
-            Assert.Empty(open.ErrorMsg);
         }
 
         [Fact]

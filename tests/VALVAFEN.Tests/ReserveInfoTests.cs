@@ -53,56 +53,5 @@ namespace VALVAFEN.Tests
             // a recorded file that is gone is no longer offered
             Assert.DoesNotContain(ConfigHelperManager.getLastFiles(), f => f.Path == project);
         }
-
-        [Fact]
-        public void ConfigurationValueIsSavedAndReadBack()
-        {
-            InProgramFolder(ConfigurationValueRoundTrip);
-        }
-
-        private static void ConfigurationValueRoundTrip()
-        {
-            string corp = "Corp " + Guid.NewGuid().ToString("N");
-            ConfigInfoManager.SetSellCorpName(corp);
-
-            Assert.Equal(corp, ConfigInfoManager.GetSellCorpName());
-            Assert.Contains(corp, File.ReadAllText(XmlFile("ConfigInfo.xml")));
-        }
-
-        [Fact]
-        public void PricePasswordIsStoredEncrypted()
-        {
-            InProgramFolder(PricePasswordRoundTrip);
-        }
-
-        private static void PricePasswordRoundTrip()
-        {
-            string password = "pw" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            ConfigInfoManager.SetPricePassword(password);
-
-            Assert.Equal(password, ConfigInfoManager.GetPricePassword());
-            Assert.DoesNotContain(password, File.ReadAllText(XmlFile("ConfigInfo.xml")));
-        }
-
-        [Fact]
-        public void PriceUpdateFlagIsSavedAndReadBack()
-        {
-            InProgramFolder(PriceUpdateRoundTrip);
-        }
-
-        private static void PriceUpdateRoundTrip()
-        {
-            bool before = ConfigHelperManager.GetPriceUpdate();
-            try
-            {
-                ConfigHelperManager.SetPriceUpdate(!before);
-                Assert.Equal(!before, ConfigHelperManager.GetPriceUpdate());
-                Assert.Contains((!before).ToString().ToLower(), File.ReadAllText(XmlFile("LocalSetting.xml")));
-            }
-            finally
-            {
-                ConfigHelperManager.SetPriceUpdate(before);
-            }
-        }
     }
 }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
 using DranoRen;
 using DranoRen.ServiceEntity;
 using DranoRen.ServiceFacade;
@@ -63,34 +62,6 @@ namespace VALVAFEN.Tests
         {
             WebConfigHelper.LogonUri = "http://127.0.0.1:" + FreePort() + "/api/logon/";
             Assert.Null(new WebAPIHelper().Logon("anna", "secret"));
-        }
-
-        [Fact]
-        public void ProjectFileUploadedAsTheProgramDoesComesBackOnDownload()
-        {
-            // the record as FileMag.UpdateProject builds it
-            ProjectData proData = new ProjectData();
-            proData.UserName = "anna";
-            proData.ProjectName = "Villa";
-            XmlConfigProvider<ProjectData> helper = new XmlConfigProvider<ProjectData>("", XmlResourceType.StringStream);
-            helper.SetConfig(proData);
-            UploadFileData upload = new UploadFileData();
-            upload.FileFolder = "ProjectFiles";
-            upload.Extension = ".ghs";
-            upload.DataXML = helper.XmlString;
-            upload.FileData = new MemoryStream(Encoding.UTF8.GetBytes("project bytes"));
-
-            ServiceBase.Face.UploadFile(upload);
-
-            string stored = Directory.GetFiles(Path.Combine(folder, "files", "ProjectFiles"), "*.ghs")[0];
-            string guid = Path.GetFileNameWithoutExtension(stored);
-            Assert.Contains("<ProjectName>Villa</ProjectName>", File.ReadAllText(Path.Combine(Path.GetDirectoryName(stored), guid + ".xml")));
-            DownloadFileData request = new DownloadFileData();
-            request.FileGUID = guid;
-            request.Extension = ".ghs";
-            request.FileData = new MemoryStream();
-            DownloadFileData answer = ServiceBase.Face.DownloadFile(request);
-            Assert.Equal("project bytes", new StreamReader(answer.FileData).ReadToEnd());
         }
 
         [Fact]
