@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using System.Data;
-using System.Linq;
 using AlteVan.db5DataSetTableAdapters;
 
 /// <summary>
@@ -8,31 +5,7 @@ using AlteVan.db5DataSetTableAdapters;
 /// </summary>
 namespace AlteVan
 {
-    public class CoolingFallHeightCoefficienHelper
+    public class CoolingFallHeightCoefficienHelper : FallHeightCoefficienHelper<CoolingFallHeightCoefficienTableAdapter, db5DataSet.CoolingFallHeightCoefficienDataTable>
     {
-        private static readonly CoolingFallHeightCoefficienTableAdapter adapter = new CoolingFallHeightCoefficienTableAdapter();
-
-        public static DataTable GetDataByType(int seriesType)
-        {
-            DataTable table = adapter.GetData();
-            DataTable result = table.Clone();
-            foreach (DataRow row in table.Select("Type=" + seriesType))
-                result.ImportRow(row);
-            return result;
-        }
-
-        /// <summary>
-        /// 导入前要删除的行：该系列中符合条件的
-        /// </summary>
-        public static DataTable GetToDeleteData(int seriesType, string whereCriteria)
-        {
-            DataTable table = adapter.GetData();
-            DataTable result = table.Clone();
-            string filter = "Type=" + seriesType + (string.IsNullOrEmpty(whereCriteria) ? "" : " and (" + whereCriteria + ")");
-            foreach (DataRow row in table.Select(filter))
-                result.ImportRow(row);
-            return result;
-        }
-
     }
 }
