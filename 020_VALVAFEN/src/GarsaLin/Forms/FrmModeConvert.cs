@@ -387,6 +387,8 @@ namespace GarsaLin.Forms
             this.txt_Length.Size = new System.Drawing.Size(57, 21);
             this.txt_Length.TabIndex = 0;
             this.txt_Length.Type = AllowType.Decimal;
+            this.txt_Length.TextChanged += new System.EventHandler(this.txt_Length_TextChanged);
+            this.txt_Length.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_Length_KeyPress);
             // 
             // txt_Count
             // 

@@ -313,6 +313,7 @@ namespace GarsaLin.Forms
             this.dgvHotWater.Size = new System.Drawing.Size(650, 319);
             this.dgvHotWater.TabIndex = 11;
             this.dgvHotWater.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvHotWater_EditingControlShowing);
+            this.dgvHotWater.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvHotWater_CellValidating);
             // 
             // btnDelete
             // 

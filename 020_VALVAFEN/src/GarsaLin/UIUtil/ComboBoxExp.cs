@@ -27,6 +27,7 @@ namespace GarsaLin.UIUtil
             dt_Source.Columns.Add("COUNT", typeof(int));
             ComboBox_Load();
             this.Cursor = Cursors.Default;
+            this.KeyUp += new KeyEventHandler(ComboBoxExp_KeyUp);
         }
 
         /// <summary>
