@@ -214,6 +214,7 @@ namespace AlteVan
                     item.DisplayOrder = ((dr["DisplayOrder"] != null) && dr["DisplayOrder"].ToString().Length != 0)
                                             ? Utiltity.ConvertInt(dr["DisplayOrder"].ToString())
                                             : 0;
+                    item.Series_Model = dr["ID"].ToString();
                     items.Add(item);
                 }
             }
