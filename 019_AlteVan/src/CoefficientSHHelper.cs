@@ -15,7 +15,7 @@ namespace AlteVan
         public static db5DataSet.CoefficientSHDataTable GetDataBySerial(string serial)
         {
             db5DataSet.CoefficientSHDataTable result = new db5DataSet.CoefficientSHDataTable();
-            foreach (db5DataSet.CoefficientSHRow row in adapter.GetData().Where(p => p.Serial == serial))
+            foreach (db5DataSet.CoefficientSHRow row in adapter.GetData().Where(p => !p.IsGroupIDNull() && p.GroupID.ToString() == serial))
                 result.ImportRow(row);
             return result;
         }
@@ -41,6 +41,8 @@ namespace AlteVan
 
         public static bool Insert(db5DataSet.CoefficientSHRow row)
         {
+            if (row.IsGroupIDNull())
+                row.GroupID = int.Parse(row.Serial);
             return adapter.Update(row) > 0;
         }
 

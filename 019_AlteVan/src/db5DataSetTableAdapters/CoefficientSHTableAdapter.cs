@@ -12,7 +12,7 @@ namespace AlteVan.db5DataSetTableAdapters
                 "InDBT_33 Double, InDBT_34 Double, Odoor_DBT Double")
         {
             this.AddQuery("DELETE FROM `CoefficientSH` WHERE (`ID` = ?)", "ID");
-            this.AddQuery("DELETE FROM `CoefficientSH` WHERE (`Serial` = ?)", "Serial");
+            this.AddQuery("DELETE FROM `CoefficientSH` WHERE (`GroupID` = ?)", "GroupID");
         }
 
         public virtual int DeleteById(int ID)
