@@ -6701,9 +6701,9 @@ namespace AlteVan {
                 base.Columns.Add(this.columnAreaId);
                 this.columnType = new global::System.Data.DataColumn("Type", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnType);
-                this.columnMinEnergy = new global::System.Data.DataColumn("MinEnergy", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnMinEnergy = new global::System.Data.DataColumn("MinEnergy", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMinEnergy);
-                this.columnMaxEnergy = new global::System.Data.DataColumn("MaxEnergy", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnMaxEnergy = new global::System.Data.DataColumn("MaxEnergy", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMaxEnergy);
                 this.columnLTubeDiameter = new global::System.Data.DataColumn("LTubeDiameter", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLTubeDiameter);
@@ -6798,10 +6798,10 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string MinEnergy {
+            public double MinEnergy {
                 get {
                     try {
-                        return ((string)(this[this.tableOdusTubeTie.MinEnergyColumn]));
+                        return ((double)(this[this.tableOdusTubeTie.MinEnergyColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'MinEnergy\' in table \'OdusTubeTie\' is DBNull.", e);
@@ -6814,10 +6814,10 @@ namespace AlteVan {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public string MaxEnergy {
+            public double MaxEnergy {
                 get {
                     try {
-                        return ((string)(this[this.tableOdusTubeTie.MaxEnergyColumn]));
+                        return ((double)(this[this.tableOdusTubeTie.MaxEnergyColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'MaxEnergy\' in table \'OdusTubeTie\' is DBNull.", e);

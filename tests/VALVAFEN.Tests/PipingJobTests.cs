@@ -173,6 +173,50 @@ namespace VALVAFEN.Tests
             }
         }
 
+        /// <summary>
+        /// 推荐 in FrmODAC on a heat-pump system piped through a Y branch to two indoor units: the
+        /// branch takes its model for the capacity below it, the outdoor unit is kept, and the lines
+        /// show the main pipe (sized by the outdoor unit) apart from a branch pipe (by its indoor unit).
+        /// </summary>
+        [Fact]
+        public void OutdoorUnitIsRecommendedForABranchPipedSystemAndItsLinesShowTheirSizes()
+        {
+            using (UnitJobTests.MessageBoxes boxes = new UnitJobTests.MessageBoxes())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                ProjectInfo project = NewProjectWithoutRooms(frm);
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+                IDACUnit first = DropRoomWithIndoorUnit(frm, 200, 300);
+                IDACUnit second = DropRoomWithIndoorUnit(frm, 400, 300);
+                DropTool(frm, "branch", 150, 220);
+                BranchUnit branch = Assert.Single(floor.BranchUnitList);
+                ODACUnit odu = floor.ODACUnitList[0];
+                ClickAt(frm, Point(odu, "exit_first").headPoint);
+                ClickAt(frm, Point(branch, "entrance").headPoint);
+                Click(frm, "快速连接竖线ToolStripMenuItem_Click");
+                Paint(frm);
+                ChooseModel(first, "VX-28D");
+                ChooseModel(second, "VX-36D");
+                WhenShown<FrmODAC>(f =>
+                {
+                    ((ComboBox)Field(f, "cbOurdoor")).SelectedValue = 4;
+                    ((Control)Field(f, "cboCapacityPercent")).Text = "100";
+                    Click(f, "btnCal_Click");
+                    Click(f, "kbOK_Click");
+                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                });
+                DoubleClickAt(frm, new Point(odu.Origin.X + 2, odu.Origin.Y + 2));
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal("VM-120W/A", floor.ODACUnitList[0].Model);
+                Assert.Equal("YB-01", branch.Model);
+                PipingHelper.RefleshDataSource(floor);
+                // the main pipe by the outdoor unit's 12 kW, each branch pipe by its indoor unit's
+                Assert.Equal("System1_Odac_1:  Φ9.52/Φ15.88(0.00m)  (0)", PipingHelper.GetPipingSizeAndLength(project, floor, odu.ToString()));
+                Assert.Equal("B1_2:  Φ6.35/Φ9.52(0.00m)  (0)", PipingHelper.GetPipingSizeAndLength(project, floor, first.UnitId.ToString()));
+            }
+        }
+
         [Fact]
         public void ModeConverterIsPlacedJoinedAndSetInItsDialog()
         {

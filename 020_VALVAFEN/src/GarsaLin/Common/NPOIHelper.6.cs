@@ -936,7 +936,7 @@ namespace GarsaLin.Common
             if (!bString)
             {
                 var Dttemp = from x in tmpDt.AsEnumerable()
-                             orderby Utiltity.ConvertDouble(x.Field<string>(OrderByName))
+                             orderby Utiltity.ConvertDouble(x[OrderByName])
                              select x;
                 dv = Dttemp.Any() ? Dttemp.CopyToDataTable().DefaultView : tmpDt.Clone().DefaultView;
 
