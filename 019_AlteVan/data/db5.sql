@@ -88,7 +88,9 @@ INSERT INTO `odus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Freq`,
  (1,'VO-224W/A','V外机224','VO-224W/A','VS',50,1,'380-415',3,22.4,25.0,0,0,1,1,0,13,230,58,'1615','1340','765','R410A',22.2,9.52,19.05,'vo224.png','','40A','30','40',8.0,'mm'),
  (1,'VO-280W/A','V外机280','VO-280W/A','VS',50,1,'380-415',3,28.0,31.5,0,0,1,1,0,16,250,60,'1615','1340','765','R410A',25.4,12.7,22.2,'vo280.png','','50A','36','50',9.5,'mm'),
  (1,'VO-224C/A','V外机224单冷','VO-224C/A','VS',50,0,'380-415',3,22.4,0,0,0,0,1,0,13,225,58,'1615','1340','765','R410A',22.2,9.52,19.05,'vo224.png','','40A','30','40',8.0,'mm'),
- (2,'VO-120N','VO-120N','VO-120N','VSN',60,1,'208-230',1,12.0,13.5,2,0,1,1,0,7,175,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','40A','28','40',5.2,'inch');
+ (2,'VO-120N','VO-120N','VO-120N','VSN',60,1,'208-230',1,12.0,13.5,2,0,1,1,0,7,175,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','40A','28','40',5.2,'inch'),
+ (2,'VO-140N','VO-140N','VO-140N','VSN',60,1,'208-230',1,14.0,16.0,2,0,1,1,0,8,185,57,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','40A','30','40',6.0,'inch'),
+ (2,'VO-280N','VO-280N','VO-280N','VSN',60,1,'208-230',1,28.0,31.5,2,0,1,1,0,16,250,60,'1615','1340','765','R410A',25.4,12.7,22.2,'vo280.png','','50A','36','50',9.5,'inch');
 INSERT INTO `odus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Freq`,`FuncType`,`Volt`,`Phases`,`CoolCap`,`HeatCap`,`IsCN`,`MA2`,`IsHeat`,`TypeFAC`,`sType`,`MaxIDUs`,`Weight`,`Noise`,`Height`,`Width`,`Length`,`Refrigerant`,`GasPipeDia`,`LiPipeDia`,`HPGasPipeDia`,`Pic_Name`,`ModulesBranchName`,`Breaker`,`MCA`,`MOP`,`RefVol`,`GPipe_Unit`) VALUES
  (1,'VM-120W/A','V迷你120','VM-120W/A','VM',50,1,'380-415',3,12.0,13.5,0,0,1,1,0,7,180,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','32A','22','32',5.2,'mm'),
  (1,'VM-224W/A','V迷你224','VM-224W/A','VM',50,1,'380-415',3,22.4,25.0,0,0,1,1,0,13,230,58,'1615','1340','765','R410A',22.2,9.52,19.05,'vo224.png','','40A','30','40',8.0,'mm'),
@@ -139,6 +141,9 @@ INSERT INTO `BuildingType` (`BuildingType_Ch`,`BuildingType_En`,`BuildingType_ID
 INSERT INTO `OdusImportParameter` (`OdusName`,`PictureName`) VALUES ('VO-120W/A','vo120.png'),('VO-224W/A','vo224.png');
 INSERT INTO `OdusRecommend` (`AreaId`,`IdusName`,`OdusName`,`IsRecommend`) VALUES (1,'VX-28D','VO-120W/A',1),(1,'VX-56C','VO-224W/A;VO-280W/A',0);
 INSERT INTO `odusmodify` (`Type`,`OutName`,`InTemp`,`OutTemp`,`Capacity`,`Q`) VALUES (1,1,27,35,100,12.0),(1,1,27,35,50,6.3),(2,1,20,7,100,13.5);
+-- each model's own sort (modifyID): VS's larger models, and VSN's at the indoor wet bulb (19) that the system selector looks up
+INSERT INTO `odusmodify` (`Type`,`OutName`,`InTemp`,`OutTemp`,`Capacity`,`Q`) VALUES (1,2,27,35,100,22.4),(2,2,20,7,100,25.0),(1,3,27,35,100,28.0),(2,3,20,7,100,31.5),
+ (1,4,19,35,100,12.0),(1,4,19,35,50,6.3),(2,4,20,7,100,13.5),(1,5,19,35,100,14.0),(1,5,19,35,50,7.3),(2,5,20,7,100,16.0),(1,6,19,35,100,28.0),(1,6,19,35,50,14.6),(2,6,20,7,100,31.5);
 INSERT INTO `LanguageType` (`LanguageName`,`LanguageCode`) VALUES ('中文','lang-zh'),('English','lang-en');
 INSERT INTO `CalculateParameter` (`ParaValue`,`OtherParaValue`,`ParaRangeMin`,`ParaRangeMax`,`OtherMin`,`OtherMax`,`ParaType`,`CalculateValue`) VALUES ('1','-','0','30','-','-','1','0.022'),('2','-','30','60','-','-','1','0.054'),('3','-','0','10','-','-','2','1.0');
 INSERT INTO `RefrigerantModel` (`Type`,`OdusModel`) VALUES (1,'VO-120W/A,VO-224W/A'),(2,'VO-280W/A');
@@ -177,7 +182,7 @@ INSERT INTO `IdusBranchTubeTie` (`AreaId`,`Type`,`MinEnergy`,`MaxEnergy`,`LTubeD
 INSERT INTO `OdusSeriesRecommend` (`FuncType`,`AreaId`,`Model`,`BuildingTypeID`,`IsRecommend`) VALUES (1,1,'VS','1,2,3',1),(0,1,'VS','1,2',0);
 INSERT INTO `OdusLimitCapacity` (`OdusModel`,`FHCapacity`,`WaterVolume`) VALUES ('VO-120W/A',8,300),('VO-224W/A',16,600);
 INSERT INTO `OdusDesignCondition` (`LangID`,`RegionID`,`IsCooling`,`MaxInDBT`,`MinInDBT`,`MaxOutDBT`,`MinOutDBT`) VALUES (0,1,0,32,16,48,-5),(0,1,1,27,15,24,-20),(0,2,0,32,16,48,-5),(0,2,1,27,15,24,-20),(0,3,0,32,16,48,-5),(0,3,1,27,15,24,-20),(1,1,0,32,16,48,-5),(1,1,1,27,15,24,-20),(1,2,0,32,16,48,-5),(1,2,1,27,15,24,-20),(1,3,0,32,16,48,-5),(1,3,1,27,15,24,-20);
-INSERT INTO `modifyID` (`SeriesName`,`ModelName`,`SortId`) VALUES ('VS','VO-120W/A',1),('VS','VO-224W/A',1),('VS','VO-280W/A',1);
+INSERT INTO `modifyID` (`SeriesName`,`ModelName`,`SortId`) VALUES ('VS','VO-120W/A',1),('VS','VO-224W/A',2),('VS','VO-280W/A',3),('VSN','VO-120N',4),('VSN','VO-140N',5),('VSN','VO-280N',6);
 INSERT INTO `AHUCheck` (`Model`,`Cap_Switch`) VALUES ('KIT-140','1'),('KIT-280','2'),('KIT-140+KIT-140','1+1');
 INSERT INTO `CoefficientSH` (`Serial`,`GroupID`,`Capacity`,`I_RelHumid`,`Odoor_DBT`,`InDBT_20`,`InDBT_22`,`InDBT_24`,`InDBT_26`,`InDBT_27`) VALUES ('Duct',1,2.8,0.5,35,0.78,0.8,0.82,0.84,0.85),('Duct',1,3.6,0.5,35,0.76,0.78,0.8,0.82,0.83);
 INSERT INTO `CoolingCoefficient` (`I_RelHumid`,`Odoor_DBT`,`InDBT_19`,`InDBT_20`,`InDBT_22`,`InDBT_24`,`InDBT_26`,`InDBT_27`) VALUES (0.5,35,0.94,0.96,0.98,1.0,1.02,1.03),(0.5,30,0.98,1.0,1.02,1.04,1.06,1.07);

@@ -25,7 +25,7 @@ namespace VALVAFEN.Tests
             var names = ODUSHelper.GetList(true, "1", "VS", 50, 1, true).Select(p => p.Name).ToList();
             Assert.Equal(new[] { "VO-120W/A", "VO-224W/A", "VO-280W/A" }, names);
             Assert.Empty(ODUSHelper.GetList(true, "2", "VSN", 60, 1, true));
-            Assert.Single(ODUSHelper.GetList(false, "2", "VSN", 60, 1, true));
+            Assert.Equal(3, ODUSHelper.GetList(false, "2", "VSN", 60, 1, true).Count);
         }
 
         [Fact]

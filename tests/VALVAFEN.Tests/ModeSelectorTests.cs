@@ -1,5 +1,6 @@
 using System.Linq;
 using AlteVan;
+using BurthenCalculator;
 using IxdaRa;
 using ModeSelector;
 using Xunit;
@@ -7,8 +8,8 @@ using Xunit;
 namespace VALVAFEN.Tests
 {
     // Selection through the facades on the shipped product data (019's sample rows): the
-    // single-phase series VSN (outdoor VO-120N, 12 kW) and the cassette indoor series (ID 2:
-    // VX-56C 5.6 kW, VX-71C 7.1 kW).
+    // single-phase series VSN (outdoor VO-120N 12 kW, VO-140N 14 kW, VO-280N 28 kW) and the
+    // cassette indoor series (ID 2: VX-56C 5.6 kW, VX-71C 7.1 kW).
     public class ModeSelectorTests
     {
         private static OutdoorSerial Vsn()
@@ -48,6 +49,37 @@ namespace VALVAFEN.Tests
             Assert.Equal("VO-120N", selected.Outdoor.Model);
             Assert.All(selected.Rooms, r => Assert.Equal("VX-56C", r.Indoors[0].Model));
             Assert.All(selected.Rooms, r => Assert.Equal(1, r.AdviceIndoorNum));
+        }
+
+        [Fact]
+        public void SystemSelectionSizesTheOutdoorForTheRoomsOfTheHouse()
+        {
+            // 北城 apartment rooms, loads calculated from the city data: a 14 m² bedroom (VX-56C)
+            // and a 26 m² living room (VX-71C) need 12.7 kW at link rate 1.0, two bedrooms more
+            // 23.9 kW; each outdoor's capacity is corrected at the indoor wet bulb (19 °C).
+            string[] uses = { "主卧", "客厅", "次卧", "次卧" };
+            float[] areas = { 14f, 26f, 12f, 10f };
+            string[] outdoors = new[] { 2, 4 }.Select(count =>
+            {
+                ArchBurthenHouse arch = new ArchBurthenHouse { Name = "h", LieCity = "北城", ArchStyle = "公寓", TemperatureNeed = ETemperatureNeed.COOL, PowerMode = EPowerType.单相220V, CoolOutDbTem = 35f, CoolOutWbTem = 24f };
+                for (int i = 0; i < count; i++)
+                {
+                    ArchBurthenRoom room = new ArchBurthenRoom { Name = (i + 1).ToString(), Use = uses[i], RoomNum = i + 1, FloorNum = 1, Area = areas[i], Height = 2.6f, Top = "非顶层", Underground = "非底层", IndoorSerial = new IndoorSerial { ID = 2, Serial = "Cassette", SubSerial = "卡式机" } };
+                    room.Walls.Add(new ArchWall { Area = 10f, IsOutwall = true });
+                    arch.Rooms.Add(room);
+                }
+                BurthenHouse house = HouseBurthenCalculator.S_GetBurthenHouse(arch);
+                BurthenSystem system = new BurthenSystem { AcSystemNum = "1", OutdoorKind = Vsn() };
+                system.Rooms.AddRange(house.Rooms);
+                house.Systems.Add(system);
+
+                ModelSystem selected = SelectorFacade.SelectModel(house).Systems[0];
+
+                Assert.False(selected.SelectionInfo.HasError);
+                return selected.Outdoor.Model;
+            }).ToArray();
+
+            Assert.Equal(new[] { "VO-140N", "VO-280N" }, outdoors);
         }
 
         [Fact]
@@ -103,7 +135,7 @@ namespace VALVAFEN.Tests
         // Outdoor VO-120N, a 10 m main tube to a Y branch, then 5 m to a VX-56C and a last tube to a VX-71C.
         private static LinkSystem Links(float lastTubeLength, out LinkTube main, out LinkBranch branch)
         {
-            Outdoor outdoor = OutdoorHelper.GetOutdoorsForModelSelecting(2, EPowerType.单相220V).Single();
+            Outdoor outdoor = OutdoorHelper.GetOutdoorsForModelSelecting(2, EPowerType.单相220V).Single(x => x.Model == "VO-120N");
             Indoor[] indoors = IndoorHelper.GetIndoorsForModelSelecting(2, EPowerType.单相220V).ToArray();
             branch = new LinkBranch { Num = 1, BranchSort = new BranchSort { ID = 1 } };
             branch.FailTubes.Add(new LinkTube { Num = 2, Length = 5f, FailCell = new LinkIndoor { Indoor = indoors.Single(x => x.Model == "VX-56C") } });
