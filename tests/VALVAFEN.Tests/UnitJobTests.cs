@@ -146,6 +146,33 @@ namespace VALVAFEN.Tests
             }
         }
 
+        /// <summary>
+        /// FrmIDAC's room type (its load limit answered Yes) switches the series to the one
+        /// recommended for the room: a bedroom (2) takes the duct series (1).
+        /// </summary>
+        [Fact]
+        public void RoomTypeChangeTakesTheSeriesRecommendedForTheRoom()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                Floor floor = OpenSystem(frm);
+                IDACUnit unit = DropIndoorUnit(frm, DropRoom(frm));
+                object series = null;
+                WhenShown<FrmIDAC>(f =>
+                {
+                    ((ComboBox)Field(f, "cmb_IdusSerial")).SelectedValue = 2;
+                    WhenShown<GarsaLin.UIUtil.MessageBoxExp>(b => b.DialogResult = DialogResult.Yes);
+                    ((ComboBox)Field(f, "cmbRoomType")).SelectedValue = 2;
+                    series = ((ComboBox)Field(f, "cmb_IdusSerial")).SelectedValue;
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                DoubleClick(frm, new Point(unit.Origin.X + 2, unit.Origin.Y + 2));
+
+                Assert.Equal(1, series);
+            }
+        }
+
         [Fact]
         public void IndoorUnitOfTheAhuKitSeriesTakesAKitFromTheProductData()
         {
