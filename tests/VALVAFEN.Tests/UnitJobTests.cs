@@ -24,7 +24,7 @@ namespace VALVAFEN.Tests
         /// Answers every message box that opens until disposed, and keeps its text: a box the
         /// step did not expect fails the test instead of stopping the run.
         /// </summary>
-        private sealed class MessageBoxes : IDisposable
+        internal sealed class MessageBoxes : IDisposable
         {
             private readonly Timer timer = new Timer { Interval = 100 };
             public readonly List<string> Texts = new List<string>();
@@ -143,6 +143,33 @@ namespace VALVAFEN.Tests
                 // room whose dry bulb is not above its wet bulb)
                 Assert.Equal(floor.InDBT_C, saved.InDBT_C);
                 Assert.True(saved.InDBT_C > saved.InWBT_C);
+            }
+        }
+
+        /// <summary>
+        /// FrmIDAC's room type (its load limit answered Yes) switches the series to the one
+        /// recommended for the room: a bedroom (2) takes the duct series (1).
+        /// </summary>
+        [Fact]
+        public void RoomTypeChangeTakesTheSeriesRecommendedForTheRoom()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                Floor floor = OpenSystem(frm);
+                IDACUnit unit = DropIndoorUnit(frm, DropRoom(frm));
+                object series = null;
+                WhenShown<FrmIDAC>(f =>
+                {
+                    ((ComboBox)Field(f, "cmb_IdusSerial")).SelectedValue = 2;
+                    WhenShown<GarsaLin.UIUtil.MessageBoxExp>(b => b.DialogResult = DialogResult.Yes);
+                    ((ComboBox)Field(f, "cmbRoomType")).SelectedValue = 2;
+                    series = ((ComboBox)Field(f, "cmb_IdusSerial")).SelectedValue;
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                DoubleClick(frm, new Point(unit.Origin.X + 2, unit.Origin.Y + 2));
+
+                Assert.Equal(1, series);
             }
         }
 
