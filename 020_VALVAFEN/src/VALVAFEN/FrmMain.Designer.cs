@@ -251,7 +251,7 @@ namespace VALVAFEN
             // 
             // tsmiProjectManager
             // 
-            this.tsmiProjectManager.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmiProjectNew, this.tsmiProjectOpen, this.tsmiProjectLastOpen, this.tsmiProjectEdit, this.tsmiProjectSave, this.tsmiSave, this.tsmiClose, new System.Windows.Forms.ToolStripMenuItem("上传方案", null, this.UploadProjectFileToolStripMenuItem_Click) });
+            this.tsmiProjectManager.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmiProjectNew, this.tsmiProjectOpen, this.tsmiProjectLastOpen, this.tsmiProjectEdit, this.tsmiProjectSave, this.tsmiSave, this.tsmiClose, new System.Windows.Forms.ToolStripMenuItem("上传方案", null, this.UploadProjectFileToolStripMenuItem_Click, "UploadProjectFileToolStripMenuItem") });
             this.tsmiProjectManager.Name = "tsmiProjectManager";
             // 
             // tsmiSys

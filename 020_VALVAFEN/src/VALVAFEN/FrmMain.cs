@@ -552,6 +552,8 @@ namespace VALVAFEN
 
                 // Init runs after the scale and tab layout are set.
                 Init();
+                // the menus, strips and panels take the language chosen at sign-in
+                Localization.RefreshLanguage(this);
                 #region 判断是否权限控制界面
                 // The user is read before the permission and message steps below, which run only
                 // when software update is enabled.
