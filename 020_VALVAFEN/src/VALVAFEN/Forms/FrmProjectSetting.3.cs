@@ -105,9 +105,7 @@ namespace VALVAFEN.Forms
                 project.CustomInf.Fax = txt_C_Fax.Text;
                 project.ThePerson.Name = cmbExp_Designer.Text;
                 project.ThePerson.Position = txt_D_Position.Text;
-                // Company is filled from the address box, the same source as Address on the next
-                // line.
-                project.ThePerson.Company = txt_D_Address.Text;
+                project.ThePerson.Company = txt_D_Company.Text;
                 project.ThePerson.Address = txt_D_Address.Text;
                 project.ThePerson.Telephone = txt_D_Tel.Text;
                 project.ThePerson.Fax = txt_D_Fax.Text;

@@ -498,8 +498,8 @@ namespace VALVAFEN.Forms
 
                 /* 暖气负荷 */
                 cmbFunType.SelectedValue = _Floor.IsHeatPump;
-                this.cbMainSeries.SelectedValue = _Floor.MainSeries;
-                this.kcb_BuildingType.SelectedValue = _Floor.BuildingFunctionType;
+                this.cbMainSeries.SelectedValue = Utiltity.ConvertInt(_Floor.MainSeries);
+                this.kcb_BuildingType.SelectedValue = Utiltity.ConvertInt(_Floor.BuildingFunctionType);
                 // The water-type group is only shown for type 4. Check boxes are only set, never
                 // cleared, so ticks from earlier stay.
                 if (_Floor.IsHeatPump == 4)
