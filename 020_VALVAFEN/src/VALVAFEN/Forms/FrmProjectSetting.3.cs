@@ -686,6 +686,7 @@ namespace VALVAFEN.Forms
                         curUnit.RoomType = RoomTypeEnum.Rectangle;
                         curUnit.FloorId = CurrFloor.FloorId;
                         curUnit.UnitFlag = CurrFloor.FloorName + "_Room_" + (i + 1);
+                        curUnit.TakeIndoorConditions(CurrFloor);
                         if (roomAll.Count > 0)
                         {
                             if (Localization.Lang == "lang-zh")
