@@ -1486,6 +1486,7 @@ namespace VALVAFEN
             // kcmFloorMenu
             // 
             this.kcmFloorMenu.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+            this.kcmFloorMenu.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.VerticalStackWithOverflow;
             this.kcmFloorMenu.Size = new System.Drawing.Size(224, 25);
             this.kcmFloorMenu.TabIndex = 0;
             // 
