@@ -241,6 +241,34 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void ClickedRoomOfTheWizardIsDeletedWithItsIndoorUnitByTheKey()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                WhenShown<FrmProjectSetting>(f =>
+                {
+                    Click(f, "btnDown_Click");
+                    ((Control)Field(f, "txt_RoomNumber")).Text = "3";
+                    Click(f, "btnDown_Click");
+                    Click(f, "btnOk_Click");
+                });
+                Click(frm, "kcmProjectNew_Click");
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+                RoomUnit room = floor.AllRoomUnit.Single(r => r.UnitFlag == "System1_Room_2");
+                IDACUnit unit = Assert.Single(room.IDACUnitList);
+                // beside its indoor unit (a click on the unit chooses the unit, and Delete takes the unit only)
+                Point inRoom = new Point(room.Origin.X + room.lengthB - 5, room.Origin.Y + 5);
+                Mouse(frm, "panel1_MouseDown", MouseButtons.Left, inRoom.X, inRoom.Y);
+                Mouse(frm, "panel1_MouseUp", MouseButtons.Left, inRoom.X, inRoom.Y);
+
+                AnswerMessageBox(DialogResult.Yes);
+                Key(frm, Keys.Delete);
+                Assert.Equal(new[] { "System1_Room_1", "System1_Room_3" }, floor.AllRoomUnit.Select(r => r.UnitFlag).ToArray());
+                Assert.DoesNotContain(unit, floor.FloorAllUnitList);
+            }
+        }
+
+        [Fact]
         public void RoomIsCopiedPastedAndDeletedFromItsContextMenu()
         {
             using (FrmMain frm = OpenMainWindow())

@@ -156,6 +156,49 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void ProjectSettingsShowTheSavedSeriesAndKeepTheEditInTheSavedFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N") + ".ghs");
+            try
+            {
+                using (FrmMain frm = OpenMainWindow())
+                {
+                    ProjectInfo project = NewProject(frm, "PJ");
+                    Floor system = project.AllFloor[0];
+                    string series = system.MainSeries;
+                    object shownSeries = null;
+                    object shownBuildingType = null;
+                    WhenShown<FrmProjectSetting>(f =>
+                    {
+                        ((Control)Field(f, "txtOwnerAddr")).Text = "Hamburg";
+                        ((Control)Field(f, "txt_D_Company")).Text = "Acme";
+                        ((Control)Field(f, "txt_D_Address")).Text = "Main Street 1";
+                        Click(f, "btnDown_Click");
+                        shownSeries = ((ComboBox)Field(f, "cbMainSeries")).SelectedValue;
+                        shownBuildingType = ((ComboBox)Field(f, "kcb_BuildingType")).SelectedValue;
+                        Click(f, "btnDown_Click");
+                        Click(f, "btnOk_Click");
+                    });
+                    Click(frm, "kcmProjectEdit_Click");
+                    Assert.Equal(series, shownSeries.ToString());
+                    Assert.Equal(system.BuildingFunctionType, shownBuildingType.ToString());
+
+                    AnswerSaveFileDialog(file);
+                    Click(frm, "kcmProjectSave_Click");
+                    ProjectInfo saved = FileMag.OpenProject(file);
+                    Assert.Equal("Hamburg", saved.OwnerAddr);
+                    Assert.Equal("Acme", saved.ThePerson.Company);
+                    Assert.Equal("Main Street 1", saved.ThePerson.Address);
+                    Assert.Equal(series, Assert.Single(saved.AllFloor).MainSeries);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void AutoSaveSettingsAreKeptAndStartTheBackupTimer()
         {
             string dir = Path.Combine(Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N"));
@@ -227,6 +270,10 @@ namespace VALVAFEN.Tests
                 Assert.Equal("Sys2", added.FloorName);
                 Assert.Equal(2, added.Num);
                 Assert.Equal("Sys2_Odac", Assert.Single(added.ODACUnitList).SystemNum);
+                // its room starts from the system's indoor conditions
+                RoomUnit room = Assert.Single(added.AllRoomUnit);
+                Assert.Equal(new[] { added.InDBT_C, added.InWBT_C }, new[] { room.InDBT_C, room.InWBT_C });
+                Assert.True(room.InDBT_C > room.InWBT_C);
                 Assert.Same(added, Field(frm, "currChooseFloor"));
                 Assert.True(frm.dicUndoMan.ContainsKey(2));
                 TreeView tree = (TreeView)Field(frm, "ktvProjectInfo");
