@@ -251,7 +251,7 @@ namespace VALVAFEN
             // 
             // tsmiProjectManager
             // 
-            this.tsmiProjectManager.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmiProjectNew, this.tsmiProjectOpen, this.tsmiProjectLastOpen, this.tsmiProjectEdit, this.tsmiProjectSave, this.tsmiSave, this.tsmiClose, new System.Windows.Forms.ToolStripMenuItem("上传方案", null, this.UploadProjectFileToolStripMenuItem_Click) });
+            this.tsmiProjectManager.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmiProjectNew, this.tsmiProjectOpen, this.tsmiProjectLastOpen, this.tsmiProjectEdit, this.tsmiProjectSave, this.tsmiSave, this.tsmiClose, new System.Windows.Forms.ToolStripMenuItem("上传方案", null, this.UploadProjectFileToolStripMenuItem_Click, "UploadProjectFileToolStripMenuItem") });
             this.tsmiProjectManager.Name = "tsmiProjectManager";
             // 
             // tsmiSys
@@ -1486,6 +1486,7 @@ namespace VALVAFEN
             // kcmFloorMenu
             // 
             this.kcmFloorMenu.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+            this.kcmFloorMenu.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.VerticalStackWithOverflow;
             this.kcmFloorMenu.Size = new System.Drawing.Size(224, 25);
             this.kcmFloorMenu.TabIndex = 0;
             // 
