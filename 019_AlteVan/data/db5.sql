@@ -100,13 +100,13 @@ INSERT INTO `odus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Freq`,
  (1,'VM-120WM/B','VM外机120','VM-120WM/B','VMB',50,1,'380-415',3,12.0,13.5,0,1,1,1,0,7,180,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','32A','22','32',5.2,'mm'),
  (1,'VM-224WM/B','VM外机224','VM-224WM/B','VMB',50,1,'380-415',3,22.4,25.0,0,1,1,1,0,13,230,58,'1615','1340','765','R410A',22.2,9.52,19.05,'vo224.png','','40A','30','40',8.0,'mm');
 INSERT INTO `idus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Class`,`Freq`,`FuncType`,`CoolCap`,`HeatCap`,`Volt`,`Phases`,`Model`,`Refrigerant`,`GasPipeDia`,`LiPipeDia`,`Noise`,`Weight`,`Height`,`Width`,`Length`,`WindVol`,`CorrOne`,`Kit_Line`,`PDF_Name`) VALUES
- (1,'VX-22D','V内机风管22','VX-22D','Duct','Duct',50,1,2.2,2.5,'220-240',1,'VX-22D','R410A','9.52','6.35',28,18,'200','700','450','450','',' ','N/A'),
- (1,'VX-28D','V内机风管28','VX-28D','Duct','Duct',50,1,2.8,3.2,'220-240',1,'VX-28D','R410A','9.52','6.35',29,18,'200','700','450','500','','','N/A'),
- (1,'VX-36D','V内机风管36','VX-36D','Duct','Duct',50,1,3.6,4.0,'220-240',1,'VX-36D','R410A','12.7','6.35',31,21,'200','900','450','600','','','N/A'),
- (1,'VX-56C','V内机卡式56','VX-56C','Cassette','Home',50,1,5.6,6.3,'220-240',1,'VX-56C','R410A','12.7','6.35',35,24,'260','840','840','900','','','N/A'),
- (1,'VX-71C','V内机卡式71','VX-71C','Cassette','Cassette',50,1,7.1,8.0,'220-240',1,'VX-71C','R410A','15.88','9.52',38,26,'260','840','840','1200','','','N/A'),
+ (1,'VX-22D/A','V内机风管22','VX-22D/A','Duct','Duct',50,1,2.2,2.5,'220-240',1,'VX-22D/A','R410A','9.52','6.35',28,18,'200','700','450','450','',' ','N/A'),
+ (1,'VX-28D/A','V内机风管28','VX-28D/A','Duct','Duct',50,1,2.8,3.2,'220-240',1,'VX-28D/A','R410A','9.52','6.35',29,18,'200','700','450','500','','','N/A'),
+ (1,'VX-36D/A','V内机风管36','VX-36D/A','Duct','Duct',50,1,3.6,4.0,'220-240',1,'VX-36D/A','R410A','12.7','6.35',31,21,'200','900','450','600','','','N/A'),
+ (1,'VX-56C/A','V内机卡式56','VX-56C/A','Cassette','Home',50,1,5.6,6.3,'220-240',1,'VX-56C/A','R410A','12.7','6.35',35,24,'260','840','840','900','','','N/A'),
+ (1,'VX-71C/A','V内机卡式71','VX-71C/A','Cassette','Cassette',50,1,7.1,8.0,'220-240',1,'VX-71C/A','R410A','15.88','9.52',38,26,'260','840','840','1200','','','N/A'),
  (1,'KIT-140','KIT-140','KIT-140','AHUKIT','AHUKIT',50,1,14.0,16.0,'220-240',1,'KIT-140','R410A','15.88','9.52',0,12,'380','520','180','0','','','N/A'),
- (2,'VX-28N','VX-28N','VX-28N','Duct','Duct',60,1,2.8,3.2,'208-230',1,'VX-28N','R410A','9.52','6.35',29,18,'200','700','450','500','','','N/A');
+ (2,'VX-28N/A','VX-28N/A','VX-28N/A','Duct','Duct',60,1,2.8,3.2,'208-230',1,'VX-28N/A','R410A','9.52','6.35',29,18,'200','700','450','500','','','N/A');
 INSERT INTO `KITModel` (`AreaID`,`Name`,`Model`,`CoolCap`,`HeatCap`,`CoolCap_Min`,`CoolCap_Max`,`HeatCap_Min`,`HeatCap_Max`,`WindVol_Min`,`WindVol_Max`,`Cubage_Min`,`Cubage_Max`,`Capacity`,`Cap`,`Cap_Switch`,`CorrOne`,`Line_Cur`,`IsComponent`) VALUES
  (1,'KIT-140','KIT-140',14.0,16.0,11.2,16.0,12.5,18.0,1800,2800,1.2,2.0,14.0,'14','1','','1',0),
  (1,'KIT-280','KIT-280',28.0,31.5,22.4,33.5,25.0,37.5,3600,5600,2.4,4.0,28.0,'28','2','','2',0),
@@ -129,9 +129,10 @@ INSERT INTO `IndoorSerial` (`ID`,`Serial`,`SubSerial`,`SubSerialEN`,`ImageName`,
 INSERT INTO `DisplaySeries` (`Type`,`SeriesId`,`AreaId`,`FunType`,`IsEnabled`) VALUES (6,1,1,1,1),(6,2,1,1,1),(6,3,1,1,1),(6,1,1,4,1),(6,2,1,4,1),(1,1,1,1,1),(2,2,1,1,1),(8,1,1,1,1);
 INSERT INTO `DisplaySeries` (`Type`,`SeriesId`,`AreaId`,`FunType`,`IsEnabled`) VALUES (6,1,1,3,1),(6,2,1,3,1),(1,1,1,3,1),(4,1,1,3,1),(4,2,1,3,1);
 INSERT INTO `DisplaySeries` (`Type`,`SeriesId`,`AreaId`,`FunType`,`IsEnabled`) VALUES (1,1,1,4,1),(2,2,1,4,1),(3,3,1,4,1),(9,4,1,4,1),(10,5,1,4,1),(12,6,1,4,1);
-INSERT INTO `IdusPressure` (`DisPlay`,`IndoorSerialId`,`Remark`,`AreaID`,`Type`) VALUES (1,1,'',1,1),(2,1,'',1,1);
+INSERT INTO `IdusPressure` (`DisPlay`,`IndoorSerialId`,`Remark`,`AreaID`,`Type`) VALUES (1,1,'',1,1),(2,1,'',1,1),(1,1,'',1,0),(2,1,'',1,0);
 INSERT INTO `IdusPressureItem` (`IdusPressureId`,`Model`,`DefaultPressure`,`Pressure_Optional`,`CapacityMin`,`CapacityMax`,`Desctiption`,`IndoorSerialId`,`Hz`) VALUES
- (1,'VX-22D','30','0~50',22,36,'',1,50),(1,'VX-28D','30','0~50',22,36,'',1,50),(2,'VX-36D','50','10~100',36,71,'',1,50);
+ (1,'VX-22D/A','30','0~50',22,36,'',1,50),(1,'VX-28D/A','30','0~50',22,36,'',1,50),(2,'VX-36D/A','50','10~100',36,71,'',1,50),
+ (3,'VX-**D/A','30','0~50',22,28,'',1,50),(4,'VX-**D/A','50','10~100',36,71,'',1,50);
 INSERT INTO `BranchSort` (`ID`,`Sort`,`SortCN`,`SortEN`,`ImageName`,`Level`,`Type`,`DisplayOrder`,`IsDisPlay`,`Remark`) VALUES
  (1,'Branch-Y','Y型分歧管','Branch','ybranch.png',1,1,1,1,''),(2,'Branch-T4','T型分歧管','T branch','tbranch.png',1,2,2,1,''),(3,'Branch-G','分配器','Distributor','dist.png',1,3,3,1,''),
  (4,'Translator','转换器','Translator','translator.png',1,9,4,1,''),(5,'Generator','发生器','Generator','generator.png',1,10,5,1,''),(6,'WaterPipeLink','补水管连接器','Water pipe link','waterpipelink.png',1,12,6,1,'');
@@ -139,7 +140,7 @@ INSERT INTO `ModeConverterSort` (`ID`,`Sort`,`SortCN`,`SortEN`,`ImageName`,`Leve
 INSERT INTO `Resolution` (`ID`,`Level`,`Remark`) VALUES (1,'1','');
 INSERT INTO `BuildingType` (`BuildingType_Ch`,`BuildingType_En`,`BuildingType_ID`,`Display_Order`,`Type`,`Remark`,`lang_id`) VALUES ('住宅','Residence',1,1,0,'',0),('办公楼','Office building',2,2,0,'',0),('酒店','Hotel',3,3,0,'',0),('住宅','Residence',1,1,1,'',0);
 INSERT INTO `OdusImportParameter` (`OdusName`,`PictureName`) VALUES ('VO-120W/A','vo120.png'),('VO-224W/A','vo224.png');
-INSERT INTO `OdusRecommend` (`AreaId`,`IdusName`,`OdusName`,`IsRecommend`) VALUES (1,'VX-28D','VO-120W/A',1),(1,'VX-56C','VO-224W/A;VO-280W/A',0);
+INSERT INTO `OdusRecommend` (`AreaId`,`IdusName`,`OdusName`,`IsRecommend`) VALUES (1,'VX-28D/A','VO-120W/A',1),(1,'VX-56C/A','VO-224W/A;VO-280W/A',0);
 INSERT INTO `odusmodify` (`Type`,`OutName`,`InTemp`,`OutTemp`,`Capacity`,`Q`) VALUES (1,1,27,35,100,12.0),(1,1,27,35,50,6.3),(2,1,20,7,100,13.5);
 -- each model's own sort (modifyID): VS's larger models, and VSN's at the indoor wet bulb (19) that the system selector looks up
 INSERT INTO `odusmodify` (`Type`,`OutName`,`InTemp`,`OutTemp`,`Capacity`,`Q`) VALUES (1,2,27,35,100,22.4),(2,2,20,7,100,25.0),(1,3,27,35,100,28.0),(2,3,20,7,100,31.5),
@@ -151,14 +152,14 @@ INSERT INTO `DesignCondition` (`IsCooling`,`OutDBT`,`OutWBT`,`InDBT`,`InWBT`,`In
 INSERT INTO `IdusCapacity` (`Area_ID`,`MaxCapacity`,`IdusCapacity`,`MinCapacity`,`ConductingSectional`,`GroundSectional`,`Type`) VALUES (1,3.0,10,0,1.5,1.5,1),(1,6.0,16,3.0,2.5,2.5,1),(1,12.0,25,6.0,4,4,1);
 INSERT INTO `OdusPressure` (`Outdoor_ID`,`Series`,`OdusModel`,`Pressure_Optional`,`Description`,`IsRecommend`) VALUES (1,'VS','VO-120W/A','0~40','',1),(1,'VS','VO-224W/A,VO-280W/A','0~80','',1);
 INSERT INTO `ModeConverterModel` (`AreaId`,`Model`,`Frequency`,`SplitCount`,`OduType`,`Breaker`,`Voltage`,`PLineCount`,`PLineDia`) VALUES (1,'MC-1',50,1,'VHR','6A','220-240',3,1.5),(1,'MC-4',50,4,'VHR','10A','220-240',3,1.5);
-INSERT INTO `IdusImportParameter` (`IdusName`,`PictureName`) VALUES ('VX-28D','duct.png'),('VX-56C','cassette.png');
+INSERT INTO `IdusImportParameter` (`IdusName`,`PictureName`) VALUES ('VX-28D/A','duct.png'),('VX-56C/A','cassette.png');
 INSERT INTO `FH_Capacity` (`RoomID`,`BuildingTypeID`,`Capacity`,`Description`,`Type`,`CapacityMin`,`CapacityMax`) VALUES (1,1,80,'',1,60,100),(2,1,70,'',1,50,90);
 INSERT INTO `HW_WaterContent` (`BuildingTypeId`,`WaterContent`,`MinWater`,`MaxWater`,`MaxUsageRate`) VALUES (1,60,40,80,0.7),(3,120,80,160,0.5);
 INSERT INTO `AttibuteSeting` (`AttributeName`,`AttributeZH`,`AttributeEN`,`Type`,`IsMetric`,`SortNumber`,`TransType`,`SplitString`) VALUES ('CoolCap','制冷量','Cooling capacity',1,1,1,1,''),('HeatCap','制热量','Heating capacity',1,1,2,1,''),('Noise','噪音','Noise',1,1,3,0,'');
 INSERT INTO `FunType` (`AreaId`,`FunTypeId`,`FunTypeNameCN`,`FunTypeNameEN`,`IsDisPlay`) VALUES (1,1,'热泵','Heat pump',1),(1,0,'单冷','Cooling only',1),(1,4,'热水','Hot water',1),(2,1,'热泵','Heat pump',1);
 INSERT INTO `FunType` (`AreaId`,`FunTypeId`,`FunTypeNameCN`,`FunTypeNameEN`,`IsDisPlay`) VALUES (1,3,'热回收','Heat recovery',1);
 INSERT INTO `FrostingCoefficient` (`Odoor_DBT`,`Coefficient`) VALUES (-7,0.88),(-5,0.86),(0,0.84),(2,0.85),(5,0.92);
-INSERT INTO `IdusRecommend` (`AreaId`,`RoomId`,`IndoorSerialId`,`IdusName`,`Freq`,`Phase`,`Volt`,`DisPlay`,`IsRecommend`) VALUES (1,1,2,'VX-56C',50,1,'220-240',1,1),(1,2,1,'VX-28D',50,1,'220-240',1,1);
+INSERT INTO `IdusRecommend` (`AreaId`,`RoomId`,`IndoorSerialId`,`IdusName`,`Freq`,`Phase`,`Volt`,`DisPlay`,`IsRecommend`) VALUES (1,1,2,'VX-56C/A',50,1,'220-240',1,1),(1,2,1,'VX-28D/A',50,1,'220-240',1,1);
 INSERT INTO `HW_Generator` (`Type`,`Freq`,`IsCN`,`Name`,`NameCustomer`) VALUES (1,50,0,'HG-80','HG-80'),(2,50,0,'HT-80','HT-80');
 INSERT INTO `HW_WaterTank` (`Class`,`Name`,`NameCustomer`,`Volume`) VALUES ('1','WT-200','WT-200',200),('1','WT-300','WT-300',300);
 INSERT INTO `HW_WaterTank_Odus` (`WaterTankModel`,`OdusModel`,`IsCollocation`) VALUES ('WT-200','VO-120W/A',2),('WT-300','VO-224W/A',2);
@@ -172,7 +173,7 @@ INSERT INTO `SysCheck` (`Model`,`Type`) VALUES ('VO-120W/A',1),('VO-224W/A',1),(
 INSERT INTO `SysCheckItem` (`Type`,`SysCheckId`,`SortNumber`,`CheckType`,`CheckValue`,`Title`,`OdusModels`,`OdusCoolCaps`,`OutdoorIds`,`Description`) VALUES (1,1,1,1,'90','最大配管长度','VO-120W/A,VO-224W/A','12,22.4','1',''),(1,1,2,2,'30','最大落差','VO-120W/A,VO-224W/A','12,22.4','1',''),(2,2,1,1,'120','最大配管长度','VO-280W/A','28','1','');
 INSERT INTO `PipingThickness` (`Caliber`,`PipingType`,`Thickness_metric`,`Thickness_im`) VALUES ('6.35','O','0.8','0.031'),('9.52','O','0.8','0.031'),('12.7','O','0.8','0.031'),('15.88','O','1.0','0.039'),('19.05','1/2H','1.0','0.039'),('22.2','1/2H','1.0','0.039');
 INSERT INTO `Accessory` (`AreaId`,`IsFan`,`Model`,`Name`,`NameCN`,`XK`,`YK`,`JS`,`BPXH`,`BPLX`,`XKCustomer`,`YKCustomer`,`BPXHCustomer`) VALUES (1,0,'WC-1','Wired controller','线控器','WC-1','RC-1','WC-1/RC-1','','','WC-1','RC-1',''),(1,1,'WC-2','Wired controller','线控器','WC-2','RC-2','WC-2/RC-2','','','WC-2','RC-2','');
-INSERT INTO `NewWindPressure` (`AreaId`,`Model`,`IsRecommend`,`Pressure`) VALUES (1,'VX-71C',1,100);
+INSERT INTO `NewWindPressure` (`AreaId`,`Model`,`IsRecommend`,`Pressure`) VALUES (1,'VX-71C/A',1,100);
 INSERT INTO `MaxIDUConnCount` (`SeriesType`,`Capacity`,`MaxCount`) VALUES (1,12.0,7),(1,22.4,13),(1,28.0,16);
 INSERT INTO `OdusTubeTie` (`AreaId`,`Type`,`MinEnergy`,`MaxEnergy`,`LTubeDiameter`,`GTubeDiameter1`,`GTubeDiameter2`) VALUES (1,1,NULL,16.6,'9.52','15.88',''),(1,1,16.6,23,'9.52','19.05',''),(1,1,23,NULL,'12.7','22.2','');
 -- the main pipe of a heat-pump system with one outdoor unit (PipingHelper.RefleshDataSource asks type 4)
@@ -190,7 +191,7 @@ INSERT INTO `HeatingCoefficient` (`I_RelHumid`,`Odoor_DBT`,`InDBT_15`,`InDBT_18`
 INSERT INTO `BranchModel` (`AreaId`,`BranchModel`,`BranchModelCustomer`,`LoadMax`,`LoadMin`,`SplitCount`,`Type`,`OdusModels`) VALUES (1,'YB-01','YB-01','20','-',2,1,'VO-120W/A,VO-224W/A'),(1,'YB-02','YB-02','30','20',2,1,'VO-280W/A'),(1,'TB-04','TB-04','40','-',4,2,'VO-224W/A,VO-280W/A');
 -- the branches that a heat-pump system's Y branches take (FloorCalculator.SetBranchMakeChoice asks type 5, Abnormal_Branch)
 INSERT INTO `BranchModel` (`AreaId`,`BranchModel`,`BranchModelCustomer`,`LoadMax`,`LoadMin`,`SplitCount`,`Type`,`OdusModels`) VALUES (1,'YB-01','YB-01','20','-',2,5,'VO-120W/A,VO-224W/A'),(1,'YB-02','YB-02','30','20',2,5,'VO-280W/A');
-INSERT INTO `idus_im` (`Name`,`NameCN`,`SeriesName`,`FuncType`,`Class`,`Freq`,`CoolCap`,`HeatCap`,`Breaker`,`PLineDia`) VALUES ('VX-28N','VX-28N','Duct','1','Duct','60',9.6,10.9,'15A',14);
+INSERT INTO `idus_im` (`Name`,`NameCN`,`SeriesName`,`FuncType`,`Class`,`Freq`,`CoolCap`,`HeatCap`,`Breaker`,`PLineDia`) VALUES ('VX-28N/A','VX-28N/A','Duct','1','Duct','60',9.6,10.9,'15A',14);
 INSERT INTO `odus_im` (`Name`,`SeriesName`,`FuncType`,`Freq`,`Volt`,`CoolCap`,`HeatCap`,`NameCN`,`NameCustomer`) VALUES ('VO-120N','VSN','1','60','208-230','41000','46000','VO-120N','VO-120N');
 -- load-calculation parameters read by BurthenParameterHelper (not part of the typed DataSet)
 CREATE TABLE `BurthenProvince` (`ProvID` INTEGER PRIMARY KEY, `ProvName` TEXT);

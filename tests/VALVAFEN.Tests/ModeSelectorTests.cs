@@ -9,7 +9,7 @@ namespace VALVAFEN.Tests
 {
     // Selection through the facades on the shipped product data (019's sample rows): the
     // single-phase series VSN (outdoor VO-120N 12 kW, VO-140N 14 kW, VO-280N 28 kW) and the
-    // cassette indoor series (ID 2: VX-56C 5.6 kW, VX-71C 7.1 kW).
+    // cassette indoor series (ID 2: VX-56C/A 5.6 kW, VX-71C/A 7.1 kW).
     public class ModeSelectorTests
     {
         private static OutdoorSerial Vsn()
@@ -47,15 +47,15 @@ namespace VALVAFEN.Tests
             Assert.Equal("1", selected.SystemNum);
             // 5.6 + 5.6 kW of indoors over the default link rate 1.1 needs 10.2 kW: the 12 kW unit.
             Assert.Equal("VO-120N", selected.Outdoor.Model);
-            Assert.All(selected.Rooms, r => Assert.Equal("VX-56C", r.Indoors[0].Model));
+            Assert.All(selected.Rooms, r => Assert.Equal("VX-56C/A", r.Indoors[0].Model));
             Assert.All(selected.Rooms, r => Assert.Equal(1, r.AdviceIndoorNum));
         }
 
         [Fact]
         public void SystemSelectionSizesTheOutdoorForTheRoomsOfTheHouse()
         {
-            // 北城 apartment rooms, loads calculated from the city data: a 14 m² bedroom (VX-56C)
-            // and a 26 m² living room (VX-71C) need 12.7 kW at link rate 1.0, two bedrooms more
+            // 北城 apartment rooms, loads calculated from the city data: a 14 m² bedroom (VX-56C/A)
+            // and a 26 m² living room (VX-71C/A) need 12.7 kW at link rate 1.0, two bedrooms more
             // 23.9 kW; each outdoor's capacity is corrected at the indoor wet bulb (19 °C).
             string[] uses = { "主卧", "客厅", "次卧", "次卧" };
             float[] areas = { 14f, 26f, 12f, 10f };
@@ -85,7 +85,7 @@ namespace VALVAFEN.Tests
         [Fact]
         public void RoomLoadBeyondTheSeriesIsSplitOverSeveralIndoors()
         {
-            // 12 kW: no single cassette covers it, two VX-71C (14.2 kW) do.
+            // 12 kW: no single cassette covers it, two VX-71C/A (14.2 kW) do.
             BurthenSystem system = new BurthenSystem { AcSystemNum = "1", OutdoorKind = Vsn() };
             system.Rooms.Add(Room(1, 12000f));
             BurthenHouse house = new BurthenHouse { TemperatureNeed = ETemperatureNeed.COOL, PowerMode = EPowerType.单相220V };
@@ -93,7 +93,7 @@ namespace VALVAFEN.Tests
 
             ModelRoom room = FastSelectorFacade.FastSelectModel(house).Systems[0].Rooms[0];
 
-            Assert.Equal("VX-71C", room.Indoors[0].Model);
+            Assert.Equal("VX-71C/A", room.Indoors[0].Model);
             Assert.Equal(2, room.AdviceIndoorNum);
         }
 
@@ -117,7 +117,7 @@ namespace VALVAFEN.Tests
         public void FacadeCalculatesTheRoomLoadAndSelectsItsIndoor()
         {
             // 北城 apartment bedroom of 10 m² (1871 W, see BurthenCalculatorTests): the smallest
-            // cassette, VX-56C, covers it.
+            // cassette, VX-56C/A, covers it.
             ArchBurthenRoom bedroom = new ArchBurthenRoom
             {
                 Name = "1", Use = "主卧", RoomNum = 1, FloorNum = 1, Area = 10f, Height = 2.6f, Top = "非顶层", Underground = "非底层",
@@ -128,18 +128,18 @@ namespace VALVAFEN.Tests
             ModelRoom room = SelectorFacade.SelectRommIndoorModel(bedroom, "公寓", "北城", ETemperatureNeed.COOL, EPowerType.单相220V);
 
             Assert.Equal(1871f, room.CoolBurthen, 1);
-            Assert.Equal("VX-56C", room.Indoors[0].Model);
+            Assert.Equal("VX-56C/A", room.Indoors[0].Model);
             Assert.Equal(1, room.AdviceIndoorNum);
         }
 
-        // Outdoor VO-120N, a 10 m main tube to a Y branch, then 5 m to a VX-56C and a last tube to a VX-71C.
+        // Outdoor VO-120N, a 10 m main tube to a Y branch, then 5 m to a VX-56C/A and a last tube to a VX-71C/A.
         private static LinkSystem Links(float lastTubeLength, out LinkTube main, out LinkBranch branch)
         {
             Outdoor outdoor = OutdoorHelper.GetOutdoorsForModelSelecting(2, EPowerType.单相220V).Single(x => x.Model == "VO-120N");
             Indoor[] indoors = IndoorHelper.GetIndoorsForModelSelecting(2, EPowerType.单相220V).ToArray();
             branch = new LinkBranch { Num = 1, BranchSort = new BranchSort { ID = 1 } };
-            branch.FailTubes.Add(new LinkTube { Num = 2, Length = 5f, FailCell = new LinkIndoor { Indoor = indoors.Single(x => x.Model == "VX-56C") } });
-            branch.FailTubes.Add(new LinkTube { Num = 3, Length = lastTubeLength, FailCell = new LinkIndoor { Indoor = indoors.Single(x => x.Model == "VX-71C") } });
+            branch.FailTubes.Add(new LinkTube { Num = 2, Length = 5f, FailCell = new LinkIndoor { Indoor = indoors.Single(x => x.Model == "VX-56C/A") } });
+            branch.FailTubes.Add(new LinkTube { Num = 3, Length = lastTubeLength, FailCell = new LinkIndoor { Indoor = indoors.Single(x => x.Model == "VX-71C/A") } });
             main = new LinkTube { Num = 1, Length = 10f, FailCell = branch };
             LinkOutdoor linkOutdoor = new LinkOutdoor { Outdoor = outdoor, OutdoorSerial = Vsn() };
             linkOutdoor.FailTubes.Add(main);

@@ -146,8 +146,8 @@ namespace VALVAFEN.Tests
                 ProjectInfo project = NewProjectWithoutRooms(frm);
                 Floor floor = (Floor)Field(frm, "currChooseFloor");
                 BranchUnit branch = BranchQuickLinkedToTwoIndoorUnits(frm, out IDACUnit first, out IDACUnit second);
-                ChooseModel(first, "VX-28D");
-                ChooseModel(second, "VX-36D");
+                ChooseModel(first, "VX-28D/A");
+                ChooseModel(second, "VX-36D/A");
                 // as FrmODAC leaves the chosen outdoor model
                 AlteVan.db5DataSet.odusDataTable odus = new AlteVan.db5DataSet.odusDataTable();
                 odus.ImportRow(new AlteVan.db5DataSetTableAdapters.odusTableAdapter().GetData().First(r => r.Name == "VO-120W/A"));
@@ -195,8 +195,8 @@ namespace VALVAFEN.Tests
                 ClickAt(frm, Point(branch, "entrance").headPoint);
                 Click(frm, "快速连接竖线ToolStripMenuItem_Click");
                 Paint(frm);
-                ChooseModel(first, "VX-28D");
-                ChooseModel(second, "VX-36D");
+                ChooseModel(first, "VX-28D/A");
+                ChooseModel(second, "VX-36D/A");
                 WhenShown<FrmODAC>(f =>
                 {
                     ((ComboBox)Field(f, "cbOurdoor")).SelectedValue = 4;
@@ -277,8 +277,8 @@ namespace VALVAFEN.Tests
                 floor.ViewODUSList[0].SelectedModelItem = odus;
 
                 // an indoor unit's own pipe by its capacity, up to 2.8 kW, then up to 5.6 kW
-                ChooseModel(first, "VX-28D");
-                ChooseModel(second, "VX-36D");
+                ChooseModel(first, "VX-28D/A");
+                ChooseModel(second, "VX-36D/A");
                 PipingHelper.RefleshDataSource(floor);
                 Assert.Equal("Φ6.35/Φ9.52", PipeSize(floor, first));
                 Assert.Equal("Φ6.35/Φ12.7", PipeSize(floor, second));
@@ -286,10 +286,10 @@ namespace VALVAFEN.Tests
                 Assert.Equal("Φ9.52/Φ15.88", PipeSize(floor, below));
 
                 // 5.6 kW is still the smaller pipe, 5.0 too
-                ChooseModel(second, "VX-28D");
+                ChooseModel(second, "VX-28D/A");
                 PipingHelper.RefleshDataSource(floor);
                 Assert.Equal("Φ6.35/Φ12.7", PipeSize(floor, below));
-                ChooseModel(first, "VX-22D");
+                ChooseModel(first, "VX-22D/A");
                 PipingHelper.RefleshDataSource(floor);
                 Assert.Equal("Φ6.35/Φ12.7", PipeSize(floor, below));
                 Assert.Equal("Φ6.35/Φ9.52", PipeSize(floor, first));

@@ -77,12 +77,12 @@ namespace VALVAFEN.Tests
                 living.Origin = new Point(100, 100);
                 living.CoolBurthen = 3.2f;
                 living.CoolCharge = 3.2f;
-                IDACUnit idac = new IDACUnit { Name = "VX-28D", Serial = "Duct", CoolCap = 2.8, SubSerial = "Duct", SubSerialEN = "Duct", SystemNum = "F" + n + "_IDU_1", Num = 1 };
+                IDACUnit idac = new IDACUnit { Name = "VX-28D/A", Serial = "Duct", CoolCap = 2.8, SubSerial = "Duct", SubSerialEN = "Duct", SystemNum = "F" + n + "_IDU_1", Num = 1 };
                 idac.connectPointList.Add(new ConnectPoint { Position = "entrance" });
                 living.IDACUnitList.Add(idac);
                 // The models chosen from the product data, as the indoor and outdoor dialogs choose them.
                 View_IDUS viewIdus = new View_IDUS(idac, project, floor, living);
-                viewIdus.SelectedModelItem.ImportRow(AlteVan.IDUSHelper.GetIDUSByName("VX-28D", 2.8, "50"));
+                viewIdus.SelectedModelItem.ImportRow(AlteVan.IDUSHelper.GetIDUSByName("VX-28D/A", 2.8, "50"));
                 viewIdus.IdacControllerList.Add(new IdacController { ControllerName = "RC-" + n, CustomerName = "RC-" + n, Quantity = 1, ControllerType = 1 });
                 living.ListViewIDUS.Add(viewIdus);
                 floor.AllRoomUnit.Add(living);
@@ -210,7 +210,7 @@ namespace VALVAFEN.Tests
                 System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dvgparts");
                 // The first floor is chosen: its one indoor unit with its remote controller.
                 System.Windows.Forms.DataGridViewRow row = Assert.Single(grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>());
-                Assert.Equal("VX-28D", row.Cells["Colidusmodel1"].Value.ToString());
+                Assert.Equal("VX-28D/A", row.Cells["Colidusmodel1"].Value.ToString());
                 Assert.Equal("F1_IDU_1", row.Cells["SystemNum"].Value.ToString());
                 Assert.Contains("RC-1", row.Cells["ColRemote"].Value.ToString());
 
@@ -224,7 +224,7 @@ namespace VALVAFEN.Tests
                     string cells = string.Join("|", Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
                         .SelectMany(r => r.Cells).Select(c => c.ToString()));
                     Assert.Contains("配件清单", cells);
-                    Assert.Contains("VX-28D", cells);
+                    Assert.Contains("VX-28D/A", cells);
                     Assert.Contains("RC-1", cells);
                 }
             }

@@ -132,11 +132,11 @@ namespace VALVAFEN.Tests
                 RoomUnit saved = RoomWithChosenIndoorModel(frm, floor, 2, "6", "7", out offered);
 
                 Assert.Empty(boxes.Texts);
-                Assert.Equal(new[] { "VX-56C", "VX-71C" }, offered);
+                Assert.Equal(new[] { "VX-56C/A", "VX-71C/A" }, offered);
                 IDACUnit chosen = Assert.Single(saved.IDACUnitList);
-                Assert.Equal("VX-71C", chosen.Model);
+                Assert.Equal("VX-71C/A", chosen.Model);
                 Assert.Equal(7.1, chosen.CoolCap, 2);
-                Assert.Equal("VX-71C", Assert.Single(saved.ListViewIDUS).GetSelectModelItem().Name);
+                Assert.Equal("VX-71C/A", Assert.Single(saved.ListViewIDUS).GetSelectModelItem().Name);
                 Assert.Equal(3, saved.RoomNameID);
                 Assert.Equal(6, saved.RoomBurthen, 2);
                 // the drawn room started from the system's indoor conditions (FrmIDAC refuses a
@@ -170,6 +170,40 @@ namespace VALVAFEN.Tests
                 DoubleClick(frm, new Point(unit.Origin.X + 2, unit.Origin.Y + 2));
 
                 Assert.Equal(1, series);
+            }
+        }
+
+        /// <summary>
+        /// 推荐 on the duct series (1): the smallest duct model that covers the room's load, its
+        /// capacity read from its name by the static pressure check, then OK.
+        /// </summary>
+        [Fact]
+        public void DuctRoomTakesTheRecommendedModel()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                Floor floor = OpenSystem(frm);
+                RoomUnit room = DropRoom(frm);
+                IDACUnit unit = DropIndoorUnit(frm, room);
+                WhenShown<FrmIDAC>(f =>
+                {
+                    WhenShown<GarsaLin.UIUtil.MessageBoxExp>(b => b.DialogResult = DialogResult.Yes);
+                    ((ComboBox)Field(f, "cmbRoomType")).SelectedValue = 3;
+                    ((ComboBox)Field(f, "cmb_IdusSerial")).SelectedValue = 1;
+                    ((Control)Field(f, "txtCalBurthen")).Text = "2.3";
+                    ((Control)Field(f, "txtCalBurthenH")).Text = "2.6";
+                    ((Control)Field(f, "txtBranchLength")).Text = "5";
+                    ((Control)Field(f, "txtUnitCount")).Text = "1";
+                    Click(f, "btnRecommand_Click");
+                    Click(f, "kbOK_Click");
+                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                });
+                DoubleClick(frm, new Point(unit.Origin.X + 2, unit.Origin.Y + 2));
+
+                Assert.Empty(boxes.Texts);
+                RoomUnit saved = floor.AllRoomUnit.Single(r => r.UnitId == room.UnitId);
+                Assert.Equal("VX-28D/A", Assert.Single(saved.IDACUnitList).Model);
             }
         }
 
@@ -305,12 +339,12 @@ namespace VALVAFEN.Tests
                 Click(frm, "tsmiRecommendIdu_Click");
 
                 Assert.Empty(boxes.Texts);
-                Assert.Contains("VX-22D", pressures);
-                Assert.Contains("VX-36D", pressures);
+                Assert.Contains("VX-22D/A", pressures);
+                Assert.Contains("VX-36D/A", pressures);
                 Assert.Contains("10~100", pressures);
                 Assert.Contains("VO-224W/A;VO-280W/A", outdoor);
-                Assert.Contains("VX-56C", indoor);
-                Assert.Contains("VX-28D", indoor);
+                Assert.Contains("VX-56C/A", indoor);
+                Assert.Contains("VX-28D/A", indoor);
             }
         }
     }
