@@ -138,15 +138,12 @@ namespace StandInServer
         public Dictionary<string, int> SearchAllCheckProjects() { throw Unused(); }
         public Dictionary<string, int> SearchCheckProjectsOfCompany(string userName) { throw Unused(); }
         public bool CheckSameTempletRoom(string userName, TempletRoom templetRoom) { throw Unused(); }
-        public int UploadTempletRoom(string userName, TempletRoom templetRoom, byte[] imageBytes, int floorID, int projectID) { throw Unused(); }
         public int UploadTempletRoomWithPic(string userName, TempletRoom templetRoom, byte[] imageBytes, int floorID, int projectID) { throw Unused(); }
         public List<string> searchTempletRooms(string userName) { throw Unused(); }
         public List<string> searchAllTempletRooms() { throw Unused(); }
         public List<string> searchCompanyTempletRooms(string userName, bool canused) { throw Unused(); }
         public int searchOneTempletRoom(string userName, string templetRoomName, int projectID) { throw Unused(); }
-        public TempletRoom DownloadTempletRoom(string userName, string templetRoomName, out byte[] imageData) { throw Unused(); }
         public TempletRoom DownloadTempletRoomWithPic(string userName, string templetRoomName, out byte[] imageData) { throw Unused(); }
-        public bool CheckOneTempletRoom(string checkerName, string templetRoomName, bool checkUsable, System.DateTime checkTime, out bool isExist) { throw Unused(); }
         public Dictionary<string, int> searchAllCheckTempletRooms() { throw Unused(); }
         public Dictionary<string, int> searchCompanyCheckTempletRooms(string userName) { throw Unused(); }
         public ServiceData searchAllTempletRoomsByUser() { throw Unused(); }

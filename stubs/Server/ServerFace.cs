@@ -2,6 +2,7 @@
 using System;
 using System.IO;
 using System.ServiceModel;
+using System.Xml.Serialization;
 using DranoRen.ServiceEntity;
 using DranoRen.WCFContract;
 
@@ -48,15 +49,17 @@ namespace StandInServer
         }
 
         /// <summary>
-        /// Keeps the file under files/FileFolder with a new GUID for its name, and the project
-        /// record (DataXML) beside it under the same GUID.
+        /// Keeps the file under files/FileFolder with a new GUID for its name (or as FileFullName,
+        /// which a template's file gives, replacing an earlier upload), and the project record
+        /// (DataXML) beside it under the same GUID.
         /// </summary>
         public void UploadFile(UploadFileData request)
         {
             string folder = Path.Combine(filesFolder, Path.GetFileName(request.FileFolder ?? "") ?? "");
             Directory.CreateDirectory(folder);
             string guid = Guid.NewGuid().ToString("N");
-            using (FileStream file = File.Create(Path.Combine(folder, guid + Path.GetFileName(request.Extension ?? ""))))
+            string name = string.IsNullOrEmpty(request.FileFullName) ? guid + Path.GetFileName(request.Extension ?? "") : Path.GetFileName(request.FileFullName);
+            using (FileStream file = File.Create(Path.Combine(folder, name)))
             {
                 request.FileData.CopyTo(file);
             }
@@ -81,6 +84,67 @@ namespace StandInServer
                 }
             }
             throw new FaultException("No such file: " + name);
+        }
+
+        /// <summary>
+        /// Keeps a template's record and image as files/TempletFiles/&lt;name&gt;.xml and .jpg, beside
+        /// its file (UploadFile); an earlier check of the template no longer holds. Answers the
+        /// template's number among those kept.
+        /// </summary>
+        public int UploadTempletRoom(string userName, TempletRoom templetRoom, byte[] imageBytes, int floorID, int projectID)
+        {
+            if (!users.Contains(userName))
+            {
+                throw new FaultException("No such user: " + userName);
+            }
+            string path = TempletPath(templetRoom.TempletRoomName);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            templetRoom.UserName = userName;
+            using (FileStream file = File.Create(path + ".xml"))
+            {
+                new XmlSerializer(typeof(TempletRoom)).Serialize(file, templetRoom);
+            }
+            File.WriteAllBytes(path + ".jpg", imageBytes ?? new byte[0]);
+            File.Delete(path + ".check");
+            string[] records = Directory.GetFiles(Path.GetDirectoryName(path), "*.xml");
+            Array.Sort(records, StringComparer.Ordinal);
+            return Array.IndexOf(records, path + ".xml") + 1;
+        }
+
+        /// <summary>
+        /// The template's record and image by its name; null when none is kept.
+        /// </summary>
+        public TempletRoom DownloadTempletRoom(string userName, string templetRoomName, out byte[] imageData)
+        {
+            string path = TempletPath(templetRoomName);
+            imageData = File.Exists(path + ".jpg") ? File.ReadAllBytes(path + ".jpg") : null;
+            if (!File.Exists(path + ".xml"))
+            {
+                return null;
+            }
+            using (FileStream file = File.OpenRead(path + ".xml"))
+            {
+                return (TempletRoom)new XmlSerializer(typeof(TempletRoom)).Deserialize(file);
+            }
+        }
+
+        /// <summary>
+        /// Records the template usable or not as &lt;name&gt;.check: "usable&lt;TAB&gt;checker&lt;TAB&gt;time".
+        /// </summary>
+        public bool CheckOneTempletRoom(string checkerName, string templetRoomName, bool checkUsable, DateTime checkTime, out bool isExist)
+        {
+            string path = TempletPath(templetRoomName);
+            isExist = File.Exists(path + ".xml");
+            if (isExist)
+            {
+                File.WriteAllText(path + ".check", checkUsable + "\t" + checkerName + "\t" + checkTime.ToString("s") + "\n");
+            }
+            return isExist;
+        }
+
+        private string TempletPath(string templetRoomName)
+        {
+            return Path.Combine(filesFolder, "TempletFiles", Path.GetFileName(templetRoomName ?? ""));
         }
     }
 }

@@ -4,9 +4,11 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using DranoRen;
 using DranoRen.ServiceEntity;
 using DranoRen.ServiceFacade;
+using VALVAFEN.Project;
 using VALVAFENServer;
 using Xunit;
 
@@ -91,6 +93,51 @@ namespace VALVAFEN.Tests
             request.FileData = new MemoryStream();
             DownloadFileData answer = ServiceBase.Face.DownloadFile(request);
             Assert.Equal("project bytes", new StreamReader(answer.FileData).ReadToEnd());
+        }
+
+        [Fact]
+        public void TemplateUploadedFromTheMainWindowComesBackOnDownloadAndIsSetNotUsable()
+        {
+            MyUser user = UserBase.User;
+            string name = user.UserName;
+            using (FrmMain frm = FrmMainDriver.OpenMainWindow())
+            {
+                ProjectInfo project = FrmMainDriver.OpenProject(frm);
+                string templet = project.ProjectName + project.AllFloor[0].FloorName;
+                string templetFile = Path.Combine(Application.StartupPath, "Files", "Templet", templet + ".ghst");
+                try
+                {
+                    // signed in online as anna; the template saved, then chosen by a right click in 我的户型
+                    user.UserName = "anna";
+                    VALVAFEN.Common.NetworkManager.isCheckOK = true;
+                    FrmMainDriver.Click(frm, "savaTempletMenu_Click");
+                    byte[] uploaded = File.ReadAllBytes(templetFile);
+                    typeof(FrmMain).GetField("currChooseTemplet", FrmMainDriver.Members).SetValue(frm, templet);
+                    FrmMainDriver.AnswerMessageBox(DialogResult.OK);
+                    FrmMainDriver.Click(frm, "sentTempletMenu_Click");
+
+                    // saved over locally with another content under the same name
+                    FrmMainDriver.DropRoom(frm);
+                    File.Delete(templetFile);
+                    FrmMainDriver.Click(frm, "savaTempletMenu_Click");
+                    Assert.NotEqual(uploaded, File.ReadAllBytes(templetFile));
+
+                    FrmMainDriver.AnswerMessageBox(DialogResult.OK);
+                    FrmMainDriver.Click(frm, "LoadTempletMenu_Click");
+                    Assert.Equal(uploaded, File.ReadAllBytes(templetFile));
+
+                    FrmMainDriver.AnswerMessageBox(DialogResult.OK);
+                    FrmMainDriver.Click(frm, "CheckTempleNoMenu_Click");
+                    Assert.StartsWith("False\tanna\t", File.ReadAllText(Path.Combine(folder, "files", "TempletFiles", templet + ".check")));
+                }
+                finally
+                {
+                    VALVAFEN.Common.NetworkManager.isCheckOK = false;
+                    user.UserName = name;
+                    File.Delete(templetFile);
+                    File.Delete(Path.ChangeExtension(templetFile, ".jpg"));
+                }
+            }
         }
 
         [Fact]

@@ -1011,6 +1011,31 @@ namespace VALVAFEN
         {
             try
             {
+                if (!IsTempletServerReady())
+                {
+                    return;
+                }
+                // 样板间文件以其名称存于服务器的 TempletFiles 下,样板间记录与缩略图随后登记
+                string path = FileMag.GetTempletPath() + currChooseTemplet;
+                string userName = DranoRen.ServiceFacade.UserBase.User.UserName;
+                DranoRen.ServiceEntity.UploadFileData uploadRecord = new DranoRen.ServiceEntity.UploadFileData();
+                uploadRecord.FileFolder = "TempletFiles";
+                uploadRecord.FileFullName = currChooseTemplet + ".ghst";
+                uploadRecord.Extension = ".ghst";
+                using (System.IO.FileStream file = new System.IO.FileStream(path + ".ghst", System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                {
+                    uploadRecord.FileData = file;
+                    DranoRen.ServiceFacade.ServiceBase.Face.UploadFile(uploadRecord);
+                }
+                DranoRen.ServiceEntity.TempletRoom templetRoom = new DranoRen.ServiceEntity.TempletRoom();
+                templetRoom.UserName = userName;
+                templetRoom.TempletRoomName = currChooseTemplet;
+                templetRoom.ImageName = currChooseTemplet + ".jpg";
+                templetRoom.CreatedTime = System.IO.File.GetLastWriteTime(path + ".ghst");
+                templetRoom.UploadTime = DateTime.Now;
+                byte[] imageBytes = System.IO.File.Exists(path + ".jpg") ? System.IO.File.ReadAllBytes(path + ".jpg") : new byte[0];
+                DranoRen.ServiceFacade.ServiceBase.Face.UploadTempletRoom(userName, templetRoom, imageBytes, 0, 0);
+                MessageBox.Show("上传样板间成功.", "提示");
             }
             catch (Exception err)
             {
@@ -1024,6 +1049,35 @@ namespace VALVAFEN
         {
             try
             {
+                if (!IsTempletServerReady())
+                {
+                    return;
+                }
+                byte[] imageData;
+                DranoRen.ServiceEntity.TempletRoom templetRoom = DranoRen.ServiceFacade.ServiceBase.Face.DownloadTempletRoom(DranoRen.ServiceFacade.UserBase.User.UserName, currChooseTemplet, out imageData);
+                if (templetRoom == null)
+                {
+                    MessageBox.Show("服务器上没有此样板间.", "提示");
+                    return;
+                }
+                // 服务器上的样板间文件取代本地的同名样板间
+                string path = FileMag.GetTempletPath() + currChooseTemplet;
+                DranoRen.ServiceEntity.DownloadFileData request = new DranoRen.ServiceEntity.DownloadFileData();
+                request.FileGUID = currChooseTemplet;
+                request.Extension = ".ghst";
+                request.FileData = new System.IO.MemoryStream();
+                DranoRen.ServiceEntity.DownloadFileData answer = DranoRen.ServiceFacade.ServiceBase.Face.DownloadFile(request);
+                using (System.IO.FileStream file = System.IO.File.Create(path + ".ghst"))
+                {
+                    answer.FileData.CopyTo(file);
+                }
+                answer.FileData.Dispose();
+                if (imageData != null && imageData.Length > 0)
+                {
+                    System.IO.File.WriteAllBytes(path + ".jpg", imageData);
+                }
+                ToolBox_LoadRoom();
+                MessageBox.Show("下载样板间成功.", "提示");
             }
 
             catch (Exception err)
@@ -1037,6 +1091,7 @@ namespace VALVAFEN
         {
             try
             {
+                CheckTempletRoom(true, "审核样板间通过已提交.");
             }
             catch (System.ServiceModel.EndpointNotFoundException err)
             {
@@ -1054,6 +1109,7 @@ namespace VALVAFEN
         {
             try
             {
+                CheckTempletRoom(false, "审核样板间不通过已提交.");
             }
             catch (System.ServiceModel.EndpointNotFoundException err)
             {
@@ -1065,6 +1121,37 @@ namespace VALVAFEN
                 MessageBox.Show("审核样板间不通过有问题.", "提示");
                 Logger.Write("FrmMain中审核样板间不通过时出现问题,CheckTempleNoMenu_Click()." + err.ToString());
             }
+        }
+
+        /// <summary>
+        /// 已选中样板间且在线登录时为真;离线登录时与上传方案一样提示网络未连接
+        /// </summary>
+        private bool IsTempletServerReady()
+        {
+            if (String.IsNullOrWhiteSpace(currChooseTemplet))
+            {
+                return false;
+            }
+            if (!NetworkManager.isCheckOK)
+            {
+                MessageBox.Show(Localization.GetShonMsg("23037"));
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 在服务器上将选中的样板间设为可用或不可用
+        /// </summary>
+        private void CheckTempletRoom(bool checkUsable, string checkedMessage)
+        {
+            if (!IsTempletServerReady())
+            {
+                return;
+            }
+            bool isExist;
+            DranoRen.ServiceFacade.ServiceBase.Face.CheckOneTempletRoom(DranoRen.ServiceFacade.UserBase.User.UserName, currChooseTemplet, checkUsable, DateTime.Now, out isExist);
+            MessageBox.Show(isExist ? checkedMessage : "服务器上没有此样板间.", "提示");
         }
         #endregion
     }
