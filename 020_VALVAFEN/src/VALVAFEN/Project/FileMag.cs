@@ -55,7 +55,7 @@ namespace VALVAFEN.Project
                     proData.Street = project.OwnerStreet;
                     proData.Garden = "";
                     proData.Building = project.OwnerBuilding;
-                    proData.RoomNum = project.RoomNumber.ToString();
+                    proData.RoomNum = project.OwnerRoomNum;
                     proData.OwnerName = project.OwnerName;
                     proData.OwnerTel = project.OwnerTel;
                     proData.OwnerAddress = project.OwnerAddr;
@@ -80,8 +80,19 @@ namespace VALVAFEN.Project
                     proData.ProjectGood = 0;
                     proData.GoodCount = project.GoodCount;
                     proData.TotalPrice = project.PriceAll;
-                    proData.Area = project.Area;
-                    proData.RoomCount = project.RoomNumber.ToString();
+                    //总面积与房间个数取自工程各系统的房间
+                    int roomCount = 0;
+                    double area = 0;
+                    foreach (Floor floor in project.AllFloor)
+                    {
+                        roomCount += floor.AllRoomUnit.Count;
+                        foreach (RoomUnit room in floor.AllRoomUnit)
+                        {
+                            area += room.Area;
+                        }
+                    }
+                    proData.Area = area;
+                    proData.RoomCount = roomCount.ToString();
                     proData.SubPrice = project.SubPrice;
 
                     DranoRen.ServiceEntity.XmlConfigProvider<DranoRen.ServiceEntity.ProjectData> helper = new DranoRen.ServiceEntity.XmlConfigProvider<DranoRen.ServiceEntity.ProjectData>("", DranoRen.ServiceEntity.XmlResourceType.StringStream);
