@@ -12,6 +12,11 @@ namespace AlteVan
     {
         private static readonly SysCheckTableAdapter adapter = new SysCheckTableAdapter();
 
+        public static db5DataSet.SysCheckDataTable getData()
+        {
+            return adapter.GetData();
+        }
+
         public static List<db5DataSet.SysCheckRow> getDataByModel(string model)
         {
             // null when the model has no check rows: the callers test for null, then read row 0

@@ -19,7 +19,7 @@ namespace VALVAFEN.Forms
 
         void initData()
         {
-            DataTable dt = new DataTable();
+            DataTable dt = AlteVan.SysCheckItemHelper.getData();
             DataTable tempDt = dt.Clone();
 
             foreach (DataRow dr in dt.Rows)
@@ -42,6 +42,8 @@ namespace VALVAFEN.Forms
                 }
             }
 
+            // only the designer's columns: the item table holds more
+            dataGridViewEx1.AutoGenerateColumns = false;
             dataGridViewEx1.DataSource = tempDt;
         }
 

@@ -33,7 +33,7 @@ namespace VALVAFEN.Forms
         private void InitCmb()
         {
             //绑定检测表ID
-            DataTable dtSysCheck = new DataTable();
+            DataTable dtSysCheck = SysCheckHelper.getData();
             this.ColSysCheckId.DataSource = dtSysCheck;
             this.ColSysCheckId.DisplayMember = "ID";
             this.ColSysCheckId.ValueMember = "ID";
@@ -68,7 +68,7 @@ namespace VALVAFEN.Forms
         private void InitData()
         {
             InitCmb();//绑定cmb的数据
-            DataTable dt = new DataTable();
+            DataTable dt = SysCheckItemHelper.getData();
             if (dt.Rows.Count == 0)
                 return;
             int id = this.ID;
@@ -84,12 +84,13 @@ namespace VALVAFEN.Forms
                 outdoorid = drCheckItem["OutdoorIds"].ToString();
                 listOutdoorIds.DataSource = InitTxt(drCheckItem["OutdoorIds"].ToString());
                 this.txtType.Text = drCheckItem["Type"].ToString();
-                id = VALVAFEN.Common.Utiltity.ConvertInt(drCheckItem["ID"].ToString());
+                id = VALVAFEN.Common.Utiltity.ConvertInt(drCheckItem["SysCheckId"].ToString());
             }
             var datas = SysCheckItemHelper.getData();
-            // Only check items whose SysCheckId equals this rule's id are shown. When ID is 0 or
+            // Only the items of this item's own check (its SysCheckId) are shown. When ID is 0 or
             // less, id stays as passed in.
             DataTable dtSysCheckItem = Utiltity.FilterDataTable(datas, "SysCheckId={0} ".FormatWith(id), null);//过滤
+            this.dataGridViewEx1.AutoGenerateColumns = false;
             this.dataGridViewEx1.DataSource = dtSysCheckItem;
             // Accepting the changes marks the loaded rows as unchanged, so later grid edits are
             // tracked from this point.
