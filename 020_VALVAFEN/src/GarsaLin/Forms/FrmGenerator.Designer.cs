@@ -45,10 +45,12 @@ namespace GarsaLin.Forms
             // kbCancel
             // 
             this.kbCancel.FlatAppearance.BorderSize = 0;
+            this.kbCancel.Location = new System.Drawing.Point(622, 478);
             // 
             // kbOK
             // 
             this.kbOK.FlatAppearance.BorderSize = 0;
+            this.kbOK.Location = new System.Drawing.Point(517, 478);
             // 
             // kryptonNavigator1
             // 
