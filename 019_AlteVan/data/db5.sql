@@ -83,6 +83,7 @@ INSERT INTO `Outdoor` (`Outdoor_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`Odus
 -- the outdoor models named as the product names them (capacity, then '/'), which FrmODAC reads the capacity from
 INSERT INTO `Outdoor` (`Outdoor_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`OdusSeries`,`IsStandard`,`DisplayOrder`,`SortNumber`,`IsHeatPump`,`Frequency`,`Frequency2`,`Voltage`,`Voltage2`,`Phase`,`Remark`,`Refrigerant`,`DefaultCoolLr`,`DefaultHeatLr`,`MinCoolLr`,`MinHeatLr`,`MaxCoolLr`,`MaxHeatLr`) VALUES (4,'V系列迷你','V series Mini',1,'VM',0,4,4,1,'50','','380~415V','',3,'型号名带能力','R410A',1.0,1.0,0.5,0.5,1.3,1.3);
 INSERT INTO `Outdoor` (`Outdoor_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`OdusSeries`,`IsStandard`,`DisplayOrder`,`SortNumber`,`IsHeatPump`,`Frequency`,`Frequency2`,`Voltage`,`Voltage2`,`Phase`,`Remark`,`Refrigerant`,`DefaultCoolLr`,`DefaultHeatLr`,`MinCoolLr`,`MinHeatLr`,`MaxCoolLr`,`MaxHeatLr`) VALUES (5,'M系列','M series',1,'VMB',0,5,5,1,'50','','380~415V','',3,'','R410A',1.0,1.0,0.5,0.5,1.3,1.3);
+INSERT INTO `Outdoor` (`Outdoor_ID`,`Name_Chinese`,`Name_English`,`AreaID`,`OdusSeries`,`IsStandard`,`DisplayOrder`,`SortNumber`,`IsHeatPump`,`Frequency`,`Frequency2`,`Voltage`,`Voltage2`,`Phase`,`Remark`,`Refrigerant`,`DefaultCoolLr`,`DefaultHeatLr`,`MinCoolLr`,`MinHeatLr`,`MaxCoolLr`,`MaxHeatLr`) VALUES (6,'热水系列','Hot water series',1,'VW',0,6,6,4,'50','','380~415V','',3,'','R410A',1.0,1.0,0.5,0.5,1.3,1.3);
 INSERT INTO `odus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Freq`,`FuncType`,`Volt`,`Phases`,`CoolCap`,`HeatCap`,`IsCN`,`MA2`,`IsHeat`,`TypeFAC`,`sType`,`MaxIDUs`,`Weight`,`Noise`,`Height`,`Width`,`Length`,`Refrigerant`,`GasPipeDia`,`LiPipeDia`,`HPGasPipeDia`,`Pic_Name`,`ModulesBranchName`,`Breaker`,`MCA`,`MOP`,`RefVol`,`GPipe_Unit`) VALUES
  (1,'VO-120W/A','V外机120','VO-120W/A','VS',50,1,'380-415',3,12.0,13.5,0,0,1,1,0,7,180,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','32A','22','32',5.2,'mm'),
  (1,'VO-224W/A','V外机224','VO-224W/A','VS',50,1,'380-415',3,22.4,25.0,0,0,1,1,0,13,230,58,'1615','1340','765','R410A',22.2,9.52,19.05,'vo224.png','','40A','30','40',8.0,'mm'),
@@ -93,6 +94,10 @@ INSERT INTO `odus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Freq`,
  (1,'VM-120W/A','V迷你120','VM-120W/A','VM',50,1,'380-415',3,12.0,13.5,0,0,1,1,0,7,180,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','32A','22','32',5.2,'mm'),
  (1,'VM-224W/A','V迷你224','VM-224W/A','VM',50,1,'380-415',3,22.4,25.0,0,0,1,1,0,13,230,58,'1615','1340','765','R410A',22.2,9.52,19.05,'vo224.png','','40A','30','40',8.0,'mm'),
  (1,'VM-280W/A','V迷你280','VM-280W/A','VM',50,1,'380-415',3,28.0,31.5,0,0,1,1,0,16,250,60,'1615','1340','765','R410A',25.4,12.7,22.2,'vo280.png','','50A','36','50',9.5,'mm');
+-- the hot-water series' outdoor units (FuncType 4, the wizard's 热水; FrmODAC asks 80 % of their capacity joined)
+INSERT INTO `odus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Freq`,`FuncType`,`Volt`,`Phases`,`CoolCap`,`HeatCap`,`IsCN`,`MA2`,`IsHeat`,`TypeFAC`,`sType`,`MaxIDUs`,`Weight`,`Noise`,`Height`,`Width`,`Length`,`Refrigerant`,`GasPipeDia`,`LiPipeDia`,`HPGasPipeDia`,`Pic_Name`,`ModulesBranchName`,`Breaker`,`MCA`,`MOP`,`RefVol`,`GPipe_Unit`) VALUES
+ (1,'VW-80W/A','V热水80','VW-80W/A','VW',50,4,'380-415',3,8.0,9.0,0,0,1,1,0,5,150,54,'1615','930','765','R410A',19.05,9.52,15.88,'vo120.png','','25A','18','25',4.0,'mm'),
+ (1,'VW-120W/A','V热水120','VW-120W/A','VW',50,4,'380-415',3,12.0,13.5,0,0,1,1,0,7,180,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','32A','22','32',5.2,'mm');
 -- outdoor units named as the selection check reads them: capacity digits before the letters and '/' (View_Common.GetUnitCapiticy)
 INSERT INTO `odus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Freq`,`FuncType`,`Volt`,`Phases`,`CoolCap`,`HeatCap`,`IsCN`,`MA2`,`IsHeat`,`TypeFAC`,`sType`,`MaxIDUs`,`Weight`,`Noise`,`Height`,`Width`,`Length`,`Refrigerant`,`GasPipeDia`,`LiPipeDia`,`HPGasPipeDia`,`Pic_Name`,`ModulesBranchName`,`Breaker`,`MCA`,`MOP`,`RefVol`,`GPipe_Unit`) VALUES
  (1,'VM-120WM/B','VM外机120','VM-120WM/B','VMB',50,1,'380-415',3,12.0,13.5,0,1,1,1,0,7,180,56,'1615','930','765','R410A',22.2,12.7,19.05,'vo120.png','','32A','22','32',5.2,'mm'),
@@ -105,6 +110,10 @@ INSERT INTO `idus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Class`
  (1,'VX-71C','V内机卡式71','VX-71C','Cassette','Cassette',50,1,7.1,8.0,'220-240',1,'VX-71C','R410A','15.88','9.52',38,26,'260','840','840','1200','','','N/A'),
  (1,'KIT-140','KIT-140','KIT-140','AHUKIT','AHUKIT',50,1,14.0,16.0,'220-240',1,'KIT-140','R410A','15.88','9.52',0,12,'380','520','180','0','','','N/A'),
  (2,'VX-28N','VX-28N','VX-28N','Duct','Duct',60,1,2.8,3.2,'208-230',1,'VX-28N','R410A','9.52','6.35',29,18,'200','700','450','500','','','N/A');
+-- the hot-water series' indoor units (FuncType 4)
+INSERT INTO `idus` (`AreaID`,`Name`,`NameCN`,`NameCustomer`,`SeriesName`,`Class`,`Freq`,`FuncType`,`CoolCap`,`HeatCap`,`Volt`,`Phases`,`Model`,`Refrigerant`,`GasPipeDia`,`LiPipeDia`,`Noise`,`Weight`,`Height`,`Width`,`Length`,`WindVol`,`CorrOne`,`Kit_Line`,`PDF_Name`) VALUES
+ (1,'VW-28D','V热水内机风管28','VW-28D','Duct','Duct',50,4,2.8,3.2,'220-240',1,'VW-28D','R410A','9.52','6.35',29,18,'200','700','450','500','','','N/A'),
+ (1,'VW-71C','V热水内机卡式71','VW-71C','Cassette','Cassette',50,4,7.1,8.0,'220-240',1,'VW-71C','R410A','15.88','9.52',38,26,'260','840','840','1200','','','N/A');
 INSERT INTO `KITModel` (`AreaID`,`Name`,`Model`,`CoolCap`,`HeatCap`,`CoolCap_Min`,`CoolCap_Max`,`HeatCap_Min`,`HeatCap_Max`,`WindVol_Min`,`WindVol_Max`,`Cubage_Min`,`Cubage_Max`,`Capacity`,`Cap`,`Cap_Switch`,`CorrOne`,`Line_Cur`,`IsComponent`) VALUES
  (1,'KIT-140','KIT-140',14.0,16.0,11.2,16.0,12.5,18.0,1800,2800,1.2,2.0,14.0,'14','1','','1',0),
  (1,'KIT-280','KIT-280',28.0,31.5,22.4,33.5,25.0,37.5,3600,5600,2.4,4.0,28.0,'28','2','','2',0),
