@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -62,14 +63,19 @@ namespace VALVAFEN.Tests
             {
                 NewHotWaterProject(frm);
                 Floor floor = (Floor)Field(frm, "currChooseFloor");
+                Control reached = null;
                 WhenShown<FrmGenerator>(f =>
                 {
                     ((TextBox)Field(f, "txtBranchLength")).Text = "12";
                     ((TextBox)Field(f, "txtCurveNum")).Text = "3";
-                    Click(f, "KbOK_Click");
+                    // 确定 where the user clicks it: not under the tab control
+                    reached = f.GetChildAtPoint(new Point(f.kbOK.Left + f.kbOK.Width / 2, f.kbOK.Top + f.kbOK.Height / 2));
+                    if (reached == f.kbOK) f.kbOK.PerformClick();
+                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
                 });
                 DoubleClickAt(frm, floor.GeneratorUntiList[0]);
 
+                Assert.Equal("kbOK", reached?.Name);
                 GeneratorUnti generator = Assert.Single(floor.GeneratorUntiList);
                 Assert.Equal(12, generator.PipingLength);
                 Assert.Equal(3, generator.ElbowPipe);
@@ -96,6 +102,69 @@ namespace VALVAFEN.Tests
                 // the pipe data was refreshed after the change: the dialog closed with OK
                 Assert.Empty(Application.OpenForms.OfType<FrmWaterTank>());
                 Assert.False(floor.NeedPromptIDACSelected);
+            }
+        }
+
+        /// <summary>
+        /// Job 12: a water-and-floor-heating system with the wizard's one room, completed as
+        /// FrmFloorHeatingNew asks (the room's indoor unit and the outdoor unit chosen from the
+        /// hot-water series, all joined), keeps the floor heating of two rows, 25 m² x 80 W/m² and
+        /// 15 m² x 100 W/m²: 3.5 kW.
+        /// </summary>
+        [Fact]
+        public void FloorHeatingIsKeptOnceTheSystemsUnitsAreChosen()
+        {
+            // the boxes answered: 内机已选型,是否重新选型? (the floor heating opens on anything but No)
+            using (new UnitJobTests.MessageBoxes())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                WhenShown<FrmProjectSetting>(f =>
+                {
+                    Click(f, "btnDown_Click");
+                    ((ComboBox)Field(f, "cmbFunType")).SelectedValue = 4;
+                    ((CheckBox)Field(f, "chkWater")).Checked = true;
+                    ((CheckBox)Field(f, "chkFloor")).Checked = true;
+                    ((Control)Field(f, "txt_RoomNumber")).Text = "1";
+                    Click(f, "btnDown_Click");
+                    Click(f, "btnOk_Click");
+                });
+                Click(frm, "kcmProjectNew_Click");
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+                RoomUnit heatRoom = floor.AllRoomUnit.Single(r => r.RoomUnitType == RoomUnitTypeEnum.FloorHeat);
+                WhenShown<FrmIDAC>(f =>
+                {
+                    ((Control)Field(f, "txtUnitCount")).Text = "1";
+                    ((Control)Field(f, "txtCalBurthen")).Text = "6";
+                    Click(f, "btnRecommand_Click");
+                    ((Control)Field(f, "txtBranchLength")).Text = "5";
+                    Click(f, "kbOK_Click");
+                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                });
+                DoubleClickAt(frm, floor.AllRoomUnit.Single(r => r != heatRoom).IDACUnitList[0]);
+                WhenShown<FrmODAC>(f =>
+                {
+                    Click(f, "btnCal_Click");
+                    Click(f, "kbOK_Click");
+                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                });
+                DoubleClickAt(frm, floor.ODACUnitList[0]);
+                WhenShown<FrmFloorHeatingNew>(f =>
+                {
+                    Control rows = (Control)Field(f, "pnlDetail");
+                    ((ctrlFloorHeatRoom)rows.Controls[0]).txtAreaOrCount.Text = "25";
+                    Click(f, "BtnAddCtrl_Click");
+                    ((ctrlFloorHeatRoom)rows.Controls[1]).txtCapacityDefault.Text = "100";
+                    ((ctrlFloorHeatRoom)rows.Controls[1]).txtAreaOrCount.Text = "15";
+                    Click(f, "KbOK_Click");
+                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                });
+                DoubleClickAt(frm, heatRoom);
+
+                Assert.Equal("VW-80W/A", floor.ODACUnitList[0].Model);
+                RadiantFloorHeatingUnit heating = Assert.Single(floor.RadiantFloorHeatingUnitList);
+                Assert.True(heating.OKIsDone);
+                Assert.Equal(3.5, heating.ALLCapacity, 2);
+                Assert.Equal(new[] { 25.0, 15.0 }, heating.ListViewFloorHeatChild.Select(c => c.AreaOrCount));
             }
         }
 

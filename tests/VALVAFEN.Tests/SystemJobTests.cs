@@ -93,19 +93,43 @@ namespace VALVAFEN.Tests
             }
         }
 
+        /// <summary>
+        /// 系统 > 系统检查 lists db5's check items; a double click on a row opens that item with the
+        /// items of its own check (its SysCheckId).
+        /// </summary>
         [Fact]
         public void SystemCheckMenuOpensTheSeriesCheckItems()
         {
             using (FrmMain frm = OpenMainWindow())
             {
-                bool shown = false;
+                List<string> titles = null, models = null;
+                List<int> items = null;
+                string title = null;
                 WhenShown<FrmSysCheck>(f =>
                 {
-                    shown = true;
+                    DataGridView grid = (DataGridView)Field(f, "dataGridViewEx1");
+                    titles = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["ColTitle"].Value)).ToList();
+                    if (titles.Count == 3)
+                    {
+                        WhenShown<FrmSysCheckItem>(i =>
+                        {
+                            title = ((Control)Field(i, "txtTitle")).Text;
+                            models = ((ListBox)Field(i, "listodusModels")).Items.Cast<object>().Select(o => o.ToString()).ToList();
+                            items = ((DataTable)((DataGridView)Field(i, "dataGridViewEx1")).DataSource).Rows.Cast<DataRow>().Select(r => (int)r["ID"]).ToList();
+                            Click(i, "bntCancel_Click");
+                        });
+                        // the third item, the one of the second check
+                        grid.CurrentCell = grid.Rows[2].Cells["ColTitle"];
+                        Click(f, "dataGridViewEx1_DoubleClick");
+                    }
                     Click(f, "button1_Click");
                 });
                 Click(frm, "tsmiSysCheck_Click");
-                Assert.True(shown);
+
+                Assert.Equal(new[] { "最大配管长度", "最大落差", "最大配管长度" }, titles);
+                Assert.Equal("最大配管长度", title);
+                Assert.Equal(new[] { "VO-280W/A" }, models);
+                Assert.Equal(new[] { 3 }, items);
             }
         }
 

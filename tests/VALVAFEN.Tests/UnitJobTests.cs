@@ -24,7 +24,7 @@ namespace VALVAFEN.Tests
         /// Answers every message box that opens until disposed, and keeps its text: a box the
         /// step did not expect fails the test instead of stopping the run.
         /// </summary>
-        private sealed class MessageBoxes : IDisposable
+        internal sealed class MessageBoxes : IDisposable
         {
             private readonly Timer timer = new Timer { Interval = 100 };
             public readonly List<string> Texts = new List<string>();
