@@ -121,8 +121,9 @@ namespace VALVAFEN.CAD2015
 
 
         /// <summary>
-        /// The connection is retried once a second, up to 50 more times, because the application
-        /// may still be starting. After the last retry the original exception is rethrown.
+        /// Attaches to a running application, or starts a new one when none runs. The connection
+        /// is retried once a second, up to 50 more times, because the application may still be
+        /// starting. After the last retry the original exception is rethrown.
         /// </summary>
         private void OpenCad(int times=50)
         {
@@ -130,6 +131,9 @@ namespace VALVAFEN.CAD2015
             {
                 cad = Connect(ApptionProgid);
                 obj_Acad = cad.Application;
+                // none running: a new AutoCAD is started
+                if (obj_Acad == null)
+                    obj_Acad = new AcadApplication();
                 obj_Acad.Visible = true;
 
                 //判断有没有打开的文档

@@ -150,6 +150,8 @@ INSERT INTO `IdusImportParameter` (`IdusName`,`PictureName`) VALUES ('VX-28D','d
 INSERT INTO `FH_Capacity` (`RoomID`,`BuildingTypeID`,`Capacity`,`Description`,`Type`,`CapacityMin`,`CapacityMax`) VALUES (1,1,80,'',1,60,100),(2,1,70,'',1,50,90);
 INSERT INTO `HW_WaterContent` (`BuildingTypeId`,`WaterContent`,`MinWater`,`MaxWater`,`MaxUsageRate`) VALUES (1,60,40,80,0.7),(3,120,80,160,0.5);
 INSERT INTO `AttibuteSeting` (`AttributeName`,`AttributeZH`,`AttributeEN`,`Type`,`IsMetric`,`SortNumber`,`TransType`,`SplitString`) VALUES ('CoolCap','制冷量','Cooling capacity',1,1,1,1,''),('HeatCap','制热量','Heating capacity',1,1,2,1,''),('Noise','噪音','Noise',1,1,3,0,'');
+-- the model name first, for outdoor (1) and indoor (0) units; the indoor units' values
+INSERT INTO `AttibuteSeting` (`AttributeName`,`AttributeZH`,`AttributeEN`,`Type`,`IsMetric`,`SortNumber`,`TransType`,`SplitString`) VALUES ('NameCustomer','型号','Model',1,1,0,0,''),('NameCustomer','型号','Model',0,1,0,0,''),('CoolCap','制冷量','Cooling capacity',0,1,1,1,''),('HeatCap','制热量','Heating capacity',0,1,2,1,''),('Noise','噪音','Noise',0,1,3,0,'');
 INSERT INTO `FunType` (`AreaId`,`FunTypeId`,`FunTypeNameCN`,`FunTypeNameEN`,`IsDisPlay`) VALUES (1,1,'热泵','Heat pump',1),(1,0,'单冷','Cooling only',1),(1,4,'热水','Hot water',1),(2,1,'热泵','Heat pump',1);
 INSERT INTO `FunType` (`AreaId`,`FunTypeId`,`FunTypeNameCN`,`FunTypeNameEN`,`IsDisPlay`) VALUES (1,3,'热回收','Heat recovery',1);
 INSERT INTO `FrostingCoefficient` (`Odoor_DBT`,`Coefficient`) VALUES (-7,0.88),(-5,0.86),(0,0.84),(2,0.85),(5,0.92);
@@ -200,5 +202,7 @@ INSERT INTO `BurthenCool` (`UID`,`IsWinter`,`IsInter`,`TempDB`,`TempWB`,`ManPar`
  (3,0,0,35,28,165,130,185,150,1.1,1.2,1.0,0.9,8,4,1.0,1.05,1.1,38,42,47,52,430,270,48,400,28,55);
 UPDATE `odus` SET `UpMaxFall`=50, `DownMaxFall`=40, `MaxIndoorsFall`=15, `MaxLengthToIndoor`=165, `MaxFirBranchLen`=40, `MaxSumTubeLength`=500, `PLineDia`=4, `PLineCount`=5, `Con_Boards`=1, `RatedCoPower`=`CoolCap`/3.5, `RatedHtPower`=`HeatCap`/3.8;
 UPDATE `idus` SET `PLineDia`=1.5, `PLineCount`=3, `Fan_Power`='45', `Fan_Curr`='0.3', `WindVol_L`='360', `WindVol_M`='420', `Static_Pressure`='30', `Drain_pipeDia`='25', `DrPipeODia`='25';
+-- each sample outdoor unit is a single unit: no components ('-')
+UPDATE `odus` SET `Components`='-';
 INSERT INTO `HW_WaterBoxVol` (`Model`,`Volume`) VALUES ('WT-200',200),('WT-300',300);
 INSERT INTO `ImperialUnit` (`UnitName`,`MetricUnit`,`Factor`) VALUES ('Btu/h','kW',3412.14),('ft','m',3.28084),('CFM','m3/h',0.588578);

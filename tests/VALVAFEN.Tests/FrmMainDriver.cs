@@ -34,9 +34,9 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
-        /// Runs answer on the first modal form that matches, once it is open.
+        /// Runs answer on the first modal form that matches, once it is open; the timer that waits for it.
         /// </summary>
-        internal static void WhenShown(Func<Form, bool> match, Action<Form> answer)
+        internal static Timer WhenShown(Func<Form, bool> match, Action<Form> answer)
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -50,11 +50,27 @@ namespace VALVAFEN.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
 
         internal static void WhenShown<T>(Action<T> answer) where T : Form
         {
             WhenShown(f => f is T, f => answer((T)f));
+        }
+
+        /// <summary>
+        /// Answers Mono's save dialog (CommonDialog.DialogForm) with a file name, as a user types it,
+        /// and the file type at fileType (1 the first), as a user picks it.
+        /// </summary>
+        internal static void AnswerSaveFileDialog(string file, int fileType = 1)
+        {
+            WhenShown(f => f.GetType().Name == "DialogForm", f =>
+            {
+                object dialog = f.GetType().GetField("owner", Members).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileTypeComboBox", Members).GetValue(dialog)).SelectedIndex = fileType - 1;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Members).GetValue(dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Members).GetValue(dialog)).PerformClick();
+            });
         }
 
         internal static void AnswerMessageBox(DialogResult result)
@@ -117,6 +133,14 @@ namespace VALVAFEN.Tests
             system.ODACUnitList.Add(odu);
             system.ViewODUSList.Add(new View_ODUS(odu, saved, system));
             saved.AllFloor.Add(system);
+            return OpenProject(frm, saved);
+        }
+
+        /// <summary>
+        /// The project saved by the program's own project file code and dropped on the drawing area.
+        /// </summary>
+        internal static ProjectInfo OpenProject(FrmMain frm, ProjectInfo saved)
+        {
             string file = Path.Combine(Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N") + ".ghs");
             FileMag.SaveProjectWithPath(saved, file);
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });

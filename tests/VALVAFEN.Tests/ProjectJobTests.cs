@@ -21,19 +21,6 @@ namespace VALVAFEN.Tests
     public class ProjectJobTests
     {
         /// <summary>
-        /// Answers Mono's save dialog (CommonDialog.DialogForm) with a file name, as a user types it.
-        /// </summary>
-        private static void AnswerSaveFileDialog(string file)
-        {
-            WhenShown(f => f.GetType().Name == "DialogForm", f =>
-            {
-                object dialog = f.GetType().GetField("owner", Members).GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Members).GetValue(dialog)).Text = file;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Members).GetValue(dialog)).PerformClick();
-            });
-        }
-
-        /// <summary>
         /// Answers the next message box with OK and keeps its text.
         /// </summary>
         private static void AnswerMessageBoxKeepingText(List<string> texts)

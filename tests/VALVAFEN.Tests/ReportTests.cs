@@ -115,6 +115,97 @@ namespace VALVAFEN.Tests
             }
         }
 
+        /// <summary>
+        /// The flow strip's Report step in the main window, on the project opened there: the save
+        /// dialog is answered with the file and the file type (1 Excel, 2 Word, 3 PDF, 4 parameter
+        /// table, 5 drawing) as a user picks them.
+        /// </summary>
+        private static ProjectInfo ReportStep(FrmMain frm, string file, int fileType)
+        {
+            ProjectInfo saved = NewProject();
+            // a drawing project of this area in metric units, as the main window makes and opens it
+            saved.AreaId = "1";
+            saved.IsDrawProject = saved.IsMetric = true;
+            saved.m_bCapacityKw = saved.m_bDimensionsMm = saved.m_bLengthM = saved.m_bPressurePa = saved.m_bTemperatureC = saved.m_bWeightKg = saved.m_bVolumeUnit = true;
+            // the flow chart is kept in FlowChartCommon for the one main window a program has: this
+            // window builds its own as at the start
+            typeof(FlowChartCommon).GetField("mFlowChart", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            ProjectInfo project = FrmMainDriver.OpenProject(frm, saved);
+            System.Windows.Forms.ToolStrip flow = (System.Windows.Forms.ToolStrip)FrmMainDriver.Field(frm, "toolStripFlow");
+            System.Windows.Forms.ToolStripItem report = flow.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Name == "other_Report");
+            FrmMainDriver.AnswerSaveFileDialog(file, fileType);
+            // the program then opens the file in the system's viewer, which this machine may not
+            // have: the message it then shows is answered
+            using (FrmMainDriver.WhenShown(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = System.Windows.Forms.DialogResult.OK))
+            {
+                frm.GetType().GetMethod("toolStripFlow_ItemClicked", FrmMainDriver.Members).Invoke(frm, new object[] { flow, new System.Windows.Forms.ToolStripItemClickedEventArgs(report) });
+            }
+            return project;
+        }
+
+        [Fact]
+        public void ReportStepWritesTheChinesePdfWithTheProjectsNameSystemsAndUnits()
+        {
+            string language = VALVAFEN.Common.LocalSetting.SettingPar.Language;
+            // the setting as the README's start gives it (the font file of Debian's fonts-wqy-zenhei),
+            // in the settings file of this process (the runner's), as it was after the test
+            string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            string kept = File.ReadAllText(config);
+            VALVAFEN.Common.Utiltity.Config.AppConfigSet("PdfFontFile", "/usr/share/fonts/truetype/wqy/wqy-zenhei.ttc,0");
+            using (new FrmMainDriver.KeptUnits())
+            using (FrmMain frm = FrmMainDriver.OpenMainWindow())
+            {
+                try
+                {
+                    VALVAFEN.Common.LocalSetting.SettingPar.Language = "lang-zh";
+                    ProjectInfo project = ReportStep(frm, Path.Combine(dir, "Harbor.pdf"), 3);
+
+                    iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(Path.Combine(dir, "Harbor.pdf"));
+                    string text = "";
+                    for (int i = 1; i <= reader.NumberOfPages; i++)
+                    {
+                        text += System.Text.Encoding.GetEncoding(1252).GetString(reader.GetPageContent(i));
+                    }
+                    reader.Close();
+                    Assert.Contains("ReportTest", text);
+                    Assert.Contains("F1-Diagram", text);
+                    Assert.Contains("F2-Diagram", text);
+                    Assert.Contains("VO-120W/A", text);
+                    Assert.All(project.AllFloor, f => Assert.True(f.ReportIsExport));
+                }
+                finally
+                {
+                    VALVAFEN.Common.LocalSetting.SettingPar.Language = language;
+                    File.WriteAllText(config, kept);
+                    VALVAFEN.Common.ThreadManager.IsClose();
+                }
+            }
+        }
+
+        [Fact]
+        public void ReportStepWritesEachSystemsDrawingOnTheStandIn()
+        {
+            using (new FrmMainDriver.KeptUnits())
+            using (FrmMain frm = FrmMainDriver.OpenMainWindow())
+            {
+                try
+                {
+                    ProjectInfo project = ReportStep(frm, Path.Combine(dir, "Harbor.dwg"), 5);
+
+                    foreach (string system in new[] { "F1", "F2" })
+                    {
+                        string listing = File.ReadAllText(Path.Combine(dir, "Harbor_" + system + ".dwg"));
+                        Assert.Contains("VO-120W/A", listing);
+                    }
+                    Assert.All(project.AllFloor, f => Assert.True(f.ReportIsExport));
+                }
+                finally
+                {
+                    VALVAFEN.Common.ThreadManager.IsClose();
+                }
+            }
+        }
+
         [Fact]
         public void WordReportHoldsEachFloorInParagraphsAndTables()
         {
@@ -234,6 +325,8 @@ namespace VALVAFEN.Tests
         public void ParameterTableWritesTheTickedUnitsOfEachFloor()
         {
             ProjectInfo project = NewProject();
+            // metric, as a project of area 1 is: the product data lists its attributes in metric units
+            project.IsMetric = true;
             using (VALVAFEN.Forms.FrmParameterTable form = new VALVAFEN.Forms.FrmParameterTable(project.AllFloor, "Report", dir, true, false))
             {
                 form.Show();
@@ -250,12 +343,17 @@ namespace VALVAFEN.Tests
                 string[] sheets = Enumerable.Range(0, workbook.NumberOfSheets).Select(i => workbook.GetSheetName(i)).ToArray();
                 Assert.Contains("F1_IDU_Specifications", sheets);
                 Assert.Contains("F2_ODU_Specifications", sheets);
-                // The outdoor unit's attributes that the product data lists (AttibuteSeting), each with its value.
-                ISheet odu = workbook.GetSheet("F1_ODU_Specifications");
-                string cells = string.Join("|", Enumerable.Range(0, odu.LastRowNum + 1).Select(odu.GetRow).Where(r => r != null)
-                    .SelectMany(r => r.Cells).Select(c => c.ToString()).Where(c => c != ""));
-                Assert.Contains("Cooling capacity", cells);
-                Assert.Contains("Heating capacity", cells);
+                // The units' attributes that the product data lists (AttibuteSeting), each with its value,
+                // the model name first.
+                foreach (string kind in new[] { "ODU", "IDU" })
+                {
+                    ISheet sheet = workbook.GetSheet("F1_" + kind + "_Specifications");
+                    string cells = string.Join("|", Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
+                        .SelectMany(r => r.Cells).Select(c => c.ToString()).Where(c => c != ""));
+                    Assert.Contains("Model|" + (kind == "ODU" ? "VO-120W/A" : "VX-28D"), cells);
+                    Assert.Contains("Cooling capacity", cells);
+                    Assert.Contains("Heating capacity", cells);
+                }
             }
         }
     }

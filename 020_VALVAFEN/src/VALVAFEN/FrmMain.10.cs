@@ -505,20 +505,12 @@ namespace VALVAFEN
         }
        
         /// <summary>
-        /// 导出报表：Excel、Word、PDF、参数表、CAD图纸
-        /// </summary>
-        private void tsmiExportExcel_Click(object sender, EventArgs e) { ExportReport("xls"); }
-        private void tsmiExportWord_Click(object sender, EventArgs e) { ExportReport("docx"); }
-        private void tsmiExportPdf_Click(object sender, EventArgs e) { ExportReport("pdf"); }
-        private void tsmiParameterTable_Click(object sender, EventArgs e) { ExportReport("params"); }
-        private void tsmiExportDwg_Click(object sender, EventArgs e) { ExportReport("dwg"); }
-
-        /// <summary>
-        /// Asks for the file name and folder, saves each floor's drawing as the diagram image the
+        /// 导出报表（流程图的Report）：保存对话框的文件类型为Excel、Word、PDF、参数表、CAD图纸.
+        /// Asks for the file name, folder and type, saves each floor's drawing as the diagram image the
         /// reports read (NPOIHelper.OutputSysImgFilePath\FloorId.jpg), then writes the report of
-        /// every floor of the project.
+        /// every floor of the project and marks the floors exported.
         /// </summary>
-        private void ExportReport(string kind)
+        private void ExportReport()
         {
             if (currProject == null)
             {
@@ -527,14 +519,16 @@ namespace VALVAFEN
             }
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.FileName = currProject.ProjectName;
-            dlg.Filter = kind == "params" ? "Excel|*.xls|Word|*.docx" : kind + "|*." + kind;
+            dlg.Filter = "Excel|*.xls|Word|*.doc|PDF|*.pdf|参数表|*.xls|CAD|*.dwg";
             if (dlg.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
+            string kind = new[] { "xls", "doc", "pdf", "params", "dwg" }[dlg.FilterIndex - 1];
             string FilePath = System.IO.Path.GetDirectoryName(dlg.FileName);
             string FileName = System.IO.Path.GetFileNameWithoutExtension(dlg.FileName);
             List<Floor> floors = currProject.AllFloor;
+            bool written = false;
             try
             {
                 NPOIHelper.OutputSysImgFilePath = System.IO.Path.Combine(Application.StartupPath, "temp");
@@ -567,14 +561,14 @@ namespace VALVAFEN
                     case "xls":
                         NPOIHelper.ExprotProjectReport(floors, currProject, FileName, FilePath);
                         break;
-                    case "docx":
+                    case "doc":
                         GarsaLin.Project.ExportWord.ExportWordFile(currProject, floors, FileName, FilePath);
                         break;
                     case "pdf":
                         GarsaLin.Project.ExportPdfBiz.ExportPdfFile(currProject, floors, FileName, FilePath);
                         break;
                     case "params":
-                        VALVAFEN.Forms.FrmParameterTable frm = new VALVAFEN.Forms.FrmParameterTable(floors, FileName, FilePath, dlg.FilterIndex == 1, dlg.FilterIndex == 2);
+                        VALVAFEN.Forms.FrmParameterTable frm = new VALVAFEN.Forms.FrmParameterTable(floors, FileName, FilePath, true, false);
                         frm.Owner = this;
                         frm.ShowDialog();
                         break;
@@ -582,15 +576,25 @@ namespace VALVAFEN
                         new VALVAFEN.Comm.OutPutDWG(currProject, floors, FileName, FilePath);
                         break;
                 }
+                written = true;
             }
             catch (Exception ex)
             {
                 Logger.Write("导出报表出错," + kind + ": " + ex.ToString());
+                // the file is written when only the system's viewer that opens it fails to start
+                written = ex is System.ComponentModel.Win32Exception;
+                // the wait dialog runs on its own thread: it is closed before the message
+                ThreadManager.IsClose();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
                 ThreadManager.IsClose();
+            }
+            if (written)
+            {
+                floors.ForEach(p => p.ReportIsExport = true);
+                FlowChartCommon.Action(FlowAction.IDUS);
             }
         }
 

@@ -340,10 +340,15 @@ namespace VALVAFEN
         }
 
         /// <summary>
-        /// 流程图的校核（Check，FlowChart_*的"other_Cal"）：选择系统，再选型校核
+        /// 流程图的校核（Check，FlowChart_*的"other_Cal"）：选择系统，再选型校核；
+        /// 规格书（"other_Spec"）与报表 > 规格书相同；报表（"other_Report"）导出报表
         /// </summary>
         private void toolStripFlow_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            if (currProject != null && e.ClickedItem.Name == "other_Spec")
+                tsmiSpec_Click(sender, e);
+            if (currProject != null && e.ClickedItem.Name == "other_Report")
+                ExportReport();
             if (currProject == null || e.ClickedItem.Name != "other_Cal")
                 return;
             VALVAFEN.Forms.FrmChooseFloor frm = new VALVAFEN.Forms.FrmChooseFloor(currProject);

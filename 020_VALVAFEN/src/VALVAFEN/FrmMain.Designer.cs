@@ -115,11 +115,6 @@ namespace VALVAFEN
             this.tsbtnReportExport = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSpec = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiFittingList = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiExportExcel = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiExportWord = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiExportPdf = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiParameterTable = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiExportDwg = new System.Windows.Forms.ToolStripMenuItem();
             this.tsMateriakBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.ParameterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
@@ -276,7 +271,7 @@ namespace VALVAFEN
             // 
             // tsbtnReportExport
             // 
-            this.tsbtnReportExport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmiSpec, this.tsmiFittingList, this.tsmiExportExcel, this.tsmiExportWord, this.tsmiExportPdf, this.tsmiParameterTable, this.tsmiExportDwg });
+            this.tsbtnReportExport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmiSpec, this.tsmiFittingList });
             this.tsbtnReportExport.Name = "tsbtnReportExport";
             // 
             // tsMateriakBtn
@@ -540,24 +535,6 @@ namespace VALVAFEN
             this.tsmiFittingList.Name = "tsmiFittingList";
             this.tsmiFittingList.Text = "配件清单";
             this.tsmiFittingList.Click += new System.EventHandler(this.配件清单ToolStripMenuItem_Click);
-            // 
-            // tsmiExportExcel, tsmiExportWord, tsmiExportPdf, tsmiParameterTable, tsmiExportDwg
-            // 
-            this.tsmiExportExcel.Name = "tsmiExportExcel";
-            this.tsmiExportExcel.Text = "Excel";
-            this.tsmiExportExcel.Click += new System.EventHandler(this.tsmiExportExcel_Click);
-            this.tsmiExportWord.Name = "tsmiExportWord";
-            this.tsmiExportWord.Text = "Word";
-            this.tsmiExportWord.Click += new System.EventHandler(this.tsmiExportWord_Click);
-            this.tsmiExportPdf.Name = "tsmiExportPdf";
-            this.tsmiExportPdf.Text = "PDF";
-            this.tsmiExportPdf.Click += new System.EventHandler(this.tsmiExportPdf_Click);
-            this.tsmiParameterTable.Name = "tsmiParameterTable";
-            this.tsmiParameterTable.Text = "参数表";
-            this.tsmiParameterTable.Click += new System.EventHandler(this.tsmiParameterTable_Click);
-            this.tsmiExportDwg.Name = "tsmiExportDwg";
-            this.tsmiExportDwg.Text = "CAD";
-            this.tsmiExportDwg.Click += new System.EventHandler(this.tsmiExportDwg_Click);
             // 
             // tsMateriakBtn
             // 
@@ -1689,11 +1666,5 @@ namespace VALVAFEN
         }
 
         #endregion
-
-        private System.Windows.Forms.ToolStripMenuItem tsmiExportExcel;
-        private System.Windows.Forms.ToolStripMenuItem tsmiExportWord;
-        private System.Windows.Forms.ToolStripMenuItem tsmiExportPdf;
-        private System.Windows.Forms.ToolStripMenuItem tsmiParameterTable;
-        private System.Windows.Forms.ToolStripMenuItem tsmiExportDwg;
     }
 }

@@ -68,10 +68,19 @@ namespace Autodesk.AutoCAD.Interop
             return found;
         }
 
-        /// <summary>A new empty drawing, DrawingN.dwg, made the active one.</summary>
+        /// <summary>
+        /// A new drawing, DrawingN.dwg, made the active one: from the default template (acad.dwt
+        /// beside the program) where there is one, else empty.
+        /// </summary>
         public AcadDocument Add()
         {
             var doc = new AcadDocument(application, "Drawing" + ++drawings + ".dwg");
+            var template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "acad.dwt");
+            if (File.Exists(template))
+            {
+                doc.Open(template);
+                doc.Name = "Drawing" + drawings + ".dwg";
+            }
             list.Add(doc);
             return doc;
         }

@@ -56,10 +56,10 @@ namespace GarsaLin.Project
             }
             else
             {
-                // Chinese text needs a CJK font loaded from the Windows fonts folder with
-                // Identity-H encoding. This call sits outside the try, so a missing font file
-                // throws without being logged here.
-                _bfSun = BaseFont.CreateFont("c:/windows/fonts/SIMYOU.TTF", "Identity-H", BaseFont.EMBEDDED);
+                // Chinese text needs a CJK font file (the setting PdfFontFile) with Identity-H
+                // encoding. This call sits outside the try, so a missing font file throws without
+                // being logged here.
+                _bfSun = BaseFont.CreateFont(Utiltity.Config.AppConfigGet("PdfFontFile", null), "Identity-H", BaseFont.EMBEDDED);
                 fontText = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 11, 0, BaseColor.Black);
                 fontTextB = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 11, 0, BaseColor.Black);
                 fontLink = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 18, 0, BaseColor.Black);

@@ -10,7 +10,7 @@ namespace GarsaLin.Properties
         private static Bitmap _button;
 
         /// <summary>
-        /// 按钮背景图（空白占位图）
+        /// 按钮背景图（占位图：中灰，按钮的白字可见）
         /// </summary>
         internal static Bitmap button
         {
@@ -21,7 +21,7 @@ namespace GarsaLin.Properties
                     _button = new Bitmap(80, 24);
                     using (Graphics g = Graphics.FromImage(_button))
                     {
-                        g.Clear(Color.Gainsboro);
+                        g.Clear(Color.Gray);
                     }
                 }
                 return _button;
