@@ -120,9 +120,10 @@ namespace VALVAFEN.Tests
         /// dialog is answered with the file and the file type (1 Excel, 2 Word, 3 PDF, 4 parameter
         /// table, 5 drawing) as a user picks them.
         /// </summary>
-        private static ProjectInfo ReportStep(FrmMain frm, string file, int fileType)
+        private static ProjectInfo ReportStep(FrmMain frm, string file, int fileType, string projectName = "ReportTest")
         {
             ProjectInfo saved = NewProject();
+            saved.ProjectName = projectName;
             // a drawing project of this area in metric units, as the main window makes and opens it
             saved.AreaId = "1";
             saved.IsDrawProject = saved.IsMetric = true;
@@ -143,6 +144,50 @@ namespace VALVAFEN.Tests
             return project;
         }
 
+        /// <summary>
+        /// The strings the pages of a PDF show, each as its bytes and as the characters of its font's
+        /// glyphs (two bytes a glyph, read back through the font's ToUnicode map).
+        /// </summary>
+        private static string PdfText(string file)
+        {
+            iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(file);
+            System.Text.StringBuilder text = new System.Text.StringBuilder();
+            for (int page = 1; page <= reader.NumberOfPages; page++)
+            {
+                Dictionary<int, char> glyphs = new Dictionary<int, char>();
+                iTextSharp.text.pdf.PdfDictionary fonts = reader.GetPageN(page).GetAsDict(iTextSharp.text.pdf.PdfName.Resources).GetAsDict(iTextSharp.text.pdf.PdfName.Font);
+                foreach (iTextSharp.text.pdf.PdfName key in fonts.Keys)
+                {
+                    iTextSharp.text.pdf.PdfDictionary font = (iTextSharp.text.pdf.PdfDictionary)iTextSharp.text.pdf.PdfReader.GetPdfObject(fonts.Get(key));
+                    iTextSharp.text.pdf.PrStream map = iTextSharp.text.pdf.PdfReader.GetPdfObject(font.Get(iTextSharp.text.pdf.PdfName.Tounicode)) as iTextSharp.text.pdf.PrStream;
+                    if (map == null) continue;
+                    string cmap = System.Text.Encoding.ASCII.GetString(iTextSharp.text.pdf.PdfReader.GetStreamBytes(map));
+                    foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(cmap, "<([0-9a-fA-F]{4})><[0-9a-fA-F]{4}><([0-9a-fA-F]{4})>"))
+                    {
+                        glyphs[Convert.ToInt32(m.Groups[1].Value, 16)] = (char)Convert.ToInt32(m.Groups[2].Value, 16);
+                    }
+                }
+                iTextSharp.text.pdf.PdfContentParser parser = new iTextSharp.text.pdf.PdfContentParser(new iTextSharp.text.pdf.PrTokeniser(reader.GetPageContent(page)));
+                List<iTextSharp.text.pdf.PdfObject> operands = new List<iTextSharp.text.pdf.PdfObject>();
+                while (parser.Parse(operands).Count > 0)
+                {
+                    foreach (iTextSharp.text.pdf.PdfString shown in operands.OfType<iTextSharp.text.pdf.PdfString>())
+                    {
+                        byte[] bytes = shown.GetBytes();
+                        text.Append(System.Text.Encoding.GetEncoding(1252).GetString(bytes)).Append('|');
+                        for (int i = 0; i + 1 < bytes.Length; i += 2)
+                        {
+                            char c;
+                            if (glyphs.TryGetValue(bytes[i] << 8 | bytes[i + 1], out c)) text.Append(c);
+                        }
+                        text.Append('|');
+                    }
+                }
+            }
+            reader.Close();
+            return text.ToString();
+        }
+
         [Fact]
         public void ReportStepWritesTheChinesePdfWithTheProjectsNameSystemsAndUnits()
         {
@@ -158,16 +203,10 @@ namespace VALVAFEN.Tests
                 try
                 {
                     VALVAFEN.Common.LocalSetting.SettingPar.Language = "lang-zh";
-                    ProjectInfo project = ReportStep(frm, Path.Combine(dir, "Harbor.pdf"), 3);
+                    ProjectInfo project = ReportStep(frm, Path.Combine(dir, "Harbor.pdf"), 3, "海港大厦86");
 
-                    iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(Path.Combine(dir, "Harbor.pdf"));
-                    string text = "";
-                    for (int i = 1; i <= reader.NumberOfPages; i++)
-                    {
-                        text += System.Text.Encoding.GetEncoding(1252).GetString(reader.GetPageContent(i));
-                    }
-                    reader.Close();
-                    Assert.Contains("ReportTest", text);
+                    string text = PdfText(Path.Combine(dir, "Harbor.pdf"));
+                    Assert.Contains("海港大厦86", text);
                     Assert.Contains("F1-Diagram", text);
                     Assert.Contains("F2-Diagram", text);
                     Assert.Contains("VO-120W/A", text);

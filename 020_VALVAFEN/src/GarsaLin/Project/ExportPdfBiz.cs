@@ -59,7 +59,11 @@ namespace GarsaLin.Project
                 // Chinese text needs a CJK font file (the setting PdfFontFile) with Identity-H
                 // encoding. This call sits outside the try, so a missing font file throws without
                 // being logged here.
-                _bfSun = BaseFont.CreateFont(Utiltity.Config.AppConfigGet("PdfFontFile", null), "Identity-H", BaseFont.EMBEDDED);
+                string fontFile = Utiltity.Config.AppConfigGet("PdfFontFile", null);
+                _bfSun = BaseFont.CreateFont(fontFile, "Identity-H", BaseFont.EMBEDDED);
+                // Where the fonts folder holds no 黑体, the report's text takes that font file too.
+                if (!FontFactory.IsRegistered("黑体"))
+                    FontFactory.Register(fontFile, "黑体");
                 fontText = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 11, 0, BaseColor.Black);
                 fontTextB = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 11, 0, BaseColor.Black);
                 fontLink = HeaderAndFooterEvent.BaseFontAndSize(eFontType.黑体, 18, 0, BaseColor.Black);
