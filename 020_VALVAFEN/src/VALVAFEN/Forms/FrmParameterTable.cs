@@ -464,9 +464,9 @@ namespace VALVAFEN.Forms
         {
             try
             {
-                // The progress thread is opened here and closed on both the success and failure
-                // paths. Without the close in the catch block it would stay open after an error.
-                ThreadManager.OpenThread();
+                // Each export opens the wait dialog itself (after its overwrite question); it is
+                // closed here on both the success and failure paths. A second wait dialog opened
+                // here as well left this dialog disabled once both were gone.
                 // Both dictionaries are built before any export, so the spreadsheet and the
                 // document receive identical selections.
                 Dictionary<Guid, List<DataTable>> odustable = GetUnitData(1);

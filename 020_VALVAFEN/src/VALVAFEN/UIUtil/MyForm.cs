@@ -34,6 +34,8 @@ namespace VALVAFEN.UIUtil
             this.kbCancel = CreateButton("kbCancel", "取消", new Point(445, 395));
             // 取消关闭对话框（多数对话框的设计器不为它接Click）
             this.kbCancel.DialogResult = DialogResult.Cancel;
+            // Escape presses 取消
+            this.CancelButton = this.kbCancel;
         }
 
         private Button CreateButton(string name, string text, Point location)
