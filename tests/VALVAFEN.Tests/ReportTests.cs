@@ -374,6 +374,10 @@ namespace VALVAFEN.Tests
                 Field<VALVAFEN.ControlEx.DataGridViewEx>(form, "dvgIDUSModel").CheckAll = true;
                 Field<VALVAFEN.ControlEx.DataGridViewEx>(form, "dvgODUSModel").CheckAll = true;
                 Field<System.Windows.Forms.Button>(form, "btnExport").PerformClick();
+                // its export's wait dialog gone, the dialog takes input again: Escape presses its 取消
+                Assert.True(form.Enabled);
+                form.GetType().GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { System.Windows.Forms.Keys.Escape });
+                Assert.Equal(System.Windows.Forms.DialogResult.Cancel, form.DialogResult);
             }
 
             using (FileStream fs = File.OpenRead(Path.Combine(dir, "Report_Specifications.xls")))
