@@ -393,7 +393,7 @@ namespace VALVAFEN.Tests
                     ISheet sheet = workbook.GetSheet("F1_" + kind + "_Specifications");
                     string cells = string.Join("|", Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
                         .SelectMany(r => r.Cells).Select(c => c.ToString()).Where(c => c != ""));
-                    Assert.Contains("Model|" + (kind == "ODU" ? "VO-120W/A" : "VX-28D"), cells);
+                    Assert.Contains("Model|" + (kind == "ODU" ? "VO-120W/A" : "VX-28D/A"), cells);
                     Assert.Contains("Cooling capacity", cells);
                     Assert.Contains("Heating capacity", cells);
                 }
