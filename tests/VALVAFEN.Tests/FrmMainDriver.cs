@@ -111,6 +111,9 @@ namespace VALVAFEN.Tests
         {
             // the templates folder the build makes beside the program
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Files", "Templet"));
+            // as Program.Main: no WinForms context on the UI thread (Mono's WCF client posts its replies there)
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             FrmMain frm = new FrmMain();
             frm.Show();
             Application.DoEvents();
