@@ -65,35 +65,85 @@ namespace VALVAFEN.Tests
             Assert.Equal(0.95, rows.Single(r => Convert.ToDouble(r["FallHeight"]) == 10 && Convert.ToDouble(r["PipeLength"]) == 50).Field<double>("Coefficien"), 3);
         }
 
-        [Fact]
-        public void IndoorUnitsAreImportedFromAFolderForTheAreasOfTheFileName()
+        /// <summary>
+        /// A folder holding one file laid out as the row maps (xml/IDUSParameter.xml,
+        /// ODUSParameter.xml and their _Inch forms) read it: a row label in its third column, a
+        /// unit a column from the seventh on, the header in the fourth row.
+        /// </summary>
+        private static string WriteFolder(string file, string[][] values)
         {
-            // The series and areas come from the file name; the sheet is laid out as
-            // xml/IDUSParameter.xml maps it: a row label in its third column, a unit a column from
-            // the seventh on, the header in the fourth row.
-            string folder = Path.Combine(Path.GetTempPath(), "idus-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             var lines = new List<string[]> { new string[0], new string[0], new string[0], new[] { "", "", "No", "Item", "ESP", "Unit", "A", "B" } };
-            foreach (string[] v in new[] { new[] { "1", "ZQ", "ZQ" }, new[] { "3", "ZQ-KT28", "ZQ-KT56" }, new[] { "4", "Heat Pump", "Heat Pump" },
-                new[] { "6", "2.8", "5.6" }, new[] { "7", "3.2", "6.3" }, new[] { "27", "50", "50" } })
+            foreach (string[] v in values)
             {
                 lines.Add(new[] { "", "", v[0], "", "", "", v[1], v[2] });
             }
-            WriteSheet(Path.Combine(Path.GetFileName(folder), "ZQ-[1;2]IDU"), lines.ToArray());
+            WriteSheet(Path.Combine(Path.GetFileName(folder), file), lines.ToArray());
+            return folder;
+        }
 
+        /// <summary>
+        /// 老方法's 导入 on the folder for the unit (rad_idus, rad_odus) and unit system
+        /// (Rad_Metric, rad_Inch) chosen; gives the count of files stored.
+        /// </summary>
+        private static string Import(string folder, string unit, string system)
+        {
             FrmParameterImport frm = DialogTests.Open<FrmParameterImport>();
-            ((RadioButton)DialogTests.Field(frm, "rad_idus")).Checked = true;
+            ((RadioButton)DialogTests.Field(frm, unit)).Checked = true;
+            ((RadioButton)DialogTests.Field(frm, system)).Checked = true;
             ((TextBox)DialogTests.Field(frm, "txt_path")).Text = folder;
             DialogTests.AnsweringMessages(() => DialogTests.Click(frm, "bntImport_Click"));
-            Assert.Equal("1", ((Label)DialogTests.Field(frm, "lbSuccessCount")).Text);
+            string stored = ((Label)DialogTests.Field(frm, "lbSuccessCount")).Text;
             frm.Close();
+            return stored;
+        }
 
+        [Fact]
+        public void IndoorUnitsAreImportedFromAFolderForTheAreasOfTheFileName()
+        {
+            // The series and areas come from the file name.
+            string folder = WriteFolder("ZQ-[1;2]IDU", new[] { new[] { "1", "ZQ", "ZQ" }, new[] { "3", "ZQ-KT28", "ZQ-KT56" },
+                new[] { "4", "Heat Pump", "Heat Pump" }, new[] { "6", "2.8", "5.6" }, new[] { "7", "3.2", "6.3" }, new[] { "27", "50", "50" },
+                new[] { "32", "33", "38" } });
+            Assert.Equal("1", Import(folder, "rad_idus", "Rad_Metric"));
             foreach (string area in new[] { "1", "2" })
             {
                 var units = IDUSHelper.GetIDUSRowByRClassAndSeries(true, 1, "ZQ", area, 50, false);
                 Assert.Equal(new[] { "ZQ-KT28", "ZQ-KT56" }, units.Select(p => p.Name));
                 Assert.Equal(5.6, units[1].CoolCap);
                 Assert.Equal("1;2", units[1].Class);
+            }
+
+            // 英制: into idus_im, whose row an area-2 project in 英制 reads for the unit's parameters
+            // (View_Common.GetACAttibute reads each AttibuteSeting name of type 0).
+            Assert.Equal("1", Import(folder, "rad_idus", "rad_Inch"));
+            var row = idus_imHelper.getidusByNameCap2("ZQ-KT56", "50", 5.6);
+            Assert.Equal("ZQ-KT56", row["NameCustomer"]);
+            Assert.Equal(38.0, row["Noise"]);
+            Assert.Equal("1;2", row.Class);
+        }
+
+        [Fact]
+        public void OutdoorUnitsAreImportedWithTheirPictureNames()
+        {
+            // The picture of each model, as 配置图片 (FrmodusImparameter) keeps it.
+            OdusImportParameterHelper.AddToDB("ZQO-120W/A", "zqo120.png");
+            OdusImportParameterHelper.AddToDB("ZQO-224W/A", "zqo224.png");
+            string folder = WriteFolder("ZQO-ODU", new[] { new[] { "1", "ZQO", "ZQO" }, new[] { "2", "ZQO-120W/A", "ZQO-224W/A" },
+                new[] { "3", "Heat Pump", "Heat Pump" }, new[] { "7", "12", "22.4" }, new[] { "8", "14", "25" }, new[] { "25", "50", "50" } });
+
+            Assert.Equal("1", Import(folder, "rad_odus", "Rad_Metric"));
+            var units = ODUSHelper.GetodusByseries("ZQO");
+            Assert.Equal(new[] { "ZQO-120W/A", "ZQO-224W/A" }, units.Select(p => p.Name));
+            Assert.Equal(new[] { "zqo120.png", "zqo224.png" }, units.Select(p => p.Pic_Name));
+
+            Assert.Equal("1", Import(folder, "rad_odus", "rad_Inch"));
+            foreach (string n in new[] { "120", "224" })
+            {
+                var unit = odus_imHelper.getoudsByName("ZQO-" + n + "W/A");
+                Assert.Equal("ZQO", unit.SeriesName);
+                Assert.Equal("zqo" + n + ".png", unit.Pic_Name);
             }
         }
 

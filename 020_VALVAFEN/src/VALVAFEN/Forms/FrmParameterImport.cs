@@ -688,7 +688,7 @@ namespace VALVAFEN.Forms
                 try
                 {
                     // idus holds the unit once for each area of its Class list ("1;2"), under the
-                    // AreaID that the selection reads; idus_im has no AreaID.
+                    // AreaID that the selection reads; idus_im holds it once, its AreaID unset.
                     foreach (string area in bMetric ? idusNewrow.Class.Split(';') : new string[] { null })
                     {
                         if (area != null)
@@ -796,9 +796,7 @@ namespace VALVAFEN.Forms
                             else
                             {
                                 odusNewrow1.SeriesName = txt_seriaName.Text.Trim();
-                                // The folder path writes the looked-up picture name into
-                                // SeriesName, just after the series was set from the text box.
-                                odusNewrow1.SeriesName = GetPicName(dr["Name"].ToString().Trim()).Trim();
+                                odusNewrow1.Pic_Name = GetPicName(dr["Name"].ToString().Trim()).Trim();
                                 odusNewrow1.FuncType = dr["FuncType"].ToString().Trim();
                             }
                             odusNewrow1.Name = dr["Name"].ToString().Trim();
@@ -930,7 +928,7 @@ namespace VALVAFEN.Forms
                             }
                             else
                             {
-                                odusNewrow.SeriesName = GetPicName(odusNewrow.Name).Trim();
+                                odusNewrow.Pic_Name = GetPicName(odusNewrow.Name).Trim();
                                 odusNewrow.FuncType = Utiltity.ConvertDouble(dr["FuncType"].ToString());
                             }
 
