@@ -147,7 +147,7 @@ INSERT INTO `BranchSort` (`ID`,`Sort`,`SortCN`,`SortEN`,`ImageName`,`Level`,`Typ
  (4,'Translator','转换器','Translator','translator.png',1,9,4,1,''),(5,'Generator','发生器','Generator','generator.png',1,10,5,1,''),(6,'WaterPipeLink','补水管连接器','Water pipe link','waterpipelink.png',1,12,6,1,'');
 INSERT INTO `ModeConverterSort` (`ID`,`Sort`,`SortCN`,`SortEN`,`ImageName`,`Level`,`SplitCount`,`DisplayOrder`,`IsDisPlay`,`Remark`) VALUES (1,'MC-1','模式转换器1','Mode converter 1','mc1.png',1,1,1,1,''),(2,'MC-4','模式转换器4','Mode converter 4','mc4.png',1,4,2,1,'');
 INSERT INTO `Resolution` (`ID`,`Level`,`Remark`) VALUES (1,'1','');
-INSERT INTO `BuildingType` (`BuildingType_Ch`,`BuildingType_En`,`BuildingType_ID`,`Display_Order`,`Type`,`Remark`,`lang_id`) VALUES ('住宅','Residence',1,1,0,'',0),('办公楼','Office building',2,2,0,'',0),('酒店','Hotel',3,3,0,'',0),('住宅','Residence',1,1,1,'',0);
+INSERT INTO `BuildingType` (`BuildingType_Ch`,`BuildingType_En`,`BuildingType_ID`,`Display_Order`,`Type`,`Remark`,`lang_id`) VALUES ('住宅','Residence',1,1,0,'',0),('办公楼','Office building',2,2,0,'',0),('酒店','Hotel',3,3,0,'',0),('住宅','Residence',1,1,1,'',0),('酒店','Hotel',3,3,1,'',0);
 INSERT INTO `OdusImportParameter` (`OdusName`,`PictureName`) VALUES ('VO-120W/A','vo120.png'),('VO-224W/A','vo224.png');
 INSERT INTO `OdusRecommend` (`AreaId`,`IdusName`,`OdusName`,`IsRecommend`) VALUES (1,'VX-28D/A','VO-120W/A',1),(1,'VX-56C/A','VO-224W/A;VO-280W/A',0);
 INSERT INTO `odusmodify` (`Type`,`OutName`,`InTemp`,`OutTemp`,`Capacity`,`Q`) VALUES (1,1,27,35,100,12.0),(1,1,27,35,50,6.3),(2,1,20,7,100,13.5);

@@ -116,7 +116,7 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
-        public void CentralControllerCountTakesDigitsOnly()
+        public void UpkeepCellsTakeTheKeysOfTheirColumns()
         {
             FrmCentralControl frm = Open<FrmCentralControl>();
             DataGridView dgv = (DataGridView)Field(frm, "dgvHotWater");
@@ -131,6 +131,24 @@ namespace VALVAFEN.Tests
             Assert.True(letter.Handled);
             Assert.False(digit.Handled);
             frm.Close();
+
+            // 水容量: "7.5" typed as 用水量默认值 passes its key filter and is saved as 7.5
+            FrmWaterContent water = Open<FrmWaterContent>();
+            dgv = (DataGridView)Field(water, "dgvHotWater");
+            dgv.CurrentCell = dgv.Rows[0].Cells["WaterContent"];
+            keyPress = water.GetType().GetMethod("TextBoxDec_KeyPress", Members);
+            string typed = new string("7.5".Where(c =>
+            {
+                KeyPressEventArgs key = new KeyPressEventArgs(c);
+                keyPress.Invoke(water, new object[] { null, key });
+                return !key.Handled;
+            }).ToArray());
+            Grid(water, "dgvHotWater").Rows[0]["WaterContent"] = typed;
+            AnsweringMessages(() => Click(water, "kbOK_Click"));
+            water.Close();
+            FrmWaterContent again = Open<FrmWaterContent>();
+            Assert.Equal(7.5, Convert.ToDouble(Grid(again, "dgvHotWater").Rows[0]["WaterContent"]), 3);
+            again.Close();
         }
 
         [Fact]

@@ -220,10 +220,8 @@ namespace GarsaLin.Forms
 
         private void dgvHotWater_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            // The names listed include "MinWater" and "MaxWater", which are data property names,
-            // while those columns are named HWTemperature and CWTemperature.
-            if (dgvHotWater.Columns[e.ColumnIndex].Name == "WaterContent" || dgvHotWater.Columns[e.ColumnIndex].Name == "MinWater"
-                || dgvHotWater.Columns[e.ColumnIndex].Name == "MaxWater" || dgvHotWater.Columns[e.ColumnIndex].Name == "MaxUsageRate")
+            if (dgvHotWater.Columns[e.ColumnIndex].Name == "WaterContent" || dgvHotWater.Columns[e.ColumnIndex].Name == "HWTemperature"
+                || dgvHotWater.Columns[e.ColumnIndex].Name == "CWTemperature" || dgvHotWater.Columns[e.ColumnIndex].Name == "MaxUsageRate")
             {
                 try
                 {
@@ -236,6 +234,21 @@ namespace GarsaLin.Forms
                     e.Cancel = true;
                     dgvHotWater.Rows[e.RowIndex].ErrorText = Localization.GetShonMsg("1032");
                     MessageBox.Show(Localization.GetShonMsg("1032"));
+                }
+            }
+        }
+
+        private void dgvHotWater_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            // Mono's combo cell shows the stored id itself: the name is looked up in the combo's list.
+            List<db5DataSet.BuildingTypeRow> list = this.BuildingTypeId.DataSource as List<db5DataSet.BuildingTypeRow>;
+            if (e.ColumnIndex == this.BuildingTypeId.Index && e.Value is int && list != null)
+            {
+                db5DataSet.BuildingTypeRow row = list.Find(p => p.BuildingType_ID == (int)e.Value);
+                if (row != null)
+                {
+                    e.Value = row[this.BuildingTypeId.DisplayMember];
+                    e.FormattingApplied = true;
                 }
             }
         }
@@ -314,6 +327,7 @@ namespace GarsaLin.Forms
             this.dgvHotWater.TabIndex = 11;
             this.dgvHotWater.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvHotWater_EditingControlShowing);
             this.dgvHotWater.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvHotWater_CellValidating);
+            this.dgvHotWater.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvHotWater_CellFormatting);
             // 
             // btnDelete
             // 

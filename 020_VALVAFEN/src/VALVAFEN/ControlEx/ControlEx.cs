@@ -158,7 +158,7 @@ namespace VALVAFEN.ControlEx
     }
 
     /// <summary>
-    /// 表格：ShowCheckBox时第一列为勾选列，按KeyFieldName（列名或数据字段名）取勾选行的键值；
+    /// 表格：ShowCheckBox时最前显示勾选列，按KeyFieldName（列名或数据字段名）取勾选行的键值；
     /// ShowRowPost时行头显示行号
     /// </summary>
     public class DataGridViewEx : DataGridView
@@ -212,7 +212,9 @@ namespace VALVAFEN.ControlEx
                     col.HeaderText = string.Empty;
                     col.Width = 30;
                     col.ReadOnly = true;
-                    Columns.Insert(0, col);
+                    // 加在最后、显示在最前：设计器各列的序号（ColumnIndex）不变
+                    Columns.Add(col);
+                    col.DisplayIndex = 0;
                 }
                 else if (!value && Columns.Contains(CheckColumnName))
                 {
