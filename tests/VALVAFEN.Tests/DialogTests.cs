@@ -172,5 +172,32 @@ namespace VALVAFEN.Tests
             Assert.Equal(5, floor.GeneratorUntiList.Single().PipingLength);
             frm.Close();
         }
+
+        [Fact]
+        public void ImportedIconPutsAShortcutToTheProgramOnTheDesktop()
+        {
+            // the desktop (Mono reads XDG_DESKTOP_DIR) and the icon in a folder of this run's own
+            string desktop = Path.Combine(Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(desktop);
+            File.Copy(AppDomain.CurrentDomain.BaseDirectory + "LOGO.ico", Path.Combine(desktop, "icon.ico"));
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+            try
+            {
+                FrmInterfaceSet frm = Open<FrmInterfaceSet>();
+                // the icon shown, as a user sees it: the box reads its file in the background, and the import writes over it
+                PictureBox logo = (PictureBox)Field(frm, "ApplicationLogo");
+                for (int i = 0; i < 100 && logo.Image == logo.InitialImage; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                ((TextBox)Field(frm, "txt_path1")).Text = Path.Combine(desktop, "icon.ico");
+                Assert.Equal(0, AnsweringMessages(() => Click(frm, "btnImpotrt1_Click")));
+                frm.Close();
+                var shortcut = (IWshRuntimeLibrary.IWshShortcut)new IWshRuntimeLibrary.WshShell().CreateShortcut(Path.Combine(desktop, "VRF Selector.lnk"));
+                Assert.True(File.Exists(shortcut.TargetPath), shortcut.TargetPath);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null);
+                Directory.Delete(desktop, true);
+            }
+        }
     }
 }

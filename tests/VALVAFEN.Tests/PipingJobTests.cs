@@ -223,7 +223,7 @@ namespace VALVAFEN.Tests
             using (FrmMain frm = OpenMainWindow())
             {
                 // a heat recovery system (外机功能类型 热回收) has mode converters in its unit list
-                NewProjectWithoutRooms(frm, 3);
+                ProjectInfo project = NewProjectWithoutRooms(frm, 3);
                 Floor floor = (Floor)Field(frm, "currChooseFloor");
                 Assert.Equal(3, floor.IsHeatPump);
                 IDACUnit idu = DropRoomWithIndoorUnit(frm, 200, 300);
@@ -254,6 +254,18 @@ namespace VALVAFEN.Tests
                 DoubleClickAt(frm, new Point(converter.Origin.X + 5, converter.Origin.Y + 5));
                 Assert.Equal(5, converter.PipingLength, 6);
                 Assert.Equal(2, converter.ElbowPipe);
+
+                // 复制 on its menu; a right click on a blank spot offers 粘贴模式转换器, which pastes the copy
+                void RightClickAt(Point at) => frm.GetType().GetMethod("panel1_MouseDown", Members).Invoke(frm, new object[] { null, new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0) });
+                RightClickAt(new Point(converter.Origin.X + 5, converter.Origin.Y + 5));
+                Click(frm, "tsmiCopyModeConverter_Click");
+                RightClickAt(new Point(900, 900));
+                Assert.True(((ToolStripItem)Field(frm, "modeConvertPaste")).Available);
+                Click(frm, "modeConvertPaste_Click");
+                Assert.Equal(new[] { "M1", "M2" }, floor.ModeConvertUnitList.Select(m => m.UnitFlag));
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N") + ".ghs");
+                FileMag.SaveProjectWithPath(project, file);
+                Assert.Equal(2, FileMag.ReadProject(file).AllFloor.Single().ModeConvertUnitList.Count);
             }
         }
 

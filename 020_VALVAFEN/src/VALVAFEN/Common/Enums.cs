@@ -35,14 +35,13 @@ namespace VALVAFEN.Common
         WATERPIPE = 15,
         [Description("多选复制")]
         MULCOPY = 16,
-        [Description("模式转换器分歧管")]
-        MODECONVERTBRANCH = 17,
 
         ODAC = odus,
         BRANCH = branchUnit,
         BRANCHT = branchUnit_T,
         BRANCHG = branchUnit_G,
         modelCovert = modeConvert,
+        MODECONVERTBRANCH = modeConvert,
         GENERATOR = generator,
         waterTank = watertank,
         WATERTANK = watertank,
