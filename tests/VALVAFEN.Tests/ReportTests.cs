@@ -288,6 +288,12 @@ namespace VALVAFEN.Tests
             Assert.True(reader.NumberOfPages >= 14, reader.NumberOfPages + " pages");
             Assert.Contains("F1-Diagram", text);
             Assert.Contains("F2-Diagram", text);
+            // the page total beside each page's number (a form the writer fills at close): the last page's number
+            iTextSharp.text.pdf.PdfDictionary forms = reader.GetPageN(1).GetAsDict(iTextSharp.text.pdf.PdfName.Resources).GetAsDict(iTextSharp.text.pdf.PdfName.Xobject);
+            string total = string.Concat(forms.Keys.Cast<iTextSharp.text.pdf.PdfName>().Select(k => (iTextSharp.text.pdf.PrStream)iTextSharp.text.pdf.PdfReader.GetPdfObject(forms.Get(k)))
+                .Where(x => iTextSharp.text.pdf.PdfName.Form.Equals(x.GetAsName(iTextSharp.text.pdf.PdfName.Subtype)))
+                .Select(x => System.Text.Encoding.GetEncoding(1252).GetString(iTextSharp.text.pdf.PdfReader.GetStreamBytes(x))));
+            Assert.Contains("(" + reader.NumberOfPages + ")Tj", total);
             reader.Close();
         }
 

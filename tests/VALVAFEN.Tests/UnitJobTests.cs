@@ -143,6 +143,26 @@ namespace VALVAFEN.Tests
                 // room whose dry bulb is not above its wet bulb)
                 Assert.Equal(floor.InDBT_C, saved.InDBT_C);
                 Assert.True(saved.InDBT_C > saved.InWBT_C);
+
+                // FrmIDAC again: the model's remote (遥控器) and wired (线控器, its standard one)
+                // controllers; the remote chosen, both kept in the saved project
+                List<string> remotes = null, wired = null;
+                WhenShown<FrmIDAC>(f =>
+                {
+                    ComboBox remote = (ComboBox)Field(f, "cmb_Telecontroller");
+                    remotes = remote.Items.Cast<IdacController>().Select(c => c.CustomerName).ToList();
+                    wired = ((ComboBox)Field(f, "cmb_Remote")).Items.Cast<IdacController>().Select(c => c.CustomerName).ToList();
+                    remote.SelectedIndex = 1;
+                    Click(f, "kbOK_Click");
+                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                });
+                DoubleClick(frm, new Point(chosen.Origin.X + 2, chosen.Origin.Y + 2));
+                Assert.Equal(new[] { "", "RC-1" }, remotes);
+                Assert.Equal(new[] { "", "WC-1" }, wired);
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N") + ".ghs");
+                FileMag.SaveProjectWithPath((ProjectInfo)Field(frm, "currProject"), file);
+                View_IDUS kept = FileMag.ReadProject(file).AllFloor.Single().AllRoomUnit.Single().ListViewIDUS.Single();
+                Assert.Equal(new[] { "RC-1", "WC-1" }, kept.IdacControllerList.Select(c => c.ControllerName).OrderBy(n => n));
             }
         }
 
@@ -230,6 +250,9 @@ namespace VALVAFEN.Tests
         [Fact]
         public void OutdoorUnitPipedToTheIndoorUnitTakesTheModelChosenFromTheProductData()
         {
+            // the flow chart is kept in FlowChartCommon for the one main window a program has: this
+            // window builds its own as at the start
+            typeof(GarsaLin.Common.FlowChartCommon).GetField("mFlowChart", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             using (MessageBoxes boxes = new MessageBoxes())
             using (FrmMain frm = OpenMainWindow())
             {
@@ -263,6 +286,8 @@ namespace VALVAFEN.Tests
                 View_ODUS view = Assert.Single(floor.ViewODUSList);
                 Assert.Equal("VM-120W/A", view.GetSelectModelItem().Name);
                 Assert.Equal("VM-120W/A", floor.ODACUnitList[0].Model);
+                // the flow strip moves on to its Check step
+                Assert.True(((ToolStrip)Field(frm, "toolStripFlow")).Items["other_Cal"].Enabled);
             }
         }
 

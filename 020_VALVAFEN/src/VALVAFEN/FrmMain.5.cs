@@ -253,6 +253,8 @@ namespace VALVAFEN
                                 PlugConfig.AutoReplaceIDUS(currChooseFloor, rl);
                             }
                         }
+                        //刷新流程图
+                        FlowChartCommon.Action(FlowAction.IDUS);
                     }
                     else if (IsChooseModeConvert(intX, intY))
                     {

@@ -88,9 +88,9 @@ namespace GarsaLin.Project
             tpl.BeginText();//开始写入对象  
             tpl.SetFontAndSize(bf, 10);//模板的字体
 
-            // writer.PageNumber at close is the final page number, so every page shows the same
-            // total.
-            tpl.ShowText((writer.PageNumber).ToString());//模板要显示的内容 显示为第几页
+            // writer.PageNumber at close is one past the final page, so every page shows the same
+            // total: the last page's number.
+            tpl.ShowText((writer.PageNumber - 1).ToString());//模板要显示的内容 显示为第几页
             tpl.EndText();//结束模板写入  
             tpl.ClosePath();
         }
