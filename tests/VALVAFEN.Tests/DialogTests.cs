@@ -148,6 +148,8 @@ namespace VALVAFEN.Tests
             water.Close();
             FrmWaterContent again = Open<FrmWaterContent>();
             Assert.Equal(7.5, Convert.ToDouble(Grid(again, "dgvHotWater").Rows[0]["WaterContent"]), 3);
+            // 建筑类型 shows the building type's name, not its id
+            Assert.Contains(((DataGridView)Field(again, "dgvHotWater")).Rows[0].Cells["BuildingTypeId"].FormattedValue, new[] { "住宅", "Residence" });
             again.Close();
         }
 

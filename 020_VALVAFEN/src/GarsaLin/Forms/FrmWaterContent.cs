@@ -237,21 +237,6 @@ namespace GarsaLin.Forms
                 }
             }
         }
-
-        private void dgvHotWater_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            // Mono's combo cell shows the stored id itself: the name is looked up in the combo's list.
-            List<db5DataSet.BuildingTypeRow> list = this.BuildingTypeId.DataSource as List<db5DataSet.BuildingTypeRow>;
-            if (e.ColumnIndex == this.BuildingTypeId.Index && e.Value is int && list != null)
-            {
-                db5DataSet.BuildingTypeRow row = list.Find(p => p.BuildingType_ID == (int)e.Value);
-                if (row != null)
-                {
-                    e.Value = row[this.BuildingTypeId.DisplayMember];
-                    e.FormattingApplied = true;
-                }
-            }
-        }
         
         
         protected override void Dispose(bool disposing)
@@ -327,7 +312,6 @@ namespace GarsaLin.Forms
             this.dgvHotWater.TabIndex = 11;
             this.dgvHotWater.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvHotWater_EditingControlShowing);
             this.dgvHotWater.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvHotWater_CellValidating);
-            this.dgvHotWater.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvHotWater_CellFormatting);
             // 
             // btnDelete
             // 

@@ -324,6 +324,26 @@ namespace VALVAFEN.ControlEx
             base.OnCellContentClick(e);
         }
 
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            // Mono's combo cell shows the stored value itself: the name is looked up in the column's list
+            DataGridViewComboBoxColumn col = e.ColumnIndex >= 0 ? Columns[e.ColumnIndex] as DataGridViewComboBoxColumn : null;
+            if (col != null && col.DataSource != null && e.Value != null && !string.IsNullOrEmpty(col.ValueMember) && !string.IsNullOrEmpty(col.DisplayMember))
+            {
+                foreach (object item in (System.Collections.IEnumerable)ListBindingHelper.GetList(col.DataSource))
+                {
+                    PropertyDescriptorCollection props = TypeDescriptor.GetProperties(item);
+                    if (props[col.ValueMember] != null && props[col.DisplayMember] != null && Convert.ToString(props[col.ValueMember].GetValue(item)) == Convert.ToString(e.Value))
+                    {
+                        e.Value = props[col.DisplayMember].GetValue(item);
+                        e.FormattingApplied = true;
+                        break;
+                    }
+                }
+            }
+            base.OnCellFormatting(e);
+        }
+
         protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
         {
             base.OnRowPostPaint(e);
