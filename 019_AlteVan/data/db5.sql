@@ -129,9 +129,9 @@ INSERT INTO `Room` (`Type_Chinese`,`Type_English`,`CoolLoad`,`HeatLoad`,`WindLoa
  ('餐厅','Restaurant','280','160','70','330',6,6,1,0,'','6');
 INSERT INTO `Room` (`Type_Chinese`,`Type_English`,`CoolLoad`,`HeatLoad`,`WindLoad`,`MaxLoad`,`RoomId`,`SortNumber`,`ListType`,`lang_id`,`Comment_Chinese`,`PrimaryKey`) VALUES ('客厅','Living room','180','140','30','220',1,1,0,0,'','1'),('卧室','Bedroom','150','120','25','180',2,2,0,0,'','2'),('书房','Study','160','120','25','190',3,3,0,0,'','3'),('办公室','Office','170','110','40','210',4,4,0,0,'','4'),('会议室','Meeting room','250','150','60','300',5,5,0,0,'','5'),('餐厅','Restaurant','280','160','70','330',6,6,0,0,'','6');
 INSERT INTO `CentralControl` (`ControlNameCN`,`ControlNameEN`,`ControlModel`,`UnitType`,`AreaID`,`MaxIdusCount`,`MaxFloorCount`,`PicName`,`RemarkCN`,`RemarkEN`,`lang_id`) VALUES
- ('集中控制器','Central controller','CC-64',0,1,64,8,'cc64.png','最多64台室内机','Up to 64 indoor units',0),
- ('集中控制器','Central controller','CC-128',0,1,128,16,'cc128.png','最多128台室内机','Up to 128 indoor units',0),
- ('触摸屏控制器','Touch controller','TC-256',1,2,256,32,'tc256.png','最多256台室内机','Up to 256 indoor units',0);
+ ('集中控制器','Central controller','CC-64',0,1,64,8,'cc64.png','最多64台室内机','Up to 64 indoor units',25008),
+ ('集中控制器','Central controller','CC-128',0,1,128,16,'cc128.png','最多128台室内机','Up to 128 indoor units',25009),
+ ('触摸屏控制器','Touch controller','TC-256',1,0,256,32,'tc256.png','最多256台室内机','Up to 256 indoor units',25010);
 INSERT INTO `IndoorSerial` (`ID`,`Serial`,`SubSerial`,`SubSerialEN`,`ImageName`,`Level`,`lang_id`,`Remark`,`DisplayOrder`,`IsDisPlay`) VALUES
  (1,'Duct','风管机','Duct','duct.png',1,0,'',1,1),(2,'Cassette','卡式机','Cassette','cassette.png',1,0,'',2,1),(3,'AHUKIT','AHU KIT','AHU KIT','kit.png',1,0,'',3,1),
  (4,'WaterIn','水箱','Water tank','tank.png',1,0,'',4,1),(5,'FloorHeating','地暖','Floor heating','floor.png',1,0,'',5,1);
