@@ -171,13 +171,13 @@ namespace GarsaLin.Forms
             // 
             // dcChinese
             // 
-            this.dcChinese.DataPropertyName = "English";
+            this.dcChinese.DataPropertyName = "CurrentLanguage";
             this.dcChinese.HeaderText = "Chinese";
             this.dcChinese.Name = "dcChinese";
             // 
             // dcEnglish
             // 
-            this.dcEnglish.DataPropertyName = "CurrentLanguage";
+            this.dcEnglish.DataPropertyName = "English";
             this.dcEnglish.HeaderText = "English";
             this.dcEnglish.Name = "dcEnglish";
             // 
