@@ -140,12 +140,21 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
+        /// The file the program's own project file code saves the project to.
+        /// </summary>
+        internal static string SavedFile(ProjectInfo project)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N") + ".ghs");
+            FileMag.SaveProjectWithPath(project, file);
+            return file;
+        }
+
+        /// <summary>
         /// The project saved by the program's own project file code and dropped on the drawing area.
         /// </summary>
         internal static ProjectInfo OpenProject(FrmMain frm, ProjectInfo saved)
         {
-            string file = Path.Combine(Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N") + ".ghs");
-            FileMag.SaveProjectWithPath(saved, file);
+            string file = SavedFile(saved);
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
             DragEventArgs drop = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link);
             frm.GetType().GetMethod("panel1_DragDrop", Members).Invoke(frm, new object[] { null, drop });

@@ -263,9 +263,7 @@ namespace VALVAFEN.Tests
                 Assert.True(((ToolStripItem)Field(frm, "modeConvertPaste")).Available);
                 Click(frm, "modeConvertPaste_Click");
                 Assert.Equal(new[] { "M1", "M2" }, floor.ModeConvertUnitList.Select(m => m.UnitFlag));
-                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N") + ".ghs");
-                FileMag.SaveProjectWithPath(project, file);
-                Assert.Equal(2, FileMag.ReadProject(file).AllFloor.Single().ModeConvertUnitList.Count);
+                Assert.Equal(2, FileMag.ReadProject(SavedFile(project)).AllFloor.Single().ModeConvertUnitList.Count);
             }
         }
 

@@ -159,9 +159,7 @@ namespace VALVAFEN.Tests
                 DoubleClick(frm, new Point(chosen.Origin.X + 2, chosen.Origin.Y + 2));
                 Assert.Equal(new[] { "", "RC-1" }, remotes);
                 Assert.Equal(new[] { "", "WC-1" }, wired);
-                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N") + ".ghs");
-                FileMag.SaveProjectWithPath((ProjectInfo)Field(frm, "currProject"), file);
-                View_IDUS kept = FileMag.ReadProject(file).AllFloor.Single().AllRoomUnit.Single().ListViewIDUS.Single();
+                View_IDUS kept = FileMag.ReadProject(SavedFile((ProjectInfo)Field(frm, "currProject"))).AllFloor.Single().AllRoomUnit.Single().ListViewIDUS.Single();
                 Assert.Equal(new[] { "RC-1", "WC-1" }, kept.IdacControllerList.Select(c => c.ControllerName).OrderBy(n => n));
             }
         }
