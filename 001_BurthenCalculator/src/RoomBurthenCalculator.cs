@@ -230,12 +230,13 @@ namespace BurthenCalculator
                 {
                     float rate = a.Area / w.Area;//窗墙比
                     tagIsNull = true;
-                    // A window is only compared against the best ratio seen so far, so windows
-                    // tied with an earlier, later-replaced maximum stay in the tie list.
+                    // A window is only compared against the best ratio seen so far; a new maximum
+                    // clears the tie list so only ties at the current maximum remain.
                     if (rate > firApRate) //当前窗为更大窗墙比窗户
                     {
                         firApRate = rate;
                         firApWindow = a;
+                        sameAreowWindows.Clear();
                     }
                     else if (rate == firApRate) //当前窗墙比等于历史记录
                     {
