@@ -301,6 +301,12 @@ namespace VALVAFEN.CAD2015
                 // tempBlock is cleared before Delete so the field never points at a deleted block
                 // if Delete throws.
                 tempBlock = obj_Doc.Blocks.Item(blockName);
+                for (int i = obj_Doc.ModelSpace.Count - 1; i >= 0; i--)
+                {
+                    var oldRef = obj_Doc.ModelSpace.Item(i) as AcadBlockReference;
+                    if (oldRef != null && oldRef.Name == blockName)
+                        oldRef.Delete();
+                }
                 var tBlock = tempBlock;
                 tempBlock = null;
                 tBlock.Delete();
@@ -1150,8 +1156,8 @@ namespace VALVAFEN.CAD2015
             {
                 // Unmerging the first row, together with setting it as a data row, stops the
                 // default merged title row from spanning all columns.
-                table.SetCellFormat(0, 0, AcRowType.acDataRow.ToString());
-                table.UnmergeCells(0, 0, 0, columns);
+                table.SetCellFormat(0, 0, table.GetFormat(AcRowType.acDataRow));
+                table.UnmergeCells(0, 0, 0, columns - 1);
                 table.Update();
             }
             return table;
@@ -1397,14 +1403,14 @@ namespace VALVAFEN.CAD2015
         {
 
             var topLine = obj_Doc.ModelSpace.AddLine(new[] { leftUpX, leftUpY, 0 }, new[] { leftUpX + width, leftUpY, 0 });
-            var leftLilne = obj_Doc.ModelSpace.AddLine(new[] { leftUpX, leftUpY, 0 }, new[] { leftUpX, leftUpY + height, 0 });
+            var leftLilne = obj_Doc.ModelSpace.AddLine(new[] { leftUpX, leftUpY, 0 }, new[] { leftUpX, leftUpY - height, 0 });
 
 
             // The right and bottom edges start from the lower-right corner. Whether the four lines
             // close depends on the corners and size agreeing, since width and height are not
             // derived from the corners.
-            var rightLine = obj_Doc.ModelSpace.AddLine(new[] { rightDownX, rightDownY, 0 }, new[] { rightDownX - width, rightDownY + height, 0 });
-            var downLine = obj_Doc.ModelSpace.AddLine(new[] { rightDownX, rightDownY, 0 }, new[] { rightDownX, rightDownY - height, 0 });
+            var rightLine = obj_Doc.ModelSpace.AddLine(new[] { rightDownX, rightDownY, 0 }, new[] { rightDownX, rightDownY + height, 0 });
+            var downLine = obj_Doc.ModelSpace.AddLine(new[] { rightDownX, rightDownY, 0 }, new[] { rightDownX - width, rightDownY, 0 });
             return new[] { topLine, leftLilne, rightLine, downLine };
         }
 

@@ -395,6 +395,8 @@ namespace Autodesk.AutoCAD.Interop.Common
 
         public void SetText(int row, int col, string text) { texts[Cell(row, col)] = text; }
         public void SetCellFormat(int row, int col, string format) { formats[Cell(row, col)] = format; }
+        /// <summary>The stand-in's table style gives every row type the general format.</summary>
+        public string GetFormat(AcRowType rowType) => "";
         public void SetCellAlignment(int row, int col, AcCellAlignment cellAlignment) { alignments[Cell(row, col)] = cellAlignment; }
         public AcadAcCmColor GetCellContentColor(int row, int col) => new AcadAcCmColor { ColorIndex = contentColors.TryGetValue(Cell(row, col), out var c) ? c : AcColor.acByBlock };
         public void SetCellContentColor(int row, int col, AcadAcCmColor color) { contentColors[Cell(row, col)] = color.ColorIndex; }
