@@ -54,11 +54,11 @@ namespace VALVAFEN.CAD2005
 		
 		protected virtual void Dispose(bool disposing)
 		{
-			if (!_disposed)
+			if (!_disposed && disposing)
 			{
 				try
 				{
-					// This also runs from the finalizer; a null _application throws here and the
+					// Only an explicit Dispose reaches here; a null _application throws here and the
 					// empty catch swallows it.
 					_application.Quit();
 				}
