@@ -95,9 +95,9 @@ namespace ModeSelector
             {
                 foreach (var indoor in _HeatIndoors)
                 {
-                    // The comparison uses CoolPower while the list is ordered by HeatPower, so the
-                    // step chosen follows cooling size.
-                    if (indoor.CoolPower > _room.Indoors[0].CoolPower)
+                    // The comparison uses HeatPower, matching the list order, so the step chosen
+                    // follows heating size.
+                    if (indoor.HeatPower > _room.Indoors[0].HeatPower)
                     {
                         _room.Indoors.Clear();
 
