@@ -73,9 +73,15 @@ namespace ModeSelector
                 return _system;
             }
 
-            // May be null when no outdoor model equals the indoor model; no error is recorded for
+            // May be null when no outdoor model equals the indoor model; an error is recorded for
             // that case.
             _system.Outdoor = _selectSystemOutdoor();
+            if (_system.Outdoor == null)
+            {
+                if (!_selectionInfo.HasError) _selectionInfo.HasError = true;
+                _selectionInfo.Errors.Add(new HcacError(ErrorLevel.Error, _createNoModelErrorInfo(_powerType, _bSystem.OutdoorKind.SubSerial, "外机")));
+                return _system;
+            }
             _system.Rooms.Add(_roomSelector.Room);
 
             return _system;
