@@ -50,7 +50,7 @@ namespace ModeSelector
                 {
                     _indoors = result;
                 }
-                _indoors = GetIsHeatIndoors(result);
+                _indoors = GetIsHeatIndoors(_indoors.ToList());
                 _indoors = GetADCIndoors(_indoors);
                 return _indoors != null && _indoors.Count() != 0;
             }
