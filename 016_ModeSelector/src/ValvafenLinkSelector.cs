@@ -223,9 +223,9 @@ namespace ModeSelector
                     {
                         if (linkTube.LiquidTube != null)
                         {
-                            // Looks the liquid tube up again by its own diameter; a null here is
+                            // Takes the next larger liquid tube; a null here is
                             // also recorded as a liquid-tube error.
-                            linkTube.LiquidTube = cuTubeHelper.GetCuTubeByDiameter(linkTube.LiquidTube.Diameter);
+                            linkTube.LiquidTube = cuTubeHelper.GetMoreCuTube(linkTube.LiquidTube.Diameter);
                             if (linkTube.LiquidTube == null)
                                 _checkLiquidTubeSelectedByEnergy();
                         }
