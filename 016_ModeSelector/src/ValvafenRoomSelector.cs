@@ -150,9 +150,8 @@ namespace ModeSelector
 
                 foreach (var indoor in _HeatIndoors)
                 {
-                    // The search is ordered by heat capacity but compares CoolPower, as in the
-                    // duct selector.
-                    if (indoor.CoolPower > _room.Indoors[0].CoolPower)
+                    // The search is ordered by heat capacity and compares HeatPower.
+                    if (indoor.HeatPower > _room.Indoors[0].HeatPower)
                     {
                         moreIndoor = indoor;
 
