@@ -186,15 +186,14 @@ namespace AlteVan
                     // Id 20 is always excluded, whatever the frequency or water-heater option.
                     filter += " and Id <> 20";
 
-                    // Both exclusions share one else-if. At frequency 50 only Id 15 is removed,
-                    // and Id 19 stays even when waterHeaterType is 2. A non-numeric frequency
-                    // makes int.Parse throw a FormatException. A null frequency skips straight to
-                    // the water-heater check.
+                    // The two exclusions are checked independently, so both can apply. A
+                    // non-numeric frequency makes int.Parse throw a FormatException. A null
+                    // frequency skips straight to the water-heater check.
                     if (frequency != null && int.Parse(frequency) == 50)//工频时去除变频盒
                     {
                         filter += " and Id<>15";
                     }
-                    else if (waterHeaterType == 2)//地热时去除新风主机
+                    if (waterHeaterType == 2)//地热时去除新风主机
                     {
                         filter += " and Id <> 19";
                     }
