@@ -257,10 +257,10 @@ namespace GarsaLin.Common
                 var strUnitName1 = string.Format(strErrorMessage, branchUnit.UnitFlag);
                 Utiltity.RemoveUnitError(branchUnit.ErrorMsg, iUnitErrorId, UnitType.branchUnit_G);
 
-                // The check that lets "entrance_second" stay empty is not used here, so every
-                // point of a fourth branch unit must be linked.
+                // The check that lets "entrance_second" stay empty is used here, so every
+                // other point of a fourth branch unit must be linked.
                 var cplist = branchUnit.connectPointList;
-                if (!CheckConnectPoint(cplist))
+                if (!CheckBranchGConnectPoint(cplist))
                 {
                     branchUnit.ErrorMsg.Add(new UnitErrorMsg()
                     {
@@ -359,9 +359,10 @@ namespace GarsaLin.Common
                 // Always true inside this loop, since the loop only runs over a non-empty list.
                 if (floor.WaterTankUnitList.Count > 0)
                 {
-                    // Removes 24009 but adds 24033, so a unit that stays without a model gets one
-                    // more 24033 message on each run.
+                    // Removes earlier 24009 and 24033 messages before a missing model adds 24033
+                    // again.
                     Utiltity.RemoveUnitError(unit.ErrorMsg, 24009, UnitType.watertank);
+                    Utiltity.RemoveUnitError(unit.ErrorMsg, 24033, UnitType.watertank);
                     if (string.IsNullOrWhiteSpace(unit.Model))
                     {
                         unit.ErrorMsg.Add(new UnitErrorMsg()
@@ -421,6 +422,7 @@ namespace GarsaLin.Common
                     // first view with no selected model row. A floor with views but no ODAC unit
                     // passes.
                     Utiltity.RemoveUnitError(odac.ErrorMsg, 24009, UnitType.odus);
+                    Utiltity.RemoveUnitError(odac.ErrorMsg, 24033, UnitType.odus);
                     // A SelectedModelItem of null is not handled here, while CheckIdusModel
                     // handles it.
                     if (odusItem.SelectedModelItem.Rows.Count == 0)
@@ -533,6 +535,11 @@ namespace GarsaLin.Common
 
             foreach (var convert in floor.ModeConvertUnitList)
             {
+                Utiltity.RemoveUnitError(convert.ErrorMsg, 22042, UnitType.branchUnit);
+                Utiltity.RemoveUnitError(convert.ErrorMsg, 28013, UnitType.modeConvert);
+                Utiltity.RemoveUnitError(convert.ErrorMsg, 28014, UnitType.modeConvert);
+                Utiltity.RemoveUnitError(convert.ErrorMsg, 28016, UnitType.modeConvert);
+                Utiltity.RemoveUnitError(convert.ErrorMsg, 28017, UnitType.modeConvert);
                 // The minimum starts at the 2-way value, so any MaxSplitCount other than 2, 4 or 8
                 // needs only one linked outlet. Its failure is reported under 28017.
                 iMinCount = CheckVolidHelper.iVolidNCHS2B;
@@ -589,8 +596,8 @@ namespace GarsaLin.Common
                                 string strErrorMessage = Localization.GetShonMsg("22042");
                                 string strUnitName1 = string.Format(strErrorMessage, convert.UnitFlag);
 
-                                // No earlier 22042 messages are removed from mode convert units
-                                // here, so running the check again adds the same message again.
+                                // Earlier 22042 messages are removed at the start of each unit,
+                                // so running the check again keeps only one.
                                 convert.ErrorMsg.Add(new UnitErrorMsg()
                                 {
                                     Id = 22042,
@@ -910,7 +917,7 @@ namespace GarsaLin.Common
                 //增加第四分歧的验证
                 if(View_Common.CurrentFloor.IsHeatPump == 4 && FloorCalculator.IsFirstBranchUnit(floor, branch))
                 {
-                    return true;
+                    continue;
                 }
                 strUnitName1 = Localization.GetShonMsg("24009");
                 strUnitName1 = branch.UnitFlag + strUnitName1;
@@ -1058,13 +1065,14 @@ namespace GarsaLin.Common
                 // Rooms of any other type are not model-checked.
                 if (room.RoomUnitType != RoomUnitTypeEnum.IDAC) continue;
                 //Local个数
+                Utiltity.RemoveUnitError(room.ErrorMsg, 24033, UnitType.room);
                 if (room.ListViewIDUS.Count == 0)
                 {
                     // Rooms with no indoor units in their list still go on to the per-unit loop
                     // below. That loop does nothing when the list is empty.
                     string strUnitName2 = Localization.GetShonMsg("24033");
-                    // The room-level 24033 message is never removed first, so it builds up each
-                    // time this runs while the room stays empty.
+                    // The room-level 24033 message is removed above first, so only one stays
+                    // while the room stays empty.
                     room.ErrorMsg.Add(new UnitErrorMsg()
                     {
                         Id = 24033,
@@ -1241,13 +1249,14 @@ namespace GarsaLin.Common
                 strUnitName1 = translatorUnit.UnitFlag.Trim() + strErrorMessage;
 
                 Utiltity.RemoveUnitError(translatorUnit.ErrorMsg, iUnitErrorId, UnitType.translator);
+                Utiltity.RemoveUnitError(translatorUnit.ErrorMsg, 24049, UnitType.translator);
 
                 //转发器有机型的情况下，校验与室外机机型是否兼容
                 if (!string.IsNullOrWhiteSpace(translatorUnit.Model))
                 {
-                    // Reads the first outdoor unit without a count check, so a floor with a
-                    // translator model but no outdoor unit throws here.
-                    string OduName = floor.ODACUnitList[0].Name.Trim();
+                    // Uses an empty name when the floor has no outdoor unit yet, so no outdoor
+                    // model matches.
+                    string OduName = floor.ODACUnitList.Count > 0 ? floor.ODACUnitList[0].Name.Trim() : "";
                     //检查室外机型匹配的转发器型号
                     var waterTankOdusList = HW_WaterTankHelper.GetWaterTankOdus().Where(p => p.IsCollocation == 2).ToList();
 
@@ -1268,8 +1277,8 @@ namespace GarsaLin.Common
                         var iTranslatorCannotMatchOduErrorId = 24049;
                         var strTemp = string.Format(Localization.GetShonMsg(iTranslatorCannotMatchOduErrorId.ToString()), OduName);
                         // Clears an earlier mismatch message right before adding a new one, so
-                        // only one stays. The mismatch message is not removed when the models do
-                        // match.
+                        // only one stays. The mismatch message is also removed above when the
+                        // models match.
                         Utiltity.RemoveUnitError(translatorUnit.ErrorMsg, iTranslatorCannotMatchOduErrorId, UnitType.translator);
 
                         translatorUnit.ErrorMsg.Add(new UnitErrorMsg()
@@ -1461,7 +1470,9 @@ namespace GarsaLin.Common
                 int iCurrentWaterUnitCount = floor.WaterTankUnitList.Count;
                 string strOduName = floor.ODACUnitList[0].Name;
                 // The limit depends only on the first outdoor unit's name. Old 32003 messages are
-                // not removed first, so they build up across runs.
+                // removed first, so they do not build up across runs.
+                foreach (var tank in floor.WaterTankUnitList)
+                    Utiltity.RemoveUnitError(tank.ErrorMsg, 32003, UnitType.watertank);
                 var iLimitCount = HW_WaterTankMaxQtyHelper.GetWaterTankQty(strOduName);
                 if (iCurrentWaterUnitCount > iLimitCount)
                 {
