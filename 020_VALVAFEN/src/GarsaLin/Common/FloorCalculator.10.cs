@@ -241,10 +241,10 @@ namespace GarsaLin.Common
                                 // values that exceed the limit only in the third decimal pass.
                                 if (Utiltity.ConvertDouble(view.BranchLength, 2) > dResult2)
                                 {
-                                    // The system name is put in front of the localized text before
+                                    // The system name is put in front of the localized text after
                                     // formatting. The converted limit fills placeholder 0 and the
                                     // unit symbol fills placeholder 1.
-                                    string szMsg = string.Format(view.strSystemDIYName + Localization.GetShonMsg("1096"), ObjectExtensions.ToOutputUnit(dResult2, UnitCode.LengthUnit, false).ToString(), UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                                    string szMsg = view.strSystemDIYName + string.Format(Localization.GetShonMsg("1096"), ObjectExtensions.ToOutputUnit(dResult2, UnitCode.LengthUnit, false).ToString(), UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                                     // Failures are recorded on the IDU rather than shown, and
                                     // every failing IDU gets its own entry, so one call can flag
                                     // many units.
