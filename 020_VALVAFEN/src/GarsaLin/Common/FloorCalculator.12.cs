@@ -520,8 +520,9 @@ namespace GarsaLin.Common
                     }
                 }
             }
-            // G-type junctions and generator units add both their own length and their length to
-            // the outdoor unit, with no doubling and no fitting allowance.
+            // G-type junctions add both their own length and their length to the outdoor unit;
+            // generator units add the latter only when the floor has no G-type junctions. Neither
+            // gets doubling or a fitting allowance.
             foreach (ACSystem.BranchGUnit branchGUnit in _Floor.BranchGUnitList)
             {
                 result = result + branchGUnit.PipingLength;
@@ -530,7 +531,10 @@ namespace GarsaLin.Common
             foreach (ACSystem.GeneratorUnti generatorUnti in _Floor.GeneratorUntiList)
             {
                 result = result + generatorUnti.PipingLength;
-                result += generatorUnti.OdacPipingLength;
+                if (_Floor.BranchGUnitList != null && _Floor.BranchGUnitList.Count <= 0)
+                {
+                    result += generatorUnti.OdacPipingLength;
+                }
             }
             foreach (ACSystem.TranslatorUnit tu in _Floor.TranslatorUnitList)
             {
@@ -1057,9 +1061,15 @@ namespace GarsaLin.Common
                             }
                             else if (cp.tailUnit.conUnitName == "idac")
                             {
-                                // A unit connected directly is assigned with no minimum check, so
-                                // it overwrites any shorter value found before it.
-                                result = GetIDACPipingLength(_Floor, cp, tfActualLength);
+                                // A unit connected directly is compared with the minimum found so
+                                // far, like the other outlet kinds.
+                                if (result == 0) { result = GetIDACPipingLength(_Floor, cp, tfActualLength); }
+                                else
+                                {
+                                    tempValue = GetIDACPipingLength(_Floor, cp, tfActualLength);
+                                    if (tempValue < result)
+                                        result = tempValue;
+                                }
                             }
                             else if (cp.tailUnit.conUnitName == "modeconvert")
                             {
