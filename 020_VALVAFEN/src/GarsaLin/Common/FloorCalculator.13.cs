@@ -378,7 +378,7 @@ namespace GarsaLin.Common
                     // comma list that may use ASCII or full-width commas, and empty entries are
                     // dropped. The outdoor model name is trimmed before matching but the list
                     // entries are not.
-                    string[] modelList = dataList.Select(e => e.OdusModel).FirstOrDefault().Split(new char[] { ',', '，' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] modelList = (dataList != null && dataList.Count > 0) ? dataList.Select(e => e.OdusModel).FirstOrDefault().Split(new char[] { ',', '，' }, StringSplitOptions.RemoveEmptyEntries) : new string[0];
                     if (modelList.Contains(model.Trim()))
                     {
                         // 在“有主室的冷媒计算”表格中
