@@ -113,9 +113,9 @@ namespace GarsaLin.Common
                     break;
                 }
             }
-            // The branch pass runs even when the mode-convert pass already found a loop; isFind
-            // then skips the branch pass only by breaking on its first outlet test result. cpValue
-            // still holds the looped entrance only if no later entrance overwrote it.
+            // The branch pass runs only when the mode-convert pass found no loop, so cpValue
+            // still holds the looped entrance when one was found there.
+            if (!isFind)
             foreach (BranchUnit brch in floor.BranchUnitList)
             {
                 foreach (ConnectPoint cp in brch.connectPointList)
