@@ -231,6 +231,10 @@ namespace GarsaLin.Common
             {
                 odusName = selectedOdus[0].Name;
             }
+            if (_SeriesPS == null)
+            {
+                return false;
+            }
             bool isExit = false;
             double max = 0.0d;
             double min = 0.0d;
