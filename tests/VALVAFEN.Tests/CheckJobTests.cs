@@ -202,7 +202,7 @@ namespace VALVAFEN.Tests
                 DataTable changed;
                 int errors;
 
-                // a system without an outdoor model checked first fails the good one after it
+                // a system without an outdoor model checked first leaves the good one after it passing
                 Floor broken = new Floor { FloorName = "S0" };
                 ODACUnit odu = new ODACUnit();
                 broken.ODACUnitList.Add(odu);
@@ -210,7 +210,7 @@ namespace VALVAFEN.Tests
                 Assert.False(FloorCalculator.SelectorCalc(project, new List<Floor> { broken, floor }, out changed, out errors));
                 Assert.Equal(1, errors);
                 Assert.Empty(floor.ErrorMsg);
-                Assert.False(floor.IsSuccess);
+                Assert.True(floor.IsSuccess);
                 Assert.True(FloorCalculator.SelectorCalc(project, new List<Floor> { floor }, out changed, out errors));
                 Assert.True(floor.IsSuccess);
 

@@ -81,6 +81,7 @@ namespace GarsaLin.Common
                     idusLst = IDUSHelper.GetIdusList(View_Common.CurProjectInfo.IsChina, Convert.ToDouble(isHeatPump), areaId, frequency, isBuildingType);
                     #endregion
                     string series = OutdoorHelper.GetOdusSeriesByOutdoorId(floor.OdusSeries);
+                    int iFloorErrorStart = iALLErrorCount;
                     odusLst = ODUSHelper.GetList(View_Common.CurProjectInfo.IsChina, SettingPar.AREA, series, frequency, Convert.ToDouble(isHeatPump), View_Common.CurProjectInfo.IsMetric);
 
                     //如果欧洲GMV-5HR系列机型则要剔除WM/B机型
@@ -123,15 +124,18 @@ namespace GarsaLin.Common
                         string errorMsg = Localization.GetShonMsg("30001") + Localization.GetShonMsg("24009");
                         // Any earlier 24009 entry is removed before the new one is added, so
                         // repeated runs leave one copy of the message.
-                        Utiltity.RemoveUnitError(floor.ODACUnitList[0].ErrorMsg, 24009, UnitType.odus);
-                        floor.ODACUnitList[0].ErrorMsg.Add(new UnitErrorMsg()
+                        if (floor.ODACUnitList.Count > 0)
                         {
-                            Id = 24009,
-                            FloorId = floor.FloorId,
-                            FloorName = floor.FloorName,
-                            Content = errorMsg,
-                            UnitType = (int)UnitType.odus
-                        });
+                            Utiltity.RemoveUnitError(floor.ODACUnitList[0].ErrorMsg, 24009, UnitType.odus);
+                            floor.ODACUnitList[0].ErrorMsg.Add(new UnitErrorMsg()
+                            {
+                                Id = 24009,
+                                FloorId = floor.FloorId,
+                                FloorName = floor.FloorName,
+                                Content = errorMsg,
+                                UnitType = (int)UnitType.odus
+                            });
+                        }
                         iALLErrorCount++;
 
                         floor.IsSuccess = false;
@@ -504,9 +508,9 @@ namespace GarsaLin.Common
                         if (!bSysCheck)
                             iALLErrorCount++;
 
-                        // iALLErrorCount is shared across floors. Once any earlier floor has an
-                        // error, every later floor is marked failed as well.
-                        if (iALLErrorCount > 0)
+                        // iALLErrorCount is shared across floors, so only errors added for this
+                        // floor decide its own result.
+                        if (iALLErrorCount > iFloorErrorStart)
                         {
                             floor.IsSuccess = false;
                             bSuccess = false;
@@ -517,9 +521,8 @@ namespace GarsaLin.Common
 
                             floor.ListUnitNeedRecommend.RemoveAll(p => p == "other_Cal");
                         }
-                        // Checked takes the overall result so far, not just this floor's own
-                        // result.
-                        floor.Checked = bSuccess;
+                        // Checked takes this floor's own result.
+                        floor.Checked = floor.IsSuccess;
 
                     }//统一编码--校验室外机end
                 }
