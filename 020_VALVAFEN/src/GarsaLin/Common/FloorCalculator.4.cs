@@ -206,17 +206,17 @@ namespace GarsaLin.Common
                         List<db5DataSet.idusRow> findIndus;
                         if (iRoomValue > 0)
                         {
-                            // Candidate models may not exceed the current unit in either cooling
-                            // or heating capacity. When MaxLoad is known, they also may not exceed
-                            // the room's MaxLoad. Sorting by CoolCap makes First() the smallest
-                            // qualifying model.
-                            findIndus = idusLst.FindAll(o => o.CoolCap <= CoolCap
+                            // Candidate models must be below the current unit in cooling capacity
+                            // and may not exceed it in heating capacity. When MaxLoad is known, they
+                            // also may not exceed the room's MaxLoad. Sorting by CoolCap makes
+                            // First() the smallest qualifying model.
+                            findIndus = idusLst.FindAll(o => o.CoolCap < CoolCap
                                 && o.HeatCap <= HeatCap
                                 && o.CoolCap <= iRoomValue).OrderBy(o => o.CoolCap).ToList();
                         }
                         else
                         {
-                            findIndus = idusLst.FindAll(o => o.CoolCap <= CoolCap
+                            findIndus = idusLst.FindAll(o => o.CoolCap < CoolCap
                                 && o.HeatCap <= HeatCap).OrderBy(o => o.CoolCap).ToList();
                         }
 
@@ -259,11 +259,10 @@ namespace GarsaLin.Common
                                 iCount = (int)(dIduC_C_Burthen / dIduActualBurthen);
                             }
                             // dif is the number of units to add, measured against all IDACUnits in
-                            // the room, not just this one model. If the count already matches, the
-                            // room cannot be sized up this way and the method gives up. A negative
-                            // dif skips the loop and goes straight to the recursive re-check.
+                            // the room, not just this one model. If the count already matches or is
+                            // exceeded, the room cannot be sized up this way and the method gives up.
                             int dif = iCount - room.IDACUnitList.Count;
-                            if (dif == 0)
+                            if (dif <= 0)
                             {
                                 return false;
                             }
@@ -461,13 +460,13 @@ namespace GarsaLin.Common
                             // These are the same capacity and MaxLoad limits as in cooling. They
                             // are ordered by CoolCap here, while the mode-2 selection orders by
                             // HeatCap.
-                            findIndus = idusLst.FindAll(o => o.CoolCap <= CoolCap
+                            findIndus = idusLst.FindAll(o => o.CoolCap < CoolCap
                                 && o.HeatCap <= HeatCap
                                 && o.CoolCap <= iRoomValue).OrderBy(o => o.CoolCap).ToList();
                         }
                         else
                         {
-                            findIndus = idusLst.FindAll(o => o.CoolCap <= CoolCap
+                            findIndus = idusLst.FindAll(o => o.CoolCap < CoolCap
                                 && o.HeatCap <= HeatCap).OrderBy(o => o.CoolCap).ToList();
                         }
 
@@ -515,7 +514,7 @@ namespace GarsaLin.Common
                             int dif = iCount2 - room.IDACUnitList.Count;
 
 
-                            if (dif == 0)
+                            if (dif <= 0)
                             {
                                 return false;
                             }
@@ -691,13 +690,13 @@ namespace GarsaLin.Common
                         {
                             // In mode 2 the smallest qualifying model is chosen by heating
                             // capacity.
-                            findIndus = idusLst.FindAll(o => o.CoolCap <= CoolCap
+                            findIndus = idusLst.FindAll(o => o.CoolCap < CoolCap
                                 && o.HeatCap <= HeatCap
                                  && o.CoolCap <= iRoomValue).OrderBy(o => o.HeatCap).ToList();
                         }
                         else
                         {
-                            findIndus = idusLst.FindAll(o => o.CoolCap <= CoolCap
+                            findIndus = idusLst.FindAll(o => o.CoolCap < CoolCap
                                 && o.HeatCap <= HeatCap).OrderBy(o => o.HeatCap).ToList();
                         }
 
@@ -764,9 +763,9 @@ namespace GarsaLin.Common
                             }
 
 
-                            // A needed count equal to the room's current unit count means adding
-                            // copies cannot help, so the method reports failure.
-                            if (dif == 0)
+                            // A needed count equal to or below the room's current unit count means
+                            // adding copies cannot help, so the method reports failure.
+                            if (dif <= 0)
                             {
                                 return false;
                             }
