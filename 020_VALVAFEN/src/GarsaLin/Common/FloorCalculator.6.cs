@@ -264,7 +264,7 @@ namespace GarsaLin.Common
                                     // The candidate's own match factor replaces dModifyA_C, while
                                     // the pipe and installation factors are reused from the
                                     // current selection.
-                                    if (VALVAFEN.Common.Utiltity.ConvertDouble(rowTemp.CoolCap * dModifyA_C_1 * dModifyB_C * dModifyC_C, 2) >= VALVAFEN.Common.Utiltity.ConvertDouble(floorCooling, 2))
+                                    if (VALVAFEN.Common.Utiltity.ConvertDouble(rowTemp.CoolCap * dModifyA_C_1 * dModifyB_C * (_Floor.CoolCalType == 1 ? GetShowHeatModify_Out(_Floor, rowTemp) : dModifyC_C), 2) >= VALVAFEN.Common.Utiltity.ConvertDouble(floorCooling, 2))
                                     {
                                         modelOdus = rowTemp;
                                         find = true;
@@ -656,12 +656,12 @@ namespace GarsaLin.Common
                     odus_live_max.Add(o);
                 });
 
-                odus_live_max.OrderBy(o => o.CoolCap);
+                odus_live_max = odus_live_max.OrderBy(o => o.CoolCap).ToList();
 
                 if (odus_live_max.Count > 0)
                 {
                     viewODUS.SelectedModelItem.Rows.Clear();
-                    // The first kept row is taken in the order of odusLstTmp.
+                    // The first kept row is the one with the smallest cooling capacity.
                     var tmpOdu = odus_live_max.First();
                     viewODUS.SelectedModelItem.ImportRow(tmpOdu);
                     odac.Model = tmpOdu.NameCustomer;
@@ -760,7 +760,7 @@ namespace GarsaLin.Common
 
                         odus_live_max.Add(o);
                     });
-                    odus_live_max.OrderBy(o => o.HeatCap).ToList();
+                    odus_live_max = odus_live_max.OrderBy(o => o.HeatCap).ToList();
                 }
                 else
                 {
@@ -775,7 +775,7 @@ namespace GarsaLin.Common
 
                         odus_live_max.Add(o);
                     });
-                    odus_live_max.OrderBy(o => o.HeatCap).ToList();
+                    odus_live_max = odus_live_max.OrderBy(o => o.HeatCap).ToList();
                 }
 
                 if (odus_live_max.Count > 0)
@@ -889,7 +889,7 @@ namespace GarsaLin.Common
 
                     odus_live_max.Add(o);
                 });
-                odus_live_max.OrderBy(o => o.HeatCap).ToList();
+                odus_live_max = odus_live_max.OrderBy(o => o.HeatCap).ToList();
 
                 if (odus_live_max.Count > 0)
                 {
