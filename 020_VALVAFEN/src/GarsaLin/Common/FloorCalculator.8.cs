@@ -141,8 +141,8 @@ namespace GarsaLin.Common
                     continue;
                 }
 
-                // Only a "branch" directly after an outlet is followed. A "branchT" or another
-                // "modeconvert" sitting right on an outlet does not set the result here.
+                // A "branch" or "branchT" directly after an outlet is followed, and another
+                // "modeconvert" sitting right on an outlet sets the result here.
                 if (cpValue.tailUnit.conUnitName == "branch")
                 {
                     if (CheckModeConvertOfBranchDownStream(_Floor, cpValue))
@@ -151,6 +151,18 @@ namespace GarsaLin.Common
                         // hit is enough to return true.
                         result = true;
                     }
+                }
+                else if (cpValue.tailUnit.conUnitName == "branchT")
+                {
+                    BranchUnit branchT = _Floor.BranchTUnitList.Find(b => b.connectPointList.Exists(p => p.Position == "entrance" && p.headPoint == cpValue.tailUnit.tailPoint));
+                    if (branchT != null && CheckModeConvertOfDownStream(_Floor, branchT))
+                    {
+                        result = true;
+                    }
+                }
+                else if (cpValue.tailUnit.conUnitName == "modeconvert")
+                {
+                    result = true;
                 }
             }
             return result;
@@ -170,10 +182,12 @@ namespace GarsaLin.Common
                 if (CheckModeConverterHaveModeConvertOfDownStream(_Floor, modeData))
                 {
                     result = false;
-                    // A unit is re-flagged on every run where the condition holds, and nothing
-                    // here checks for an existing 24061 entry first, so repeated runs can stack
-                    // copies of it.
-                    modeData.ErrorMsg.Add(new UnitErrorMsg() { Id = 24061, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = messge, UnitType = 4 });
+                    // A unit is flagged only when it does not already carry a 24061 entry, so
+                    // repeated runs keep a single copy of it.
+                    if (!modeData.ErrorMsg.Any(item => item.Id == 24061))
+                    {
+                        modeData.ErrorMsg.Add(new UnitErrorMsg() { Id = 24061, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = messge, UnitType = 4 });
+                    }
                 }
                 else
                 {
