@@ -204,7 +204,7 @@ namespace GarsaLin.Common
                 SetCellValue(sheetProposal, r, ExcelReportvalue.modelCol, item.Key);
                 // The remark is read by key from the sort dictionary, which only holds names whose
                 // branch sort lookup returned a row.
-                SetCellValue(sheetProposal, r, ExcelReportvalue.RemarkCol, generatorUntiNameAndSortId[item.Key]);
+                SetCellValue(sheetProposal, r, ExcelReportvalue.RemarkCol, generatorUntiNameAndSortId.ContainsKey(item.Key) ? generatorUntiNameAndSortId[item.Key] : "");
                 r++;
             }
 
@@ -246,7 +246,7 @@ namespace GarsaLin.Common
                 }
                 SetCellValue(sheetProposal, r, ExcelReportvalue.numsCol, item.Value.ToString());
                 SetCellValue(sheetProposal, r, ExcelReportvalue.modelCol, item.Key);
-                SetCellValue(sheetProposal, r, ExcelReportvalue.RemarkCol, translatorUnitNameAndSortId[item.Key]);
+                SetCellValue(sheetProposal, r, ExcelReportvalue.RemarkCol, translatorUnitNameAndSortId.ContainsKey(item.Key) ? translatorUnitNameAndSortId[item.Key] : "");
                 r++;
             }
 
