@@ -397,7 +397,11 @@ namespace GarsaLin.Common
             foreach (var currChooseFloor in floorList)
             {
                 // Only the first outdoor unit's branches are counted on each floor, and the remark
-                // is always the literal "Branch-Y". An empty ViewODUSList throws here.
+                // is always the literal "Branch-Y". A floor with an empty ViewODUSList is skipped.
+                if (!currChooseFloor.ViewODUSList.Any())
+                {
+                    continue;
+                }
                 foreach (var item in currChooseFloor.ViewODUSList[0].BranchsOfOdus)
                 {
                     if (!String.IsNullOrEmpty(item.Model))
