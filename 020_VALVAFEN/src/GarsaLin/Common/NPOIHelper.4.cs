@@ -426,6 +426,7 @@ namespace GarsaLin.Common
 
             //  新风的带总表的那行行数
             int iNewWindIdusStartRow = ExcelReportvalue.NewWindStartRow;
+            int iNewWindAddRow = 0;
             // The fresh-air header sits below the indoor-unit block, so it is moved down by the
             // number of rows inserted above it.
             SetCellValue(sheetSystem, ExcelReportvalue.NewWindUnitRow + AddRow, ExcelReportvalue.idusCoolingCapacityCol, localUnits.WindVolUnitStr);
@@ -477,6 +478,7 @@ namespace GarsaLin.Common
                                         IRow oldrow = sheetSystem.GetRow(iRowIndex - 1);
                                         MyInsertRow(sheetSystem, iRowIndex, 1, oldrow);
                                         sheetSystem.AddMergedRegion(new CellRangeAddress(iRowIndex, iRowIndex, 4, 5));
+                                        iNewWindAddRow++;
                                     }
 
                                     //  机型，制冷制热容量，负荷耗电功率
@@ -499,9 +501,9 @@ namespace GarsaLin.Common
 
             }
 
-            // Receives AddRow so the kit section below the indoor block is written at rows shifted
-            // by the same inserts.
-            OutputAHUKitToexcel(currChooseFloor, project, sheetSystem, AddRow);
+            // Receives the indoor and fresh-air inserts so the kit section below them is written
+            // at rows shifted by the same inserts.
+            OutputAHUKitToexcel(currChooseFloor, project, sheetSystem, AddRow + iNewWindAddRow);
         }
 
         #endregion
@@ -593,6 +595,10 @@ namespace GarsaLin.Common
                             AlteVan.db5DataSet.idusRow rowIDUS = null;//  室内机模型
 
                             rowIDUS = viewitem.GetSelectModelItem();
+                            if (rowIDUS == null)
+                            {
+                                continue;
+                            }
                             //  名称
                             string strName = rowIDUS.NameCustomer;
                             string ivUnitModel = rowIDUS.Name;
