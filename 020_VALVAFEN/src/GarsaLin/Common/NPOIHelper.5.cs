@@ -392,6 +392,7 @@ namespace GarsaLin.Common
                         string excelstr = string.Format(VALVAFEN.Comm.Localization.GetShonMsg("40024"), "90".ToConstConvert(UnitCode.LengthUnit).ToOutputUnit(UnitCode.LengthUnit, false) + localUt.LengthUnitStr);
                         SetCellValue(sheetPiping, iStartPipingRow + 14, ExcelReportvalue.pipeRemark, excelstr);
                         pipestartRow++;
+                        StartBranchRow++;
                     }
                     #endregion
                 }
@@ -419,10 +420,8 @@ namespace GarsaLin.Common
                             {
                                 piplen += unit.WaterPipeLinkUnit.PipingLength;
                             }
-                            // The comparison uses the unconverted piplen, while the stored value
-                            // is converted. After the first update, later comparisons mix units
-                            // whenever the output unit is not the base unit.
-                            if (piplen > LongestLen_WTank)
+                            // The comparison and the stored value both use the output unit.
+                            if (piplen.ToOutputUnit(UnitCode.LengthUnit, false) > LongestLen_WTank)
                             {
                                 LongestLen_WTank = piplen.ToOutputUnit(UnitCode.LengthUnit, false);
                             }
@@ -593,10 +592,9 @@ namespace GarsaLin.Common
                             MinFallHeight_13 = MinFallHeight_13.ToOutputUnit(UnitCode.LengthUnit, false).ToString();
                         }
                         // IsSatisfied returns a number, so its string is never "-". The check then
-                        // converts the value a second time, which changes the number whenever the
-                        // output unit is not the base unit.
+                        // converts the value to the output unit once.
                         string LimtFallHeight_14 = FloorCalculator.IsSatisfied(currChooseFloor)                // 发生器及其以下管的合计~~~发生器及其以下管的容许合计长度
-                            .ToOutputUnit(UnitCode.LengthUnit, false).ToString();   //LimitIDUlen
+                            .ToString();   //LimitIDUlen
 
                         if (LimtFallHeight_14 != "-")
                         {
