@@ -149,9 +149,9 @@ namespace GarsaLin.Common
             var hoursList = SysCheckHelper.getDataByModel(currModel);
             if (hoursList != null)
             {
-                // First() with a predicate throws when no row has Type 13, so the null test on the
-                // next line is never reached in that case. The exception is not caught here.
-                db5DataSet.SysCheckRow row = hoursList.First(p =>p.Type==13 );
+                // FirstOrDefault() returns null when no row has Type 13, and the map then stays
+                // empty.
+                db5DataSet.SysCheckRow row = hoursList.FirstOrDefault(p =>p.Type==13 );
                 if (row !=null) hours = Utiltity.ConvertInt(row.Type.ToString());
             }
 
@@ -546,6 +546,7 @@ namespace GarsaLin.Common
 
                         //筛选制有某楼层为的数据
                         Guid FloorID = Floorlist[i].FloorId;
+                        string floorSheetName = Floorlist[i].FloorName.Length > 31 - "_IDU_Specifications".Length ? Floorlist[i].FloorName.Substring(0, 31 - "_IDU_Specifications".Length) : Floorlist[i].FloorName;
                         // Row 5 of the template is the first table header. Rows 6 and 7 are
                         // pre-styled, so rows are inserted only once the write position is past 7.
                         int newrow = 5;
@@ -559,11 +560,11 @@ namespace GarsaLin.Common
                             SetLogo(workbook, newSheet, strImgUrl1, false, 0, 0, 1, 1, 1, 2, 2, 5);
 
                             int newindex = workbook.GetSheetIndex(newSheet);
-                            // The floor name becomes part of the sheet name. Two floors with the
-                            // same name, or a name with characters Excel does not allow in sheet
+                            // The floor name becomes part of the sheet name. Two floors whose
+                            // shortened names match, or a name with characters Excel does not allow in sheet
                             // names, make this call throw and stop the whole export.
-                            workbook.SetSheetName(newindex, Floorlist[i].FloorName + "_IDU_Specifications");
-                            ISheet sheet = workbook.GetSheet(Floorlist[i].FloorName + "_IDU_Specifications");
+                            workbook.SetSheetName(newindex, floorSheetName + "_IDU_Specifications");
+                            ISheet sheet = workbook.GetSheet(floorSheetName + "_IDU_Specifications");
                             //筛选指定楼层的IDU参数列表NameCustomer
                             var IDUTableList = dicIduslist[FloorID];
                             if (IDUTableList.Count > 0)
@@ -697,9 +698,9 @@ namespace GarsaLin.Common
                                 SetLogo(workbook, newSheetODU, strImgUrl1, false, 0, 0, 1, 1, 1, 2, 2, 5);
 
                                 int newindexODU = workbook.GetSheetIndex(newSheetODU);
-                                workbook.SetSheetName(newindexODU, Floorlist[i].FloorName + "_ODU_Specifications");
+                                workbook.SetSheetName(newindexODU, floorSheetName + "_ODU_Specifications");
 
-                                ISheet sheetODU = workbook.GetSheet(Floorlist[i].FloorName + "_ODU_Specifications");
+                                ISheet sheetODU = workbook.GetSheet(floorSheetName + "_ODU_Specifications");
 
                                 for (int q = 0; q < ODUTableList.Count; q += 3)
                                 {
