@@ -106,13 +106,15 @@ namespace GarsaLin.Common
                 foreach (DataRow row in dtSource.Rows)
                 {
                     #region 新建表，填充表头，填充列头，样式
-                    // At row 65535 the current sheet is full, so a new sheet with the same table
-                    // name is started and the title and column header rows are written again.
+                    // At row 65535 the current sheet is full, so a new sheet named after the table
+                    // plus the sheet count is started and the title and column header rows are
+                    // written again.
                     if (rowIndex == 65535 || rowIndex == 0)
                     {
                         if (rowIndex != 0)
                         {
-                            sheet = workbook.CreateSheet(TableName);
+                            sheet = workbook.CreateSheet(TableName + "_" + workbook.NumberOfSheets);
+                            rowIndex = 0;
                         }
                         if (!string.IsNullOrEmpty(strHeaderText))//表头不为空,有衔接线的表头需要需要用到
                         {
@@ -241,9 +243,9 @@ namespace GarsaLin.Common
                     rowIndex++;
                 }
             }
-            // Workbook.Write may close the stream it writes to; the caller gets back the stream
-            // disposed by this using block and should not rely on reading it afterwards.
-            using (MemoryStream ms = new MemoryStream())
+            // The caller gets back the stream positioned at the start and is responsible for
+            // disposing it.
+            MemoryStream ms = new MemoryStream();
             {
                 workbook.Write(ms);
                 ms.Flush();
