@@ -589,10 +589,9 @@ namespace GarsaLin.Common
         {
             if (isU)
             {
-                // 0.0016 is close to 1 / 645.16, so 645.16 mm² shows as about 1.03 in² rather than
-                // exactly 1.
+                // One square inch is 645.16 mm², so 1 in² shows as 645.16 mm².
                 if (m_bDimensionsMm)
-                    dblDimsMm /= 0.0016;
+                    dblDimsMm *= 645.16;
             }
             else
             {
@@ -712,25 +711,25 @@ namespace GarsaLin.Common
             {
                 if (m_bWSquareUnit)
                 {
-                    dblDimsMm /= 0.31699;
+                    dblDimsMm *= 0.31699;
                 }
             }
             else
             {
                 if (!m_bWSquareUnit)
                 {
-                    dblDimsMm *= 0.31699;
+                    dblDimsMm /= 0.31699;
                 }
             }
             return dblDimsMm;
         }
 
         /// <summary>
-        /// This always multiplies and ignores m_bWSquareUnit.
+        /// This always divides and ignores m_bWSquareUnit.
         /// </summary>
         private static double JustifyWSquareInputUnit_U(double dblDimsMm)
         {
-            dblDimsMm *= 0.31699;
+            dblDimsMm /= 0.31699;
 
             return dblDimsMm;
         }
