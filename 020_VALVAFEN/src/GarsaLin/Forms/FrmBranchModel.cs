@@ -182,7 +182,7 @@ namespace GarsaLin.Forms
                 DataTable dtGetChanges = dtTableNew.GetChanges();
                 if (dtGetChanges != null)
                 {
-                    bool bResult = false;
+                    bool bResult = true;
                     foreach (DataRow dr in dtGetChanges.Rows)
                     {
                         // Deleted rows throw when their Current version is read, so their values
@@ -200,21 +200,20 @@ namespace GarsaLin.Forms
                         int iSplitCount = Utiltity.ConvertInt(dr["SplitCount", version].ToString().Trim());
                         if (dr.RowState == DataRowState.Added)
                         {
-                            bResult = BranchModelHelper.Add(iAreaId, stBranchModel, stLoadMax, stLoadMin, iSplitCount, iType, stOdusModels);
+                            bResult &= BranchModelHelper.Add(iAreaId, stBranchModel, stLoadMax, stLoadMin, iSplitCount, iType, stOdusModels);
                         }
                         else if (dr.RowState == DataRowState.Modified)
                         {
-                            bResult = BranchModelHelper.Update(dr);
+                            bResult &= BranchModelHelper.Update(dr);
                         }
                         else if (dr.RowState == DataRowState.Deleted)
                         {
                             int iKey = Utiltity.ConvertInt(dr["ID", version].ToString());
-                            bResult = BranchModelHelper.Delete(iKey);
+                            bResult &= BranchModelHelper.Delete(iKey);
                         }
                     }
 
-                    // bResult holds only the result of the last row processed, so an earlier
-                    // failure can still be reported as success.
+                    // bResult is true only when every row processed succeeded.
                     if (bResult)
                     {
                         MessageBox.Show(Localization.GetShonMsg("5003"));
@@ -328,8 +327,8 @@ namespace GarsaLin.Forms
                             foreach (DataRow dr in dtFilted.Rows)
                             {
                                 // When the target area has no rows, every source row is added.
-                                // Otherwise each source row makes one Update call with the target
-                                // area, and the inner loop breaks after its first pass.
+                                // Otherwise each source row updates the target row of the same model
+                                // and type, or is added when the target lacks it.
                                 if (dtFiltedDis == null || (dtFiltedDis != null && dtFiltedDis.Rows.Count == 0))
                                 {
                                     string stOdusModels = dr["OdusModels"].ToString();
@@ -338,15 +337,18 @@ namespace GarsaLin.Forms
                                     string stLoadMax = dr["LoadMax"].ToString();
                                     int iType = Utiltity.ConvertInt(dr["Type"]);
                                     int iSplitCount = Utiltity.ConvertInt(dr["SplitCount"]);
-                                    // Add here receives min before max, while kbOK_Click passes
-                                    // max before min. Check the helper's parameter order before
-                                    // changing either call.
-                                    bResult = BranchModelHelper.Add(this.Area_IdDis, stBranchModel, stLoadMin, stLoadMax, iSplitCount, iType, stOdusModels);
+                                    // Add here receives max before min, as in kbOK_Click.
+                                    bResult = BranchModelHelper.Add(this.Area_IdDis, stBranchModel, stLoadMax, stLoadMin, iSplitCount, iType, stOdusModels);
                                 }
                                 else
                                 {
+                                    bool bFound = false;
                                     foreach (DataRow drdis in dtFiltedDis.Rows)
                                     {
+                                        if (drdis["BranchModel"].ToString() != dr["BranchModel"].ToString() || Utiltity.ConvertInt(drdis["Type"]) != Utiltity.ConvertInt(dr["Type"]))
+                                        {
+                                            continue;
+                                        }
                                         string stOdusModels = dr["OdusModels"].ToString();
                                         string stBranchModel = dr["BranchModel"].ToString();
                                         string stLoadMin = dr["LoadMin"].ToString();
@@ -354,7 +356,12 @@ namespace GarsaLin.Forms
                                         int iType = Utiltity.ConvertInt(dr["Type"]);
                                         int iSplitCount = Utiltity.ConvertInt(dr["SplitCount"]);
                                         bResult = BranchModelHelper.Update(Area_IdDis, stBranchModel, stLoadMax, stLoadMin, Utiltity.ConvertInt(iType), Area_IdDis, stBranchModel, iSplitCount, iType, stOdusModels);
+                                        bFound = true;
                                         break;
+                                    }
+                                    if (!bFound)
+                                    {
+                                        bResult = BranchModelHelper.Add(this.Area_IdDis, dr["BranchModel"].ToString(), dr["LoadMax"].ToString(), dr["LoadMin"].ToString(), Utiltity.ConvertInt(dr["SplitCount"]), Utiltity.ConvertInt(dr["Type"]), dr["OdusModels"].ToString());
                                     }
                                 }
                             }
