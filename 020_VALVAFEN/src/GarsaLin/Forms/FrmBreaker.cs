@@ -50,7 +50,8 @@ namespace GarsaLin.Forms
                 cmbArea.DataSource = list;
             // Setting DataSource and SelectedIndex raises SelectedIndexChanged, which updates
             // areaId and rebinds the grid before Load calls BindBreaker itself.
-            cmbArea.SelectedIndex = 0;
+            if (cmbArea.Items.Count > 0)
+                cmbArea.SelectedIndex = 0;
         }
 
 
@@ -68,7 +69,8 @@ namespace GarsaLin.Forms
                 cmbAreaDis.DataSource = list;
             // Selecting index 0 raises SelectedIndexChanged, so areaIdDis follows the first listed
             // area until the user picks another.
-            cmbAreaDis.SelectedIndex = 0;
+            if (cmbAreaDis.Items.Count > 0)
+                cmbAreaDis.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -78,7 +80,7 @@ namespace GarsaLin.Forms
         {
             string strdata = VALVAFEN.Common.LocalSetting.SettingPar.Language == "lang-en".ToString() ? "Area_English" : "Area_Chinese";
             var result = IdusCapacityHelper.GetAll();
-            var temp = result.Clone();
+            var temp = result != null ? result.Clone() : null;
             if (result != null)
             {
                 // Clone copies only the schema. ImportRow then adds just the current area's rows,
@@ -156,7 +158,7 @@ namespace GarsaLin.Forms
 
                 if (dtChanges != null)
                 {
-                    bool result = false;
+                    bool result = true;
 
                     foreach (DataRow dr in dtChanges.Rows)
                     {
@@ -175,16 +177,16 @@ namespace GarsaLin.Forms
 
                         if (dr.RowState == DataRowState.Added)
                         {
-                            result = IdusCapacityHelper.Add(areaid, maxCapacity, idusCapacity, minCapacity, conductingSectional, groundSectional, type);
+                            result &= IdusCapacityHelper.Add(areaid, maxCapacity, idusCapacity, minCapacity, conductingSectional, groundSectional, type);
                         }
                         else if (dr.RowState == DataRowState.Modified)
                         {
-                            result = IdusCapacityHelper.Update(dr);
+                            result &= IdusCapacityHelper.Update(dr);
                         }
                         else if (dr.RowState == DataRowState.Deleted)
                         {
                             var id = VALVAFEN.Common.Utiltity.ConvertInt(dr["ID", version].ToString());
-                            result = IdusCapacityHelper.Delete(id);
+                            result &= IdusCapacityHelper.Delete(id);
                         }
                     }
 
@@ -253,8 +255,8 @@ namespace GarsaLin.Forms
                 // The whole table is loaded once and split in memory into the source area (temp)
                 // and the target area (temp2).
                 var result = IdusCapacityHelper.GetAll();
-                var temp = result.Clone();
-                var temp2 = result.Clone();
+                var temp = result != null ? result.Clone() : null;
+                var temp2 = result != null ? result.Clone() : null;
                 if (result != null)
                 {
                     foreach (var row in result.Select(string.Format("Area_ID={0}", areaId)))
