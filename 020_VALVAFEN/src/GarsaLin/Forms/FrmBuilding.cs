@@ -125,7 +125,7 @@ namespace GarsaLin.Forms
                 //有新增或者修改的
                 if (dtChanges != null)
                 {
-                    bool result = false;
+                    bool result = true;
                     // Deleted rows are not handled here; deletion goes through the delete button
                     // only.
                     foreach (DataRow row in dtChanges.Rows)
@@ -142,15 +142,14 @@ namespace GarsaLin.Forms
                         {
                             // The last argument 0 matches the 0 passed to GetBuilding when
                             // loading.
-                            result = BuildingTypeHelper.AddBuildingType(BuildingType_Ch, Remark, BuildingType_En, BuildingType_ID, Display_Order, 0);
+                            result &= BuildingTypeHelper.AddBuildingType(BuildingType_Ch, Remark, BuildingType_En, BuildingType_ID, Display_Order, 0);
                         }
                         else if (row.RowState == DataRowState.Modified)
                         {
-                            result = BuildingTypeHelper.Update(row);
+                            result &= BuildingTypeHelper.Update(row);
                         }
                     }
-                    // As with delete, only the outcome of the last changed row decides which
-                    // message is shown.
+                    // The success message is shown only when every changed row was saved.
                     if (result)
                     {
                         MessageBox.Show(Localization.GetShonMsg("5003"));
