@@ -62,9 +62,9 @@ namespace GarsaLin.Forms
                 foreach (var item in treeView1.Nodes)
                 {
                     TreeNode tn = (TreeNode)item;
-                    // Substring match, not an exact ID match: with text "12", the nodes tagged 1,
-                    // 2 and 12 are all checked.
-                    if (text.IndexOf(tn.Tag.ToString()) > -1)
+                    // Exact ID match within the comma-separated list: with text "12", only the
+                    // node tagged 12 is checked.
+                    if (("," + text + ",").IndexOf("," + tn.Tag.ToString() + ",") > -1)
                     {
                         tn.Checked = true;
                     }
