@@ -157,39 +157,37 @@ namespace GarsaLin.Forms
                     DataTable realChanges = eqpList.GetChanges();
                     if (realChanges != null)
                     {
-                        // Only the result of the last row processed decides which message is
-                        // shown. A failure on an earlier row is hidden when a later row succeeds.
-                        bool bl = false;
+                        // The success message is shown only when every changed row was saved.
+                        bool bl = true;
                         foreach (DataRow dr in realChanges.Rows)
                         {
-                            string Value = dr["ParaValue"].ToString();
+                            DataRowVersion ver = dr.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+                            string Value = dr["ParaValue", ver].ToString();
                             // New parameter rows are always saved with "-" as OtherValue. Whatever
                             // is in the hidden OtherParaValue column is ignored on insert.
                             string OtherValue = "-";
-                            string ParaRangeMin = dr["ParaRangeMin"].ToString();
-                            string ParaRangeMax = dr["ParaRangeMax"].ToString();
-                            string OtherMin = dr["OtherMin"].ToString();
-                            string OtherMax = dr["OtherMax"].ToString();
-                            string CalculateValue = dr["CalculateValue"].ToString();
-                            string ParaType=dr["ParaType"].ToString();
+                            string ParaRangeMin = dr["ParaRangeMin", ver].ToString();
+                            string ParaRangeMax = dr["ParaRangeMax", ver].ToString();
+                            string OtherMin = dr["OtherMin", ver].ToString();
+                            string OtherMax = dr["OtherMax", ver].ToString();
+                            string CalculateValue = dr["CalculateValue", ver].ToString();
+                            string ParaType=dr["ParaType", ver].ToString();
                             //新增
                             if (dr.RowState == DataRowState.Added)
                             {
-                                bl = CalculateParameterHelper.Add(Value, OtherValue, ParaRangeMin, ParaRangeMax, OtherMin, OtherMax, ParaType, CalculateValue);
+                                bl &= CalculateParameterHelper.Add(Value, OtherValue, ParaRangeMin, ParaRangeMax, OtherMin, OtherMax, ParaType, CalculateValue);
                             }
                             //修改
                             else if (dr.RowState == DataRowState.Modified)
                             {
-                                bl = CalculateParameterHelper.Update(dr);
+                                bl &= CalculateParameterHelper.Update(dr);
                             }
                             //删除
                             else if (dr.RowState == DataRowState.Deleted)
                             {
-                                // Deleted rows still give their ID through the indexer here,
-                                // because GetChanges accepted no changes on this copy and the row
-                                // can still be read.
-                                int ID = Utiltity.ConvertInt(dr["ID"].ToString());
-                                bl = CalculateParameterHelper.Delete(ID);
+                                // Deleted rows give their ID through the original row version.
+                                int ID = Utiltity.ConvertInt(dr["ID", ver].ToString());
+                                bl &= CalculateParameterHelper.Delete(ID);
                             }
                         }
                         //保存
@@ -217,7 +215,7 @@ namespace GarsaLin.Forms
                     AlteVan.db5DataSet.RefrigerantModelDataTable ProductTable = new AlteVan.db5DataSet.RefrigerantModelDataTable();
                     if (realChanges != null)
                     {
-                        bool bl = false;
+                        bool bl = true;
                         foreach (DataRow dr in realChanges.Rows)
                         {
                             //新增
@@ -228,18 +226,18 @@ namespace GarsaLin.Forms
                                 // not get stored with it.
                                 productRow.OdusModel =dr["OdusModel"].ToString().Trim();
                                 productRow.Type = Utiltity.ConvertInt(dr["Type"]);
-                                bl = RefrigerantModelHelper.Add(productRow);
+                                bl &= RefrigerantModelHelper.Add(productRow);
                             }
                             //修改
                             else if (dr.RowState == DataRowState.Modified)
                             {
-                                bl = RefrigerantModelHelper.Update(dr);
+                                bl &= RefrigerantModelHelper.Update(dr);
                             }
                             //删除
                             else if (dr.RowState == DataRowState.Deleted)
                             {
-                                int ID = Utiltity.ConvertInt(dr["ID"].ToString());
-                                bl = RefrigerantModelHelper.Delete(ID);
+                                int ID = Utiltity.ConvertInt(dr["ID", DataRowVersion.Original].ToString());
+                                bl &= RefrigerantModelHelper.Delete(ID);
                             }
                         }
                         //保存
@@ -264,10 +262,15 @@ namespace GarsaLin.Forms
                 Logger.WriteSystemlog("frmCalculaterParameter-OK 方法有异常：" + ex.Message + Environment.NewLine + ex.StackTrace);
                 return;
             }
-            // Only the parameter grid is reloaded after a save, even when the second page was
-            // saved. The source table keeps its pending changes, so a second OK would send them
-            // again.
-            BindCalculateParameter();
+            // The grid of the page that was saved is reloaded, so no pending changes remain.
+            if (kryptonNavigator1.SelectedIndex == 1)
+            {
+                BindRefrigerantModel();
+            }
+            else
+            {
+                BindCalculateParameter();
+            }
         }
 
         private void kbCancel_Click(object sender, EventArgs e)
@@ -300,8 +303,8 @@ namespace GarsaLin.Forms
                         {
                             string ID = val;
                             int Rid = Utiltity.ConvertInt(ID);
-                            // Each ID is deleted on its own, with no transaction. As with saving,
-                            // only the result of the last deletion decides the message.
+                            // Each ID is deleted on its own, with no transaction, and only the
+                            // result of the last deletion decides the message.
                             if (CalculateParameterHelper.Delete(Rid))
                             {
                                 bl = true;
