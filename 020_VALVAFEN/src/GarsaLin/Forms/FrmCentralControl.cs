@@ -71,7 +71,7 @@ namespace GarsaLin.Forms
                         //操作失败
                     }
                 }
-                // As on save, only the last ID decides which message is shown; earlier results are
+                // Only the last ID decides which message is shown; earlier results are
                 // overwritten.
                 if (isSucced)
                 {
@@ -110,7 +110,7 @@ namespace GarsaLin.Forms
                     return;
                 }
 
-                bool isSucced = false;
+                bool isSucced = true;
                 foreach (DataRow row in changedTbl.Rows)
                 {
                     if (row.RowState == DataRowState.Added)
@@ -118,23 +118,22 @@ namespace GarsaLin.Forms
                         // Casting to CentralControlRow assumes the grid's table comes typed from
                         // the dataset; a plain DataTable row would throw here.
                         db5DataSet.CentralControlRow ds = (db5DataSet.CentralControlRow)row;
-                        isSucced = CentralControHelper.Add(ds);
+                        isSucced &= CentralControHelper.Add(ds);
                     }
                     else if (row.RowState == DataRowState.Modified)
                     {
-                        isSucced = CentralControHelper.Update(row);
+                        isSucced &= CentralControHelper.Update(row);
                     }
                     else if (row.RowState == DataRowState.Deleted)
                     {
                         // Deleted rows throw on reading current values, so the ID must come from
                         // the Original version.
                         int id = Utiltity.ConvertInt(row["ID", DataRowVersion.Original].ToString());
-                        isSucced = CentralControHelper.Delete(id);
+                        isSucced &= CentralControHelper.Delete(id);
                     }
                 }
 
-                // isSucced holds only the last row's result, so an earlier failure is hidden when
-                // the final row saves.
+                // isSucced is cleared by any failed row, so the message reflects every saved row.
                 if (isSucced)
                 {
                     MessageBox.Show(Localization.GetShonMsg("5003"));
