@@ -99,7 +99,7 @@ namespace GarsaLin.Forms
 
                 if (dt != null)
                 {
-                    bool flag = false;
+                    bool flag = true;
                     foreach (DataRow drow in dt.Rows)
                     {
                         // Deleted rows throw on a Current-version read, so their values come from
@@ -119,24 +119,23 @@ namespace GarsaLin.Forms
                         //Add
                         if (drow.RowState == DataRowState.Added)
                         {
-                            flag = AlteVan.DesignConditionHelper.Add(IsCooling, OutDBT, OutWBT, InDBT, InWBT, InRelativeHumidity,functype, OutRelativeHumidity);
+                            flag &= AlteVan.DesignConditionHelper.Add(IsCooling, OutDBT, OutWBT, InDBT, InWBT, InRelativeHumidity,functype, OutRelativeHumidity);
                         }
                         //修改
                         else if (drow.RowState == DataRowState.Modified)
                         {
-                            flag = AlteVan.DesignConditionHelper.Update(drow);
+                            flag &= AlteVan.DesignConditionHelper.Update(drow);
                         }
                         //删除
                         else if (drow.RowState == DataRowState.Deleted)
                         {
                             int ID = VALVAFEN.Common.Utiltity.ConvertInt(drow["ID", version].ToString());
-                            flag = AlteVan.DesignConditionHelper.Delete(ID);
+                            flag &= AlteVan.DesignConditionHelper.Delete(ID);
                         }
 
                     }
 
-                    // flag holds only the result of the last row processed, so the message
-                    // reflects that row alone.
+                    // The success message is shown only when every changed row was saved.
                     if (flag)
                     {
                         MessageBox.Show(VALVAFEN.Comm.Localization.GetShonMsg("5003"));
@@ -156,8 +155,9 @@ namespace GarsaLin.Forms
             {
                 MessageBox.Show(VALVAFEN.Comm.Localization.GetShonMsg("1032"));
                 VALVAFEN.Common.Logger.WriteSystemlog("FrmDesignCondition-OK 方法有异常：" + ex.Message + Environment.NewLine + ex.StackTrace);
+                return;
             }
-            // Reloads from the database after every save attempt, including one that threw, which
+            // Reloads from the database after every save attempt that did not throw, which
             // discards the grid's pending edits.
             BindData();
         }
@@ -202,8 +202,7 @@ namespace GarsaLin.Forms
                         }
                         else
                         {
-                            // As in the OK handler, only the last delete decides which message is
-                            // shown.
+                            // Only the last delete decides which message is shown.
                             flag = false;
                         }
                     }
