@@ -87,7 +87,7 @@ namespace GarsaLin.Forms
                 dtnew = dt.GetChanges();
                 if (dtnew != null)
                 {
-                    bool bOK = false;
+                    bool bOK = true;
                     //遍历新增的数据
                     foreach (DataRow dr in dtnew.Rows)
                     {
@@ -107,17 +107,17 @@ namespace GarsaLin.Forms
                         if (dr.RowState == DataRowState.Added)
                         {
                             //新增操作
-                            bOK = AlteVan.FloorHearLoadHelper.Add(RoomId, BuildingTypeID, Capacity, Descript, Type, CapacityMin, CapacityMax);
+                            bOK &= AlteVan.FloorHearLoadHelper.Add(RoomId, BuildingTypeID, Capacity, Descript, Type, CapacityMin, CapacityMax);
                         }
                         else if (dr.RowState == DataRowState.Modified)
                         {
                             //编辑操作
-                            bOK = AlteVan.FloorHearLoadHelper.Update(dr);
+                            bOK &= AlteVan.FloorHearLoadHelper.Update(dr);
                         }
                         else if (dr.RowState == DataRowState.Deleted)
                         {
                             int ID = VALVAFEN.Common.Utiltity.ConvertInt(dr["ID", version].ToString());
-                            bOK = AlteVan.FloorHearLoadHelper.Delete(ID);
+                            bOK &= AlteVan.FloorHearLoadHelper.Delete(ID);
                         }
                     }
 
