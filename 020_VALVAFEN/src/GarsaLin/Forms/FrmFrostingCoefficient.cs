@@ -40,7 +40,7 @@ namespace GarsaLin.Forms
             try
             {
                 dt_idusC = FrostingCoefficientHelper.GetFrostingCoefficient();
-                if (dt_idusC!=null && dt_idusC.Count > 0)
+                if (dt_idusC!=null)
                 {
                     this.dgvFrostingCoefficient.DataSource = dt_idusC;
                 }
@@ -100,7 +100,7 @@ namespace GarsaLin.Forms
 
         private void kbOK_Click(object sender, EventArgs e)
         {
-            // DataSource is set only when BindData found rows. Otherwise this cast yields null.
+            // DataSource is set only when BindData got a table. Otherwise this cast yields null.
             DataTable dtAll = (this.dgvFrostingCoefficient.DataSource as DataTable);
             // GetChanges returns null when nothing was added, edited or deleted. In that case OK
             // simply closes the dialog.
@@ -112,7 +112,7 @@ namespace GarsaLin.Forms
                 {
                     int id;
                     double odoordbt, coefficient;
-                    bool isOk = false;
+                    bool isOk = true;
                     foreach (DataRow dr in dtAdd.Rows)
                     {
                         // A deleted row exposes only its Original version. Reading Default from it
@@ -122,21 +122,21 @@ namespace GarsaLin.Forms
                         coefficient = Utiltity.ConvertDouble(dr["Coefficient", version].ToString());
                         if (dr.RowState == DataRowState.Added)
                         {
-                            isOk = FrostingCoefficientHelper.AddFrostingCoefficient(odoordbt, coefficient);
+                            isOk &= FrostingCoefficientHelper.AddFrostingCoefficient(odoordbt, coefficient);
                         }
                         else if (dr.RowState == DataRowState.Modified)
                         {
-                            isOk = FrostingCoefficientHelper.UpdateFrostingCoefficient(dr);
+                            isOk &= FrostingCoefficientHelper.UpdateFrostingCoefficient(dr);
                         }
                         else if (dr.RowState == DataRowState.Deleted)
                         {
                             id = Utiltity.ConvertInt(dr["ID", version].ToString());
-                            isOk = FrostingCoefficientHelper.DeleteFrostingCoefficient(id);
+                            isOk &= FrostingCoefficientHelper.DeleteFrostingCoefficient(id);
                         }
                     }
+                    jDataBase++;
                     if (isOk)
                     {
-                        jDataBase++;
                         MessageBox.Show(Localization.GetShonMsg("5003"));
 
                     }
