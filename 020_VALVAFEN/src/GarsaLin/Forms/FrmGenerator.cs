@@ -105,7 +105,7 @@ namespace GarsaLin.Forms
                 if (!FloorCalculator.CheckHotWater_AllGeneratorLen(View_Common.CurrentFloor) ||
                     !FloorCalculator.CheckMaxLenOdusToGen_HWater(View_Common.CurrentFloor))
                 {
-                    this.txtBranchLength.Text = currPipeLength.ToString();
+                    this.txtBranchLength.Text = currPipeLength.ToOutputUnit(UnitCode.LengthUnit, false).ToString();
                     currGeneratorUnit.PipingLength = currPipeLength;
                     return;
                 }
@@ -120,7 +120,7 @@ namespace GarsaLin.Forms
                 // pass both the total-length and the outdoor-to-generator maximum.
                 if (!FloorCalculator.CheckHotWater_FirstPipeLen(View_Common.CurrentFloor))
                 {
-                    this.txtBranchLength.Text = currPipeLength.ToString();
+                    this.txtBranchLength.Text = currPipeLength.ToOutputUnit(UnitCode.LengthUnit, false).ToString();
                     currTranslatorUnit.PipingLength = currPipeLength;
                     return;
                 }
