@@ -433,6 +433,10 @@ namespace GarsaLin.Forms
             }
 
             xlBook.SaveCopyAs(strFileName);
+            xlBook.Close(false, Missing.Value, Missing.Value);
+            Marshal.ReleaseComObject(xlBook);
+            xlApp.Quit();
+            Marshal.ReleaseComObject(xlApp);
         }
 
         public System.Data.DataSet GetDataFromExcelByCom(bool hasTitle = false)
@@ -526,9 +530,12 @@ namespace GarsaLin.Forms
             {
                 // The workbook is closed without saving and released before the application quits
                 // and is released.
-                ExcelWorkBook.Close(false, oMissing, oMissing);
-                Marshal.ReleaseComObject(ExcelWorkBook);
-                ExcelWorkBook = null;
+                if (ExcelWorkBook != null)
+                {
+                    ExcelWorkBook.Close(false, oMissing, oMissing);
+                    Marshal.ReleaseComObject(ExcelWorkBook);
+                    ExcelWorkBook = null;
+                }
 
                 ExcelApp.Workbooks.Close();
                 ExcelApp.Quit();
@@ -603,12 +610,16 @@ namespace GarsaLin.Forms
                     worksheet.Range["A1", "B1"].EntireColumn.Hidden = true;
                 }
                 workbook.SaveCopyAs(strExcelFileName);
-                excel.Quit();
-                excel = null;
             }
             catch (Exception ex)
             {
 
+            }
+            finally
+            {
+                excel.Quit();
+                Marshal.ReleaseComObject(excel);
+                excel = null;
             }
         }
 
