@@ -53,6 +53,7 @@ namespace GarsaLin.Forms
 
             currChooseline = line;
             currChooseFloor = floor;
+            mbIsChildOdusLine = bIsChildOdusLine;
         }
 
         private void FrmLine_Load(object sender, EventArgs e)
