@@ -128,9 +128,8 @@ namespace GarsaLin.Forms
                 DataTable dtChange= dt.GetChanges();
                 if (dtChange != null)
                 {
-                    bool isSuc = false;
-                    // As with delete, isSuc is overwritten each row, so the message reports only
-                    // the last row processed.
+                    bool isSuc = true;
+                    // isSuc stays true only if every row processed succeeds.
                     foreach (DataRow row in dtChange.Rows)
                     {
                         // Deleted rows expose values only through the Original version; reading
@@ -139,7 +138,7 @@ namespace GarsaLin.Forms
                         {
                             // Uses the pre-deletion ID, since the current row values are gone.
                             int id = Utiltity.ConvertInt(row["ID", DataRowVersion.Original].ToString());
-                            isSuc = HotWaterHelper.Delete(id);
+                            isSuc = HotWaterHelper.Delete(id) && isSuc;
                             continue;
                         }
                         int building_type_id = VALVAFEN.Common.Utiltity.ConvertInt(row["BuildingTypeId"].ToString());
@@ -149,11 +148,11 @@ namespace GarsaLin.Forms
                         double max_usage_rate = Utiltity.ConvertDouble(row["MaxUsageRate"]);
                         if (row.RowState == DataRowState.Added)
                         {
-                            isSuc = HotWaterHelper.Add(building_type_id, water_content,min_water,max_water,max_usage_rate);
+                            isSuc = HotWaterHelper.Add(building_type_id, water_content,min_water,max_water,max_usage_rate) && isSuc;
                         }
                         else if (row.RowState == DataRowState.Modified)
                         {
-                            isSuc = HotWaterHelper.Update(row);
+                            isSuc = HotWaterHelper.Update(row) && isSuc;
                         }
                     }
                     if (isSuc)
