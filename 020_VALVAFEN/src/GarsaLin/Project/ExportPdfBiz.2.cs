@@ -196,9 +196,9 @@ namespace GarsaLin.Project
                 {
                     table.AddCell(NewPdfPCell(kv.Value.ToString(), fontText, 0, 1, -1));
                     table.AddCell(NewPdfPCell(kv.Key, fontText, 0, 1, -1));
-                    // Reading by key needs a type entry for every counted name, which exists only
-                    // when the sort lookup returned a row.
-                    table.AddCell(NewPdfPCell(dGeneratorsSubs[kv.Key], fontText, 0, 1, -1));
+                    // A type entry exists only when the sort lookup returned a row; otherwise the
+                    // type cell is left empty.
+                    table.AddCell(NewPdfPCell(dGeneratorsSubs.ContainsKey(kv.Key) ? dGeneratorsSubs[kv.Key] : "", fontText, 0, 1, -1));
 
                     table.AddCell(NewPdfPCell("", fontText, 0, 1, -1));
                     table.AddCell(NewPdfPCell("", fontText, 0, 1, -1));
@@ -238,7 +238,7 @@ namespace GarsaLin.Project
                 {
                     table.AddCell(NewPdfPCell(kv.Value.ToString(), fontText, 0, 1, -1));
                     table.AddCell(NewPdfPCell(kv.Key, fontText, 0, 1, -1));
-                    table.AddCell(NewPdfPCell(dTranslatorSubs[kv.Key], fontText, 0, 1, -1));
+                    table.AddCell(NewPdfPCell(dTranslatorSubs.ContainsKey(kv.Key) ? dTranslatorSubs[kv.Key] : "", fontText, 0, 1, -1));
 
                     table.AddCell(NewPdfPCell("", fontText, 0, 1, -1));
                     table.AddCell(NewPdfPCell("", fontText, 0, 1, -1));
@@ -334,8 +334,9 @@ namespace GarsaLin.Project
                 }
 
                 var fBranchs = new Dictionary<string, int>();
-                // Only the first outdoor unit's branches are counted here. This throws if the
-                // floor has no outdoor units.
+                // Only the first outdoor unit's branches are counted here. Nothing is counted if
+                // the floor has no outdoor units.
+                if (floor.ViewODUSList.Any())
                 foreach (BranchUnit fbranch in floor.ViewODUSList[0].BranchsOfOdus)
                 {
                     if (!string.IsNullOrEmpty(fbranch.Model))
