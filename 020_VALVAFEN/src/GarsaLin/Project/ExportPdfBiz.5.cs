@@ -672,6 +672,10 @@ namespace GarsaLin.Project
                             View_IDUS viewIDUS = viewAHU;
 
                             AlteVan.db5DataSet.idusRow rowidus = viewIDUS.GetSelectModelItem();
+                            if (rowidus == null)
+                            {
+                                continue;
+                            }
 
                             string strSysModelDisplay = rowidus.NameCustomer;//显示名
 
