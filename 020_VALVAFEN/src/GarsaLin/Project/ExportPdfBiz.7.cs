@@ -212,10 +212,10 @@ namespace GarsaLin.Project
                             }
                         }
                     }
-                    // The high-gas check differs from the two above. It skips "" and "-" but does
-                    // not skip whitespace, so it relies on the inner check and on ConvertDouble
-                    // coping with blank text.
-                    if (drr["GASHIGH"].ToString() != "" && drr["GASHIGH"].ToString() != "-")
+                    // The high-gas check differs from the two above. It skips "", "-" and "0" (no
+                    // such pipe) but does not skip whitespace, so it relies on the inner check and
+                    // on ConvertDouble coping with blank text.
+                    if (drr["GASHIGH"].ToString() != "" && drr["GASHIGH"].ToString() != "-" && drr["GASHIGH"].ToString() != "0")
                     {
                         var temp1 = dt.Select(string.Format("CALIBER={0}", drr["GASHIGH"].ToString().DTConvertNumberString()));
                         if (temp1.Length > 0)
@@ -460,10 +460,9 @@ namespace GarsaLin.Project
                                     {
                                         actlen1 = actlen1 + waterTank.WaterPipeLinkUnit.PipingLength;
                                     }
-                                    // The raw length is compared against a value already converted
-                                    // to output units. This stays consistent only while the length
-                                    // unit conversion leaves values unchanged.
-                                    if (actlen1 > opMActualLen)
+                                    // The length is converted to output units before it is compared
+                                    // with the running maximum, which is kept in output units.
+                                    if (actlen1.ToOutputUnit(UnitCode.LengthUnit) > opMActualLen)
                                     {
                                         opMActualLen = actlen1.ToOutputUnit(UnitCode.LengthUnit);
                                     }
@@ -655,9 +654,9 @@ namespace GarsaLin.Project
                             {
                                 maxLenOduToGenStr = maxLenOduToGenStr.ToOutputUnit(UnitCode.LengthUnit).ToString();
                             }
-                            // The result is already converted to output units here, and converted
-                            // again when it is not "-". Take this into account before reusing it.
-                            string act2 = FloorCalculator.IsSatisfied(floor).ToOutputUnit(UnitCode.LengthUnit).ToString();
+                            // IsSatisfied gives the allowed value, which goes through ToOutputUnit
+                            // once when it is not "-".
+                            string act2 = FloorCalculator.IsSatisfied(floor).ToString();
                             if (act2 != "-")
                             {
                                 act2 = act2.ToOutputUnit(UnitCode.LengthUnit).ToString();
