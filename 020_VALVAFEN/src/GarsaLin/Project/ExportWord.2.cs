@@ -182,7 +182,7 @@ namespace GarsaLin.Project
                 {
                     SetTableCellText(table_dodus_sum, rCount_dodus_Sum, 0, kv.Value.ToString(), iFontSizeNormal);
                     SetTableCellText(table_dodus_sum, rCount_dodus_Sum, 1, kv.Key, iFontSizeNormal);
-                    SetTableCellText(table_dodus_sum, rCount_dodus_Sum, 2, dicGeneratorUnti_Sort[kv.Key], iFontSizeNormal);
+                    SetTableCellText(table_dodus_sum, rCount_dodus_Sum, 2, dicGeneratorUnti_Sort.ContainsKey(kv.Key) ? dicGeneratorUnti_Sort[kv.Key] : "", iFontSizeNormal);
                     SetTableCellText(table_dodus_sum, rCount_dodus_Sum, 3, "", iFontSizeNormal);
                     rCount_dodus_Sum++;
                 }
@@ -219,7 +219,7 @@ namespace GarsaLin.Project
                 {
                     SetTableCellText(table_dodus_sum, rCount_dodus_Sum, 0, kv.Value.ToString(), iFontSizeNormal);
                     SetTableCellText(table_dodus_sum, rCount_dodus_Sum, 1, kv.Key, iFontSizeNormal);
-                    SetTableCellText(table_dodus_sum, rCount_dodus_Sum, 2, dicTranslatorUnit_Sort[kv.Key], iFontSizeNormal);
+                    SetTableCellText(table_dodus_sum, rCount_dodus_Sum, 2, dicTranslatorUnit_Sort.ContainsKey(kv.Key) ? dicTranslatorUnit_Sort[kv.Key] : "", iFontSizeNormal);
                     SetTableCellText(table_dodus_sum, rCount_dodus_Sum, 3, "", iFontSizeNormal);
                     rCount_dodus_Sum++;
                 }
@@ -359,8 +359,9 @@ namespace GarsaLin.Project
                 }
 
                 Dictionary<string, int> dicODUSTBranchList = new Dictionary<string, int>();
-                // Only the first outdoor group's branch pipes are listed. The floor must have at
-                // least one outdoor group, or this index throws.
+                // Only the first outdoor group's branch pipes are listed. Nothing is listed if
+                // the floor has no outdoor group.
+                if (floor.ViewODUSList.Any())
                 foreach (BranchUnit branchTUnit in floor.ViewODUSList[0].BranchsOfOdus)
                 {
                     string model = branchTUnit.Model;
