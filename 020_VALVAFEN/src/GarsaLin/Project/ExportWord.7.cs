@@ -179,9 +179,9 @@ namespace GarsaLin.Project
                         }
                     }
 
-                    // High-pressure gas is filtered on an empty value or "-", not on whitespace as
-                    // above. A "0" value therefore still reaches the caliber lookup here.
-                    if (dr["GASHIGH"].ToString() != "" && dr["GASHIGH"].ToString() != "-")
+                    // High-pressure gas is filtered on an empty value, "-" or "0", not on whitespace
+                    // as above. A "0" value means the branch has no such pipe.
+                    if (dr["GASHIGH"].ToString() != "" && dr["GASHIGH"].ToString() != "-" && dr["GASHIGH"].ToString() != "0")
                     {
                         DataRow[] caliber = dtCaliberLength.Select(string.Format("CALIBER={0}", VALVAFEN.Common.Utiltity.DTConvertNumberString(dr["GASHIGH"].ToString())));
                         if (caliber.Length > 0)
@@ -516,10 +516,9 @@ namespace GarsaLin.Project
                                         m_PipeLength = m_PipeLength + wtUnit.WaterPipeLinkUnit.PipingLength;
                                     }
 
-                                    if (m_PipeLength > m_WtankMaxPipeLen)
+                                    if (m_PipeLength.ToOutputUnit(GarsaLin.Common.UnitCode.LengthUnit, false) > m_WtankMaxPipeLen)
                                     {
-                                        // The converted value is stored while the comparison uses
-                                        // the unconverted run.
+                                        // The converted value is both compared and stored.
                                         m_WtankMaxPipeLen = m_PipeLength.ToOutputUnit(GarsaLin.Common.UnitCode.LengthUnit, false);
                                     }
                                 }
@@ -781,9 +780,9 @@ namespace GarsaLin.Project
                             {
                                 m_odu_Gen_MaxLenLen = m_odu_Gen_MaxLenLen.ToOutputUnit(GarsaLin.Common.UnitCode.LengthUnit, false).ToString();
                             }
-                            // IsSatisfied gives a number, so this result goes through ToOutputUnit
-                            // a second time when it is not "-".
-                            string m_odu_Gen_Satisfied = GarsaLin.Common.FloorCalculator.IsSatisfied(floor).ToOutputUnit(GarsaLin.Common.UnitCode.LengthUnit, false).ToString();
+                            // IsSatisfied gives the allowed value, which goes through ToOutputUnit
+                            // once when it is not "-".
+                            string m_odu_Gen_Satisfied = GarsaLin.Common.FloorCalculator.IsSatisfied(floor).ToString();
                             if (m_odu_Gen_Satisfied != "-")
                             {
                                 m_odu_Gen_Satisfied = m_odu_Gen_Satisfied.ToOutputUnit(GarsaLin.Common.UnitCode.LengthUnit, false).ToString();
