@@ -1107,13 +1107,12 @@ namespace VALVAFEN.ACSystem
 
             //点击放置模式转换接头时，先查询接室外机
             Boolean bHasConntectODAC = true;
-            // Indexes ODACUnitList[0] before any count check, so this method assumes the floor
-            // already holds at least one outdoor unit; with none it throws, and unlike the other
-            // Get*Sort methods there is no try/catch here, so the exception reaches the caller.
-            ODACUnit MaxX = currChooseFloor.ODACUnitList[0];
-            // An outdoor unit whose Model is an empty string is treated as not yet connected or
-            // selected; only then is a converter model looked up by area and split count below.
-            if (MaxX.Model == string.Empty)
+            // Takes ODACUnitList[0] when the floor holds an outdoor unit; with none MaxX is null.
+            // Unlike the other Get*Sort methods there is no try/catch here.
+            ODACUnit MaxX = currChooseFloor.ODACUnitList.Count > 0 ? currChooseFloor.ODACUnitList[0] : null;
+            // A missing outdoor unit, or one whose Model is an empty string, is treated as not yet
+            // connected or selected; only then is a converter model looked up by area and split count below.
+            if (MaxX == null || MaxX.Model == string.Empty)
             {
                 bHasConntectODAC = false;
             }
