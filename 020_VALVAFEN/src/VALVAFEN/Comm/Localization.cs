@@ -221,7 +221,7 @@ namespace VALVAFEN.Comm
         public static void SetControlsLanguage(ContextMenuStrip MainMenuStrip)
         {
             string text = "";
-            foreach (ToolStripMenuItem tssi in MainMenuStrip.Items)
+            foreach (ToolStripMenuItem tssi in MainMenuStrip.Items.OfType<ToolStripMenuItem>())
             {
                 tssi.Font = VALVAFEN.Common.LocalSetting.Font_10;
                 text = "";
