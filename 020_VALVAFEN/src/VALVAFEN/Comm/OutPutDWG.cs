@@ -1198,6 +1198,8 @@ namespace VALVAFEN.Comm
                     }
                     // Components can be separated by either an ASCII or a full-width comma.
                     string[] odccomm = od.Components.Split(new char[] { ',', '，' }, StringSplitOptions.RemoveEmptyEntries);
+                    int upStart = odusUpconnectpoint.Count;
+                    int linkStart = odusconnectpoint.Count;
                     // Components are taken in reverse order, each 100 further right. The index
                     // offset is shared across all outdoor units on the floor, so a second
                     // combination continues the row.
@@ -1244,7 +1246,7 @@ namespace VALVAFEN.Comm
 
                     Point lUp = new Point();
                     Point lastUp = new Point();
-                    lUp = odusUpconnectpoint.First().Value;
+                    lUp = odusUpconnectpoint.Skip(upStart).First().Value;
                     lastUp = odusUpconnectpoint.Last().Value;
                     lUp.X = lUp.X;
                     // Joins the first and last module tops with one line, so all modules share the
@@ -1273,8 +1275,8 @@ namespace VALVAFEN.Comm
                     // The main pipe leaves 12 left of the first module link and runs 73 further
                     // left. Downstream pieces in multi-module systems chain from the end of this
                     // segment.
-                    odusPoint.X = odusconnectpoint.First().Key.X - 12;
-                    odusPoint.Y = odusconnectpoint.First().Key.Y;
+                    odusPoint.X = odusconnectpoint.Skip(linkStart).First().Key.X - 12;
+                    odusPoint.Y = odusconnectpoint.Skip(linkStart).First().Key.Y;
                     newTemp.X = odusPoint.X - 73;
                     newTemp.Y = odusPoint.Y;
                     connectpoint.Add(odusPoint, newTemp);
