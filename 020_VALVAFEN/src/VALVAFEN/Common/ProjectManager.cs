@@ -680,11 +680,11 @@ namespace VALVAFEN.Common
                     currRoom.isLocked = (bool)roomDataDict["IsLocked"];
                     currRoom.CoolBurthen = Convert.ToSingle(roomDataDict["CoolBurthen"]);
                     currRoom.HeatBurthen = Convert.ToSingle(roomDataDict["HeatBurthen"]);
-                    int owCount = (int)roomDataDict["OutWallsCount"];
-                    int iwCount = (int)roomDataDict["InWallsCount"];
+                    int owCount = roomDataDict.ContainsKey("OutWallsCount") ? (int)roomDataDict["OutWallsCount"] : 0;
+                    int iwCount = roomDataDict.ContainsKey("InWallsCount") ? (int)roomDataDict["InWallsCount"] : 0;
                     int idaCount = (int)roomDataDict["IDACCount"];
-                    int odaCount = (int)roomDataDict["ODACCount"];
-                    int branchCount = (int)roomDataDict["BranchCount"];
+                    int odaCount = roomDataDict.ContainsKey("ODACCount") ? (int)roomDataDict["ODACCount"] : 0;
+                    int branchCount = roomDataDict.ContainsKey("BranchCount") ? (int)roomDataDict["BranchCount"] : 0;
                     // DrawBaseCount gates the shape search; a value of 0 restores the room with no
                     // shapes.
                     int drawbCount = (int)roomDataDict["DrawBaseCount"];
@@ -1129,7 +1129,7 @@ namespace VALVAFEN.Common
                 IDACUnit newIDAC = new IDACUnit();
                 // The identifier is set before the record is fetched, so it is present whenever a
                 // unit is returned.
-                newIDAC.UnitId = new Guid();
+                newIDAC.UnitId = Guid.NewGuid();
                 Dictionary<string, object> acDataDict = ServiceBase.Face.DownloadOneIndoorAC(ID);
                 if (acDataDict != null)
                 {
