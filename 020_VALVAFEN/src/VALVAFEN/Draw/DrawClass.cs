@@ -209,13 +209,13 @@ namespace VALVAFEN.Draw
             float s1;
             float s2;
             float s3;
-            // Integer division happens before the float conversion, so odd products lose the half:
-            // 5*3/2 gives 7, not 7.5.
-            s = Length * Width / 2;
+            // Each half-triangle has half the rhombus area, a quarter of the diagonal product. The +1
+            // gives slack for rounding, as in DrawTriangle, since a point inside sums to that area.
+            s = Length * Width / 4f;
             s1 = DrawUtil.GetLenghtByTwoPoint(AllPoint[0], AllPoint[3]) * DrawUtil.GetPointToStraight(p, AllPoint[0], AllPoint[3]) / 2;
             s2 = DrawUtil.GetLenghtByTwoPoint(AllPoint[0], AllPoint[2]) * DrawUtil.GetPointToStraight(p, AllPoint[0], AllPoint[2]) / 2;
             s3 = DrawUtil.GetLenghtByTwoPoint(AllPoint[2], AllPoint[3]) * DrawUtil.GetPointToStraight(p, AllPoint[2], AllPoint[3]) / 2;
-            if (s >= s1 + s2 + s3)
+            if (s + 1 >= s1 + s2 + s3)
             {
                 return true;
             }
@@ -224,7 +224,7 @@ namespace VALVAFEN.Draw
                 s1 = DrawUtil.GetLenghtByTwoPoint(AllPoint[0], AllPoint[1]) * DrawUtil.GetPointToStraight(p, AllPoint[0], AllPoint[1]) / 2;
                 s2 = DrawUtil.GetLenghtByTwoPoint(AllPoint[1], AllPoint[2]) * DrawUtil.GetPointToStraight(p, AllPoint[1], AllPoint[2]) / 2;
                 s3 = DrawUtil.GetLenghtByTwoPoint(AllPoint[0], AllPoint[2]) * DrawUtil.GetPointToStraight(p, AllPoint[0], AllPoint[2]) / 2;
-                if (s >= s1 + s2 + s3)
+                if (s + 1 >= s1 + s2 + s3)
                 {
                     return true;
                 }
