@@ -187,8 +187,8 @@ namespace VALVAFEN.Forms
                 gr.Name = txtGroupName.Text.Trim();
                 gr.ControlType = cbosolution.Text.Trim();
                 gr.ControlModel = cbosolutionModel.Text;
-                // SelectedValue is the scheme row's ID because ValueMember is "ID".
-                gr.CentralControlID=Utiltity.ConvertInt(cbosolution.SelectedValue);
+                // SelectedValue is the selected model row's ID because ValueMember is "ID".
+                gr.CentralControlID=Utiltity.ConvertInt(cbosolutionModel.SelectedValue);
                 _Group = gr;
  
 
@@ -215,7 +215,7 @@ namespace VALVAFEN.Forms
         {
             gr.Name = txtGroupName.Text.Trim();
             gr.ControlType =cbosolution.Text.Trim();
-            gr.CentralControlID=Utiltity.ConvertInt(cbosolution.SelectedValue);
+            gr.CentralControlID=Utiltity.ConvertInt(cbosolutionModel.SelectedValue);
             // Control keeps the untrimmed text, while ControlType is trimmed.
             gr.Control = cbosolution.Text;
             gr.ControlModel = cbosolutionModel.Text; 
