@@ -31,8 +31,8 @@ namespace VALVAFEN.Forms
         private int corner = 0;
 
         /// <summary>
-        /// Direction chosen by the user, in degrees (0, 90, 180, 270). It starts at 0 and is saved
-        /// on OK even when no direction button is clicked.
+        /// Direction chosen by the user, in degrees (0, 90, 180, 270). It starts at the unit's stored
+        /// direction and is saved on OK even when no direction button is clicked.
         /// </summary>
         private int cornerTemp = 0;
 
@@ -67,6 +67,7 @@ namespace VALVAFEN.Forms
 
                 //方向
                 corner = unit.Corner;
+                cornerTemp = corner;
 
                 //选中对应方向对应的状态
                 InitChecked();
