@@ -332,8 +332,13 @@ namespace VALVAFEN.Forms
         private void SysNamekcb_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This runs before the grid is rebuilt, so a reset from the recalculate button is
-            // reflected in the rows created below.
+            // reflected in the rows created below. Snapshots taken for other floors are kept.
+            Dictionary<string, ListView> keptBurthen = new Dictionary<string, ListView>(ModifyProjBurthen);
             this.InitChargeBurthen();
+            foreach (KeyValuePair<string, ListView> kept in keptBurthen)
+            {
+                ModifyProjBurthen[kept.Key] = kept.Value;
+            }
             foreach (Room.Floor flr in srcProject.AllFloor)
             {
                 if (flr.FloorName == FlrNamekcb.Text)
