@@ -60,7 +60,7 @@ namespace VALVAFEN.Tests
             frm.Close();
 
             var rows = CoolingFallHeightCoefficienHelper.GetDataByType(0).AsEnumerable()
-                .Where(r => r["Capacity"].ToString() == capacity).ToList();
+                .Where(r => r["Capacity"].ToString() == "|" + capacity + "|").ToList();
             Assert.Equal(4, rows.Count);
             Assert.Equal(0.95, rows.Single(r => Convert.ToDouble(r["FallHeight"]) == 10 && Convert.ToDouble(r["PipeLength"]) == 50).Field<double>("Coefficien"), 3);
         }

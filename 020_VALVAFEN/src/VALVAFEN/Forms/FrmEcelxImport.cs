@@ -263,9 +263,9 @@ namespace VALVAFEN.Forms
                             dr["FallHeight"] = dt.Rows[i][0];
                             dr["PipeLength"] = dt.Columns[j].ColumnName;
                             dr["Coefficien"] = dt.Rows[i][j];
-                            // Only the first capacity of the header is stored. For "|8|10|" the
-                            // value is "8".
-                            dr["Capacity"] = strCapacity.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries).First();
+                            // All capacities of the header are stored. For "|8|10|" the
+                            // value is "|8|10|".
+                            dr["Capacity"] = strCapacity;
                             insertDt.Rows.Add(dr.ItemArray);
                         }
                     }
@@ -434,7 +434,7 @@ namespace VALVAFEN.Forms
                 if (strCapacity != "")
                 {
                     // Every capacity in the block adds a clause, not just the first one.
-                    whereCondition = whereCondition + (whereCondition == "" ? "" : " or ")+" Capacity like '%" + strCapacity + "%' ";
+                    whereCondition = whereCondition + (whereCondition == "" ? "" : " or ")+" Capacity like '%|" + strCapacity + "|%' or Capacity = '" + strCapacity + "' ";
                 }
                 
             }
@@ -541,7 +541,7 @@ namespace VALVAFEN.Forms
                     continue;
                 // Each capacity adds an OR'ed LIKE clause. An empty list yields an empty criteria
                 // string.
-                strWhereCriteria = strWhereCriteria + (strWhereCriteria == "" ? "" : " or ") + "Capacity like '%" + strCapacity + "%'";
+                strWhereCriteria = strWhereCriteria + (strWhereCriteria == "" ? "" : " or ") + "Capacity like '%|" + strCapacity + "|%' or Capacity = '" + strCapacity + "'";
             }
             return strWhereCriteria;
         }
