@@ -256,17 +256,13 @@ namespace VALVAFEN.Forms
                     // Edit mode: group1 is the group the selected assignment belongs to.
                     Group group1 = currProject.groupList.Where(r => r.Id == gi.GroupId).FirstOrDefault();
                     Guid groupID;
-                    if (currProject.groupList != null && currProject.groupList.Where(k => k.Name == txtGroupName.Text.Trim() && k.CentralControlID == Utiltity.ConvertInt(cbosolution.SelectedValue) && k.ControlModel == cbosolutionModel.Text).Count() > 0)
+                    if (currProject.groupList != null && (currProject.groupList.Where(k => k.Name == txtGroupName.Text.Trim() && k.CentralControlID == Utiltity.ConvertInt(cbosolution.SelectedValue) && k.ControlModel == cbosolutionModel.Text).Count() > 0 || txtGroupName.Text.Trim() == group1.Name))
                     {
-                        // Keeping the current name skips the uniqueness check, so the group can be
-                        // changed in place; a new name must not clash with any other group.
+                        // Keeping the current name changes the group in place; a different name here
+                        // belongs to the group matching all three fields, so the assignment moves to it.
                         if (txtGroupName.Text.Trim() != group1.Name)
                         {
-                            if (!CheckGroup_Name(txtGroupName.Text.Trim()))
-                            {
-                                MessageBox.Show(Localization.GetShonMsg("12008"));
-                                return;
-                            }
+                            group1 = currProject.groupList.Where(k => k.Name == txtGroupName.Text.Trim()).FirstOrDefault();
                         }
                         groupID = currProject.groupList.Where(k => k.Name == txtGroupName.Text.Trim()).FirstOrDefault().Id;
 
