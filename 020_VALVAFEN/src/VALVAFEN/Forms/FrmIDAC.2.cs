@@ -28,8 +28,8 @@ namespace VALVAFEN.Forms
         /// </summary>
         private bool Save(bool bFlowHasSet)
         {
-            // The method returns false only when the room name is a duplicate. An exception is
-            // logged and still returns true, so the dialog can close after a partial save.
+            // The method returns false when the room name is a duplicate. An exception is
+            // logged and also returns false, so the dialog stays open.
             bool bResult = true;
             try
             {
@@ -495,6 +495,7 @@ namespace VALVAFEN.Forms
             catch (Exception ex)
             {
                 Logger.Write("FrmIDAC,确定内机界面信息时出现问题,kbOK_Click()." + ex.ToString());
+                bResult = false;
             }
 
             return bResult;
