@@ -268,9 +268,10 @@ namespace VALVAFEN.Forms
                 _viewroom.ErrorMsg.Clear();
             }
             View_CurrChooseRoom.ErrorMsg.Clear();
-            // Convert.ToInt32 throws on empty or non-numeric text, so the count box must hold an
-            // integer before this check runs.
-            int _Count = Convert.ToInt32(txtUnitCount.Text);
+            // Empty or non-numeric text in the count box is read as 0, so it fails the range
+            // check below.
+            int _Count;
+            int.TryParse(txtUnitCount.Text, out _Count);
 
             // Unit count must be from 1 to 80 inclusive.
             if (0 >= _Count || _Count > 80)
