@@ -76,8 +76,10 @@ namespace VALVAFEN.Forms
             int iSaveFailCount = 0;
             if (dtChange != null)
             {
-                foreach (DataRow row in dtChange.Rows)
+                foreach (DataRow row in dt.Rows)
                 {
+                    if (row.RowState == DataRowState.Unchanged)
+                        continue;
                     if (!CheckData(row["Model"].ToString(), row["CoolCap"].ToString(), row["HeatCap"].ToString(), row["WindVol_Min"].ToString(), row["WindVol_Max"].ToString(), row["Cap"].ToString()))
                         return false;
                     int id = Utiltity.ConvertInt(row["ID"].ToString());
@@ -100,6 +102,8 @@ namespace VALVAFEN.Forms
                     {
                         if (!KITModelHelper.addToDb(Model, CoolCap, HeatCap, WindVol_Min, WindVol_Max, Cap, IsComponent))
                             iSaveFailCount++;  
+                        else
+                            row.AcceptChanges();
                     }
 
                     if (row.RowState == DataRowState.Modified)
@@ -108,6 +112,8 @@ namespace VALVAFEN.Forms
                         // they carry the double's rounding.
                         if (!KITModelHelper.Updata(id, Model, decimal.Parse(CoolCap.ToString()), decimal.Parse(HeatCap.ToString()), WindVol_Min, WindVol_Max, Cap, IsComponent))
                             iSaveFailCount++;  
+                        else
+                            row.AcceptChanges();
                     }
                 }
 
@@ -141,11 +147,15 @@ namespace VALVAFEN.Forms
                     iDeleteFailCount++;
             }
 
-            // When any delete fails, no message appears and the grid is not reloaded, so rows
-            // already deleted stay visible.
+            // When any delete fails, a message appears and the grid is still reloaded.
             if (iDeleteFailCount == 0)
             {
                 MessageBox.Show("删除成功！");
+                InitData();
+            }
+            else
+            {
+                MessageBox.Show("部分数据删除失败！");
                 InitData();
             }
         }
