@@ -80,12 +80,14 @@ namespace VALVAFEN.Forms
         private void kbOK_Click(object sender, EventArgs e)
         {
             //记录用户更改的语言
-            string current_Language = cmbLanguage.SelectedValue.ToString().Trim();
-            Config.AppConfigSet("Language", current_Language);
+            string current_Language = Convert.ToString(cmbLanguage.SelectedValue).Trim();
+            if (current_Language != "")
+                Config.AppConfigSet("Language", current_Language);
 
             //判断区域是否发生改变 记录用户更改的区域
-            string current_area = cmbAREA.SelectedValue.ToString().Trim();
-            Config.AppConfigSet("Area", current_area);
+            string current_area = Convert.ToString(cmbAREA.SelectedValue).Trim();
+            if (current_area != "")
+                Config.AppConfigSet("Area", current_area);
 
             // The language and area above are saved first, so they persist even when sign-in is
             // skipped or fails.
