@@ -60,14 +60,11 @@ namespace VALVAFEN.Forms
 
             try
             {
-                if (VALVAFEN.Common.LocalSetting.IsUndoData)
-                {
-                    // The XML round trip gives a detached snapshot of the system as it was on
-                    // entry. On OK it is compared with the edited object, and changed parts are
-                    // pushed as undo targets. It is only taken when undo recording is on.
-                    var strOri = GarsaLin.Common.SerializerHelper<VALVAFEN.ModelView.View_ODUS>.XmlSerialize(odus);
-                    mViewOdusOrg = GarsaLin.Common.SerializerHelper<VALVAFEN.ModelView.View_ODUS>.XmlDeserializeStr(strOri);
-                }
+                // The XML round trip gives a detached snapshot of the system as it was on entry.
+                // On OK it is compared with the edited object to tell whether anything changed,
+                // and changed parts are pushed as undo targets when undo recording is on.
+                var strOri = GarsaLin.Common.SerializerHelper<VALVAFEN.ModelView.View_ODUS>.XmlSerialize(odus);
+                mViewOdusOrg = GarsaLin.Common.SerializerHelper<VALVAFEN.ModelView.View_ODUS>.XmlDeserializeStr(strOri);
                 CurrentFloor = floor;
                 // The dialog works on a clone with a fresh OUT_Unit, so picking or recommending a
                 // model changes only tempODUS. The floor's system is written only when OK passes
@@ -222,9 +219,6 @@ namespace VALVAFEN.Forms
                 }
             }
 
-            // ODUS takes the branch length tempODUS held before the text box is read below. The
-            // newly parsed value stays on tempODUS only.
-            ODUS.BranchLength = tempODUS.BranchLength;
             ODUS.strSystemDIYName = txtLocalMark.Text;
 
             // An empty length box is stored as 0 rather than parsed.
@@ -232,6 +226,8 @@ namespace VALVAFEN.Forms
                 tempODUS.BranchLength = 0;
             else
                 tempODUS.BranchLength = (txtDistantToBracnh.Text).ToInputUnit(UnitCode.LengthUnit, false);
+            // ODUS takes the branch length parsed from the text box above.
+            ODUS.BranchLength = tempODUS.BranchLength;
             ODUS.CurveNum = VALVAFEN.Common.Utiltity.ConvertInt(txtCurveNum.Text);
 
             bool RecommendOdac = false;
@@ -268,6 +264,7 @@ namespace VALVAFEN.Forms
 
 
                 #region 应用选型
+                bool applyFailed = false;
                 try
                 {
                     if (CurrentFloor != null)
@@ -341,7 +338,8 @@ namespace VALVAFEN.Forms
                             ODUS.BranchsOfOdus.Add(new ACSystem.BranchUnit());
 
                         }
-                        ODUS.BranchsOfOdus.RemoveAt(i - 1);//最后一个不要;
+                        if (ODUS.BranchsOfOdus.Count > 0)
+                            ODUS.BranchsOfOdus.RemoveAt(ODUS.BranchsOfOdus.Count - 1);//最后一个不要;
 
                     }
                     foreach (var item in ODUS.BranchsOfOdus)
@@ -420,10 +418,14 @@ namespace VALVAFEN.Forms
                 catch (Exception exp)
                 {
                     VALVAFEN.Common.Logger.Write("FrmODAC,外机详细信息界面确定时有问题,kbOK_Click()." + exp.ToString());
+                    MessageBox.Show(exp.Message);
+                    applyFailed = true;
                 }
                 // The "odac" entries are removed after every attempt inside this branch, including
                 // one that threw and was logged.
                 CurrentFloor.ListUnitNeedRecommend.RemoveAll(p => p =="odac");
+                if (applyFailed)
+                    return;
             }
 
             //###undo作短片段处理
@@ -813,10 +815,6 @@ namespace VALVAFEN.Forms
 
         private void SetOdusModel(VALVAFEN.Room.Floor floor, AlteVan.db5DataSet.odusRow model)
         {
-            if (model==null)
-            {
-                model = CommMethod.GetODUSByNameU(model.Name, funType, frq);
-            }
             if (model == null)
                 return;
 
