@@ -199,15 +199,16 @@ namespace VALVAFEN.Forms
                 {
                     foreach (DataRow dr in dtChange.Rows)
                     {
-                        string attriName = dr["AttributeName"].ToString(); //参数名
-                        string attriZH = dr["AttributeZH"].ToString(); //参数中文名
-                        string attriEN = dr["AttributeEN"].ToString();//参数English
+                        DataRowVersion ver = dr.RowState == System.Data.DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
+                        string attriName = dr["AttributeName", ver].ToString(); //参数名
+                        string attriZH = dr["AttributeZH", ver].ToString(); //参数中文名
+                        string attriEN = dr["AttributeEN", ver].ToString();//参数English
                         // The type comes from the selector, not from the row, so new rows take the
                         // equipment type that is currently shown.
                         int type = _iType; //机组类型
-                        int sortNumber = Utiltity.ConvertInt(dr["SortNumber"].ToString()); //排序号数
-                        int transType = Common.Utiltity.ConvertInt(dr["TransType"].ToString());//单位类型
-                        string spliltString = dr["SplitString"].ToString();
+                        int sortNumber = Utiltity.ConvertInt(dr["SortNumber", ver].ToString()); //排序号数
+                        int transType = Common.Utiltity.ConvertInt(dr["TransType", ver].ToString());//单位类型
+                        string spliltString = dr["SplitString", ver].ToString();
                         bool isSucces = false;
                         if (dr.RowState == System.Data.DataRowState.Added)
                         {
@@ -222,7 +223,7 @@ namespace VALVAFEN.Forms
                         else if (dr.RowState == System.Data.DataRowState.Deleted)
                         {
                             //列删除
-                            int id = Common.Utiltity.ConvertInt(dr["ID"].ToString());
+                            int id = Common.Utiltity.ConvertInt(dr["ID", ver].ToString());
                             isSucces = AttibuteSetingHelper.deleteName(id);
                         }
 
