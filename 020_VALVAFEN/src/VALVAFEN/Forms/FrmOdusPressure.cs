@@ -59,7 +59,15 @@ namespace VALVAFEN.Forms
                 {
                     foreach (DataRow DR in dt_ds.Rows)
                     {
-                        string _outdoorid = DR["ID"].ToString().Trim();
+                        string _outdoorid = (DR.RowState == DataRowState.Deleted ? DR["ID", DataRowVersion.Original] : DR["ID"]).ToString().Trim();
+                        if (DR.RowState == DataRowState.Deleted)
+                        {
+                            if (AlteVan.OdusPressureHelper.Delete(VALVAFEN.Common.Utiltity.ConvertInt(_outdoorid)))
+                            {
+                                _count++;
+                            }
+                            continue;
+                        }
                         bool flag = false;
                         if (DR.RowState == DataRowState.Modified)
                         {
