@@ -291,9 +291,9 @@ namespace VALVAFEN.Forms
             }
             // seriName and excelContent both take the combo's SelectedValue, which is the
             // SeriesName column for outdoor rows and Serial for indoor rows.
-            seriName = cmb_seriName.SelectedValue.ToString();
+            seriName = Convert.ToString(cmb_seriName.SelectedValue);
             ReMark = this.txt_ReMark.Text;
-            excelContent = cmb_seriName.SelectedValue.ToString();
+            excelContent = Convert.ToString(cmb_seriName.SelectedValue);
             IsOK = true;
             this.DialogResult = DialogResult.OK;
         }
