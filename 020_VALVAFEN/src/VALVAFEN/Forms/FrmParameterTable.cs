@@ -97,6 +97,9 @@ namespace VALVAFEN.Forms
                     {
                         foreach (View_IDUS idu in roomunit.ListViewIDUS)
                         {
+                            // IDUs with no model chosen are left out, as in the model count.
+                            if (idu.SelectedModelItem == null)
+                                continue;
                             //展示型号
                             DataRow row = dt.NewRow();
                             row["FloorId"] = floor.FloorId;
@@ -150,6 +153,10 @@ namespace VALVAFEN.Forms
                     {
                         //展示型号
                         db5DataSet.odusRow row = CommMethod.GetODUSByName(odus.OUT_Unit.Name, isHeatPump, frequency);
+                        if (row == null)
+                        {
+                            continue;
+                        }
                         DataRow row1 = dt.NewRow();
                         row1["FloorId"] = floor.FloorId;
                         row1["FloorName"] = floor.FloorName;
@@ -226,7 +233,7 @@ namespace VALVAFEN.Forms
                     if (!strTemp.Contains(strName))
                     {
                         // 数量重新统计
-                        int count = dt.Select("IDUName='{0}'".FormatWith(strName)).Length;
+                        int count = dt.Select("IDUName='{0}'".FormatWith(strName.Replace("'", "''"))).Length;
                         row["Num"] = count;
                         table.ImportRow(row);
                     }
