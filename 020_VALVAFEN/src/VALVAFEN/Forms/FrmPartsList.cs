@@ -64,7 +64,7 @@ namespace VALVAFEN.Forms
         /// </summary>
         private void BindDgv()
         {
-            Floor floor = cbsystem.SelectedValue as Floor;
+            Floor floor = cbsystem.SelectedItem as Floor;
             // With nothing selected, or a selection that is not a Floor, the grid keeps its
             // previous data source.
             if (floor == null) return;
@@ -295,15 +295,18 @@ namespace VALVAFEN.Forms
                     ? lstIdu.Where(o => o.IN_Unit.UnitId == IdusId).ToList()
                     : null;
                 // Entries are split on ";" and empty parts are dropped. Blank names are also
-                // removed, as are quantities equal to "0". For example, names "A;B" with nums
-                // "1;0" give names [A,B] and nums [1], so after filtering the two arrays can
-                // differ in length.
+                // removed, as are quantities equal to "0" together with their names. For example,
+                // names "A;B" with nums "1;0" give names [A] and nums [1].
                 string[] names = NewControllerName.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 string[] nums = NewNum.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 if (names != null && names.Length > 0)
                     names = names.Where(e => !string.IsNullOrWhiteSpace(e)).ToArray();
                 if (nums != null && nums.Length > 0)
+                {
+                    string[] rawNums = nums;
+                    names = names.Where((e, k) => k >= rawNums.Length || rawNums[k].Trim() != "0").ToArray();
                     nums = nums.Where(e => e.Trim() != "0").ToArray();
+                }
 
                 if (tempidus != null)
                 {
@@ -324,17 +327,19 @@ namespace VALVAFEN.Forms
                                 lst[j].IsStandard = false;
                             }
                         }
-                        else if (lst == null || lst.Count == 0 || lst.Count < names.Length)
+                        else if (names.Length > 0)
                         {
                             // 个数不同-1 原来的控制器不是空=》名称赋值；空=》新建对象，给对象赋值
+                            tempidus[i].IdacControllerList.RemoveAll(k => k.ControllerType == type && !names.Contains(k.ControllerName));
                             for (int j = 0; j < names.Length; j++)
                             {
-                                // This branch indexes lst with the unit index i, not with j.
-                                if (lst.Count != 0 && lst[i].ControllerName == names[j])
+                                // Existing controllers are matched by name at any position in lst.
+                                IdacController old = lst.FirstOrDefault(k => k.ControllerName == names[j]);
+                                if (old != null)
                                 {
-                                    lst[i].ControllerName = names[j];
-                                    lst[i].Quantity = Utiltity.ConvertInt(nums[j]);
-                                    lst[i].IsStandard = false;
+                                    old.ControllerName = names[j];
+                                    old.Quantity = Utiltity.ConvertInt(nums[j]);
+                                    old.IsStandard = false;
                                 }
                                 else
                                 {
