@@ -573,9 +573,8 @@ namespace VALVAFEN.Forms
 
                 // An area whose default is 1 switches to imperial, but only while the local Metric
                 // setting is blank. A saved user preference always wins over the area default.
-                // When the dictionary has no Metric key, this indexer throws and the outer catch
-                // logs the error.
-                if (ar != null && ar.Unit_Default == 1 && string.IsNullOrWhiteSpace(dicUserInfo["Metric"]))
+                // A missing configuration or a missing Metric key counts as a blank setting.
+                if (ar != null && ar.Unit_Default == 1 && (dicUserInfo == null || !dicUserInfo.ContainsKey("Metric") || string.IsNullOrWhiteSpace(dicUserInfo["Metric"])))
                 {
                     project.IsMetric = false;
                     UnitConversion.m_bCapacityKw = false;
@@ -595,7 +594,7 @@ namespace VALVAFEN.Forms
                     else if (dicUserInfo.Count > 0)
                     {
                         bool bIsMetric = false;
-                        if (!string.IsNullOrWhiteSpace(dicUserInfo["Metric"]))
+                        if (dicUserInfo.ContainsKey("Metric") && !string.IsNullOrWhiteSpace(dicUserInfo["Metric"]))
                         {
                             // Each flag must hold "True" or "False", because Convert.ToBoolean
                             // throws on anything else and the outer catch would stop halfway with
@@ -622,7 +621,7 @@ namespace VALVAFEN.Forms
                         }
                         else
                         {
-                            // A blank Metric setting or an empty configuration means all-metric.
+                            // A blank or missing Metric setting or an empty configuration means all-metric.
                             project.IsMetric = true;
                             UnitConversion.m_bCapacityKw = true;
                             UnitConversion.m_bDimensionsMm = true;
