@@ -275,9 +275,9 @@ namespace VALVAFEN.Forms
                         dt.Columns.Add("SortNumber", typeof(int));
                     }
 
-                    // The loop stops at Count - 1, so the last row is neither numbered nor
-                    // imported. Rows with an empty RoomId are skipped.
-                    for (int i = 0; i < dt.Rows.Count - 1; i++)
+                    // The loop covers every row, the last one included. Rows with an empty
+                    // RoomId are skipped.
+                    for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         if (dt.Rows[i]["RoomId"].ToString() == string.Empty)
                         {
@@ -305,7 +305,7 @@ namespace VALVAFEN.Forms
                 {
                     throw;
                 }
-                for (int i = 0; i < dt.Rows.Count - 1; i++)
+                for (int i = 0; i < dt.Rows.Count; i++)
                 { 
                     if (dt.Rows[i]["RoomId"].ToString() == string.Empty)
                     {
