@@ -166,8 +166,6 @@ namespace VALVAFEN.Forms
 
         private void BindOdusData()
         {
-            var frequency = Common.Utiltity.ConvertDouble(View_Common.CurrentFloor.Frequency); //频率
-            var heatval = Common.Utiltity.ConvertDouble(View_Common.CurrentFloor.IsHeatPump);
             try
             {
                 if (currproject.IsMetric)
@@ -183,6 +181,8 @@ namespace VALVAFEN.Forms
                 dgvRoomsOdus.DataSource = null;
                 var sysName = cboProject.Text;
                 var floor = View_Common.GetAllFloor().Find(p => p.FloorName == sysName);
+                var frequency = Common.Utiltity.ConvertDouble(floor.Frequency); //频率
+                var heatval = Common.Utiltity.ConvertDouble(floor.IsHeatPump);
                 // The grid was already unbound above, so a system without outdoor units shows an
                 // empty grid.
                 if (floor.ViewODUSList == null || floor.ViewODUSList.Count == 0)
