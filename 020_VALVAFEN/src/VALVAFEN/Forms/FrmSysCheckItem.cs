@@ -212,7 +212,7 @@ namespace VALVAFEN.Forms
                     // Only the models of the group returned in ALLModel4OneOdus are swapped out;
                     // models from other groups stay. For example, with a list of A1,A2,B1, a group
                     // of A1,A2,A3 and a new pick of A3, the result is B1,A3.
-                    var list = (listodusModels.DataSource as string[]).ToList();
+                    var list = ((listodusModels.DataSource as string[]) ?? new string[0]).ToList();
                     var alllist = list.Except(FrmmSelectionOdusmodels.ALLModel4OneOdus).ToList();
                     alllist.AddRange(FrmmSelectionOdusmodels.OdusModels.Split(','));
                     listodusModels.DataSource = alllist.ToArray();
