@@ -170,7 +170,7 @@ namespace VALVAFEN.Forms
         {
             DataTable dt = AlteVan.OutdoorHelper.GetList();
             dataGridViewEx1.DataSource = dt;
-            string[] OutdoorIds = outdoorsID.Split(',');
+            string[] OutdoorIds = (outdoorsID ?? string.Empty).Split(',');
 
             if (OutdoorIds.Length > 0 && dt.Rows.Count > 0)
             {
