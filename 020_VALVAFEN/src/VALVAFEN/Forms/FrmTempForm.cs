@@ -267,9 +267,7 @@ namespace VALVAFEN.Forms
             {
                 if (ValidateGroupIdusBtnOK(treeGroup))
                 {
-                    // The lists are written back only when both are non-empty. If either is empty,
-                    // the project keeps its previous groups and assignments.
-                    if (!groupList.IsNullOrEmpty() && !groupIdusList.IsNullOrEmpty())
+                    // The lists are written back as they are, including when they are empty.
                     {
                         currProject.groupList = Clone<Group>(groupList);
                         currProject.groupIdusList = Clone<GroupIdus>(groupIdusList);
@@ -429,11 +427,15 @@ namespace VALVAFEN.Forms
                             MessageBox.Show(string.Format(Localization.GetShonMsg("12006"), group.ControlType, control.MaxIdusCount));
                             return false;
                         }
-                        // Here the floor check counts only the floors already in the group, and
-                        // uses >=. Once a group spans MaxFloorCount floors, any further add is
-                        // refused, even when the new units are on one of those floors. The OK
-                        // check below uses > instead.
-                        if (list.Select(e => e.FloorId).Distinct().Count() >= control.MaxFloorCount)
+                        // The floor check counts the floors already in the group plus the floor
+                        // of the new units, and refuses the add only when that exceeds the limit.
+                        var floors = list.Select(e => e.FloorId).ToList();
+                        Floor selFloor = cbosystem.SelectedItem as Floor;
+                        if (Countnew > 0 && selFloor != null)
+                        {
+                            floors.Add(selFloor.FloorId);
+                        }
+                        if (floors.Distinct().Count() > control.MaxFloorCount)
                         {
                             MessageBox.Show(string.Format(Localization.GetShonMsg("12007"), group.ControlType, control.MaxFloorCount));
                             return false;
