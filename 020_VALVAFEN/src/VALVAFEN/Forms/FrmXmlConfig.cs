@@ -134,7 +134,7 @@ namespace VALVAFEN.Forms
             XmlElement root = doc.DocumentElement;
             XmlNodeList childlist = root.GetElementsByTagName("segment");
             DataTable dtSource = dataGridViewEx1.DataSource as DataTable;
-            // GetChanges returns only Added or Modified rows since the last AcceptChanges.
+            // GetChanges returns the Added, Modified and Deleted rows since the last AcceptChanges.
             // InitData calls AcceptChanges after loading, so rows read from the XML are never
             // counted as changes.
             DataTable dtChange = dtSource.GetChanges();//返回DataTable当前版本的更改副本，或者如果没有出现更改的情况，则返回空引用。GetChanges() 方法返回已作更改的 DataTable 副本，如 DataAdapter 的 Update() 方法所期望的。
@@ -144,6 +144,16 @@ namespace VALVAFEN.Forms
                 {
                     foreach (DataRow dr in dtChange.Rows)
                     {
+                        if (dr.RowState == DataRowState.Deleted)
+                        {
+                            // The list is live, so the segments are copied before any is removed.
+                            foreach (XmlNode xm in childlist.Cast<XmlNode>().ToList())
+                            {
+                                if (dr["colName", DataRowVersion.Original].ToString() == ((XmlElement)xm).GetElementsByTagName("KeyName")[0].InnerText)
+                                    xm.ParentNode.RemoveChild(xm);
+                            }
+                            continue;
+                        }
                         // Rejects a row whose parameter is non-empty but not numeric, or whose
                         // parameter and flag are both empty. The first bad row stops the whole
                         // save before anything is written, so earlier valid edits in the same
@@ -161,12 +171,12 @@ namespace VALVAFEN.Forms
                             // null.
                             XmlNode xm = childlist.Item(0).Clone();
                             XmlElement element = (XmlElement)xm;
-                            element.GetElementsByTagName("flag")[0].InnerText = dr["flag"].ToString();
+                            element.GetElementsByTagName("flag")[0].InnerText = dr["flag"].ToString().ToLowerInvariant();
                             element.GetElementsByTagName("parameter")[0].InnerText = dr["parameter"].ToString();
                             element.GetElementsByTagName("defvalue")[0].InnerText = dr["defvalue"].ToString();
                             element.GetElementsByTagName("KeyName")[0].InnerText = dr["colName"].ToString();
-                            // The clone is appended inside the last segment, not to the root.
-                            childlist.Item(childlist.Count - 1).AppendChild(element);
+                            // The clone is appended beside the last segment, under the same parent.
+                            childlist.Item(childlist.Count - 1).ParentNode.AppendChild(element);
                         }
                         else if (dr.RowState == DataRowState.Modified)//面板里有修改
                         {
@@ -175,12 +185,13 @@ namespace VALVAFEN.Forms
                                 XmlNode xm = (XmlNode)item;
                                 XmlElement element = (XmlElement)xm;
                                 // Matching is by KeyName, so every segment with that name gets the
-                                // new values. Because the match uses the current colName, a row
-                                // whose name was changed in the combo box matches the new name,
-                                // not the old one.
-                                if (dr["colName"].ToString() == element.GetElementsByTagName("KeyName")[0].InnerText)
+                                // new values. Because the match uses the original colName, a row
+                                // whose name was changed in the combo box matches the old name,
+                                // and the segment takes the new name.
+                                if (dr["colName", DataRowVersion.Original].ToString() == element.GetElementsByTagName("KeyName")[0].InnerText)
                                 {
-                                    element.GetElementsByTagName("flag")[0].InnerText = dr["flag"].ToString();
+                                    element.GetElementsByTagName("KeyName")[0].InnerText = dr["colName"].ToString();
+                                    element.GetElementsByTagName("flag")[0].InnerText = dr["flag"].ToString().ToLowerInvariant();
                                     element.GetElementsByTagName("parameter")[0].InnerText = dr["parameter"].ToString();
                                     element.GetElementsByTagName("defvalue")[0].InnerText = dr["defvalue"].ToString();
                                     continue;
