@@ -99,11 +99,16 @@ namespace VALVAFEN.Forms
         {
             string pathFile = txt_path.Text;
             // The table is cleared before the insert. Because of && short-circuiting, AddToDb runs
-            // only if clearing returned true. On any false result the grid is not reloaded.
+            // only if clearing returned true. On any false result the grid is reloaded from the table.
             try
             {
                 //获取Excel中的数据
                 DataTable d = NPOIHelper.Import(pathFile);
+                if (d == null || d.Rows.Count == 0)
+                {
+                    MessageBox.Show("Excel中找不到合适的数据！");
+                    return;
+                }
                 //把数据插入到表中
                 if (IdusImportParameterHelper.Dataclear() &&AddToDb(d))
                 {
@@ -118,6 +123,7 @@ namespace VALVAFEN.Forms
                     //如果插入失败关闭进度条
                     this.progressBar_Import.Visible = false;
                     this.lbPercent.Visible = false;
+                    InitData();
                 }
             }
             catch (Exception)
@@ -141,8 +147,9 @@ namespace VALVAFEN.Forms
                 {
                     foreach (DataRow dr in d.Rows)
                     {
-                        string name = dr["Model"].ToString();
-                        string picname = dr["PicName"].ToString();
+                        if (dr.RowState == DataRowState.Deleted) continue;
+                        string name = dr["IdusName"].ToString();
+                        string picname = dr["PictureName"].ToString();
                         int id = Utiltity.ConvertInt(dr["ID"].ToString());
                         bool isInsert = false;
                         // Only Added and Modified rows are written. Rows in any other state fall
@@ -155,7 +162,16 @@ namespace VALVAFEN.Forms
                         {
                             isInsert = IdusImportParameterHelper.Updata(dr);
                         }
-                        if (isInsert) Error++;
+                        if (!isInsert) Error++;
+                    }
+                    if (Error == 0)
+                    {
+                        MessageBox.Show("保存成功！");
+                        InitData();
+                    }
+                    else
+                    {
+                        MessageBox.Show(VALVAFEN.Comm.Localization.GetShonMsg("1032"));
                     }
                 }
                 else
@@ -168,11 +184,6 @@ namespace VALVAFEN.Forms
             {
 
                 MessageBox.Show(VALVAFEN.Comm.Localization.GetShonMsg("1032"));
-            }
-            if (Error > 0)
-            {
-                MessageBox.Show("保存成功！");
-                InitData();
             }
 
         }
