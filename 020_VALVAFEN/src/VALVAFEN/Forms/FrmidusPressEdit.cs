@@ -151,6 +151,10 @@ namespace VALVAFEN.Forms
         private bool add(int DisPlay, int Indoorid, string Model, string DefaultPressure, string Pressure_Optional, int CapacityMin, int CapacityMax, string Desctiption, int area, int type)
         {
             // 根据idus 型号与静压高低顺序确认是否
+            if (Indoorid == 0)
+            {
+                return false;
+            }
             int id = IdusPressureHelper.GetIDbyindoorid(DisPlay, Indoorid, area, type);
             // A zero ID means no parent record exists for this order, series, region and type, so
             // one is created; if creating it also yields zero, the item is not written.
@@ -188,6 +192,10 @@ namespace VALVAFEN.Forms
 
         private bool Updata(int ID, int IdusPressureId, int DisPlay, int Indoorid, string Model, string DefaultPressure, string Pressure_Optional, int CapacityMin, int CapacityMax, string Desctiption)
         {
+            if (Indoorid == 0)
+            {
+                return false;
+            }
             try
             {
 
