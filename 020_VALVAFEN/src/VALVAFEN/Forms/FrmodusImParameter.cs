@@ -172,8 +172,9 @@ namespace VALVAFEN.Forms
                 {
                     foreach (DataRow newDr in newDt.Rows)
                     {
-                        string OdusName = newDr["Model"].ToString();
-                        string PictureName = newDr["PicName"].ToString();
+                        if (newDr.RowState == DataRowState.Deleted) continue;
+                        string OdusName = newDr["OdusName"].ToString();
+                        string PictureName = newDr["PictureName"].ToString();
                         int ID = Common.Utiltity.ConvertInt(newDr["ID"].ToString());
 
 
