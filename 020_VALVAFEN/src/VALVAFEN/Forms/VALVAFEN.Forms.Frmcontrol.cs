@@ -89,13 +89,13 @@ namespace VALVAFEN.Forms
                     // slot. The first empty combo box, in slot order, takes it.
                     isNull = true;
                     // Only an entry holding 'x' is treated as "name x count". An entry without 'x'
-                    // is skipped. If nothing follows the 'x', index [1] throws.
+                    // is skipped. If nothing follows the last 'x', the count is left empty.
                     if (cmb_Telecontroller.Text == "" && item.Contains('x') && isNull) //Contains('x')是否是带数量的控制器
                     {
-                        // The split is on every 'x', so a name that itself contains an 'x' would
-                        // be cut at that letter.
-                        colorRemark = item.Split(new char[] { 'x' }, StringSplitOptions.RemoveEmptyEntries)[0].Trim();
-                        colorNum = item.Split(new char[] { 'x' }, StringSplitOptions.RemoveEmptyEntries)[1].Trim();
+                        // The entry is cut at its last 'x', so a name that itself contains an 'x'
+                        // is kept whole.
+                        colorRemark = item.Substring(0, item.LastIndexOf('x')).Trim();
+                        colorNum = item.Substring(item.LastIndexOf('x') + 1).Trim();
 
                         //绑定第一个控制器
                         cmb_Telecontroller.Text = colorRemark;
@@ -112,8 +112,8 @@ namespace VALVAFEN.Forms
 
                     if (cmb_Telecontroller1.Text == "" && item.Contains('x') && isNull)//Contains('x')是否是带数量的控制器
                     {
-                        colorRemark1 = item.Split(new char[] { 'x' }, StringSplitOptions.RemoveEmptyEntries)[0].Trim();
-                        colorNum1 = item.Split(new char[] { 'x' }, StringSplitOptions.RemoveEmptyEntries)[1].Trim();
+                        colorRemark1 = item.Substring(0, item.LastIndexOf('x')).Trim();
+                        colorNum1 = item.Substring(item.LastIndexOf('x') + 1).Trim();
 
                         //绑定第二个控制器
                         cmb_Telecontroller1.Text = colorRemark1;
@@ -127,8 +127,8 @@ namespace VALVAFEN.Forms
 
                     if (cmb_Telecontroller2.Text == "" && item.Contains('x') && isNull)//Contains('x')是否是带数量的控制器
                     {
-                        colorRemark2 = item.Split(new char[] { 'x' }, StringSplitOptions.RemoveEmptyEntries)[0].Trim();
-                        colorNum2 = item.Split(new char[] { 'x' }, StringSplitOptions.RemoveEmptyEntries)[1].Trim();
+                        colorRemark2 = item.Substring(0, item.LastIndexOf('x')).Trim();
+                        colorNum2 = item.Substring(item.LastIndexOf('x') + 1).Trim();
 
                         //绑定第三个控制器
                         cmb_Telecontroller2.Text = colorRemark2;
@@ -142,8 +142,8 @@ namespace VALVAFEN.Forms
 
                     if (cmb_Telecontroller3.Text == "" && item.Contains('x') && isNull)//Contains('x')是否是带数量的控制器
                     {
-                        colorRemark3 = item.Split(new char[] { 'x' }, StringSplitOptions.RemoveEmptyEntries)[0].Trim();
-                        colorNum3 = item.Split(new char[] { 'x' }, StringSplitOptions.RemoveEmptyEntries)[1].Trim();
+                        colorRemark3 = item.Substring(0, item.LastIndexOf('x')).Trim();
+                        colorNum3 = item.Substring(item.LastIndexOf('x') + 1).Trim();
 
                         //绑定第四个控制器
                         cmb_Telecontroller3.Text = colorRemark3;
