@@ -45,12 +45,12 @@ namespace VALVAFEN
                 }
 
                 RoomUnit tempRoomUnit = new RoomUnit();
-                // Drop coordinates are divided by the drawing scale to get model units, then
-                // shifted by the form and panel offsets to get the room origin on the plan.
-                int X = VALVAFEN.Common.Utiltity.ConvertInt(e.X  / ModelView.View_Common.CurProjectInfo.Scaling);
-                int Y = VALVAFEN.Common.Utiltity.ConvertInt(e.Y  / ModelView.View_Common.CurProjectInfo.Scaling);
+                // Drop coordinates are shifted by the form and panel offsets, then divided by the
+                // drawing scale to get the room origin on the plan in model units.
+                int X = VALVAFEN.Common.Utiltity.ConvertInt((e.X - Location.X - this.panel1.Location.X) / ModelView.View_Common.CurProjectInfo.Scaling);
+                int Y = VALVAFEN.Common.Utiltity.ConvertInt((e.Y - Location.Y - this.panel1.Location.Y) / ModelView.View_Common.CurProjectInfo.Scaling);
                 Point designatePoint = new Point(X, Y);
-                tempRoomUnit.Origin = new Point(X - Location.X - this.panel1.Location.X , Y - Location.Y  - this.panel1.Location.Y);
+                tempRoomUnit.Origin = new Point(X, Y);
                 System.Windows.Forms.ListViewItem sb = (System.Windows.Forms.ListViewItem)e.Data.GetData(typeof(System.Windows.Forms.ListViewItem));
 
 
