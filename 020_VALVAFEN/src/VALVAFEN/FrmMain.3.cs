@@ -505,15 +505,18 @@ namespace VALVAFEN
                                                 {
                                                     // When the line carries a water tank or cannot be
                                                     // deleted, the line menu is shown without Delete. In
-                                                    // the other branch the menu strip is not changed, so
-                                                    // the previous one stays.
+                                                    // the other branch the line menu is shown with
+                                                    // Delete.
                                                     if (currConnectLine.IsWaterTankPipe || (!GarsaLin.Common.CommMethod.LineCanDelete(currChooseFloor, currConnectLine)))//连接线被占用则隐藏删除按钮
                                                     {//当前连接线上存在给水罐时直接显示不带删除的右键菜单 
                                                         panel1.ContextMenuStrip = cmConLineOp;
                                                         connectLineDeleteMenu.Visible = false;
                                                     }
                                                     else
-                                                        connectLineDeleteMenu.Visible = false;
+                                                    {
+                                                        panel1.ContextMenuStrip = cmConLineOp;
+                                                        connectLineDeleteMenu.Visible = true;
+                                                    }
                                                 }
                                             }
                                             else
