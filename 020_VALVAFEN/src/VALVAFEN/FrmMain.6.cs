@@ -256,14 +256,16 @@ namespace VALVAFEN
 
                     int offsetWidth = 0;
                     int offsetLength = 0;
+                    DrawWallMarkEnum wt = WallMarkType.GetWallLineType();
+                    int markAdjust = wt == DrawWallMarkEnum.Outside ? 8 : (wt == DrawWallMarkEnum.Inside ? -8 : 0);
                     if (!isWidthTickMark)//修改深度
                     {
                         // An empty entry is treated as "no change" by reusing the current size.
                         if (this.tbTickMark.Text == "")
                         {
-                            this.tbTickMark.Text = dbTickMark.LengthForSize.ToString();//防止为空抛异常
+                            this.tbTickMark.Text = (dbTickMark.LengthForSize + markAdjust).ToString();//防止为空抛异常
                         }
-                        dbTickMark.LengthForSize = Utiltity.ConvertInt(this.tbTickMark.Text);
+                        dbTickMark.LengthForSize = Utiltity.ConvertInt(this.tbTickMark.Text) - markAdjust;
                         // offset is old plane length minus the new size converted to plane units.
                         // A positive offset means the room got smaller.
                         offsetLength = dbTickMark.Length - CalcUtil.ConversionMMToPlain(dbTickMark.LengthForSize);
@@ -272,9 +274,9 @@ namespace VALVAFEN
                     {
                         if (this.tbTickMark.Text == "")
                         {
-                            this.tbTickMark.Text = dbTickMark.WidthForSize.ToString();//防止为空抛异常
+                            this.tbTickMark.Text = (dbTickMark.WidthForSize + markAdjust).ToString();//防止为空抛异常
                         }
-                        dbTickMark.WidthForSize = Utiltity.ConvertInt(this.tbTickMark.Text);
+                        dbTickMark.WidthForSize = Utiltity.ConvertInt(this.tbTickMark.Text) - markAdjust;
                         offsetWidth = dbTickMark.Width - CalcUtil.ConversionMMToPlain(dbTickMark.WidthForSize);
                     }
                     // Only one of the two offsets is non-zero, so only the edited dimension
