@@ -352,6 +352,7 @@ namespace VALVAFEN
                                         DrawConnectLines.isGetConLineAgain = true;
 
                                         //获取undo
+                                        m_undoManager = null;
                                         foreach (KeyValuePair<int, UndoManager> undoPair in dicUndoMan)
                                         {
                                             if (currChooseFloor.Num == undoPair.Key)
@@ -494,6 +495,8 @@ namespace VALVAFEN
             }
         }
 
+        private bool isLastSaveFailed;
+
         /// <summary>
         /// 保存方案是否
         /// </summary>
@@ -510,9 +513,14 @@ namespace VALVAFEN
                 rstDialoag = MessageBox.Show(strDialog, Localization.GetShonMsg("2000"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (rstDialoag == DialogResult.Yes)
                 {
-                    // Saving goes through the menu handler and uses its checks. A failed save
-                    // still returns Yes to the caller.
+                    // Saving goes through the menu handler and uses its checks. A save that
+                    // fails or is cancelled returns Cancel to the caller.
+                    isLastSaveFailed = false;
                     kcmProjectSave_Click(null, null);
+                    if (isLastSaveFailed)
+                    {
+                        rstDialoag = DialogResult.Cancel;
+                    }
                 }
                 else if (rstDialoag == DialogResult.No)
                 {
@@ -635,7 +643,7 @@ namespace VALVAFEN
                             dicUndoMan.Add(f.Num, m_undoManager);
                         }
 
-                        if (ProjectUndo.Count > 0 && !ProjectUndo.Keys.Contains<int>(currProject.UndoNum))
+                        if (!ProjectUndo.Keys.Contains<int>(currProject.UndoNum))
                         {
                             ProjectUndo.Add(currProject.UndoNum, dicUndoMan);
                         }
@@ -802,9 +810,12 @@ namespace VALVAFEN
                     return;
                 }
 
-                // Once the prompt is answered, all open projects are dropped. Opening a file
+                // Once the prompts are answered, all open projects are dropped. Opening a file
                 // always leaves it as the only open project.
-                currWork.AllProject.Clear();
+                if (currProject == null || currProject.IsDrawProject == newProject.IsDrawProject)
+                {
+                    currWork.AllProject.Clear();
+                }
 
                 if (currProject != null)
                 {
@@ -1024,10 +1035,12 @@ namespace VALVAFEN
                 currProject.AreaId = LocalSetting.SettingPar.AREA;
                 currProject.Language = LocalSetting.SettingPar.Language;
 
-                FileMag.SaveProject(currProject, 0);
+                if (!FileMag.SaveProject(currProject, 0))
+                    isLastSaveFailed = true;
             }
             catch (System.Exception ex)
             {
+                isLastSaveFailed = true;
                 Logger.Write("FrmMain类中保存项目时出现问题,kcmProjectSave_Click()." + ex.ToString());
             }
         }

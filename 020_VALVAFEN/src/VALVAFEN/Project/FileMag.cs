@@ -107,7 +107,7 @@ namespace VALVAFEN.Project
                 Logger.Write("FileMag类中,打开工程文件时出现问题,UpdateProject()." + ex.ToString());
             }
         }
-        public static void SaveProject(ProjectInfo project, int mark)
+        public static bool SaveProject(ProjectInfo project, int mark)
         {
             try
             {
@@ -126,23 +126,29 @@ namespace VALVAFEN.Project
                         file = saveFileDialog1.FileName;
                        
                         //如果编码和序列化都正确, 写入文件及加密
-                        if (Set<ProjectInfo>(file, project))
-                            EncryptFile(file, SecretKey);
+                        if (!Set<ProjectInfo>(file, project))
+                            return false;
+                        EncryptFile(file, SecretKey);
                         ReserveInfo.ConfigHelperManager.setLastFiles(file);
                     }
+                    else
+                        return false;
                 }
                 else
                 {
                     file = AutoSaveSetting.Path + "\\" + project.ProjectName + ".ghs";
                     //如果编码和序列化都正确, 写入文件及加密
-                    if (Set<ProjectInfo>(file, project))
-                        EncryptFile(file, SecretKey);
+                    if (!Set<ProjectInfo>(file, project))
+                        return false;
+                    EncryptFile(file, SecretKey);
                     ReserveInfo.ConfigHelperManager.setLastFiles(file);
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 Logger.Write("FileMag类中,保存工程文件时出现问题,SaveProject()." + ex.ToString());
+                return false;
             }
         }//保存工程到桌面上
         public static bool DownloadProject(ProjectInfo project)
