@@ -251,16 +251,16 @@ namespace VALVAFEN
                                 if (theIDAC.IsFrameChoose)
                                 {
                                     List<VALVAFEN.ACSystem.BaseUnit> theLstUnit = new List<ACSystem.BaseUnit>();
-                                    // The undo target is currChooseIDACUnit, not theIDAC, so undo
-                                    // restores the unit last clicked; the two differ whenever the
-                                    // selection was made by a frame.
-                                    theLstUnit.Add(currChooseIDACUnit);
+                                    // The undo target is theIDAC, the unit removed here, so undo
+                                    // restores that unit however the selection was made.
+                                    theLstUnit.Add(theIDAC);
                                     DeleteCommand deleteCommand = new DeleteCommand();
                                     deleteCommand.SetUndoTarget(null, null, theLstUnit, RoomUnit2);
 
                                     View_IDUS theView_IDUS = RoomUnit2.ListViewIDUS.Find(p => p.IN_Unit == theIDAC);
                                     RoomUnit2.ListViewIDUS.Remove(theView_IDUS);
                                     RoomUnit2.IDACUnitList.Remove(theIDAC);
+                                    I--;
                                     //删除相关的连接线
                                     DrawConnectLines.DeleteRelatedConnectPoint(currProject, currChooseFloor, theIDAC, ref isMatching);
                                     DrawConnectLines.RemoveConnectLine(theIDAC, currChooseFloor, currProject);
