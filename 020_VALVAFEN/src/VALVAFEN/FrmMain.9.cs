@@ -377,7 +377,6 @@ namespace VALVAFEN
                     // fresh connection GUIDs through dicConnected, and cut connections unless they
                     // are in the copied set.
                     rfhUnit.Origin = new Point(rfhUnit.Origin.X, rfhUnit.Origin.Y + moveY);
-                    rfhUnit.UnitId = Guid.NewGuid();
                     rfhUnit.CanDelete = true;
                     int iOldNum = 0;
                     string str = "";
@@ -419,6 +418,7 @@ namespace VALVAFEN
                             }
                         }
                     }
+                    rfhUnit.UnitId = Guid.NewGuid();
                     // Each floor heating unit goes into the floor list and the undo list on its
                     // own.
                     currChooseFloor.RadiantFloorHeatingUnitList.Add(rfhUnit);
@@ -436,7 +436,8 @@ namespace VALVAFEN
                 //将复制生成的内容添加到相应列表中
                 if (roomUnit.ListFloorHeatUnit.Count > 0)
                 {
-                    (element as RoomUnit).ListFloorHeatUnit = currChooseFloor.RadiantFloorHeatingUnitList;
+                    currChooseFloor.AllRoomUnit.Add(roomUnit);
+                    lstCopyUnit.Add(roomUnit);
                 }
                 else
                 {
