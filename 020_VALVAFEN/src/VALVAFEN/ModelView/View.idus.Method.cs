@@ -482,17 +482,17 @@ namespace VALVAFEN.ModelView
                 double dPressureMax = Utiltity.ConvertDouble(pre.CapacityMax);
                 string[] arrPLMinMax = pre.DefaultPressure.Split(new char[] { '~' }, StringSplitOptions.RemoveEmptyEntries);
                 string[] arrPHMinMax = pre.Pressure_Optional.Split(new char[] { '~' }, StringSplitOptions.RemoveEmptyEntries);
-                // This exits only when neither field splits into exactly two parts. If one of them
-                // does not, indexing it below can fail.
-                if (arrPLMinMax.Length != 2 && arrPHMinMax.Length != 2)
+                // This exits when either field splits into neither one nor two parts. A single
+                // value is used as both ends, as GetNDXSPConfig does.
+                if (arrPLMinMax.Length == 0 || arrPLMinMax.Length > 2 || arrPHMinMax.Length == 0 || arrPHMinMax.Length > 2)
                     return false;
 
 
                 // Index 1 is read as the minimum and index 0 as the maximum. The interpolation
                 // below starts from index 0 at CapacityMin.
-                double dPLMin = Utiltity.ConvertDouble(arrPLMinMax[1]);
+                double dPLMin = Utiltity.ConvertDouble(arrPLMinMax[arrPLMinMax.Length - 1]);
                 double dPLMax = Utiltity.ConvertDouble(arrPLMinMax[0]);
-                double dPHMin = Utiltity.ConvertDouble(arrPHMinMax[1]);
+                double dPHMin = Utiltity.ConvertDouble(arrPHMinMax[arrPHMinMax.Length - 1]);
                 double dPHMax = Utiltity.ConvertDouble(arrPHMinMax[0]);
                 double dMinP = (dWindVol - dPressureMin) / (dPressureMax - dPressureMin) * (dPLMin - dPLMax) + dPLMax;
                 double dMaxP = (dWindVol - dPressureMin) / (dPressureMax - dPressureMin) * (dPHMin - dPHMax) + dPHMax;
@@ -930,12 +930,15 @@ namespace VALVAFEN.ModelView
                             strMsgTmp = VALVAFEN.Comm.Localization.GetShonMsg("21058");
                             foreach (string str in tmpDic.FirstOrDefault().Value.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
                             {
-                                double dTmp = Convert.ToDouble(str);
+                                string[] arrRange = str.Split(new char[] { '~' }, StringSplitOptions.RemoveEmptyEntries);
+                                double dTmpMin = Convert.ToDouble(arrRange[0]);
+                                double dTmp = Convert.ToDouble(arrRange[arrRange.Length - 1]);
                                 if (isNewSPLimt)
                                 {
+                                    dTmpMin = dTmpMin.ToInputUnit4(UnitCode.PressureUnit);
                                     dTmp = dTmp.ToInputUnit4(UnitCode.PressureUnit);
                                 }
-                                strMsgTmp += string.Format("{0}~{1}|", (dTmp - e).ToOutputUnit(UnitCode.PressureUnit).ToString(), (dTmp).ToOutputUnit(UnitCode.PressureUnit).ToString());
+                                strMsgTmp += string.Format("{0}~{1}|", (dTmpMin - e).ToOutputUnit(UnitCode.PressureUnit).ToString(), (dTmp).ToOutputUnit(UnitCode.PressureUnit).ToString());
                             }
                             strMsgTmp = strMsgTmp.TrimEnd(new char[] { '|' });
                             strMsg = strMsgTmp;
