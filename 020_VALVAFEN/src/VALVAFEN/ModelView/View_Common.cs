@@ -585,12 +585,12 @@ namespace VALVAFEN.ModelView
             listView_IDUS.ForEach(p =>
             {
                 db5DataSet.idusRow row = p.GetSelectModelItem();
-                if (row != null)
+                if (row != null && (p.IN_Unit.IsWindIDUS == 1) == isWind)
                 {
                     if (heatingCool == HeatingCool.Cool)
                     {
-                        // Every unit is added to the same total; isWind only picks which
-                        // accumulator is returned, not which units count.
+                        // Only units whose fresh-air type matches isWind are counted; isWind also
+                        // picks which accumulator is returned.
                         if (isWind)
                         {
                             totalCap += row.CoolCap;
@@ -699,7 +699,7 @@ namespace VALVAFEN.ModelView
         {
             DataRow drAC = null;
 
-            double _freq = Utiltity.ConvertDouble(floor.Frequency);
+            double _freq = Utiltity.ConvertDouble(Utiltity.RemoveNotNumber(floor.Frequency));
             double _hp = Utiltity.ConvertDouble(floor.IsHeatPump);
             String areaID = PlugConfig.GetAreaIDFromPlugConfig(floor);
 
@@ -812,6 +812,10 @@ namespace VALVAFEN.ModelView
                     {
                         newVal[i] = val[i].ToOutputUnit(_UnitCode).ToString();
                     }
+                }
+                else
+                {
+                    newVal = new string[] { oldString.ToOutputUnit(_UnitCode).ToString() };
                 }
                 string result = oldString;
                 if (newVal != null && newVal.Length > 0)
@@ -1137,9 +1141,9 @@ namespace VALVAFEN.ModelView
 
             //筛选满足需求的室内机
             ltSource = GetSatifyIDUForTheRoom(bSilent, _Floor, _RoomUnit, view_IDUS, ltSource, ref sbText);
-            // GetSatifyIDUForTheRoom may return null when the room filter yields nothing, and this
-            // line would then throw.
-            if (ltSource.Count == 0)
+            // GetSatifyIDUForTheRoom may return null when the room filter yields nothing, which is
+            // treated like an empty list.
+            if (ltSource == null || ltSource.Count == 0)
             {
                 return resultResult;
             }
