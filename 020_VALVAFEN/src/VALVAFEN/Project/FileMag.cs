@@ -167,7 +167,8 @@ namespace VALVAFEN.Project
                         string file = saveFileDialog1.FileName;
 
                         //如果编码和序列化都正确, 写入文件及加密
-                        Set<ProjectInfo>(file, project);
+                        if (!Set<ProjectInfo>(file, project))
+                            return false;
                         EncryptFile(file, SecretKey);
                         ReserveInfo.ConfigHelperManager.setLastFiles(file);
                         return true;
@@ -193,7 +194,8 @@ namespace VALVAFEN.Project
                 string file = path;
 
                 //如果编码和序列化都正确, 写入文件及加密
-                Set<ProjectInfo>(file, project);
+                if (!Set<ProjectInfo>(file, project))
+                    return;
                 EncryptFile(file, SecretKey);
                 ReserveInfo.ConfigHelperManager.setLastFiles(file);
             }
@@ -281,7 +283,7 @@ namespace VALVAFEN.Project
 
                 return project;
             }
-            catch (IOException ex)
+            catch (Exception ex)
             {
                 Logger.Write("FileMag类中,打开最近使用的工程文件异常,OpenLastProject()." + ex.ToString());
                 return null;
@@ -309,7 +311,7 @@ namespace VALVAFEN.Project
 
                 return project;
             }
-            catch (IOException ex)
+            catch (Exception ex)
             {
                 Logger.Write("FileMag类中,读取工程文件异常,ReadProject()." + ex.ToString());
                 return null;
