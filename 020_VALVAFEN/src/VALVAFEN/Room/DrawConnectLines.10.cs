@@ -202,12 +202,11 @@ namespace VALVAFEN.Room
                                 indoor = new IxdaRa.Indoor();
                                 foreach (IxdaRa.ModelRoom tempRoom in system.Rooms)
                                 {
-                                    // With an empty floor list, or a room on a floor not in the
-                                    // list, the search stops and the indoor stays the blank new
-                                    // Indoor.
+                                    // Rooms on floors not in the list are skipped; with an empty
+                                    // floor list the indoor stays the blank new Indoor.
                                     if (floorNumList.Count == 0 || !floorNumList.Contains(tempRoom.FloorNum))
                                     {
-                                        break;
+                                        continue;
                                     }
 
                                     bool isBreak = false;
@@ -312,11 +311,10 @@ namespace VALVAFEN.Room
                         continue;
                     }
                     numCorresp = new VALVAFEN.Project.NumberCorresp();
-                    // Each outdoor unit of a repeated system removes the earlier entry and adds a
-                    // fresh one, which takes index Count + 1 again.
+                    // A repeated system keeps the index given to its first outdoor unit.
                     if (corrDic.ContainsKey(odac.SystemNum))
                     {
-                        corrDic.Remove(odac.SystemNum);
+                        continue;
                     }
                     // System indices follow first appearance: outdoor units first, then branches,
                     // then indoor units, so a system with no outdoor unit still gets a later
@@ -369,9 +367,9 @@ namespace VALVAFEN.Room
                     if (odac.Model != null)
                     {
                         odac.numCorresp = odac.SystemNum;
-                        // Dictionary.Add throws on a key already present, so two outdoor units
-                        // with the same system number end the whole build in the catch below.
-                        modelDiaCorresp.modelCorrespDic.Add(odac.numCorresp, odac.Model);
+                        // Outdoor units with the same system number share one entry; the last
+                        // model set is kept.
+                        modelDiaCorresp.modelCorrespDic[odac.numCorresp] = odac.Model;
                     }
 
 
@@ -490,7 +488,7 @@ namespace VALVAFEN.Room
                         if (idac.Model != null)
                         {
                             idac.numCorresp = idac.SystemNum;
-                            modelDiaCorresp.modelCorrespDic.Add(idac.numCorresp, idac.Model);
+                            modelDiaCorresp.modelCorrespDic[idac.numCorresp] = idac.Model;
                         }
                     }
                 }
