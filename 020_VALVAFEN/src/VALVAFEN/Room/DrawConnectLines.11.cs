@@ -582,7 +582,7 @@ namespace VALVAFEN.Room
             }
             else if (unit.Corner == 270)
             {
-                newPoint.X += unit.Width;
+                newPoint.X += (int)(unit.Width / 2);
                 unit.connectPointList[0].conUnitTowards = "down";
             }
 
