@@ -104,11 +104,11 @@ namespace VALVAFEN.Room
             CorrespondUnit correspUnit, ProjectInfo project, Floor floor, BaseUnit unit,
             bool isShown, Size pSize, bool tfPaintAll)
         {
+            // The pen is replaced for each line in the loop below. Each replaced pen is
+            // disposed first, and the last one is disposed at the end.
+            Pen linePen = new Pen(Color.Green, 2f);
             try
             {
-                // The pen is replaced for each line in the loop below. Only the last one is
-                // disposed at the end.
-                Pen linePen = new Pen(Color.Green, 2f);
                 // Extra segment length of 3 px is passed to GetConnectLines. Lines are only
                 // recomputed when the target unit is on the floor being painted.
                 int iAddLineLength = 3;
@@ -247,6 +247,7 @@ namespace VALVAFEN.Room
                     {
                         // Error colouring wins over the water tank colour. All other lines are
                         // green.
+                        linePen.Dispose();
                         if (line.IsErrorPipe)
                         {
                             linePen = new Pen(Color.Red, 2f);
@@ -338,7 +339,6 @@ namespace VALVAFEN.Room
                         GarsaLin.Common.GDIHelper.DrawLine(g, linePen, headPoint, tailPoint);
                     }
                 }
-                linePen.Dispose();
             }
             catch (Exception ex)
             {
@@ -346,6 +346,10 @@ namespace VALVAFEN.Room
                 // drawn in this paint.
                 Logger.Write("DrawConnectLines类中，绘制连接点连线有异常;PaintConnectLines()."
                     + ex.ToString());
+            }
+            finally
+            {
+                linePen.Dispose();
             }
         }
         /// <summary>
