@@ -161,6 +161,7 @@ namespace VALVAFEN.Room
                     point1.Y = point3.Y;
                     conLine.tailPoint = point1;
                     conLine.LineType = lineType;
+                    conLine.IsWaterTankPipe = isWaterTankPipe;
                     conLine.IsErrorPipe = IsErrorPipe;
                     if (!IsConnectLineExited(conLine, floor.conLineList))
                         floor.conLineList.Add(conLine);
