@@ -975,8 +975,8 @@ namespace VALVAFEN.Room
                                         }
 
                                         // An inlet-to-inlet link with a branchT is accepted. For a
-                                        // branchT outlet source, the message is shown but the
-                                        // method still returns true.
+                                        // branchT outlet source, the message is shown and the
+                                        // link is refused.
                                         if (correspUnit.conUnitName == "branchT")
                                         {
                                             if (correspUnit.Position == "entrance")
@@ -990,7 +990,7 @@ namespace VALVAFEN.Room
                                             {
                                                 string strMessage = Localization.GetShonMsg("24032");
                                                 System.Windows.Forms.MessageBox.Show(strMessage);
-                                                return true;
+                                                return false;
                                             }
                                         }
 
