@@ -347,7 +347,7 @@ namespace VALVAFEN.Room
                             }
                         }
                     }
-                    if (!ifOut && mfloor.ODACUnitList.Count > 0)
+                    if (!ifOut)
                     {
                         foreach (RoomUnit roomUnit in mfloor.AllRoomUnit)
                         {
@@ -402,7 +402,7 @@ namespace VALVAFEN.Room
 
                                 if (cp1.tailUnit.conUnitGUID == cp.ConnectPointID)
                                 {
-                                    cp1.tailUnit.tailPoint = cp1.headPoint;
+                                    cp1.tailUnit.tailPoint = cp.headPoint;
                                     correspUnit = new CorrespondUnit();
                                     correspUnit.Num = wu.Num;
                                     correspUnit.subSerial = wu.Serial;
@@ -435,7 +435,7 @@ namespace VALVAFEN.Room
 
                                     if (cp1.tailUnit.conUnitGUID == cp.ConnectPointID)
                                     {
-                                        cp1.tailUnit.tailPoint = cp1.headPoint;
+                                        cp1.tailUnit.tailPoint = cp.headPoint;
                                         correspUnit = new CorrespondUnit();
                                         correspUnit.Num = wu.Num;
                                         correspUnit.subSerial = wu.Serial;
@@ -473,7 +473,7 @@ namespace VALVAFEN.Room
 
                                 if (cp1.tailUnit.conUnitGUID == cp.ConnectPointID)
                                 {
-                                    cp1.tailUnit.tailPoint = cp1.headPoint;
+                                    cp1.tailUnit.tailPoint = cp.headPoint;
                                     correspUnit = new CorrespondUnit();
                                     correspUnit.Num = rad.Num;
                                     correspUnit.subSerial = rad.Serial;
