@@ -1017,9 +1017,10 @@ namespace VALVAFEN.Room
     }
 
     /// <summary>
-    /// A plain holder with no validation. It is not marked [Serializable], so binary serialization
-    /// of a Floor succeeds only while ErrorMsg is null or empty.
+    /// A plain holder with no validation. It is marked [Serializable], so a Floor holding error
+    /// messages can be binary serialized.
     /// </summary>
+    [Serializable]
     public class UnitErrorMsg
     {
         int unitType;
