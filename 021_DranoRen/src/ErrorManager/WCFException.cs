@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 
 namespace DranoRen.ErrorManager
 { 
-    [DataContract]
+    [Serializable]
     public class WCFException:Exception
     {
         public WCFException()
