@@ -81,12 +81,12 @@ namespace DranoRen.ServiceEntity
                     tw.Close();
                     break;
                 case XmlResourceType.StringStream:
-                    MemoryStream memoryStream = new MemoryStream();
-                    // The writer's encoding is the one named in the XML declaration. Decoding the
-                    // bytes with the same code page turns them back into a string.
-                    XmlTextWriter textWriter = new XmlTextWriter(memoryStream, Encoding.GetEncoding("gb2312"));
+                    // The writer's encoding is the one named in the XML declaration (gb2312); the
+                    // text is written to a string, so no character is lost to that code page.
+                    StringWriter stringWriter = new Gb2312StringWriter();
+                    XmlTextWriter textWriter = new XmlTextWriter(stringWriter);
                     xmlSer.Serialize(textWriter, t);
-                    XmlString = Encoding.GetEncoding("gb2312").GetString(memoryStream.ToArray());
+                    XmlString = stringWriter.ToString();
                     break;
             }
 		}
@@ -109,6 +109,12 @@ namespace DranoRen.ServiceEntity
         {
             get { return _resourceType; }
             set { _resourceType = value; }
+        }
+
+        /// <summary>A string writer that names gb2312 as its encoding, for the XML declaration.</summary>
+        private class Gb2312StringWriter : StringWriter
+        {
+            public override Encoding Encoding { get { return Encoding.GetEncoding("gb2312"); } }
         }
 	}
 }
