@@ -65,6 +65,30 @@ namespace VALVAFEN.Tests
             Assert.Equal(0.95, rows.Single(r => Convert.ToDouble(r["FallHeight"]) == 10 && Convert.ToDouble(r["PipeLength"]) == 50).Field<double>("Coefficien"), 3);
         }
 
+        [Fact]
+        public void ImportingACapacityKeepsTheRowsOfACapacityWhoseDigitsHoldIt()
+        {
+            // As 8 inside 18: the larger capacity is stored first, then the smaller one imported.
+            string capacity = new Random().Next(100, 999).ToString();
+            foreach (string imported in new[] { "1" + capacity, capacity })
+            {
+                string path = WriteSheet("fallheight-" + imported, new[]
+                {
+                    new[] { "H", "10", "50" },
+                    new[] { imported + "kW", "", "" },
+                    new[] { "0", "1", "0.97" }
+                });
+                FrmEcelxImport frm = DialogTests.Open<FrmEcelxImport>();
+                ((TextBox)DialogTests.Field(frm, "txt_path")).Text = path;
+                DialogTests.AnsweringMessages(() => DialogTests.Click(frm, "btnImport_Click"));
+                frm.Close();
+            }
+
+            var rows = CoolingFallHeightCoefficienHelper.GetDataByType(0).AsEnumerable()
+                .Where(r => r["Capacity"].ToString() == "|1" + capacity + "|").ToList();
+            Assert.Equal(2, rows.Count);
+        }
+
         /// <summary>
         /// A folder holding one file laid out as the row maps (xml/IDUSParameter.xml,
         /// ODUSParameter.xml and their _Inch forms) read it: a row label in its third column, a
