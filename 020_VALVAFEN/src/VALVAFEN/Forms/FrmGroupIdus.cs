@@ -193,10 +193,11 @@ namespace VALVAFEN.Forms
                 if (IsAdd)
                 {
                     Guid GroupID;
-                    // Reuses an existing group only when name, scheme ID and model all match; the
+                    // Reuses an existing group only when name, model ID (or the scheme's first-model ID
+                    // that projects saved before hold) and model all match; the
                     // name is trimmed here but the model text is not, so a model with surrounding
                     // spaces never matches.
-                    if (currProject.groupList != null && currProject.groupList.Where(k => k.Name == txtGroupName.Text.Trim() && k.CentralControlID == Utiltity.ConvertInt(cbosolution.SelectedValue) && k.ControlModel == cbosolutionModel.Text).Count() > 0)
+                    if (currProject.groupList != null && currProject.groupList.Where(k => k.Name == txtGroupName.Text.Trim() && (k.CentralControlID == Utiltity.ConvertInt(cbosolutionModel.SelectedValue) || k.CentralControlID == Utiltity.ConvertInt(cbosolution.SelectedValue)) && k.ControlModel == cbosolutionModel.Text).Count() > 0)
                     {
                         // The Id is taken from the first group with this name, which is the
                         // matched group because names are kept unique by CheckGroup_Name.
@@ -216,7 +217,7 @@ namespace VALVAFEN.Forms
                         group.Name = txtGroupName.Text.Trim();
                         group.Control = cbosolution.Text.Trim();
                         group.ControlType = cbosolution.Text.Trim();
-                        group.CentralControlID = Utiltity.ConvertInt(cbosolution.SelectedValue);
+                        group.CentralControlID = Utiltity.ConvertInt(cbosolutionModel.SelectedValue);
                         group.ControlModel = cbosolutionModel.Text.Trim();
 
                         if (currProject.groupList == null)
@@ -256,7 +257,7 @@ namespace VALVAFEN.Forms
                     // Edit mode: group1 is the group the selected assignment belongs to.
                     Group group1 = currProject.groupList.Where(r => r.Id == gi.GroupId).FirstOrDefault();
                     Guid groupID;
-                    if (currProject.groupList != null && (currProject.groupList.Where(k => k.Name == txtGroupName.Text.Trim() && k.CentralControlID == Utiltity.ConvertInt(cbosolution.SelectedValue) && k.ControlModel == cbosolutionModel.Text).Count() > 0 || txtGroupName.Text.Trim() == group1.Name))
+                    if (currProject.groupList != null && (currProject.groupList.Where(k => k.Name == txtGroupName.Text.Trim() && (k.CentralControlID == Utiltity.ConvertInt(cbosolutionModel.SelectedValue) || k.CentralControlID == Utiltity.ConvertInt(cbosolution.SelectedValue)) && k.ControlModel == cbosolutionModel.Text).Count() > 0 || txtGroupName.Text.Trim() == group1.Name))
                     {
                         // Keeping the current name changes the group in place; a different name here
                         // belongs to the group matching all three fields, so the assignment moves to it.
@@ -270,7 +271,7 @@ namespace VALVAFEN.Forms
                         group1.ControlType = cbosolution.Text.Trim();
                         group1.Control = cbosolution.Text.Trim();
                         group1.ControlModel = cbosolutionModel.Text.Trim();
-                        group1.CentralControlID = Utiltity.ConvertInt(cbosolution.SelectedValue);
+                        group1.CentralControlID = Utiltity.ConvertInt(cbosolutionModel.SelectedValue);
                     }
                     else
                     {
@@ -287,7 +288,7 @@ namespace VALVAFEN.Forms
                         group.Name = txtGroupName.Text.Trim();
                         group.Control = cbosolution.Text.Trim();
                         group.ControlType = cbosolution.Text.Trim();
-                        group.CentralControlID = Utiltity.ConvertInt(cbosolution.SelectedValue);
+                        group.CentralControlID = Utiltity.ConvertInt(cbosolutionModel.SelectedValue);
                         group.ControlModel = cbosolutionModel.Text.Trim();
 
                         if (currProject.groupList == null)
@@ -338,12 +339,12 @@ namespace VALVAFEN.Forms
         private void cbosolution_SelectedIndexChanged(object sender, EventArgs e)
         {
             // In add mode the group name follows the scheme: the first project group using this
-            // scheme ID is suggested, or the box is cleared when none does.
+            // scheme name is suggested, or the box is cleared when none does.
             if (IsAdd)
             {
-                if (currProject.groupList != null && currProject.groupList.Where(k => k.CentralControlID == Utiltity.ConvertInt(cbosolution.SelectedValue)).Count() > 0)
+                if (currProject.groupList != null && currProject.groupList.Where(k => k.ControlType == cbosolution.Text.Trim()).Count() > 0)
                 {
-                    txtGroupName.Text = currProject.groupList.Where(k => k.CentralControlID == Utiltity.ConvertInt(cbosolution.SelectedValue)).FirstOrDefault().Name;
+                    txtGroupName.Text = currProject.groupList.Where(k => k.ControlType == cbosolution.Text.Trim()).FirstOrDefault().Name;
                 }
                 else
                 {
