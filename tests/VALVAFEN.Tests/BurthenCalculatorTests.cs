@@ -98,6 +98,24 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void DirectionIsTakenFromTheWindowsTiedAtTheLargestRatio()
+        {
+            // North and west tie at 0.1, then east and south at 0.125: east (13/14) wins among
+            // the largest; window ratio 0.45: 100/200 times 1.5.
+            ArchBurthenRoom room = Bedroom("主卧", 2.6f, EDirection.Norht);
+            ArchWall outwall = room.Walls[0];
+            outwall.Area = 20f;
+            outwall.Windows.Add(new ArchWindow { Area = 2f, Direction = EDirection.West, GlassLayer = "单层" });
+            outwall.Windows.Add(new ArchWindow { Area = 2.5f, Direction = EDirection.East, GlassLayer = "单层" });
+            outwall.Windows.Add(new ArchWindow { Area = 2.5f, Direction = EDirection.South, GlassLayer = "单层" });
+
+            BurthenRoom result = Calculator().GetBurthenRoom(room);
+
+            Assert.Equal(2790f, result.CoolBurthen, 2);
+            Assert.Equal(4240f, result.HeatBurthen, 2);
+        }
+
+        [Fact]
         public void RoomOfAnUnknownUseIsInvalidWithoutLoad()
         {
             BurthenRoom room = Calculator().GetBurthenRoom(Bedroom("车库", 2.6f, EDirection.South));
