@@ -114,6 +114,24 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void DuctSystemWithoutAnOutdoorOfTheIndoorModelReportsAnError()
+        {
+            // A duct system pairs the outdoor by the indoor's model; no VSN outdoor is a VX-22D/A.
+            BurthenSystem system = new BurthenSystem { AcSystemNum = "1", OutdoorKind = new OutdoorSerial { ID = 2, Serial = "风管机", SubSerial = "V系列北美" } };
+            BurthenRoom room = Room(1, 2000f);
+            room.IndoorSerial = new IndoorSerial { ID = 1, Serial = "Duct", SubSerial = "风管机" };
+            system.Rooms.Add(room);
+            BurthenHouse house = new BurthenHouse { TemperatureNeed = ETemperatureNeed.COOL, PowerMode = EPowerType.单相220V };
+            house.Systems.Add(system);
+
+            ModelSystem selected = FastSelectorFacade.FastSelectModel(house).Systems[0];
+
+            Assert.True(selected.SelectionInfo.HasError);
+            Assert.Null(selected.Outdoor);
+            Assert.Contains(selected.SelectionInfo.Errors, e => e.Level == ErrorLevel.Error);
+        }
+
+        [Fact]
         public void FacadeCalculatesTheRoomLoadAndSelectsItsIndoor()
         {
             // 北城 apartment bedroom of 10 m² (1871 W, see BurthenCalculatorTests): the smallest
