@@ -374,7 +374,7 @@ namespace VALVAFEN.Forms
                     {
                         if (item.BranchLength > Utiltity.ConvertDouble(strTemp))
                         {
-                            MessageBox.Show(string.Format("["+item.strSystemDIYName+"]"+VALVAFEN.Comm.Localization.GetShonMsg("1096"),
+                            MessageBox.Show("["+item.strSystemDIYName+"]"+string.Format(VALVAFEN.Comm.Localization.GetShonMsg("1096"),
                                 Utiltity.ConvertDouble(strTemp).ToOutputUnit(UnitCode.LengthUnit).ToString(),
                                 UnitConversion.GetUnitSymbol(UnitCode.LengthUnit)));
                             return false;
@@ -390,7 +390,7 @@ namespace VALVAFEN.Forms
 
                 if (Math.Abs(item.FallHeight) > heightMax)
                 {
-                    MessageBox.Show(string.Format("[" + item.strSystemDIYName + "]" + VALVAFEN.Comm.Localization.GetShonMsg("1100"),
+                    MessageBox.Show("[" + item.strSystemDIYName + "]" + string.Format(VALVAFEN.Comm.Localization.GetShonMsg("1100"),
                         heightMax.ToOutputUnit(UnitCode.LengthUnit, false),
                         UnitConversion.GetUnitSymbol(UnitCode.LengthUnit)));
                     return false;
