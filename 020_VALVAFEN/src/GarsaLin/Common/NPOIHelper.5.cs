@@ -205,9 +205,9 @@ namespace GarsaLin.Common
                     }
                 }
 
-                // The gas-high side is skipped when it is "-" or empty, unlike the liquid and
-                // gas-low sides, which test only for whitespace.
-                if (testRow["GASHIGH"].ToString() != "" && testRow["GASHIGH"].ToString() != "-")
+                // The gas-high side is skipped when it is "-", empty or "0" (no such pipe),
+                // unlike the liquid and gas-low sides, which test only for whitespace.
+                if (testRow["GASHIGH"].ToString() != "" && testRow["GASHIGH"].ToString() != "-" && testRow["GASHIGH"].ToString() != "0")
                 {
                     DataRow[] drPipeDiaBranch = dtPipeDiaBranch.Select(string.Format("CALIBER={0}", testRow["GASHIGH"].ToString().DTConvertNumberString()));
                     if (drPipeDiaBranch.Length > 0)
