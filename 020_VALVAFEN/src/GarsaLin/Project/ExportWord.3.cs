@@ -337,9 +337,9 @@ namespace GarsaLin.Project
                 Dictionary<string, List<string>> branchDresser = new Dictionary<string, List<string>>();
                 foreach (VALVAFEN.Room.Floor floor in floorList)
                 {
-                    // This reads floor.ViewODUSList[0], so every floor must have at least one
-                    // outdoor-unit view or indexing throws. Only that first outdoor unit's
-                    // branches are counted.
+                    // Only the first outdoor unit view's branches are counted; a floor without
+                    // one adds none.
+                    if (floor.ViewODUSList.Any())
                     foreach (VALVAFEN.ACSystem.BranchUnit branchType in floor.ViewODUSList[0].BranchsOfOdus)
                     {
                         if (!string.IsNullOrEmpty(branchType.Model))
