@@ -436,9 +436,8 @@ namespace GarsaLin.Project
                         foreach (VALVAFEN.Room.Floor floor in floorList)
                         {
                             // Only the first outdoor unit view of each floor supplies Branch-Y
-                            // pipes, so every floor in floorList must hold at least one entry in
-                            // ViewODUSList. An empty list throws ArgumentOutOfRangeException here,
-                            // and the catch block logs and rethrows it.
+                            // pipes; a floor with an empty ViewODUSList supplies none.
+                            if (floor.ViewODUSList.Any())
                             foreach (VALVAFEN.ACSystem.BranchUnit mode in floor.ViewODUSList[0].BranchsOfOdus)
                             {
                                 // Every entry here is labelled Branch-Y, whatever its sort.
