@@ -177,6 +177,28 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void CalculateParameterRowIsDeletedOnOK()
+        {
+            string value = new Random().Next(1000, 9999).ToString();
+            FrmCalculateParameter frm = Open<FrmCalculateParameter>();
+            string type = (string)Field(frm, "Type");
+            AddAndSave(frm, "dgvCalculateParameter", r =>
+            {
+                r["ParaValue"] = value;
+                r["ParaRangeMin"] = "0";
+                r["ParaRangeMax"] = "30";
+                r["ParaType"] = type;
+                r["CalculateValue"] = "0.5";
+            });
+            FrmCalculateParameter edit = Open<FrmCalculateParameter>();
+            Grid(edit, "dgvCalculateParameter").Select("ParaValue = '" + value + "'").Single().Delete();
+            AnsweringMessages(() => Click(edit, "kbOK_Click"));
+            edit.Close();
+
+            Assert.Empty(CalculateParameterHelper.GetAll().Select("ParaValue = '" + value + "'"));
+        }
+
+        [Fact]
         public void GeneratorRefusesAPipeOfNoLength()
         {
             GeneratorUnti unit = new GeneratorUnti { PipingLength = 5 };
