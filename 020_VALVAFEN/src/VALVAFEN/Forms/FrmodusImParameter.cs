@@ -128,9 +128,14 @@ namespace VALVAFEN.Forms
             try
             {
                 // The database table is cleared before any row is added, because the &&
-                // short-circuits in that order. If the sheet has no rows or a row fails to insert,
-                // the table is left empty or only partly filled.
+                // short-circuits in that order. A sheet with no rows leaves the table as it was; if
+                // a row fails to insert, the table is left partly filled and shown again.
                 DataTable dt = GarsaLin.Common.NPOIHelper.Import(filepath);
+                if (dt == null || dt.Rows.Count == 0)
+                {
+                    MessageBox.Show("Excel中找不到合适的数据！");
+                    return;
+                }
 
                 //先清空数据库，再导入
                 if (OdusImportParameterHelper.Dataclear() && AddToDb(dt))
@@ -144,7 +149,7 @@ namespace VALVAFEN.Forms
                 {
                     progressBar_Import.Visible = false;
                     lbPercent.Visible = false;
-                    
+                    InitData();
                 }
 
             }
@@ -179,7 +184,7 @@ namespace VALVAFEN.Forms
 
 
                         // Only Added and Modified rows reach the database here. Any other row
-                        // state leaves res false and is not counted.
+                        // state leaves res false and is counted as a failure.
                         bool res = false;
                         //判断是更改还是添加
                         if (newDr.RowState == DataRowState.Added)//增加
@@ -191,9 +196,17 @@ namespace VALVAFEN.Forms
                             res = OdusImportParameterHelper.Updata(newDr); //数据库更新
                         }
 
-                        if (res) istatus++;
+                        if (!res) istatus++;
                     }
-
+                    if (istatus == 0)
+                    {
+                        MessageBox.Show("保存成功！");
+                        InitData();
+                    }
+                    else
+                    {
+                        MessageBox.Show(Comm.Localization.GetShonMsg("1032"));
+                    }
                 }
                 else
                 {
@@ -203,14 +216,6 @@ namespace VALVAFEN.Forms
 
             catch
             { MessageBox.Show(Comm.Localization.GetShonMsg("1032")); }
-
-            // The message and reload happen only when at least one changed row was saved. InitData
-            // rebinds a fresh table, so pending grid edits are dropped.
-            if (istatus > 0)
-            {
-                MessageBox.Show("保存成功！");
-                InitData();
-            }
         }
 
 
