@@ -340,5 +340,25 @@ namespace VALVAFEN.Tests
                 Assert.False(((ToolStripItem)Field(frm, "pasteMenu")).Available);
             }
         }
+
+        [Fact]
+        public void BothFrameChosenIndoorUnitsOfARoomAreDeletedByTheKey()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                OpenProject(frm);
+                RoomUnit room = RoomWithIndoorUnit(frm);
+                ListViewItem idu = ((Panel)frm.panelHash[frm.strCurrChooseACGroup]).Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
+                    .First(i => ((FrmMain.ToolData)i.Tag).Type == "idac");
+                Drop(frm, idu, DrawingPoint(frm, 280, 170));
+                Assert.Equal(2, room.IDACUnitList.Count);
+                // as a frame drawn over both units leaves them
+                room.IDACUnitList.ForEach(u => u.IsFrameChoose = true);
+
+                AnswerMessageBox(DialogResult.Yes);
+                Key(frm, Keys.Delete);
+                Assert.Empty(room.IDACUnitList);
+            }
+        }
     }
 }
