@@ -241,5 +241,27 @@ namespace VALVAFEN.Tests
                 Directory.Delete(desktop, true);
             }
         }
+
+        [Fact]
+        public void CheckedFlagOfTheImportSettingsStaysCheckedWhenSavedAndOpenedAgain()
+        {
+            string file = Path.Combine(Application.StartupPath, "xml", "IDUSParameter.xml");
+            byte[] given = File.ReadAllBytes(file);
+            try
+            {
+                FrmXmlConfig frm = Open<FrmXmlConfig>();
+                Grid(frm, "dataGridViewEx1").Rows[0]["flag"] = true;
+                AnsweringMessages(() => Click(frm, "kbOK_Click"));
+                frm.Close();
+
+                frm = Open<FrmXmlConfig>();
+                Assert.Equal("True", Grid(frm, "dataGridViewEx1").Rows[0]["flag"]);
+                frm.Close();
+            }
+            finally
+            {
+                File.WriteAllBytes(file, given);
+            }
+        }
     }
 }
