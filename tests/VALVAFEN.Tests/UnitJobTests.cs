@@ -370,5 +370,31 @@ namespace VALVAFEN.Tests
                 Assert.Contains("VX-28D/A", indoor);
             }
         }
+
+        /// <summary>
+        /// A fresh-air unit whose static pressure no model takes: the message lists the optional
+        /// pressure range of the product data ("0~50" for VX-22D/A) less the 50 Pa tolerance.
+        /// </summary>
+        [Fact]
+        public void FreshAirPressureOutOfEveryRangeGivesTheOptionalRangeInTheMessage()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                Floor current = View_Common.CurrentFloor;
+                View_Common.CurrentFloor = new Floor { FloorName = "S1" };
+                try
+                {
+                    View_IDUS view = new View_IDUS(new IDACUnit { Serial = "NewWind", IsWindIDUS = 1, StaticPressure = 200 });
+                    AlteVan.db5DataSet.idusRow vx22 = AlteVan.IDUSHelper.GetIDUSByName("VX-22D/A", 2.2, "50");
+                    string message;
+                    Assert.Empty(view.getIDUDataSatisfyPressure_NewWind(new List<AlteVan.db5DataSet.idusRow> { vx22 }, null, new RoomUnit(), 1, out message));
+                    Assert.EndsWith("-50~50", message);
+                }
+                finally
+                {
+                    View_Common.CurrentFloor = current;
+                }
+            }
+        }
     }
 }
