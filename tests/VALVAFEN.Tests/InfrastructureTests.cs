@@ -58,5 +58,25 @@ namespace VALVAFEN.Tests
             Assert.Equal(30, Utiltity.GetValue(table, 35, 1));
             Assert.Equal(20, Utiltity.GetValue(table, 10, 2));
         }
+
+        /// <summary>
+        /// A unit attribute with split text shows imperial values whether it holds a plain number
+        /// or several numbers (View_Common.GetACAttibute).
+        /// </summary>
+        [Fact]
+        public void AttributeWithSplitTextIsConvertedAlsoAsAPlainNumber()
+        {
+            UnitConversion.m_bLengthM = false;
+            try
+            {
+                string feet = (10.0).ToOutputUnit(UnitCode.LengthUnit).ToString();
+                Assert.Equal(feet, VALVAFEN.ModelView.View_Common.GetSplitValue(UnitCode.LengthUnit, "10", "a/b"));
+                Assert.Equal(feet + "/(" + feet + ")", VALVAFEN.ModelView.View_Common.GetSplitValue(UnitCode.LengthUnit, "10/10", "a/b"));
+            }
+            finally
+            {
+                UnitConversion.m_bLengthM = true;
+            }
+        }
     }
 }
