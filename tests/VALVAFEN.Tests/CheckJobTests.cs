@@ -17,7 +17,7 @@ using static VALVAFEN.Tests.FrmMainDriver;
 namespace VALVAFEN.Tests
 {
     /// <summary>
-    /// Job 10's selection check from the main window: the flow chart's Check button, the systems
+    /// The selection check from the main window: the flow chart's Check button, the systems
     /// chosen in FrmChooseFloor, FrmAdjustType's OK (FloorCalculator.SelectorCalc on a pool task,
     /// then the changed models and message 24000, or FrmError); then the rules of SelectorCalc.
     /// </summary>

@@ -16,7 +16,7 @@ using static VALVAFEN.Tests.FrmMainDriver;
 namespace VALVAFEN.Tests
 {
     /// <summary>
-    /// Rooms (job 5) and editing (job 14) on the main window, through FrmMain's own mouse, key and
+    /// Rooms and editing on the main window, through FrmMain's own mouse, key and
     /// menu handlers (FrmMainDriver).
     /// </summary>
     public class EditJobTests

@@ -14,7 +14,7 @@ using static VALVAFEN.Tests.FrmMainDriver;
 namespace VALVAFEN.Tests
 {
     /// <summary>
-    /// Job 11, hot water, through FrmMain's own handlers (FrmMainDriver): a hot-water system made
+    /// Hot water, through FrmMain's own handlers (FrmMainDriver): a hot-water system made
     /// by the new-project wizard with its generator and water tank, the generator and the tank
     /// chosen in the dialogs FrmMain opens for them, and a water branch placed and joined.
     /// </summary>
@@ -85,7 +85,7 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
-        /// Job 12: a water-and-floor-heating system with the wizard's one room, completed as
+        /// Floor heating: a water-and-floor-heating system with the wizard's one room, completed as
         /// FrmFloorHeatingNew asks (the room's indoor unit and the outdoor unit chosen from the
         /// hot-water series, all joined), keeps the floor heating of two rows, 25 m² x 80 W/m² and
         /// 15 m² x 100 W/m²: 3.5 kW.

@@ -14,7 +14,7 @@ using static VALVAFEN.Tests.FrmMainDriver;
 namespace VALVAFEN.Tests
 {
     /// <summary>
-    /// Job 9, piping, through FrmMain's own handlers (FrmMainDriver): connection lines drawn by
+    /// Piping, through FrmMain's own handlers (FrmMainDriver): connection lines drawn by
     /// clicking two connect points, a branch placed and joined, quick links, the branch dialog, and
     /// the pipe sizes and lengths shown on the lines; then the rules they rest on.
     /// </summary>

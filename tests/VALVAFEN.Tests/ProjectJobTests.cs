@@ -15,7 +15,7 @@ using static VALVAFEN.Tests.FrmMainDriver;
 namespace VALVAFEN.Tests
 {
     /// <summary>
-    /// Projects and systems (jobs 3 and 4) from the main window's menus: a new project through the
+    /// Projects and systems from the main window's menus: a new project through the
     /// settings wizard, saved to a file; the automatic backup's settings; a system added.
     /// </summary>
     public class ProjectJobTests

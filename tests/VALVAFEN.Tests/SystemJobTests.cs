@@ -17,7 +17,7 @@ using static VALVAFEN.Tests.FrmMainDriver;
 namespace VALVAFEN.Tests
 {
     /// <summary>
-    /// Job 10 from the main window (FrmMainDriver): indoor units grouped, the system menu's check
+    /// Systems from the main window (FrmMainDriver): indoor units grouped, the system menu's check
     /// items, the error list; then the rules of the system check (CheckVolidHelper) that the other
     /// test classes leave out.
     /// </summary>

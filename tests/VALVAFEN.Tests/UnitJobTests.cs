@@ -15,7 +15,7 @@ using static VALVAFEN.Tests.FrmMainDriver;
 namespace VALVAFEN.Tests
 {
     /// <summary>
-    /// Jobs 7 and 8: indoor and outdoor units chosen from the product data, through FrmMain's own
+    /// Indoor and outdoor units chosen from the product data, through FrmMain's own
     /// handlers (FrmMainDriver).
     /// </summary>
     public class UnitJobTests
