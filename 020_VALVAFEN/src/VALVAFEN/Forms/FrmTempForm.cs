@@ -268,10 +268,8 @@ namespace VALVAFEN.Forms
                 if (ValidateGroupIdusBtnOK(treeGroup))
                 {
                     // The lists are written back as they are, including when they are empty.
-                    {
-                        currProject.groupList = Clone<Group>(groupList);
-                        currProject.groupIdusList = Clone<GroupIdus>(groupIdusList);
-                    }
+                    currProject.groupList = Clone<Group>(groupList);
+                    currProject.groupIdusList = Clone<GroupIdus>(groupIdusList);
                     this.DialogResult = DialogResult.OK;
                 }
             }
