@@ -190,7 +190,7 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
-        public void SelectorCalcCountsAnUnlinkedIndoorUnitAndFailsEverySystemAfterAnError()
+        public void SelectorCalcCountsAnUnlinkedIndoorUnitAndPassesAGoodSystemAfterAnError()
         {
             using (new KeptUnits())
             using (FrmMain frm = OpenMainWindow())
