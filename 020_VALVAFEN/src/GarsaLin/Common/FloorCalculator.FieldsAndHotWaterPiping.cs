@@ -340,7 +340,7 @@ namespace GarsaLin.Common
         /// </summary>
         private static double GetLenOdusToTranslator(Floor _Floor, ConnectPoint cpValue, string typeName)
         {
-            double neumarkValue = 0;
+            double length = 0;
 
             bool bfind;
 
@@ -356,7 +356,7 @@ namespace GarsaLin.Common
 
                     if (tmpConn.headPoint == cpValue.tailUnit.tailPoint)
                     {
-                        neumarkValue += item.PipingLength;
+                        length += item.PipingLength;
                         bfind = true;
                         break;
                     }
@@ -399,12 +399,12 @@ namespace GarsaLin.Common
                             }
                         }
                     }
-                    neumarkValue += Lenc;
+                    length += Lenc;
 
                     break;
                 }
             }
-            return neumarkValue;
+            return length;
         }
 
         /// <summary>

@@ -903,21 +903,21 @@ namespace GarsaLin.Common
             string temStr = NPOIHelper.Maxvalue(_Floor, 10, true);
             foreach (Room.RoomUnit ru in _Floor.AllRoomUnit)
             {
-                foreach (View_IDUS vius in ru.ListViewIDUS)
+                foreach (View_IDUS viewIdus in ru.ListViewIDUS)
                 {
-                    if (vius.IN_Unit != null)
+                    if (viewIdus.IN_Unit != null)
                     {
-                        if (vius.IN_Unit.connectPointList.Count > 0)
+                        if (viewIdus.IN_Unit.connectPointList.Count > 0)
                         {
-                            if (vius.IN_Unit.connectPointList[0].tailUnit != null)
+                            if (viewIdus.IN_Unit.connectPointList[0].tailUnit != null)
                             {
-                                if (vius.IN_Unit.connectPointList[0].tailUnit.conUnitName != null)
+                                if (viewIdus.IN_Unit.connectPointList[0].tailUnit.conUnitName != null)
                                 {
                                     // A table value of "-" means no limit, so the loops can only
                                     // return true. They still walk every unit before returning.
                                     if (temStr != "-")
                                     {
-                                        if (vius.BranchLength > Utiltity.ConvertDouble(temStr))
+                                        if (viewIdus.BranchLength > Utiltity.ConvertDouble(temStr))
                                         {
                                             return false;
                                         }
@@ -940,19 +940,19 @@ namespace GarsaLin.Common
             double maxlength = 0;
             foreach (Room.RoomUnit ru in _Floor.AllRoomUnit)
             {
-                foreach (View_IDUS vius in ru.ListViewIDUS)
+                foreach (View_IDUS viewIdus in ru.ListViewIDUS)
                 {
-                    if (vius.IN_Unit != null)
+                    if (viewIdus.IN_Unit != null)
                     {
-                        if (vius.IN_Unit.connectPointList.Count > 0)
+                        if (viewIdus.IN_Unit.connectPointList.Count > 0)
                         {
-                            if (vius.IN_Unit.connectPointList[0].tailUnit != null)
+                            if (viewIdus.IN_Unit.connectPointList[0].tailUnit != null)
                             {
-                                if (vius.IN_Unit.connectPointList[0].tailUnit.conUnitName != null&&vius.IN_Unit.connectPointList[0].tailUnit.conUnitName!="odac")
+                                if (viewIdus.IN_Unit.connectPointList[0].tailUnit.conUnitName != null&&viewIdus.IN_Unit.connectPointList[0].tailUnit.conUnitName!="odac")
                                 {
-                                    if (vius.BranchLength > maxlength)
+                                    if (viewIdus.BranchLength > maxlength)
                                     {
-                                        maxlength = vius.BranchLength;
+                                        maxlength = viewIdus.BranchLength;
                                     }
                                 }
                             }
@@ -1209,10 +1209,10 @@ namespace GarsaLin.Common
             double double_1 = 1d.ToConstConvert(UnitCode.LengthUnit);
             double double_3 = 0.5.ToConstConvert(UnitCode.LengthUnit);
 
-            bool temBvaue;
+            bool hangsOffCpValue;
             foreach (ACSystem.BranchUnit bu in _Floor.BranchTUnitList)
             {
-                temBvaue = false;
+                hangsOffCpValue = false;
                 // The upstream connect point is found with List.Find, which returns null when this
                 // junction does not hang off cpValue.
                 ACSystem.ConnectPoint temUpCP = bu.connectPointList.Find(
@@ -1230,10 +1230,10 @@ namespace GarsaLin.Common
                         result = result + double_1 * (double)(bu.connectPointList.Count - 1) + double_3 * (double)bu.ElbowPipe;
                     }
 
-                    temBvaue = true;
+                    hangsOffCpValue = true;
                 }
 
-                if (temBvaue)
+                if (hangsOffCpValue)
                 {
                     double connpipe = -1;
                     double tempValue;

@@ -435,17 +435,17 @@ namespace GarsaLin.Common
                 a++;
             }
 
-            //extyempdestril
-            Dictionary<string, List<string>> extyempdestrildict = new Dictionary<string, List<string>>();
+            // branch-G units: model -> [sort, count]
+            Dictionary<string, List<string>> branchGDict = new Dictionary<string, List<string>>();
             foreach (var currChooseFloor in floorList)
             {
                 foreach (var blockFloor in currChooseFloor.BranchGUnitList)
                 {
                     if (!string.IsNullOrEmpty(blockFloor.Model))
                     {
-                        if (extyempdestrildict.Keys.Contains(blockFloor.Model))
+                        if (branchGDict.Keys.Contains(blockFloor.Model))
                         {
-                            extyempdestrildict[blockFloor.Model][1] = (VALVAFEN.Common.Utiltity.ConvertInt(extyempdestrildict[blockFloor.Model][1]) + 1).ToString();
+                            branchGDict[blockFloor.Model][1] = (VALVAFEN.Common.Utiltity.ConvertInt(branchGDict[blockFloor.Model][1]) + 1).ToString();
                         }
                         else
                         {
@@ -453,7 +453,7 @@ namespace GarsaLin.Common
                             string num = currChooseFloor.BranchGUnitList.Find(p => p.Equals(blockFloor)).Sort;
                             list.Add(num);
                             list.Add("1");
-                            extyempdestrildict.Add(blockFloor.Model, list);
+                            branchGDict.Add(blockFloor.Model, list);
                         }
                     }
                 }
@@ -510,7 +510,7 @@ namespace GarsaLin.Common
                 b++;
                 a++;
             }
-            foreach (var item in extyempdestrildict)
+            foreach (var item in branchGDict)
             {
 
                 IRow iRow2 = sheetProposal.GetRow(9);

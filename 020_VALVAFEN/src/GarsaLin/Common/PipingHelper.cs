@@ -1297,9 +1297,9 @@ namespace GarsaLin.Common
                             }
                         }
 
-                        string milth = string.Empty;
-                        string milth1 = string.Empty;
-                        string milth2 = string.Empty;
+                        string liquidSize = string.Empty;
+                        string gasSize = string.Empty;
+                        string gas2Size = string.Empty;
 
                         // A size cell such as "12.7/15.9" holds two choices. The second applies
                         // when the main run is 90 length units (converted) or longer. Example: 95
@@ -1308,33 +1308,33 @@ namespace GarsaLin.Common
                         {
                             if (VALVAFEN.Common.Utiltity.ConvertDouble(odusLength, 2) >= 90.0.ToConstConvert(UnitCode.LengthUnit))
                             {
-                                milth = drTmp[strLColumnName].ToString().Split('/')[1];
+                                liquidSize = drTmp[strLColumnName].ToString().Split('/')[1];
                             }
                             else
                             {
-                                milth = drTmp[strLColumnName].ToString().Split('/')[0];
+                                liquidSize = drTmp[strLColumnName].ToString().Split('/')[0];
                             }
                         }
                         else
                         {
-                            milth = drTmp[strLColumnName].ToString();
+                            liquidSize = drTmp[strLColumnName].ToString();
                         }
 
                         if (drTmp[strGColumnName].ToString().Contains("/"))
                         {
                             if (VALVAFEN.Common.Utiltity.ConvertDouble(odusLength, 2) >= 90.0.ToConstConvert(UnitCode.LengthUnit))
                             {
-                                milth1 = drTmp[strGColumnName].ToString().Split('/')[1];
+                                gasSize = drTmp[strGColumnName].ToString().Split('/')[1];
                             }
                             else
                             {
-                                milth1 = drTmp[strGColumnName].ToString().Split('/')[0];
+                                gasSize = drTmp[strGColumnName].ToString().Split('/')[0];
                             }
 
                         }
                         else
                         {
-                            milth1 = drTmp[strGColumnName].ToString();
+                            gasSize = drTmp[strGColumnName].ToString();
 
                         }
 
@@ -1342,17 +1342,17 @@ namespace GarsaLin.Common
                         {
                             if (VALVAFEN.Common.Utiltity.ConvertDouble(odusLength, 2) >= 90.0.ToConstConvert(UnitCode.LengthUnit))
                             {
-                                milth2 = drTmp[strG2ColumnName].ToString().Split('/')[1];
+                                gas2Size = drTmp[strG2ColumnName].ToString().Split('/')[1];
                             }
                             else
                             {
-                                milth2 = drTmp[strG2ColumnName].ToString().Split('/')[0];
+                                gas2Size = drTmp[strG2ColumnName].ToString().Split('/')[0];
                             }
 
                         }
                         else
                         {
-                            milth2 = drTmp[strG2ColumnName].ToString();
+                            gas2Size = drTmp[strG2ColumnName].ToString();
 
                         }
 
@@ -1361,9 +1361,9 @@ namespace GarsaLin.Common
                         // UNIT is the outdoor unit's ToString(), not a UnitId. SetChildOdusLine
                         // and lookups must pass the same text.
                         a["UNIT"] = odus_first.OUT_Unit.ToString();
-                        if (string.IsNullOrEmpty(milth2))
+                        if (string.IsNullOrEmpty(gas2Size))
                         {
-                            a["SIZE"] = strGJ + ObjectExtensions.ToDimensionOutputUnit(milth, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(milth1, UnitCode.DimensionUnit);
+                            a["SIZE"] = strGJ + ObjectExtensions.ToDimensionOutputUnit(liquidSize, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(gasSize, UnitCode.DimensionUnit);
                         }
                         else
                         {
@@ -1371,16 +1371,16 @@ namespace GarsaLin.Common
                             {
                                 if (!bNoTranslator)
                                 {
-                                    a["SIZE"] = strGJ + ObjectExtensions.ToDimensionOutputUnit(milth, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(milth1, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(milth2, UnitCode.DimensionUnit);
+                                    a["SIZE"] = strGJ + ObjectExtensions.ToDimensionOutputUnit(liquidSize, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(gasSize, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(gas2Size, UnitCode.DimensionUnit);
                                 }
                                 else
                                 {
-                                    a["SIZE"] = strGJ + ObjectExtensions.ToDimensionOutputUnit(milth, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(milth1, UnitCode.DimensionUnit);
+                                    a["SIZE"] = strGJ + ObjectExtensions.ToDimensionOutputUnit(liquidSize, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(gasSize, UnitCode.DimensionUnit);
                                 }
                             }
                             else
                             {
-                                a["SIZE"] = strGJ + ObjectExtensions.ToDimensionOutputUnit(milth, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(milth1, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(milth2, UnitCode.DimensionUnit);
+                                a["SIZE"] = strGJ + ObjectExtensions.ToDimensionOutputUnit(liquidSize, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(gasSize, UnitCode.DimensionUnit) + strGJSPLIT + strGJ + ObjectExtensions.ToDimensionOutputUnit(gas2Size, UnitCode.DimensionUnit);
                             }
                         }
                         a["LENGTH"] = ObjectExtensions.ToOutputUnit(odusLength, UnitCode.LengthUnit).ToString("F2") + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit);
@@ -1390,18 +1390,18 @@ namespace GarsaLin.Common
 
                         if (floor.IsHeatPump == 4)
                         {
-                            a[strLiquidColumnName] = milth;
-                            a["GASLOW"] = milth1;
+                            a[strLiquidColumnName] = liquidSize;
+                            a["GASLOW"] = gasSize;
                             if (!bNoTranslator)
                             {
-                                a["GASHIGH"] = milth2;
+                                a["GASHIGH"] = gas2Size;
                             }
                         }
                         else
                         {
-                            a[strLiquidColumnName] = milth;
-                            a["GASLOW"] = milth1;
-                            a["GASHIGH"] = milth2;
+                            a[strLiquidColumnName] = liquidSize;
+                            a["GASLOW"] = gasSize;
+                            a["GASHIGH"] = gas2Size;
                         }
 
                         a[strLengthColumnName] = odusLength.ToString();

@@ -1735,7 +1735,7 @@ namespace VALVAFEN.Comm
                             var tt = new IDACUnit();
                             var cP = tempItem as ConnectPoint;
 
-                            var lttcp = new List<ConnectPoint>();
+                            var connectPoints = new List<ConnectPoint>();
                             Point tailP = new Point();
                             tailP.X = cP.headPoint.X;
                             tailP.Y = cP.headPoint.Y;
@@ -1746,8 +1746,8 @@ namespace VALVAFEN.Comm
                             ConnectPoint tailCP = new ConnectPoint();
                             tailCP.tailUnit = tailUU;
 
-                            lttcp.Add(tailCP);
-                            tt.connectPointList = lttcp;
+                            connectPoints.Add(tailCP);
+                            tt.connectPointList = connectPoints;
                             tlist.Add(tt);
                         }
                     }
@@ -2429,7 +2429,7 @@ namespace VALVAFEN.Comm
                         var tt = new IDACUnit();
                         var cP = tempItem as ConnectPoint;
 
-                        var lttcp = new List<ConnectPoint>();
+                        var connectPoints = new List<ConnectPoint>();
                         Point tailP = new Point();
                         tailP.X = cP.headPoint.X;
                         tailP.Y = cP.headPoint.Y;
@@ -2440,8 +2440,8 @@ namespace VALVAFEN.Comm
                         ConnectPoint tailCP = new ConnectPoint();
                         tailCP.tailUnit = tailUU;
 
-                        lttcp.Add(tailCP);
-                        tt.connectPointList = lttcp;
+                        connectPoints.Add(tailCP);
+                        tt.connectPointList = connectPoints;
                         tlist.Add(tt);
                     }
                 }
@@ -2562,7 +2562,7 @@ namespace VALVAFEN.Comm
                         var tt = new IDACUnit();
                         var cP = tempItem as ConnectPoint;
 
-                        var lttcp = new List<ConnectPoint>();
+                        var connectPoints = new List<ConnectPoint>();
                         Point tailP = new Point();
                         tailP.X = cP.headPoint.X;
                         tailP.Y = cP.headPoint.Y;
@@ -2573,8 +2573,8 @@ namespace VALVAFEN.Comm
                         ConnectPoint tailCP = new ConnectPoint();
                         tailCP.tailUnit = tailUU;
 
-                        lttcp.Add(tailCP);
-                        tt.connectPointList = lttcp;
+                        connectPoints.Add(tailCP);
+                        tt.connectPointList = connectPoints;
 
                         tlist.Add(tt);
                     }

@@ -522,10 +522,10 @@ namespace VALVAFEN.Forms
                 foreach (View_IDUS model in tempIdusList)
                 {
                     IdacController yikong = null, xikong = null, jijchong = null;
-                    List<IdacController> temyki = model.IdacControllerList;
-                    yikong = temyki.Count == 0 || temyki.Where(o => o.ControllerType == 1).ToList().Count <= 0 ? null : temyki.Where(o => o.ControllerType == 1).ToList()[0];
-                    xikong = temyki.Count == 0 || temyki.Where(o => o.ControllerType == 2).ToList().Count <= 0 ? null : temyki.Where(o => o.ControllerType == 2).ToList()[0];
-                    jijchong = temyki.Count == 0 || temyki.Where(o => o.ControllerType == 3).ToList().Count <= 0 ? null : temyki.Where(o => o.ControllerType == 3).ToList()[0];
+                    List<IdacController> controllers = model.IdacControllerList;
+                    yikong = controllers.Count == 0 || controllers.Where(o => o.ControllerType == 1).ToList().Count <= 0 ? null : controllers.Where(o => o.ControllerType == 1).ToList()[0];
+                    xikong = controllers.Count == 0 || controllers.Where(o => o.ControllerType == 2).ToList().Count <= 0 ? null : controllers.Where(o => o.ControllerType == 2).ToList()[0];
+                    jijchong = controllers.Count == 0 || controllers.Where(o => o.ControllerType == 3).ToList().Count <= 0 ? null : controllers.Where(o => o.ControllerType == 3).ToList()[0];
                     // Unlike BindDgv, this matches schemes by SystemNum. It also keeps only the
                     // first controller of each type and the first scheme.
                     List<GroupIdus> tempIdusGroup = lstGroupIdus != null && lstGroupIdus.Where(o => o.SystemNum == model.IN_Unit.SystemNum).ToList().Count > 0

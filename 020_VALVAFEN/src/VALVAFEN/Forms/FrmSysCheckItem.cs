@@ -232,8 +232,8 @@ namespace VALVAFEN.Forms
                     var data = listodusModels.DataSource;
                     // The cast holds because every assignment to the list's DataSource in this
                     // form is a string array.
-                    string[] aadar = (string[])data;
-                    List<string> list = aadar.ToList();
+                    string[] models = (string[])data;
+                    List<string> list = models.ToList();
                     // List.Remove drops only the first matching entry, so if a model appears
                     // twice, one copy stays.
                     list.Remove(listodusModels.SelectedItem.ToString());

@@ -1758,15 +1758,15 @@ namespace VALVAFEN.ModelView
         public static double GetUnitCapiticy(String ModelName)
         {
             Regex regex = new Regex(@"([0-9]+)(?=\w+/)");
-            String yyss = regex.Match(ModelName).Value;
-            return Convert.ToDouble(yyss);
+            String capacity = regex.Match(ModelName).Value;
+            return Convert.ToDouble(capacity);
         }
 
         public static String GetUnitCapiticy_str(String ModelName)
         {
             Regex regex = new Regex(@"([0-9]+)(?=\w+/)");
-            String yyss = regex.Match(ModelName).Value;
-            return yyss;
+            String capacity = regex.Match(ModelName).Value;
+            return capacity;
         }
         #endregion
         #endregion

@@ -188,22 +188,22 @@ namespace VALVAFEN.Room
 
                         int iOdd = 0;
                         int iEven = 0;
-                        foreach (string numier in numEnOdd)
+                        foreach (string oddNum in numEnOdd)
                         {
-                            if (numier == cppos)
+                            if (oddNum == cppos)
                             {
                                 // A pair is the odd outlet on its own plus the even partner at the
                                 // same index stored as "even|odd"; only exactly two matches are
                                 // merged.
-                                List<ConnectPoint> cpList = unit.connectPointList.FindAll(delegate(ConnectPoint cp) { return cp.Position == "exit_" + numier || cp.Position == "exit_" + numEnEven[iOdd] + "|" + numier; });
+                                List<ConnectPoint> cpList = unit.connectPointList.FindAll(delegate(ConnectPoint cp) { return cp.Position == "exit_" + oddNum || cp.Position == "exit_" + numEnEven[iOdd] + "|" + oddNum; });
                                 if (cpList.Count == 2)
                                 {
-                                    ConnectPoint cpTemp1 = cpList.Find(delegate(ConnectPoint cp) { return cp.Position == "exit_" + numier; });
-                                    ConnectPoint cpTemp2 = cpList.Find(delegate(ConnectPoint cp) { return cp.Position == "exit_" + numEnEven[iOdd] + "|" + numier; });
+                                    ConnectPoint cpTemp1 = cpList.Find(delegate(ConnectPoint cp) { return cp.Position == "exit_" + oddNum; });
+                                    ConnectPoint cpTemp2 = cpList.Find(delegate(ConnectPoint cp) { return cp.Position == "exit_" + numEnEven[iOdd] + "|" + oddNum; });
                                     ConnectPoint cpNew = new ConnectPoint();
                                     CorrespondUnit cunit = new CorrespondUnit();
                                     cunit = cpTemp1.tailUnit;
-                                    cpNew.Position = "exit_" + numier + "|" + numEnEven[iOdd];
+                                    cpNew.Position = "exit_" + oddNum + "|" + numEnEven[iOdd];
                                     cpNew.conUnitName = "modeconvert";
                                     cpNew.conUnitTowards = "right";
                                     cpNew.UnionPoint = true;
@@ -257,22 +257,22 @@ namespace VALVAFEN.Room
                             iOdd++;
                         }
 
-                        foreach (string numier in numEnEven)
+                        foreach (string evenNum in numEnEven)
                         {
-                            if (numier == cppos)
+                            if (evenNum == cppos)
                             {
-                                List<ConnectPoint> cpList = unit.connectPointList.FindAll(delegate(ConnectPoint cp) { return cp.Position == "exit_" + numier || cp.Position == "exit_" + numEnOdd[iEven] + "|" + numier; });
+                                List<ConnectPoint> cpList = unit.connectPointList.FindAll(delegate(ConnectPoint cp) { return cp.Position == "exit_" + evenNum || cp.Position == "exit_" + numEnOdd[iEven] + "|" + evenNum; });
                                 if (cpList.Count == 2)
                                 {
                                     // Mirror of the odd case: the pair is the even outlet plus the
                                     // "odd|even" point, and the merged point keeps the even
                                     // point's line.
-                                    ConnectPoint cpTemp1 = cpList.Find(delegate(ConnectPoint cp) { return cp.Position == "exit_" + numEnOdd[iEven] + "|" + numier; });
-                                    ConnectPoint cpTemp2 = cpList.Find(delegate(ConnectPoint cp) { return cp.Position == "exit_" + numier; });
+                                    ConnectPoint cpTemp1 = cpList.Find(delegate(ConnectPoint cp) { return cp.Position == "exit_" + numEnOdd[iEven] + "|" + evenNum; });
+                                    ConnectPoint cpTemp2 = cpList.Find(delegate(ConnectPoint cp) { return cp.Position == "exit_" + evenNum; });
                                     ConnectPoint cpNew = new ConnectPoint();
                                     CorrespondUnit cunit = new CorrespondUnit();
                                     cunit = cpTemp2.tailUnit;
-                                    cpNew.Position = "exit_" + numEnOdd[iEven] + "|" + numier;
+                                    cpNew.Position = "exit_" + numEnOdd[iEven] + "|" + evenNum;
                                     cpNew.conUnitName = "modeconvert";
                                     cpNew.conUnitTowards = "right";
                                     cpNew.UnionPoint = true;
