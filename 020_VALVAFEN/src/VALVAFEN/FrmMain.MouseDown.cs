@@ -646,7 +646,7 @@ namespace VALVAFEN
             }
             // Mode-converter notice 24018 is pruned only when IsHeatPump is 3. Each flagged unit
             // is rechecked and its notice dropped once the check passes.
-            if (currChooseFloor.IsHeatPump == 3)
+            if (currChooseFloor.IsHeatPump == (int)FunType.HeatRecovery)
             {
                 var mainMsgs2 = from item in currChooseFloor.FloorAllUnitList where (
                                 item.ErrorMsg.Any(msg => msg.Id == 24018)) select item;

@@ -440,7 +440,7 @@ namespace VALVAFEN
                         return;
                     }
                     // Floors with IsHeatPump equal to 4 cannot take an AHUKIT.
-                    if (VALVAFEN.ModelView.View_Common.CurrentFloor.IsHeatPump == 4)//不含热泵模块就不能加ahu
+                    if (VALVAFEN.ModelView.View_Common.CurrentFloor.IsHeatPump == (int)FunType.HeatPumpWater)//不含热泵模块就不能加ahu
                     {
                         string msg = VALVAFEN.Comm.Localization.GetShonMsg("3008");
 

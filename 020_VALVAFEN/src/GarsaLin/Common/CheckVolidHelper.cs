@@ -915,7 +915,7 @@ namespace GarsaLin.Common
             foreach (BranchUnit branch in floor.BranchUnitList)
             {
                 //增加第四分歧的验证
-                if(View_Common.CurrentFloor.IsHeatPump == 4 && FloorCalculator.IsFirstBranchUnit(floor, branch))
+                if(View_Common.CurrentFloor.IsHeatPump == (int)FunType.HeatPumpWater && FloorCalculator.IsFirstBranchUnit(floor, branch))
                 {
                     continue;
                 }

@@ -351,7 +351,7 @@ namespace GarsaLin.Common
                 db = GetBranchUnitkW(_Floor, (int)HeatingCool.Cool, buTemp, true);
                 // IsHeatPump 3 picks between the mode-convert branch and the heat-recovery branch.
                 // 4 is the water type. Every other value uses Abnormal_Branch.
-                if (_Floor.IsHeatPump == 3)
+                if (_Floor.IsHeatPump == (int)FunType.HeatRecovery)
                 {
                     // A branch connected through a mode converter takes the indoor-unit branch
                     // model. Otherwise it takes the heat-recovery model.
@@ -364,7 +364,7 @@ namespace GarsaLin.Common
                         buTemp.Model = GetBranchModel(_Floor, db, BranchType.Heat_Recovery_Branch);
                     }
                 }
-                else if (_Floor.IsHeatPump == 4)
+                else if (_Floor.IsHeatPump == (int)FunType.HeatPumpWater)
                 {
                     //動態轉換母機(根據機種名稱來轉換雙管水機)
                     if (IsFirstBranchUnit(_Floor, buTemp))
@@ -554,7 +554,7 @@ namespace GarsaLin.Common
         {
             // Only water-type floors have a first branch chosen by outdoor unit. Other floor types
             // are left unchanged.
-            if (_Floor.IsHeatPump == 4)
+            if (_Floor.IsHeatPump == (int)FunType.HeatPumpWater)
             {
                 foreach (BranchUnit bxItem in _Floor.BranchUnitList)
                     if (IsFirstBranchUnit(_Floor, bxItem))

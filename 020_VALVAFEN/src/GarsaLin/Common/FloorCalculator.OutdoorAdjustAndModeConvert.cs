@@ -104,7 +104,7 @@ namespace GarsaLin.Common
                     FloorId = _Floor.FloorId,
                     FloorName = _Floor.FloorName,
                     Content = msgStr,
-                    UnitType = 0
+                    UnitType = (int)UnitType.odus
                 });
             }
 
@@ -184,7 +184,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = VALVAFEN.Comm.Localization.GetShonMsg("24036"),
-                            UnitType = 0
+                            UnitType = (int)UnitType.odus
                         });
                     }
                     else
@@ -205,7 +205,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = VALVAFEN.Comm.Localization.GetShonMsg("24036"),
-                            UnitType = 0
+                            UnitType = (int)UnitType.odus
                         });
                     }
                     else
@@ -239,7 +239,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = VALVAFEN.Comm.Localization.GetShonMsg("24036"),
-                            UnitType = 0
+                            UnitType = (int)UnitType.odus
                         });
                     }
                 }
@@ -345,7 +345,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = errorMsg,
-                            UnitType = 4
+                            UnitType = (int)UnitType.modeConvert
                         });
                         DrawConnectLines.ErrorConnectLineByConnectPoint(_Floor, currProject, item);
                     }
@@ -381,7 +381,7 @@ namespace GarsaLin.Common
                                             FloorId = _Floor.FloorId,
                                             FloorName = _Floor.FloorName,
                                             Content = errorMsg,
-                                            UnitType = 4
+                                            UnitType = (int)UnitType.modeConvert
                                         });
                                     }
                                 }
@@ -393,7 +393,7 @@ namespace GarsaLin.Common
                                         FloorId = _Floor.FloorId,
                                         FloorName = _Floor.FloorName,
                                         Content = errorMsg,
-                                        UnitType = 4
+                                        UnitType = (int)UnitType.modeConvert
                                     });
                                 }
                                 //选定的管道标识
@@ -448,7 +448,7 @@ namespace GarsaLin.Common
                                     FloorId = _Floor.FloorId,
                                     FloorName = _Floor.FloorName,
                                     Content = errorMsg,
-                                    UnitType = 4,
+                                    UnitType = (int)UnitType.modeConvert,
                                 });
                                 DrawConnectLines.ErrorConnectLineByConnectPoint(_Floor, currProject, item);
                             }
@@ -488,7 +488,7 @@ namespace GarsaLin.Common
                                         FloorId = _Floor.FloorId,
                                         FloorName = _Floor.FloorName,
                                         Content = errorMsg,
-                                        UnitType = 4
+                                        UnitType = (int)UnitType.modeConvert
                                     });
                                 }
                             }
@@ -500,7 +500,7 @@ namespace GarsaLin.Common
                                     FloorId = _Floor.FloorId,
                                     FloorName = _Floor.FloorName,
                                     Content = errorMsg,
-                                    UnitType = 4
+                                    UnitType = (int)UnitType.modeConvert
                                 });
                             }
                             DrawConnectLines.ErrorConnectLineByConnectPoint(_Floor, currProject, item);
@@ -550,7 +550,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = errorMsg,
-                            UnitType = 4
+                            UnitType = (int)UnitType.modeConvert
                         });
                     }
                 }
@@ -578,7 +578,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = errorMsg,
-                            UnitType = 4
+                            UnitType = (int)UnitType.modeConvert
                         });
                     }
                 }
@@ -606,7 +606,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = errorMsg,
-                            UnitType = 4
+                            UnitType = (int)UnitType.modeConvert
                         });
                     }
                 }
@@ -634,7 +634,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = errorMsg,
-                            UnitType = 4
+                            UnitType = (int)UnitType.modeConvert
                         });
                     }
                 }
@@ -715,7 +715,7 @@ namespace GarsaLin.Common
                                 FloorId = _Floor.FloorId,
                                 FloorName = _Floor.FloorName,
                                 Content = errorMsg,
-                                UnitType = 4
+                                UnitType = (int)UnitType.modeConvert
                             });
                             DrawConnectLines.ErrorConnectLineByConnectPoint(_Floor, currProject, item);
                         }
@@ -739,7 +739,7 @@ namespace GarsaLin.Common
                                     FloorId = _Floor.FloorId,
                                     FloorName = _Floor.FloorName,
                                     Content = errorMsg,
-                                    UnitType = 4
+                                    UnitType = (int)UnitType.modeConvert
                                 });
                                 DrawConnectLines.ErrorConnectLineByConnectPoint(_Floor, currProject, item);
                             }
@@ -761,7 +761,7 @@ namespace GarsaLin.Common
                                     FloorId = _Floor.FloorId,
                                     FloorName = _Floor.FloorName,
                                     Content = errorMsg,
-                                    UnitType = 4
+                                    UnitType = (int)UnitType.modeConvert
                                 });
                                 DrawConnectLines.ErrorConnectLineByConnectPoint(_Floor, currProject, item);
                             }
@@ -782,7 +782,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = errorMsg,
-                            UnitType = 4
+                            UnitType = (int)UnitType.modeConvert
                         });
                     }
                 }
@@ -797,7 +797,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = errorMsg,
-                            UnitType = 4
+                            UnitType = (int)UnitType.modeConvert
                         });
                     }
                 }
@@ -812,7 +812,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = errorMsg,
-                            UnitType = 4
+                            UnitType = (int)UnitType.modeConvert
                         });
                     }
                 }
@@ -827,7 +827,7 @@ namespace GarsaLin.Common
                             FloorId = _Floor.FloorId,
                             FloorName = _Floor.FloorName,
                             Content = errorMsg,
-                            UnitType = 4
+                            UnitType = (int)UnitType.modeConvert
                         });
                     }
                 }
@@ -855,7 +855,7 @@ namespace GarsaLin.Common
                                 FloorId = _Floor.FloorId,
                                 FloorName = _Floor.FloorName,
                                 Content = errorMsg,
-                                UnitType = 6
+                                UnitType = (int)UnitType.idus
                             });
                             View_Common.CurProjectInfo.AllSelectorError.Add(new UnitErrorMsg()
                             {

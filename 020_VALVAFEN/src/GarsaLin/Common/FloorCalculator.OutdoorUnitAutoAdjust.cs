@@ -158,7 +158,7 @@ namespace GarsaLin.Common
                     FloorId = _Floor.FloorId,
                     FloorName = _Floor.FloorName,
                     Content = strContent,
-                    UnitType = 0,
+                    UnitType = (int)VALVAFEN.Common.UnitType.odus,
                 });
                 return false;
             }
@@ -344,7 +344,7 @@ namespace GarsaLin.Common
                                             // IsHeatPump 3 selects the heat-recovery combining
                                             // fitting. Every other value uses the ordinary
                                             // combining fitting.
-                                            if (_Floor.IsHeatPump == 3)
+                                            if (_Floor.IsHeatPump == (int)VALVAFEN.Common.FunType.HeatRecovery)
                                             {
                                                 tempBranch.Model = GetBranchModel(_Floor, 0, VALVAFEN.Common.BranchType.Heat_Recovery_complex_Branch);
                                             }
@@ -465,7 +465,7 @@ namespace GarsaLin.Common
                                         {
                                             var tempBranch = branch;
 
-                                            if (_Floor.IsHeatPump == 3)
+                                            if (_Floor.IsHeatPump == (int)VALVAFEN.Common.FunType.HeatRecovery)
                                             {
                                                 tempBranch.Model = GetBranchModel(_Floor, 0, VALVAFEN.Common.BranchType.Heat_Recovery_complex_Branch);
                                             }
@@ -597,7 +597,7 @@ namespace GarsaLin.Common
                                         {
                                             var tempBranch = branch;
 
-                                            if (_Floor.IsHeatPump == 3)
+                                            if (_Floor.IsHeatPump == (int)VALVAFEN.Common.FunType.HeatRecovery)
                                             {
                                                 tempBranch.Model = GetBranchModel(_Floor, 0, VALVAFEN.Common.BranchType.Heat_Recovery_complex_Branch);
                                             }
@@ -711,7 +711,7 @@ namespace GarsaLin.Common
                     {
                         var tempBranch = branch;
 
-                        if (_Floor.IsHeatPump == 3)
+                        if (_Floor.IsHeatPump == (int)VALVAFEN.Common.FunType.HeatRecovery)
                         {
                             tempBranch.Model = GetBranchModel(_Floor, 0, VALVAFEN.Common.BranchType.Heat_Recovery_complex_Branch);
                         }
@@ -730,7 +730,7 @@ namespace GarsaLin.Common
                         FloorId = _Floor.FloorId,
                         FloorName = _Floor.FloorName,
                         Content = strContent,
-                        UnitType = 0,
+                        UnitType = (int)VALVAFEN.Common.UnitType.odus,
                     });
                     // No fitting model is an error on the outdoor unit but still returns true.
                     // Callers must inspect ErrorMsg to detect this case.
@@ -828,7 +828,7 @@ namespace GarsaLin.Common
                     {
                         var tempBranch = branch;
 
-                        if (_Floor.IsHeatPump == 3)
+                        if (_Floor.IsHeatPump == (int)VALVAFEN.Common.FunType.HeatRecovery)
                         {
                             tempBranch.Model = GetBranchModel(_Floor, 0, VALVAFEN.Common.BranchType.Heat_Recovery_complex_Branch);
                         }
@@ -847,7 +847,7 @@ namespace GarsaLin.Common
                         FloorId = _Floor.FloorId,
                         FloorName = _Floor.FloorName,
                         Content = strContent,
-                        UnitType = 0,
+                        UnitType = (int)VALVAFEN.Common.UnitType.odus,
                     });
                     // As with cooling, the error is recorded and true is returned.
                     return true;
@@ -950,7 +950,7 @@ namespace GarsaLin.Common
                     {
                         var tempBranch = branch;
 
-                        if (_Floor.IsHeatPump == 3)
+                        if (_Floor.IsHeatPump == (int)VALVAFEN.Common.FunType.HeatRecovery)
                         {
                             tempBranch.Model = GetBranchModel(_Floor, 0, VALVAFEN.Common.BranchType.Heat_Recovery_complex_Branch);
                         }
@@ -969,7 +969,7 @@ namespace GarsaLin.Common
                         FloorId = _Floor.FloorId,
                         FloorName = _Floor.FloorName,
                         Content = strContent,
-                        UnitType = 0,
+                        UnitType = (int)VALVAFEN.Common.UnitType.odus,
                     });
                     return true;
                 }

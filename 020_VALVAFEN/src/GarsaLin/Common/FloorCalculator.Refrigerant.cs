@@ -367,7 +367,7 @@ namespace GarsaLin.Common
             double rReslt = 0;
             // The water-based system (IsHeatPump 4) always uses methods A, D and E added together.
             // Every other mode goes through the Isstarded branches.
-            if (_Floor.IsHeatPump != 4)//非水机
+            if (_Floor.IsHeatPump != (int)FunType.HeatPumpWater)//非水机
             {
                 if (_Floor.Isstarded == 1)//首室
                 {
@@ -402,7 +402,7 @@ namespace GarsaLin.Common
                     rReslt = GetRefrigerantCalculate_A(_Floor) + GetRefrigerantCalculate_B(_Floor);
                 }
             }
-            else if (_Floor.IsHeatPump == 4)//水机
+            else if (_Floor.IsHeatPump == (int)FunType.HeatPumpWater)//水机
             {
                 rReslt = GetRefrigerantCalculate_A_HWater(_Floor) + GetRefrigerantCalculate_D_HWater(_Floor) + GetRefrigerantCalculate_E_HWater(_Floor);
             }
@@ -770,7 +770,7 @@ namespace GarsaLin.Common
             bool IsU = view_ODUS.OUT_Unit.Name.Trim().Contains("(U)");//修改为外机型号中选择U结尾
             if (IsU)
             {
-                if (_Floor.IsHeatPump == 3)
+                if (_Floor.IsHeatPump == (int)FunType.HeatRecovery)
                 {
                     iStepType = 5;
                 }

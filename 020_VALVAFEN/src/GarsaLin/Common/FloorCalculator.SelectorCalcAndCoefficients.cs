@@ -164,7 +164,7 @@ namespace GarsaLin.Common
                             }
 
                             //选配切换单元
-                            if (floor.IsHeatPump == 3)
+                            if (floor.IsHeatPump == (int)FunType.HeatRecovery)
                             {
                                 foreach (ModeConvertUnit mcUnit in floor.ModeConvertUnitList)
                                 {
@@ -304,7 +304,7 @@ namespace GarsaLin.Common
                             }
 
                             //选配切换单元
-                            if (floor.IsHeatPump == 3)
+                            if (floor.IsHeatPump == (int)FunType.HeatRecovery)
                             {
                                 foreach (ModeConvertUnit mcUnit in floor.ModeConvertUnitList)
                                 {

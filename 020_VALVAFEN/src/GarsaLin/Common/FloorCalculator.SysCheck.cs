@@ -226,7 +226,7 @@ namespace GarsaLin.Common
             // Any value other than 4 takes the standard limit set. A value of 4 takes the
             // hot-water limit set in the else branch, which chooses its limits by translator,
             // generator and outdoor model.
-            if (_Floor.IsHeatPump != 4)
+            if (_Floor.IsHeatPump != (int)FunType.HeatPumpWater)
             {
                 //本节点气管长度
                 double totallen1 = GetTotalPipeLength(_Floor, true);

@@ -294,7 +294,7 @@ namespace GarsaLin.Common
                 {
                     // When IsHeatPump is 4, the first branch unit may have no model, but all
                     // others need one.
-                    if ((View_Common.CurrentFloor.IsHeatPump == 4) && FloorCalculator.IsFirstBranchUnit(View_Common.CurrentFloor, bu))
+                    if ((View_Common.CurrentFloor.IsHeatPump == (int)FunType.HeatPumpWater) && FloorCalculator.IsFirstBranchUnit(View_Common.CurrentFloor, bu))
                     {
                         continue;
                     }
@@ -306,7 +306,7 @@ namespace GarsaLin.Common
 
                 foreach (BranchUnit bu in View_Common.CurrentFloor.BranchTUnitList)
                 {
-                    if ((View_Common.CurrentFloor.IsHeatPump == 4) && FloorCalculator.IsFirstBranchUnit(View_Common.CurrentFloor, bu))
+                    if ((View_Common.CurrentFloor.IsHeatPump == (int)FunType.HeatPumpWater) && FloorCalculator.IsFirstBranchUnit(View_Common.CurrentFloor, bu))
                     {
                         continue;
                     }

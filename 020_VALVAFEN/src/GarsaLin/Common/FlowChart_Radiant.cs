@@ -282,7 +282,7 @@ namespace GarsaLin.Common
             foreach (var bU in View_Common.CurrentFloor.BranchUnitList)
             {
                 // When IsHeatPump is 4, the first branch unit is exempt from needing a model.
-                if (View_Common.CurrentFloor.IsHeatPump == 4 && FloorCalculator.IsFirstBranchUnit(View_Common.CurrentFloor, bU))
+                if (View_Common.CurrentFloor.IsHeatPump == (int)VALVAFEN.Common.FunType.HeatPumpWater && FloorCalculator.IsFirstBranchUnit(View_Common.CurrentFloor, bU))
                 {
                     continue;
                 }

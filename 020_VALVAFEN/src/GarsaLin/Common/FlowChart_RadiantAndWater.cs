@@ -334,7 +334,7 @@ namespace GarsaLin.Common
             {
                 // On heat pump type 4, the first branch unit is exempt from needing a model. Every
                 // other branch unit must have one.
-                if (View_Common.CurrentFloor.IsHeatPump == 4 && FloorCalculator.IsFirstBranchUnit(View_Common.CurrentFloor, item))
+                if (View_Common.CurrentFloor.IsHeatPump == (int)FunType.HeatPumpWater && FloorCalculator.IsFirstBranchUnit(View_Common.CurrentFloor, item))
                 {
 
                 }

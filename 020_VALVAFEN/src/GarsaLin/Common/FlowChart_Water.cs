@@ -291,7 +291,7 @@ namespace GarsaLin.Common
             {
                 // When IsHeatPump is 4, the first branch unit may have no model; every other
                 // branch must have one.
-                if (View_Common.CurrentFloor.IsHeatPump == 4 && FloorCalculator.IsFirstBranchUnit(View_Common.CurrentFloor, bU))
+                if (View_Common.CurrentFloor.IsHeatPump == (int)VALVAFEN.Common.FunType.HeatPumpWater && FloorCalculator.IsFirstBranchUnit(View_Common.CurrentFloor, bU))
                 {
                     continue;
                 }

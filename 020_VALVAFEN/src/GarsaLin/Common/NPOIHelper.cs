@@ -669,7 +669,7 @@ namespace GarsaLin.Common
                             {
                                 // Value 4 for IsHeatPump selects the Piping 2, 3 or 4 layouts; any
                                 // other value keeps the plain Piping sheet.
-                                if (listfloor[i].IsHeatPump != 4)
+                                if (listfloor[i].IsHeatPump != (int)FunType.HeatPumpWater)
                                 {
                                     workbook.RemoveSheetAt(workbook.GetSheetIndex("Piping 2"));
                                     workbook.RemoveSheetAt(workbook.GetSheetIndex("Piping 3"));
@@ -707,7 +707,7 @@ namespace GarsaLin.Common
                             else
                             {
                                 //复制表单
-                                if (listfloor[i].IsHeatPump != 4)
+                                if (listfloor[i].IsHeatPump != (int)FunType.HeatPumpWater)
                                 {
                                     // With several floors, a full set of six sheets is cloned per
                                     // floor and the templates are removed afterwards.

@@ -1141,7 +1141,7 @@ namespace GarsaLin.Common
                 {
                     // IsHeatPump 3 and 4 choose different size tables. A combination of several
                     // outdoor models (rows in ImgItemsList) uses its own Type.
-                    if (floor.IsHeatPump == 3)
+                    if (floor.IsHeatPump == (int)FunType.HeatRecovery)
                     {
                         if (odus_first.ImgItemsList.Rows.Count > 0)
                         {
@@ -1152,7 +1152,7 @@ namespace GarsaLin.Common
                             drTmp = GetOdusTubeTieRow(floor, odusCap, 1);
                         }
                     }
-                    else if (floor.IsHeatPump == 4)
+                    else if (floor.IsHeatPump == (int)FunType.HeatPumpWater)
                     {
                         drTmp = GetOdusTubeTieRow(floor, odusCap, 7);
                     }
@@ -1367,7 +1367,7 @@ namespace GarsaLin.Common
                         }
                         else
                         {
-                            if (floor.IsHeatPump == 4)
+                            if (floor.IsHeatPump == (int)FunType.HeatPumpWater)
                             {
                                 if (!bNoTranslator)
                                 {
@@ -1388,7 +1388,7 @@ namespace GarsaLin.Common
                         // second inlet uses "_2".
                         a["LOCATION"] = odus_first.OUT_Unit.SystemNum + "_1";
 
-                        if (floor.IsHeatPump == 4)
+                        if (floor.IsHeatPump == (int)FunType.HeatPumpWater)
                         {
                             a[strLiquidColumnName] = liquidSize;
                             a["GASLOW"] = gasSize;
@@ -1441,14 +1441,14 @@ namespace GarsaLin.Common
                             DataRow drTube = null;
                             drTmp = null;
 
-                            if (floor.IsHeatPump == 3 || floor.IsHeatPump == 4)
+                            if (floor.IsHeatPump == (int)FunType.HeatRecovery || floor.IsHeatPump == (int)FunType.HeatPumpWater)
                             {
                                 if (drTube == null)
                                 {
                                     drTube = GetOdusTubeTieRow(floor, capTmp, 2);
                                 }
 
-                                if (drTmp == null && floor.IsHeatPump == 3)
+                                if (drTmp == null && floor.IsHeatPump == (int)FunType.HeatRecovery)
                                 {
                                     drTmp = GetOdusTubeTieRow(floor, capTmp, 8);
                                 }
@@ -1543,7 +1543,7 @@ namespace GarsaLin.Common
                                 // from models 1+2+3.
                                 if (i > 0)
                                 {
-                                    if (floor.IsHeatPump == 3)
+                                    if (floor.IsHeatPump == (int)FunType.HeatRecovery)
                                     {
                                         odus.BranchsOfOdus[i - 1].Model = FloorCalculator.GetBranchModel(floor, odusBranchCap, BranchType.Heat_Recovery_complex_Branch);
                                     }
@@ -1562,7 +1562,7 @@ namespace GarsaLin.Common
                                 DataRow drTube = null;
                                 drTmp = null;
 
-                                if (floor.IsHeatPump == 3 || floor.IsHeatPump == 4)
+                                if (floor.IsHeatPump == (int)FunType.HeatRecovery || floor.IsHeatPump == (int)FunType.HeatPumpWater)
                                 {
                                     if (drTube == null)
                                     {
@@ -2066,7 +2066,7 @@ namespace GarsaLin.Common
                     else
                     {
                         drTmp = null;
-                        if (floor.IsHeatPump == 3)
+                        if (floor.IsHeatPump == (int)FunType.HeatRecovery)
                         {
                             // In IsHeatPump 3, a branch with a mode converter in its subtree uses
                             // the Type 2 table.
@@ -2079,7 +2079,7 @@ namespace GarsaLin.Common
                                 drTmp = GetIdusBranchTubeTieRowBykW(floor, kw, 1);
                             }
                         }
-                        else if (floor.IsHeatPump == 4)
+                        else if (floor.IsHeatPump == (int)FunType.HeatPumpWater)
                         {
                             drTmp = GetIdusBranchTubeTieRowBykW(floor, kw, 12);
                         }
@@ -2249,7 +2249,7 @@ namespace GarsaLin.Common
                             drTmp = null;
                             // In IsHeatPump 3 and 4, a parent kind not listed leaves drTmp null,
                             // so SIZE is empty even with a known kW.
-                            if (floor.IsHeatPump == 3)
+                            if (floor.IsHeatPump == (int)FunType.HeatRecovery)
                             {
                                 if (idac.connectPointList.Find(c => c.Position == "entrance").tailUnit.conUnitName == "modeconvert")
                                 {
@@ -2260,7 +2260,7 @@ namespace GarsaLin.Common
                                     drTmp = GetIdusBranchTubeTieRowBykW(floor, kw, 3);
                                 }
                             }
-                            else if (floor.IsHeatPump == 4)
+                            else if (floor.IsHeatPump == (int)FunType.HeatPumpWater)
                             {
                                 if (idac.connectPointList.Find(c => c.Position == "entrance").tailUnit.conUnitName == "branch")
                                 {
@@ -2677,7 +2677,7 @@ namespace GarsaLin.Common
                 #endregion
                 // The size step-up for long runs applies only to IsHeatPump 4, and only after all
                 // rows exist.
-                if (floor.IsHeatPump == 4)
+                if (floor.IsHeatPump == (int)FunType.HeatPumpWater)
                 {
                     UpdatePipingDia(floor, DataSource);
                 }

@@ -266,7 +266,7 @@ namespace GarsaLin.Project
                 // IsHeatPump 4 selects the water-source layout. Any other value gets the standard
                 // limit rows. Each row shows a limit in column three and this floor's actual value
                 // in column four.
-                if (floor.IsHeatPump != 4)//不是水冷机组时
+                if (floor.IsHeatPump != (int)rac.FunType.HeatPumpWater)//不是水冷机组时
                 {
                     double tplLen = FloorCalculator.GetMinTotalPipingLength(floor, true);
                     double actualTotalLen = floor.TotalPipeActualLength.ToOutputUnit(UnitCode.LengthUnit);

@@ -90,7 +90,7 @@ namespace GarsaLin.Test
                 // Only the first floor is used; its IsHeatPump value 4 selects the hot-water
                 // checks (enum values 50 and above), any other value the rest.
                 floor = View_Common.CurProjectInfo.AllFloor[0];
-                if (floor.IsHeatPump != 4)
+                if (floor.IsHeatPump != (int)VALVAFEN.Common.FunType.HeatPumpWater)
                 {
                     FuncCheckListBox.DataSource = PipingTestHelper.getFunc(false);
                     FuncCheckListBox.DisplayMember = "Dec";

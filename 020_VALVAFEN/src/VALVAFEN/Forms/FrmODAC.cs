@@ -346,7 +346,7 @@ namespace VALVAFEN.Forms
                     {
                         // Heat-recovery floors (IsHeatPump 3) get heat-recovery branches. All
                         // others get the Abnormal_Branch type.
-                        if (CurrentFloor.IsHeatPump == 3)
+                        if (CurrentFloor.IsHeatPump == (int)FunType.HeatRecovery)
                         {
                             item.Model = FloorCalculator.GetBranchModel(CurrentFloor, 0, Common.BranchType.Heat_Recovery_Branch);
                         }
@@ -356,7 +356,7 @@ namespace VALVAFEN.Forms
                         }
                     }
                     #region Mode Convert 5,ode convert
-                    if (CurrentFloor.IsHeatPump == 3)
+                    if (CurrentFloor.IsHeatPump == (int)FunType.HeatRecovery)
                     {
                         foreach (var item in CurrentFloor.ModeConvertUnitList)
                         {

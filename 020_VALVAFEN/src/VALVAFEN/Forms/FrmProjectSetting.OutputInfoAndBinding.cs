@@ -116,7 +116,7 @@ namespace VALVAFEN.Forms
             int waterIndex;
             // WaterHeaterType and the combined label are set only when IsHeatPump is 4. Any other
             // value leaves WaterHeaterType untouched.
-            if (_CurrFloor.IsHeatPump == 4)
+            if (_CurrFloor.IsHeatPump == (int)FunType.HeatPumpWater)
             {
                 // The three-box case must be tested before the two-box cases, or it would match
                 // AC+Water first. Resulting index values: AC only or no match gives 0, AC+Water
@@ -188,7 +188,7 @@ namespace VALVAFEN.Forms
             sb.Append(tmp_template5 + " : " + _CurrFloor.AllocationRate + "\r\n");
             // The same condition as above, so the water-heater line appears only when
             // WaterHeaterType was just written.
-            if (_CurrFloor.IsHeatPump == 4)
+            if (_CurrFloor.IsHeatPump == (int)FunType.HeatPumpWater)
             {
                 sb.Append(ttp_template18 + " : " + waterHeater + "\r\n");
             }

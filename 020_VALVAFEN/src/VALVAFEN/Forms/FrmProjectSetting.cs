@@ -502,7 +502,7 @@ namespace VALVAFEN.Forms
                 this.kcb_BuildingType.SelectedValue = Utiltity.ConvertInt(_Floor.BuildingFunctionType);
                 // The water-type group is only shown for type 4. Check boxes are only set, never
                 // cleared, so ticks from earlier stay.
-                if (_Floor.IsHeatPump == 4)
+                if (_Floor.IsHeatPump == (int)FunType.HeatPumpWater)
                 {
                     this.grbWaterType.Visible = true;
                     int type = _Floor.WaterHeaterType;

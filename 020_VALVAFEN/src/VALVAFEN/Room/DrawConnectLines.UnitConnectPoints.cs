@@ -722,7 +722,7 @@ namespace VALVAFEN.Room
                     unit.connectPointList.Add(item);
                     // Only when the current floor's IsHeatPump value is 4 does a second exit get
                     // added, 16 units above the first. With any other value there is one exit.
-                    if (ModelView.View_Common.CurrentFloor.IsHeatPump == 4)
+                    if (ModelView.View_Common.CurrentFloor.IsHeatPump == (int)FunType.HeatPumpWater)
                     {
                         item = new ConnectPoint();
                         unit2 = new CorrespondUnit();
