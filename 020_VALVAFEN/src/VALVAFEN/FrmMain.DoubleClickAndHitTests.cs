@@ -89,7 +89,7 @@ namespace VALVAFEN
                         // strCurrChooseACGroup. It opens only while a room is chosen.
                         foreach (IxdaRa.Resolution acgroup in acGroupList)
                         {
-                            IxdaRa.Resolution resol = (IxdaRa.Resolution)acgroup;
+                            IxdaRa.Resolution resol = acgroup;
                             if (resol.Level == strCurrChooseACGroup && currChooseRoom != null)
                             {
                                 //将匹配的连接点还原
@@ -329,7 +329,7 @@ namespace VALVAFEN
                                     // direct indoor-unit case.
                                     foreach (IxdaRa.Resolution acgroup in acGroupList)
                                     {
-                                        IxdaRa.Resolution resol = (IxdaRa.Resolution)acgroup;
+                                        IxdaRa.Resolution resol = acgroup;
                                         if (resol.Level == strCurrChooseACGroup)
                                         {
                                             //将匹配的连接点还原

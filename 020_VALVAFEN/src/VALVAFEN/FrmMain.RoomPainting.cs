@@ -373,7 +373,7 @@ namespace VALVAFEN
                     //绘制水箱水管
                     foreach (WaterTankUnit branchUnit in currChooseFloor.WaterTankUnitList)
                     {
-                        WaterTankUnit wt = branchUnit as WaterTankUnit;
+                        WaterTankUnit wt = branchUnit;
                         WaterPipeLinkUnit link = wt.WaterPipeLinkUnit;
                         // Tanks without a pipe link are skipped. The link is culled by its own
                         // rectangle, not the tank's.

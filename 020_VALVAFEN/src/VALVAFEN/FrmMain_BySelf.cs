@@ -249,7 +249,7 @@ namespace VALVAFEN
                     sb = new SolidBrush(Color.Black);
                     if (strMode == "")
                     {
-                        VALVAFEN.ACSystem.RadiantFloorHeatingUnit rfUnit = floorHeat as VALVAFEN.ACSystem.RadiantFloorHeatingUnit;
+                        VALVAFEN.ACSystem.RadiantFloorHeatingUnit rfUnit = floorHeat;
                         //绘制型号
                         strMode = rfUnit.Model;
                         // With more than one floor-heating unit, the model label goes at the
@@ -296,7 +296,7 @@ namespace VALVAFEN
                 {
                     foreach (VALVAFEN.ACSystem.ConnectPoint conpoints in lnUnit.connectPointList)
                     {
-                        VALVAFEN.ACSystem.ConnectPoint cp = (VALVAFEN.ACSystem.ConnectPoint)conpoints;
+                        VALVAFEN.ACSystem.ConnectPoint cp = conpoints;
                         // Connection points whose tail point is empty are not linked yet and are
                         // skipped.
                         if (cp.tailUnit.tailPoint.IsEmpty) continue;
@@ -308,7 +308,7 @@ namespace VALVAFEN
                 {
                     foreach (VALVAFEN.ACSystem.ConnectPoint conpoints in odac.connectPointList)
                     {
-                        VALVAFEN.ACSystem.ConnectPoint cp = (VALVAFEN.ACSystem.ConnectPoint)conpoints;
+                        VALVAFEN.ACSystem.ConnectPoint cp = conpoints;
                         if (cp.tailUnit.tailPoint.IsEmpty) continue;
                         VALVAFEN.Room.DrawConnectLines.PaintLines(g, cp, cp.tailUnit, currProject, floor, odac, panel1.Size, true);
 

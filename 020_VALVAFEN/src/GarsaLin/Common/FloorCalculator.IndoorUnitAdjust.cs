@@ -74,7 +74,7 @@ namespace GarsaLin.Common
                         int i = 0;
                         foreach (BranchUnit u in _Floor.BranchUnitList)
                         {
-                            BranchUnit unit = u as BranchUnit;
+                            BranchUnit unit = u;
                             if (i < unit.Num)
                             {
                                 i = unit.Num;
@@ -131,7 +131,7 @@ namespace GarsaLin.Common
                         int i = 0;
                         foreach (BranchUnit u in _Floor.BranchUnitList)
                         {
-                            BranchUnit unit = u as BranchUnit;
+                            BranchUnit unit = u;
                             if (i < unit.Num)
                             {
                                 i = unit.Num;

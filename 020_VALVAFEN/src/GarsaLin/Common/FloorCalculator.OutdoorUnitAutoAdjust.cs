@@ -170,7 +170,7 @@ namespace GarsaLin.Common
             // Candidates are limited to the series picked by the adjust type buttons (FrmAdjustType,
             // saved as AdjustType): tag "1" maps to sType 0 and tag "0" to 8. Only rows with
             // TypeFAC 1 qualify.
-            var odusLstTmp = odusLst.FindAll(o => (int)o.sType == (project.AdjustType == 1 ? 0 : 8) && o.TypeFAC == 1);
+            var odusLstTmp = odusLst.FindAll(o => o.sType == (project.AdjustType == 1 ? 0 : 8) && o.TypeFAC == 1);
 
             // All four totals are first divided by the capacity percent and then multiplied by the
             // project factor. For example, 100 / 1.3 x 1.1 = 84.62. The same scaling keeps
@@ -648,7 +648,7 @@ namespace GarsaLin.Common
                     // 10, so it is kept for a load of 60, since 90 >= 60 and 10 <= 120.
                     if (((o.CoolCap - (double)o.CoolCap * dModifyA_C * dModifyB_C * dModifyC_C) > 2 * VALVAFEN.Common.Utiltity.ConvertDouble(douFloorCooling_final, 2) ||
                         !(VALVAFEN.Common.Utiltity.ConvertDouble(o.CoolCap * dModifyA_C * dModifyB_C * dModifyC_C, 2) >= VALVAFEN.Common.Utiltity.ConvertDouble(douFloorCooling_final, 2))) ||
-                        (int)o.MA2 == 0)
+                        o.MA2 == 0)
                     {
                         return;
                     }
@@ -753,7 +753,7 @@ namespace GarsaLin.Common
                     {
                         if (((o.HeatCap - (double)o.HeatCap * dModifyA_H * dModifyB_H * dModifyC_H) > 2 * VALVAFEN.Common.Utiltity.ConvertDouble(totalFloorBurthenHeating, 2) ||
                             !(VALVAFEN.Common.Utiltity.ConvertDouble(o.HeatCap * dModifyA_H * dModifyB_H * dModifyC_H, 2) >= VALVAFEN.Common.Utiltity.ConvertDouble(totalFloorBurthenHeating, 2))) ||
-                            (int)o.MA2 == 0)
+                            o.MA2 == 0)
                         {
                             return;
                         }
@@ -768,7 +768,7 @@ namespace GarsaLin.Common
                     {
                         if (((o.HeatCap - (double)o.HeatCap * dModifyA_H * dModifyB_H * dModifyC_H) > 2 * VALVAFEN.Common.Utiltity.ConvertDouble(douTotalFloorBurthenRoomMaxHeat, 2) ||
                             !(VALVAFEN.Common.Utiltity.ConvertDouble(o.HeatCap * dModifyA_H * dModifyB_H * dModifyC_H, 2) >= VALVAFEN.Common.Utiltity.ConvertDouble(douTotalFloorBurthenRoomMaxHeat, 2))) ||
-                            (int)o.MA2 == 0)
+                            o.MA2 == 0)
                         {
                             return;
                         }
@@ -875,14 +875,14 @@ namespace GarsaLin.Common
                 {
                     if (((o.CoolCap - (double)o.CoolCap * dModifyA_C * dModifyB_C * dModifyC_C) > 2 * VALVAFEN.Common.Utiltity.ConvertDouble(douFloorCooling_final, 2) ||
                     !(VALVAFEN.Common.Utiltity.ConvertDouble(o.CoolCap * dModifyA_C * dModifyB_C * dModifyC_C, 2) >= VALVAFEN.Common.Utiltity.ConvertDouble(douFloorCooling_final, 2))) ||
-                    (int)o.MA2 == 0)
+                    o.MA2 == 0)
                     {
                         return;
                     }
 
                     if (((o.HeatCap - (double)o.HeatCap * dModifyA_H * dModifyB_H * dModifyC_H) > 2 * VALVAFEN.Common.Utiltity.ConvertDouble(douFloorHeating_final, 2) ||
                     !(VALVAFEN.Common.Utiltity.ConvertDouble(o.HeatCap * dModifyA_H * dModifyB_H * dModifyC_H, 2) >= VALVAFEN.Common.Utiltity.ConvertDouble(douFloorHeating_final, 2))) ||
-                    (int)o.MA2 == 0)
+                    o.MA2 == 0)
                     {
                         return;
                     }

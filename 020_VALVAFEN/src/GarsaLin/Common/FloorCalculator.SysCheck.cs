@@ -245,7 +245,7 @@ namespace GarsaLin.Common
                     {
                         // The limit is converted to the project's length unit and given its symbol
                         // before being placed in the message.
-                        errmsg = string.Format(Localization.GetShonMsg("24019"), ((double)maxlendb).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24019"), maxlendb.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24019, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -261,7 +261,7 @@ namespace GarsaLin.Common
                     double maxlendb = Utiltity.ConvertDouble(maxlen2);
                     if (RNleng > maxlendb)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24020"), ((double)maxlendb).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24020"), maxlendb.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24020, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -277,7 +277,7 @@ namespace GarsaLin.Common
                     double hr2db = Utiltity.ConvertDouble(hr2);
                     if (HRleng > hr2db)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24021"), ((double)hr2db).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24021"), hr2db.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24021, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -296,7 +296,7 @@ namespace GarsaLin.Common
                     {
                         double hr4db = Utiltity.ConvertDouble(hr4);
 
-                        errmsg = string.Format(Localization.GetShonMsg("24022"), ((double)hr4db).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24022"), hr4db.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24022, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -318,7 +318,7 @@ namespace GarsaLin.Common
                     // is, the total minus the first-branch part.
                     if (RNleng - minlen6 > maxlen55)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24023"), ((double)maxlen55).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit), ((double)realmaxlen5BDB).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24023"), maxlen55.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit), realmaxlen5BDB.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24023, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                         #region add：在最高室内机背景颜色提示该室内机
                         // The same error is also attached to each indoor unit recorded as actually
@@ -327,7 +327,7 @@ namespace GarsaLin.Common
                         List<View_IDUS> list = mdicActualFarestIDAC[_Floor];
                         foreach (View_IDUS item in list)
                         {
-                            View_IDUS idus = item as View_IDUS;
+                            View_IDUS idus = item;
                             idus.IN_Unit.ErrorMsg.Add(new UnitErrorMsg { Id = 24023, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                         }
                         #endregion
@@ -349,7 +349,7 @@ namespace GarsaLin.Common
                     double maxlen88 = Utiltity.ConvertDouble(fh6);
                     if (maxfallIDUH > maxlen88)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24025"), ((double)maxlen88).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24025"), maxlen88.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24025, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -365,7 +365,7 @@ namespace GarsaLin.Common
                     // a breach, while any positive minimum never is.
                     if (minfallIDUH < 0 && Math.Abs(minfallIDUH) > maxlen88)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24024"), ((double)maxlen88).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24024"), maxlen88.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24024, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -390,7 +390,7 @@ namespace GarsaLin.Common
 
                     if (fallH > maxlen88)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24026"), ((double)maxlen88).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24026"), maxlen88.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24026, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -403,7 +403,7 @@ namespace GarsaLin.Common
                     // Rounded to 2 decimals before comparing, as with the total length check.
                     if (Utiltity.ConvertDouble(minlen6, 2) > maxlen)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24027"), ((double)maxlen).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24027"), maxlen.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24027, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -419,7 +419,7 @@ namespace GarsaLin.Common
                         if (e1012 != "-")
                         {
                             double maxlen = Utiltity.ConvertDouble(e1012);
-                            errmsg = string.Format(Localization.GetShonMsg("24029"), ((double)maxlen).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                            errmsg = string.Format(Localization.GetShonMsg("24029"), maxlen.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                             _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24029, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                         }
                     }
@@ -469,7 +469,7 @@ namespace GarsaLin.Common
                     double maxlen4 = Utiltity.ConvertDouble(lendc3);
                     if (totallen > maxlen4)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24019"), ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24019"), maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24019, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -502,7 +502,7 @@ namespace GarsaLin.Common
                     double maxlen10 = Utiltity.ConvertDouble(lendc9);
                     if (lendc10 > maxlen10)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24020"), ((double)maxlen10).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24020"), maxlen10.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24020, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -537,7 +537,7 @@ namespace GarsaLin.Common
                     double maxlen11 = Utiltity.ConvertDouble(lendc12);
                     if (lendc11 > maxlen11)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24021"), ((double)maxlen11).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24021"), maxlen11.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24021, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -591,7 +591,7 @@ namespace GarsaLin.Common
 
                     if (lendc31 > maxlen31)
                     {
-                        errmsg = string.Format(errFormat, ((double)maxlen31).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(errFormat, maxlen31.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = errorId, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -608,7 +608,7 @@ namespace GarsaLin.Common
 
                     if (!result33)
                     {
-                        errmsg = string.Format(errFormat, ((double)maxlen31).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(errFormat, maxlen31.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = errorId, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -687,7 +687,7 @@ namespace GarsaLin.Common
                         // The amount over the limit, rounded to 2 decimals, is the second value in
                         // the message.
                         double realAC = Utiltity.ConvertDouble(lendc4 - maxlen4, 2);
-                        errmsg = string.Format(errFormat, ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit), ((double)realAC).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(errFormat, maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit), realAC.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
 
                         if (lendc4 > maxlen4)
                         {
@@ -700,7 +700,7 @@ namespace GarsaLin.Common
 
                             foreach (View_IDUS item in list)
                             {
-                                View_IDUS idus = item as View_IDUS;
+                                View_IDUS idus = item;
                                 idus.IN_Unit.ErrorMsg.Add(new UnitErrorMsg { Id = errorId, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                             }
 
@@ -735,7 +735,7 @@ namespace GarsaLin.Common
                     double maxlen4 = Utiltity.ConvertDouble(lendc3);
                     if (lendc4 > maxlen4)
                     {
-                        errmsg = string.Format(errFormat, ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(errFormat, maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = errorId, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -763,7 +763,7 @@ namespace GarsaLin.Common
                     double maxlen4 = Utiltity.ConvertDouble(lendc3);
                     if (lendc4 > maxlen4)
                     {
-                        errmsg = string.Format(errFormat, ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(errFormat, maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = errorId, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -790,7 +790,7 @@ namespace GarsaLin.Common
                     double maxlen4 = Utiltity.ConvertDouble(lendc3);
                     if (lendc4 > maxlen4)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24022"), ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24022"), maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24022, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -818,7 +818,7 @@ namespace GarsaLin.Common
                         if (lendc3 != "-")
                         {
                             double maxlen = Utiltity.ConvertDouble(lendc3);
-                            errmsg = string.Format(Localization.GetShonMsg("24029"), ((double)maxlen).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                            errmsg = string.Format(Localization.GetShonMsg("24029"), maxlen.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                             _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24029, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                         }
                     }
@@ -855,7 +855,7 @@ namespace GarsaLin.Common
                     double maxlen4 = Utiltity.ConvertDouble(lendc3);
                     if (lendc4 > maxlen4)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24025"), ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24025"), maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24025, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -888,7 +888,7 @@ namespace GarsaLin.Common
                     // breach.
                     if (lendc4 < 0 && Math.Abs(lendc4) > maxlen4)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg("24024"), ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg("24024"), maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = 24024, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -931,7 +931,7 @@ namespace GarsaLin.Common
                     double maxlen4 = Utiltity.ConvertDouble(lendc3);
                     if (lendc4 > maxlen4)
                     {
-                        errmsg = string.Format(Localization.GetShonMsg(tt1), ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(Localization.GetShonMsg(tt1), maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         // The id is parsed from the same code string used to fetch the message
                         // text, so the two stay paired.
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = Utiltity.ConvertInt(tt1), FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
@@ -971,7 +971,7 @@ namespace GarsaLin.Common
                     double maxlen4 = Utiltity.ConvertDouble(lendc3);
                     if (lendc4 > maxlen4)
                     {
-                        errmsg = string.Format(errFormat, ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(errFormat, maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = errorId, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -990,7 +990,7 @@ namespace GarsaLin.Common
 
                     if (!check)
                     {
-                        errmsg = string.Format(errFormat, ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(errFormat, maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = errorId, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                     #endregion
@@ -1023,7 +1023,7 @@ namespace GarsaLin.Common
                     double maxlen4 = Utiltity.ConvertDouble(lendc3);
                     if (lendc4 > maxlen4)
                     {
-                        errmsg = string.Format(errFormat, ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(errFormat, maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = errorId, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }
@@ -1056,7 +1056,7 @@ namespace GarsaLin.Common
                     double maxlen4 = Utiltity.ConvertDouble(lendc3);
                     if (lendc4 > maxlen4)
                     {
-                        errmsg = string.Format(errFormat, ((double)maxlen4).ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
+                        errmsg = string.Format(errFormat, maxlen4.ToOutputUnit(UnitCode.LengthUnit) + UnitConversion.GetUnitSymbol(UnitCode.LengthUnit));
                         _Floor.ErrorMsg.Add(new UnitErrorMsg { Id = errorId, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 7 });
                     }
                 }

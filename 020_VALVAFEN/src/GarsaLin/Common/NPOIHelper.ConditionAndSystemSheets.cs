@@ -263,7 +263,7 @@ namespace GarsaLin.Common
                 string strUnitFlag = ru.UnitFlag;
                 foreach (View_IDUS viewitem in ru.ListViewIDUS)
                 {
-                    View_IDUS item = viewitem as View_IDUS;
+                    View_IDUS item = viewitem;
                     // Fresh-air units (IsNewWind 1) are held back for their own block further
                     // down. Kit units (IsNewWind 2) are skipped because OutputAHUKitToexcel writes
                     // them. Only ordinary indoor units reach the rows below.
@@ -439,7 +439,7 @@ namespace GarsaLin.Common
                     //  遍历所有的室内机，将选择的室内机列表写入Run
                     foreach (View_IDUS viewitem in lstNewIDUS)
                     {
-                        View_IDUS item = viewitem as View_IDUS;
+                        View_IDUS item = viewitem;
                         if (item.SelectedModelItem != null)
                         {
                             AlteVan.db5DataSet.idusRow row = item.GetSelectModelItem();

@@ -671,11 +671,11 @@ namespace GarsaLin.Common
             {
                 // The casts assume groupIdusList is a List<GroupIdus>. Any other runtime type
                 // throws InvalidCastException.
-                if (project.groupIdusList != null && ((List<VALVAFEN.Forms.GroupIdus>)project.groupIdusList).Count() > 0)
+                if (project.groupIdusList != null && project.groupIdusList.Count() > 0)
                 {
                     // A group entry counts only when its ControlModel is not the literal text
                     // "null" and its AreaId matches a room on this floor.
-                    var Groups = ((List<VALVAFEN.Forms.GroupIdus>)project.groupIdusList).Where(p => p.ControlModel != "null" && currChooseFloor.RoomUnitList.Exists(r => r.AreaId.Equals(p.AreaId.ToString()))).GroupBy(item => item.GroupId);
+                    var Groups = project.groupIdusList.Where(p => p.ControlModel != "null" && currChooseFloor.RoomUnitList.Exists(r => r.AreaId.Equals(p.AreaId.ToString()))).GroupBy(item => item.GroupId);
                     if (Groups != null && (Groups.Count() > 0))
                     {
                         foreach (IGrouping<Guid, GroupIdus> itemControls in Groups)

@@ -1125,7 +1125,7 @@ namespace GarsaLin.Common
                 // method returns with the table already cleared, so every lookup then finds
                 // nothing for any floor.
                 View_ODUS odus_first = floor.ViewODUSList[0];
-                db5DataSet.odusRow first = odus_first.GetSelectModelItem() as db5DataSet.odusRow;
+                db5DataSet.odusRow first = odus_first.GetSelectModelItem();
                 if (first == null)
                 {
                     return;

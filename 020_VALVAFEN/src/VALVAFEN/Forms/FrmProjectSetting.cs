@@ -101,7 +101,7 @@ namespace VALVAFEN.Forms
                         mProjectOld = _project.Clone() as ProjectInfo;
                         foreach (Floor flr in mProjectOld.AllFloor)
                         {
-                            Floor floor = flr as Floor;
+                            Floor floor = flr;
                             // Floors are matched to the main view's current floor by FloorId. The
                             // loop stops at the first match.
                             if (floor.FloorId == VALVAFEN.ModelView.View_Common.CurrentFloor.FloorId)
@@ -118,7 +118,7 @@ namespace VALVAFEN.Forms
                     project = SerializerHelper<ProjectInfo>.XmlDeserializeStr(xml);
                     foreach (Floor flr in project.AllFloor)
                     {
-                        Floor floor = flr as Floor;
+                        Floor floor = flr;
                         // Floors are matched here by FloorId too, but the loop does not stop
                         // early. If two floors share the id, the last one becomes CurrFloor.
                         if (floor.FloorId == VALVAFEN.ModelView.View_Common.CurrentFloor.FloorId)

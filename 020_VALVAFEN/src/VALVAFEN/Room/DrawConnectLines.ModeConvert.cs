@@ -570,19 +570,19 @@ namespace VALVAFEN.Room
             }
             else if (unit.Corner == 90)
             {
-                newPoint.X += (int)(unit.Width / 2);
+                newPoint.X += unit.Width / 2;
                 newPoint.Y += unit.Length;
                 unit.connectPointList[0].conUnitTowards = "up";
             }
             else if (unit.Corner == 180)
             {
                 newPoint.X += unit.Width;
-                newPoint.Y += (int)(unit.Length / 2);
+                newPoint.Y += unit.Length / 2;
                 unit.connectPointList[0].conUnitTowards = "right";
             }
             else if (unit.Corner == 270)
             {
-                newPoint.X += (int)(unit.Width / 2);
+                newPoint.X += unit.Width / 2;
                 unit.connectPointList[0].conUnitTowards = "down";
             }
 
