@@ -186,7 +186,7 @@ namespace GarsaLin.Common
                     // repeated runs keep a single copy of it.
                     if (!modeData.ErrorMsg.Any(item => item.Id == 24061))
                     {
-                        modeData.ErrorMsg.Add(new UnitErrorMsg() { Id = 24061, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = messge, UnitType = 4 });
+                        modeData.ErrorMsg.Add(new UnitErrorMsg() { Id = 24061, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = messge, UnitType = (int)VALVAFEN.Common.UnitType.modeConvert });
                     }
                 }
                 else

@@ -84,7 +84,7 @@ namespace GarsaLin.Common
                 errmsg = Localization.GetShonMsg("22040");
                 // Indexing ODACUnitList[0] assumes the floor has at least one outdoor unit once
                 // the room-unit check has passed.
-                _Floor.ODACUnitList[0].ErrorMsg.Add(new UnitErrorMsg { Id = 22040, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 0 });
+                _Floor.ODACUnitList[0].ErrorMsg.Add(new UnitErrorMsg { Id = 22040, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = (int)UnitType.odus });
                 return false;
             }
 
@@ -106,7 +106,7 @@ namespace GarsaLin.Common
             if (!Checkiduscount(odusModel, iDACCount))
             {
                 errmsg = Localization.GetShonMsg("22029");
-                _Floor.ODACUnitList[0].ErrorMsg.Add(new UnitErrorMsg { Id = 22029, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = 0 });
+                _Floor.ODACUnitList[0].ErrorMsg.Add(new UnitErrorMsg { Id = 22029, FloorId = _Floor.FloorId, FloorName = _Floor.FloorName, Content = errmsg, UnitType = (int)UnitType.odus });
                 return false;
             }
 

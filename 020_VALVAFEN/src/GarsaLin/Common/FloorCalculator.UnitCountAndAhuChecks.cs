@@ -833,14 +833,14 @@ namespace GarsaLin.Common
                 {
                     strMsg = Localization.GetShonMsg("22039").FormatWith("Mini");
                     msg = strMsg;
-                    floor.ODACUnitList[0].ErrorMsg.Add(new VALVAFEN.Room.UnitErrorMsg { Id = 22039, FloorId = floor.FloorId, FloorName = floor.FloorName, Content = strMsg, UnitType = 0 });
+                    floor.ODACUnitList[0].ErrorMsg.Add(new VALVAFEN.Room.UnitErrorMsg { Id = 22039, FloorId = floor.FloorId, FloorName = floor.FloorName, Content = strMsg, UnitType = (int)UnitType.odus });
                     return false;
                 }
                 else if (floor.Isstarded == 2)
                 {
                     strMsg = Localization.GetShonMsg("22039").FormatWith("Slim");
                     msg = strMsg;
-                    floor.ODACUnitList[0].ErrorMsg.Add(new VALVAFEN.Room.UnitErrorMsg { Id = 22039, FloorId = floor.FloorId, FloorName = floor.FloorName, Content = strMsg, UnitType = 0 });
+                    floor.ODACUnitList[0].ErrorMsg.Add(new VALVAFEN.Room.UnitErrorMsg { Id = 22039, FloorId = floor.FloorId, FloorName = floor.FloorName, Content = strMsg, UnitType = (int)UnitType.odus });
                     return false;
                 }
                 
