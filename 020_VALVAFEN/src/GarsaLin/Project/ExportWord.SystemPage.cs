@@ -703,6 +703,10 @@ namespace GarsaLin.Project
                             string strName = string.Empty;
                             string strDiy = string.Empty;
                             var rowidus = tempView.GetSelectModelItem();
+                            if (rowidus == null)
+                            {
+                                continue;
+                            }
                             strName = rowidus.NameCustomer;
                             strStoreHtStr = rowidus.Name;
                             if (strStoreHtStr == "-")
