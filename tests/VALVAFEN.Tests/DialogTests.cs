@@ -263,5 +263,29 @@ namespace VALVAFEN.Tests
                 File.WriteAllBytes(file, given);
             }
         }
+
+        [Fact]
+        public void RowDeletedInTheImportSettingsStaysDeletedWhenSavedAndOpenedAgain()
+        {
+            string file = Path.Combine(Application.StartupPath, "xml", "IDUSParameter.xml");
+            byte[] given = File.ReadAllBytes(file);
+            try
+            {
+                FrmXmlConfig frm = Open<FrmXmlConfig>();
+                DataRow row = Grid(frm, "dataGridViewEx1").Rows[0];
+                string name = row["colName"].ToString();
+                row.Delete();
+                AnsweringMessages(() => Click(frm, "kbOK_Click"));
+                frm.Close();
+
+                frm = Open<FrmXmlConfig>();
+                Assert.DoesNotContain(Grid(frm, "dataGridViewEx1").Rows.Cast<DataRow>(), r => r["colName"].ToString() == name);
+                frm.Close();
+            }
+            finally
+            {
+                File.WriteAllBytes(file, given);
+            }
+        }
     }
 }
