@@ -303,8 +303,7 @@ namespace VALVAFEN.Forms
                     names = names.Where(e => !string.IsNullOrWhiteSpace(e)).ToArray();
                 if (nums != null && nums.Length > 0)
                 {
-                    string[] rawNums = nums;
-                    names = names.Where((e, k) => k >= rawNums.Length || rawNums[k].Trim() != "0").ToArray();
+                    names = names.Where((e, k) => k >= nums.Length || nums[k].Trim() != "0").ToArray();
                     nums = nums.Where(e => e.Trim() != "0").ToArray();
                 }
 
