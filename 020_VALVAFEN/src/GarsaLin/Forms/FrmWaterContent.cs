@@ -138,7 +138,7 @@ namespace GarsaLin.Forms
                         {
                             // Uses the pre-deletion ID, since the current row values are gone.
                             int id = Utiltity.ConvertInt(row["ID", DataRowVersion.Original].ToString());
-                            isSuc = HotWaterHelper.Delete(id) && isSuc;
+                            isSuc &= HotWaterHelper.Delete(id);
                             continue;
                         }
                         int building_type_id = VALVAFEN.Common.Utiltity.ConvertInt(row["BuildingTypeId"].ToString());
@@ -148,11 +148,11 @@ namespace GarsaLin.Forms
                         double max_usage_rate = Utiltity.ConvertDouble(row["MaxUsageRate"]);
                         if (row.RowState == DataRowState.Added)
                         {
-                            isSuc = HotWaterHelper.Add(building_type_id, water_content,min_water,max_water,max_usage_rate) && isSuc;
+                            isSuc &= HotWaterHelper.Add(building_type_id, water_content,min_water,max_water,max_usage_rate);
                         }
                         else if (row.RowState == DataRowState.Modified)
                         {
-                            isSuc = HotWaterHelper.Update(row) && isSuc;
+                            isSuc &= HotWaterHelper.Update(row);
                         }
                     }
                     if (isSuc)
