@@ -367,14 +367,12 @@ namespace VALVAFEN.CAD2015
         {
             SaveAs(filePath);
 
-            if (tempFile != null)
-            {
-                // The saved drawing is replaced by a fresh copy of tempFile. The template opens
-                // before the old document closes so the application always has an active document.
-                AcadDocument oldDoc = obj_Doc;
-                obj_Doc = obj_Acad.Documents.Open(tempFile);
-                oldDoc.Close();
-            }
+            // The saved drawing is replaced by a fresh copy of tempFile, or by a new drawing when
+            // no template file is kept. The new one opens before the old document closes so the
+            // application always has an active document.
+            AcadDocument oldDoc = obj_Doc;
+            obj_Doc = tempFile != null ? obj_Acad.Documents.Open(tempFile) : obj_Acad.Documents.Add();
+            oldDoc.Close();
         }
         #endregion
 

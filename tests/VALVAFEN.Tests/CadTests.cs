@@ -86,6 +86,29 @@ namespace VALVAFEN.Tests
             Assert.Throws<Exception>(() => cad.AddDimAligned(new double[] { 0, 0, 10, 10 }, 80));
             Assert.Equal(2, cad.obj_Doc.ModelSpace.Count);
         }
+
+        [Fact]
+        public void SaveAsAndNewDocSavesTheDrawingAndGoesOnInANewOne()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "cadtests-" + Guid.NewGuid().ToString("N") + ".dwg");
+            try
+            {
+                var cad = NewDrawing();
+                cad.AddLine(Layer.VALUE, 0, 0, 100);
+                var saved = cad.obj_Doc;
+                int open = cad.obj_Acad.Documents.Count;
+                cad.SaveAsAndNewDoc(file);
+                Assert.True(File.Exists(file));
+                Assert.NotSame(saved, cad.obj_Doc);
+                Assert.Equal(0, cad.obj_Doc.ModelSpace.Count);
+                // the saved drawing is closed
+                Assert.Equal(open, cad.obj_Acad.Documents.Count);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 
     static class BlockItems
