@@ -43,6 +43,7 @@ namespace AlteVan
         {
             if (row.IsGroupIDNull())
                 row.GroupID = int.Parse(row.Serial);
+            row.Table.Rows.Add(row);
             return adapter.Update(row) > 0;
         }
 
@@ -59,6 +60,28 @@ namespace AlteVan
         public static bool DeleteBySerial(string serial)
         {
             return adapter.DeleteBySerial(serial) >= 0;
+        }
+
+        /// <summary>
+        /// 开始事务：之后的删除与插入在 EndTransaction 之前都在这一事务里
+        /// </summary>
+        public static void BeginTransaction()
+        {
+            adapter.Connection.Open();
+            adapter.Transaction = adapter.Connection.BeginTransaction();
+        }
+
+        /// <summary>
+        /// commit 为真时提交事务，否则全部撤回；然后关闭连接
+        /// </summary>
+        public static void EndTransaction(bool commit)
+        {
+            if (commit)
+                adapter.Transaction.Commit();
+            else
+                adapter.Transaction.Rollback();
+            adapter.Transaction = null;
+            adapter.Connection.Close();
         }
 
     }

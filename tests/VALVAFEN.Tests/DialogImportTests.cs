@@ -90,6 +90,63 @@ namespace VALVAFEN.Tests
         }
 
         /// <summary>
+        /// 显热比's 导入 of a workbook whose sheet 系列一 holds a title row, a row the import skips
+        /// and one row of the capacity given; with a second sheet 系列二 that holds its title row only.
+        /// </summary>
+        private static void ImportSensibleHeat(double capacity, bool titleOnlySheet)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "sensibleheat-" + Guid.NewGuid().ToString("N") + ".xls");
+            HSSFWorkbook book = new HSSFWorkbook();
+            foreach (string name in titleOnlySheet ? new[] { "系列一", "系列二" } : new[] { "系列一" })
+            {
+                ISheet sheet = book.CreateSheet(name);
+                for (int i = 0; i < (name == "系列一" ? 3 : 1); i++)
+                {
+                    IRow row = sheet.CreateRow(i);
+                    for (int j = 0; j < 18; j++)
+                    {
+                        if (i == 0) row.CreateCell(j).SetCellValue("C" + j);
+                        else row.CreateCell(j).SetCellValue(j == 0 ? capacity : j == 2 ? 35 : 0.9);
+                    }
+                }
+            }
+            using (FileStream fs = File.Create(path))
+            {
+                book.Write(fs);
+            }
+            FrmSensibleheatofCool frm = DialogTests.Open<FrmSensibleheatofCool>();
+            ((TextBox)DialogTests.Field(frm, "txt_path")).Text = path;
+            DialogTests.AnsweringMessages(() => DialogTests.Click(frm, "btnImport_Click"));
+            frm.Close();
+        }
+
+        [Fact]
+        public void SensibleHeatCoefficientsAreImportedAndStayAsTheyWereWhenALaterSheetFails()
+        {
+            db5DataSet.CoefficientSHDataTable given = CoefficientSHHelper.GetDataBySerial("1");
+            Func<string[]> group = () => CoefficientSHHelper.GetDataBySerial("1").Select(r => r.Capacity + "/" + r.InDBT_20).ToArray();
+            try
+            {
+                // a whole sheet: its rows replace those of 系列一
+                ImportSensibleHeat(99.5, false);
+                Assert.Equal(new[] { "99.5/0.9" }, group());
+                // 系列二's sheet throws, so 系列一 keeps what it held
+                ImportSensibleHeat(77.5, true);
+                Assert.Equal(new[] { "99.5/0.9" }, group());
+            }
+            finally
+            {
+                CoefficientSHHelper.DeleteBySerial("1");
+                foreach (db5DataSet.CoefficientSHRow row in given)
+                {
+                    db5DataSet.CoefficientSHRow copy = new db5DataSet.CoefficientSHDataTable().NewCoefficientSHRow();
+                    copy.ItemArray = row.ItemArray;
+                    CoefficientSHHelper.Insert(copy);
+                }
+            }
+        }
+
+        /// <summary>
         /// A folder holding one file laid out as the row maps (xml/IDUSParameter.xml,
         /// ODUSParameter.xml and their _Inch forms) read it: a row label in its third column, a
         /// unit a column from the seventh on, the header in the fourth row.

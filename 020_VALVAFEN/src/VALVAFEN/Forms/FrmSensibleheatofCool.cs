@@ -148,8 +148,8 @@ namespace VALVAFEN.Forms
         }
 
         /// <summary>
-        /// Returns false only when a single insert reports failure. Rows inserted before that point
-        /// are kept.
+        /// Returns false when a single insert reports failure or the import throws. The deletes and
+        /// inserts run in one transaction, so either way the stored rows stay as they were.
         /// </summary>
         private bool ImportToDB(DataSet ds)
         {
@@ -157,6 +157,7 @@ namespace VALVAFEN.Forms
 
             int num = 0;
 
+            CoefficientSHHelper.BeginTransaction();
             try
             {
                 int num2 = 0;
@@ -210,17 +211,21 @@ namespace VALVAFEN.Forms
                         {
                             // This return skips hiding the progress bar, so it stays visible after
                             // a failed insert.
+                            CoefficientSHHelper.EndTransaction(false);
                             return false;
                         }
                         num++;
                         this.progressBar_Import.Value = num;
                     }
                 }
+                CoefficientSHHelper.EndTransaction(true);
                 Application.DoEvents();
             }
             catch (Exception)
             {
+                CoefficientSHHelper.EndTransaction(false);
                 MessageBox.Show(Localization.GetShonMsg("1095"));
+                return false;
             }
             return true;
         }
