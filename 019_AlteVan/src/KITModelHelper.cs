@@ -40,11 +40,11 @@ namespace AlteVan
         }
 
         /// <summary>
-        /// 是否已有相同风量范围的 KIT
+        /// 是否已有相同风量范围的 KIT（id 那一行本身除外）
         /// </summary>
-        public static bool IsExit(double windVolMin, double windVolMax)
+        public static bool IsExit(double windVolMin, double windVolMax, int id)
         {
-            return adapter.GetData().Any(p => p.WindVol_Min == windVolMin && p.WindVol_Max == windVolMax);
+            return adapter.GetData().Any(p => p.ID != id && p.WindVol_Min == windVolMin && p.WindVol_Max == windVolMax);
         }
 
         public static bool addToDb(string model, double coolCap, double heatCap, double windVolMin, double windVolMax, string cap, bool isComponent)

@@ -199,6 +199,25 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void KitModelEditedOnlyInItsNameIsSaved()
+        {
+            FrmKITModel frm = Open<FrmKITModel>();
+            DataRow row = Grid(frm, "dataGridViewEx1").Rows[0];
+            int id = Convert.ToInt32(row["ID"]);
+            string model = row["Model"].ToString();
+            row["Model"] = model + "-B";
+            AnsweringMessages(() => Click(frm, "kbOK_Click"));
+            frm.Close();
+
+            frm = Open<FrmKITModel>();
+            row = Grid(frm, "dataGridViewEx1").Select("ID = '" + id + "'").Single();
+            Assert.Equal(model + "-B", row["Model"]);
+            row["Model"] = model;
+            AnsweringMessages(() => Click(frm, "kbOK_Click"));
+            frm.Close();
+        }
+
+        [Fact]
         public void GeneratorRefusesAPipeOfNoLength()
         {
             GeneratorUnti unit = new GeneratorUnti { PipingLength = 5 };

@@ -90,9 +90,9 @@ namespace VALVAFEN.Forms
                     int WindVol_Max = Utiltity.ConvertInt(row["WindVol_Max"].ToString());
                     string Cap = row["Cap"].ToString();
                     bool IsComponent = Utiltity.ConvertBool(row["IsComponent"]);
-                    // Checks the minimum-to-maximum airflow range against stored models; an
-                    // overlap stops the whole save.
-                    if (KITModelHelper.IsExit(WindVol_Min, WindVol_Max))
+                    // Checks the minimum-to-maximum airflow range against the other stored
+                    // models (not the row's own); an overlap stops the whole save.
+                    if (KITModelHelper.IsExit(WindVol_Min, WindVol_Max, id))
                     {
                         MessageBox.Show("风量范围重叠！");
                         return false;
