@@ -199,6 +199,36 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void RoomNameTickedAloneInTheOtherGroupStaysTickedWhenSavedAndOpenedAgain()
+        {
+            FieldInfo[] flags = typeof(ViewSetting).GetFields();
+            object[] given = flags.Select(f => f.GetValue(null)).ToArray();
+            try
+            {
+                FrmViewSet frm = new FrmViewSet(new VALVAFEN.Project.ProjectInfo());
+                frm.Show();
+                Application.DoEvents();
+                ((CheckBox)Field(frm, "ckbOtherAllCheck")).Checked = false;
+                ((CheckBox)Field(frm, "roomNameCB")).Checked = true;
+                Click(frm, "kbOK_Click");
+                frm.Close();
+
+                frm = new FrmViewSet(new VALVAFEN.Project.ProjectInfo());
+                frm.Show();
+                Application.DoEvents();
+                Assert.False(((CheckBox)Field(frm, "ckbOtherAllCheck")).Checked);
+                Assert.True(((CheckBox)Field(frm, "roomNameCB")).Checked);
+                Assert.False(((CheckBox)Field(frm, "ckb_PartsMark")).Checked);
+                frm.Close();
+            }
+            finally
+            {
+                for (int i = 0; i < flags.Length; i++) flags[i].SetValue(null, given[i]);
+                ViewSetting.Save();
+            }
+        }
+
+        [Fact]
         public void KitModelEditedOnlyInItsNameIsSaved()
         {
             FrmKITModel frm = Open<FrmKITModel>();

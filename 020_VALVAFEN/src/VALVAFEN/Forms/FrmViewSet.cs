@@ -30,7 +30,7 @@ namespace VALVAFEN.Forms
             if (currProject != null)
             {
 
-                // The three check-all boxes are restored before the individual boxes. Setting one
+                // The four check-all boxes are restored before the individual boxes. Setting one
                 // of them fires its CheckedChanged handler, which overwrites every box in its
                 // group. The saved per-item values that follow then replace that cascade.
                 // CheckedChanged fires only when the value actually changes, so a saved false on
@@ -38,6 +38,7 @@ namespace VALVAFEN.Forms
                 this.allCheckBox.Checked = ViewSetting.AllCheck;
                 this.idusAllCB.Checked = ViewSetting.AllCheck_IDU;
                 this.pipingAllCB.Checked = ViewSetting.AllCheck_Pipe;
+                this.ckbOtherAllCheck.Checked = ViewSetting.AllCheck_Other;
 
                 this.roomNameCB.Checked = ViewSetting.RoomName;
                 this.IDUNameCB.Checked = ViewSetting.IDUSName;
@@ -57,7 +58,6 @@ namespace VALVAFEN.Forms
 
                 this.ckb_PartsMark.Checked = ViewSetting.PartsMark;
                 this.ckb_PartsModel.Checked = ViewSetting.PartsModel;
-                this.ckbOtherAllCheck.Checked = ViewSetting.AllCheck_Other;
             }
 
 
