@@ -109,7 +109,7 @@ namespace VALVAFEN.Room
                 }
 
                 #endregion
-                BallTemperature tem = null;
+                BallTemperature tem = BurthenCalculator.BurthenParameter.GetInstance().GetBallTempByCity();
                 //将气象参数保存到楼模型中
                 house.CoolOutDbTem = tem.CoolOutDbTem;
                 house.CoolOutWbTem = tem.CoolOutWbTem;
@@ -242,7 +242,7 @@ namespace VALVAFEN.Room
 
                 modelHouse = new ModelHouse();
                 BurthenHouse burthenHouse = new BurthenHouse();
-                BallTemperature ball = null;
+                BallTemperature ball = BurthenCalculator.BurthenParameter.GetInstance().GetBallTempByCity();
 
                 burthenHouse.CoolOutDbTem = ball.CoolOutDbTem;
                 burthenHouse.CoolOutWbTem = ball.CoolOutWbTem;
