@@ -128,7 +128,7 @@ namespace VALVAFEN.Room
             {
                 VALVAFEN.Common.Logger.Write("快速选型FastRoomUtil中,单个房间模型负荷计算有问题,FastGetBurthenRoom()." + ex.ToString());
             }
-            BallTemperature temp = null;
+            BallTemperature temp = BurthenCalculator.BurthenParameter.GetInstance().GetBallTempByCity();
             BurthenHouse burthenHouse = new BurthenHouse();
             burthenHouse.CoolOutDbTem = temp.CoolOutDbTem;
             burthenHouse.CoolOutWbTem = temp.CoolOutWbTem;
