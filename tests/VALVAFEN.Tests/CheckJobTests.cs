@@ -190,6 +190,25 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void BurthenCalcSelectorCheckOfAGoodSystemOpensNoErrorDialog()
+        {
+            using (new KeptUnits())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                CheckableSystem(frm, "VM-120WM/B");
+                ProjectInfo project = (ProjectInfo)Field(frm, "currProject");
+                bool shown = false;
+                Timer errorDialog = WhenShown(f => f is GarsaLin.Forms.FrmError, f => { shown = true; f.Close(); });
+
+                BurthenCalc.SelectorCalc(project);
+
+                errorDialog.Dispose();
+                Assert.Empty(BurthenCalc.AllSelectorError);
+                Assert.False(shown);
+            }
+        }
+
+        [Fact]
         public void SelectorCalcCountsAnUnlinkedIndoorUnitAndPassesAGoodSystemAfterAnError()
         {
             using (new KeptUnits())

@@ -108,7 +108,6 @@ namespace VALVAFEN.Room
             try
             {
                 SysCheck(project);
-                AllSelectorError.Add("测试....");
                 // Any entry in the error list opens the error dialog; the dialog's result is not
                 // acted on.
                 if (AllSelectorError.Count > 0)
