@@ -85,6 +85,30 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void FloorKeepsItsCoolingAndHeatingCorrectionFactorsApart()
+        {
+            Floor floor;
+            ProjectInfo project = NewProject(out floor);
+            floor.correctionfactor = 0.9;
+            floor.correctionfactor_H = 1.1;
+            Assert.Equal(0.9, floor.correctionfactor);
+            Assert.Equal(1.1, floor.correctionfactor_H);
+
+            string file = Path.Combine(Path.GetTempPath(), "ModelTest_" + Guid.NewGuid().ToString("N") + ".ghs");
+            try
+            {
+                FileMag.SaveProjectWithPath(project, file);
+                Floor f = Assert.Single(FileMag.OpenProject(file).AllFloor);
+                Assert.Equal(0.9, f.correctionfactor);
+                Assert.Equal(1.1, f.correctionfactor_H);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void CopiedFloorIsAnEqualButSeparateFloor()
         {
             Floor floor;

@@ -1103,14 +1103,14 @@ namespace VALVAFEN.Forms
             else if (heatcool == (int)HeatingCool.Warm)
             {
                 double givevalue = AlteVan.HeatingMatchCoefficientHelper.GetHeatingMatchCoefficient(percent, CurrentFloor.OutDBT_H, CurrentFloor.OutWBT_H, CurrentFloor.InDBT_H);
-                CurrentFloor.correctionfactor = givevalue;
+                CurrentFloor.correctionfactor_H = givevalue;
             }
             else
             {
                 double givevalue = AlteVan.CoolingMatchCoefficientHelper.GetGetCoolingMatchCoefficient(percent, CurrentFloor.OutDBT_C, CurrentFloor.InWBT_C, CurrentFloor.InDBT_C);
                 CurrentFloor.correctionfactor = givevalue;
                 double givevalue1 = AlteVan.HeatingMatchCoefficientHelper.GetHeatingMatchCoefficient(percent, CurrentFloor.OutDBT_H, CurrentFloor.OutWBT_H, CurrentFloor.InDBT_H);
-                CurrentFloor.correctionfactor = givevalue1;
+                CurrentFloor.correctionfactor_H = givevalue1;
             }
         }
 

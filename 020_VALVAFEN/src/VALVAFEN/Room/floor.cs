@@ -17,6 +17,7 @@ namespace VALVAFEN.Room
         private int _Num = -1;
         private string _nameFloor = "";
         private double _correctionfactor = 1;
+        private double _correctionfactor_H = 1;
         private float _floorHeight = 2800;
         private int _inWallNum = 0;
         private int _roomNum = 0;
@@ -126,20 +127,16 @@ namespace VALVAFEN.Room
                 _correctionfactor = value;
             }
         }
-        /// <summary>
-        /// Reads and writes the same field as correctionfactor, so the two always hold one value.
-        /// Setting either one overwrites the other.
-        /// </summary>
         public double correctionfactor_H
         {
             get
             {
-                return _correctionfactor;
+                return _correctionfactor_H;
             }
 
             set
             {
-                _correctionfactor = value;
+                _correctionfactor_H = value;
             }
         }
 
