@@ -99,6 +99,37 @@ namespace VALVAFEN.Tests
             }
         }
 
+        /// <summary>
+        /// A room dragged below the drawing area: one wheel notch down moves the floor up by one
+        /// step (10 at zoom 100%), and the scroll bar reaches the room's bottom edge.
+        /// </summary>
+        [Fact]
+        public void WheelNotchScrollsTheFloorByOneStep()
+        {
+            // the layout grid's origin follows the scroll; later tests lay out from where it was
+            Point grid = GarsaLin.Common.LocationHelper.pLocation;
+            using (FrmMain frm = OpenMainWindow())
+            try
+            {
+                OpenProject(frm);
+                RoomUnit room = DropRoom(frm);
+                Control panel = (Control)Field(frm, "panel1");
+                Drag(frm, new Point(250, 200), new Point(250, panel.Height + 200));
+                // as the timer does once a drag has ended
+                frm.GetType().GetMethod("UpdateTwoScroll", Members).Invoke(frm, null);
+                int top = room.Origin.Y;
+
+                frm.GetType().GetMethod("Panel1_MouseWheel", Members).Invoke(frm, new object[] { panel, new MouseEventArgs(MouseButtons.None, 0, 300, 300, -120) });
+                Assert.Equal(top - 10, room.Origin.Y);
+                VScrollBar bar = (VScrollBar)Field(frm, "vScrollBar1");
+                Assert.Equal(room.Origin.Y + room.lengthA - panel.Height, bar.Maximum - bar.Value);
+            }
+            finally
+            {
+                GarsaLin.Common.LocationHelper.pLocation = grid;
+            }
+        }
+
         [Fact]
         public void RoomTypeEditedInTheRoomUpkeepIsTakenByTheNextRoom()
         {

@@ -454,10 +454,10 @@ namespace VALVAFEN
                         vScrollBar1.Value = Common.Utiltity.ConvertInt(vScrollBar1.Minimum);
                     }
                 }
-                // The scroll distance is the change in scrollbar value times the same step unit;
-                // with Scaling 1.5 the unit is 15, so a change from 20 to 35 moves the frame
-                // selection by 15 * 15 = 225.
-                int moveDistance = (vScrollBar1.Value - currChooseFloor.CurrVValue) * unit;
+                // The scroll distance is the change in scrollbar value, which already holds the
+                // step unit; with Scaling 1.5 the unit is 15, so a change from 20 to 35 moves the
+                // frame selection by 15.
+                int moveDistance = vScrollBar1.Value - currChooseFloor.CurrVValue;
                 Room.DrawRoomUnit.UpdateFrameChoose(currProject, currChooseFloor, 0, moveDistance, m_undoManager, isMatching);
                 // CurrVValue must be stored only after UpdateFrameChoose, since the move distance
                 // is measured from the previous stored value.

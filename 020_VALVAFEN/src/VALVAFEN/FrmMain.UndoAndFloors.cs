@@ -60,9 +60,9 @@ namespace VALVAFEN
 
         /// <summary>
         /// 根据当前楼层内容所占范围更新两个滚动条。
-        /// Scrolling moves the floor's objects (Panel1_MouseWheel moves them by the value change
-        /// times the step), so the range is set around the current value: below it by the part of
-        /// the contents above or left of the panel, above it by the part below or right of it.
+        /// Scrolling moves the floor's objects (Panel1_MouseWheel moves them by the value change),
+        /// so the range is set around the current value: below it by the part of the contents
+        /// above or left of the panel, above it by the part below or right of it.
         /// </summary>
         private void UpdateTwoScroll()
         {
@@ -75,11 +75,6 @@ namespace VALVAFEN
             }
             DrawRoomUnit.GetMaxLocationPoint(currChooseFloor);
             Point[] farPoint = currChooseFloor.FarPoint;
-            int unit = Utiltity.ConvertInt(10 * Scaling);
-            if (unit < 1)
-            {
-                unit = 1;
-            }
             int viewWidth = Utiltity.ConvertInt(panel1.Width / Scaling);
             int viewHeight = Utiltity.ConvertInt(panel1.Height / Scaling);
             // An empty floor keeps Int32.MinValue and Int32.MaxValue in FarPoint: nothing to scroll.
@@ -89,11 +84,11 @@ namespace VALVAFEN
             int top = hasContent ? Math.Max(0, -farPoint[3].Y) : 0;
             int bottom = hasContent ? Math.Max(0, farPoint[2].Y - viewHeight) : 0;
 
-            hScrollBar1.Minimum = currChooseFloor.CurrHValue - left / unit;
-            hScrollBar1.Maximum = currChooseFloor.CurrHValue + right / unit;
+            hScrollBar1.Minimum = currChooseFloor.CurrHValue - left;
+            hScrollBar1.Maximum = currChooseFloor.CurrHValue + right;
             hScrollBar1.Value = currChooseFloor.CurrHValue;
-            vScrollBar1.Minimum = currChooseFloor.CurrVValue - top / unit;
-            vScrollBar1.Maximum = currChooseFloor.CurrVValue + bottom / unit;
+            vScrollBar1.Minimum = currChooseFloor.CurrVValue - top;
+            vScrollBar1.Maximum = currChooseFloor.CurrVValue + bottom;
             vScrollBar1.Value = currChooseFloor.CurrVValue;
             hScrollBar1.Enabled = true;
             vScrollBar1.Enabled = true;
