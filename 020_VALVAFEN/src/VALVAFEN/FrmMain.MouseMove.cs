@@ -6,6 +6,7 @@ using VALVAFEN.Room;
 using VALVAFEN.UndoSupport;
 using GarsaLin.Common;
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -231,11 +232,10 @@ namespace VALVAFEN
                                 ODACUnit _label2 = _label as ODACUnit;
                                 if (_label2 != null)
                                 {
-                                    // The actual load is always taken from the first outdoor
-                                    // system view of the chosen floor, whichever outdoor unit is
-                                    // under the mouse. An empty ViewODUSList throws here and is
-                                    // handled by the catch block.
-                                    View_ODUS p = currChooseFloor.ViewODUSList[0];
+                                    // The actual load is taken from the chosen floor's outdoor
+                                    // system view (a floor is one system); a floor without one
+                                    // shows no tooltip text.
+                                    View_ODUS p = currChooseFloor.ViewODUSList.FirstOrDefault();
 
                                     if (p != null)
                                     {
