@@ -158,6 +158,45 @@ namespace VALVAFEN.Tests
             }
         }
 
+        /// <summary>
+        /// The floor-heating room of a water-and-floor-heating system, copied and pasted: a
+        /// double-click in the pasted room edits the pasted room's heating unit.
+        /// </summary>
+        [Fact]
+        public void DoubleClickInAPastedFloorHeatingRoomEditsItsOwnHeatingUnit()
+        {
+            using (new UnitJobTests.MessageBoxes())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                NewProjectWithoutRooms(frm, 4, f =>
+                {
+                    ((CheckBox)Field(f, "chkWater")).Checked = true;
+                    ((CheckBox)Field(f, "chkFloor")).Checked = true;
+                });
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+                RoomUnit heatRoom = floor.AllRoomUnit.Single(r => r.RoomUnitType == RoomUnitTypeEnum.FloorHeat);
+                Point inRoom = new Point(heatRoom.Origin.X + heatRoom.lengthB - 5, heatRoom.Origin.Y + heatRoom.lengthA - 5);
+                Mouse(frm, "panel1_MouseDown", MouseButtons.Right, inRoom.X, inRoom.Y);
+                Click(frm, "copyMenu_Click");
+                Mouse(frm, "panel1_MouseDown", MouseButtons.Right, 900, 900);
+                Click(frm, "pasteMenu_Click");
+                RoomUnit copy = floor.AllRoomUnit.Last(r => r.RoomUnitType == RoomUnitTypeEnum.FloorHeat);
+                Assert.NotSame(heatRoom, copy);
+                RadiantFloorHeatingUnit copied = Assert.Single(copy.ListFloorHeatUnit);
+                Assert.NotEqual(floor.RadiantFloorHeatingUnitList[0].UnitId, copied.UnitId);
+
+                Guid edited = Guid.Empty;
+                WhenShown<FrmFloorHeatingNew>(f =>
+                {
+                    edited = ((RadiantFloorHeatingUnit)Field(f, "mRadiantUnitTemp")).UnitId;
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                frm.GetType().GetMethod("panel1_MouseDoubleClick", Members).Invoke(frm, new object[] { null,
+                    new MouseEventArgs(MouseButtons.Left, 2, copy.Origin.X + copy.lengthB - 5, copy.Origin.Y + copy.lengthA - 5, 0) });
+                Assert.Equal(copied.UnitId, edited);
+            }
+        }
+
         [Fact]
         public void RoomTypeEditedInTheRoomUpkeepIsTakenByTheNextRoom()
         {

@@ -313,7 +313,7 @@ namespace VALVAFEN
                                         DrawConnectLines.ReleaseMactchingConnectPoint(currProject, ref isMatching);
 
                                         //在显示地暖模块和地暖一体机时需要用到房间中的地暖数据，现在做处理
-                                        currChooseRadiantFloorHeatingUnit = currChooseFloor.RadiantFloorHeatingUnitList[0];
+                                        currChooseRadiantFloorHeatingUnit = currChooseRoom.ListFloorHeatUnit[0];
 
                                         FrmFloorHeatingNew frm = new FrmFloorHeatingNew(currProject, currChooseFloor, currChooseRadiantFloorHeatingUnit);
                                         if (frm.ShowDialog() == DialogResult.OK)
