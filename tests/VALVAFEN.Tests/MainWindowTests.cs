@@ -58,6 +58,40 @@ namespace VALVAFEN.Tests
             }
         }
 
+        /// <summary>
+        /// At zoom 200% the drawing helper doubles the target rectangle, and draws the part of the
+        /// picture named in picture pixels: the right half of a picture red on the left, blue on
+        /// the right.
+        /// </summary>
+        [Fact]
+        public void ZoomedPartOfAPictureIsTheNamedPart()
+        {
+            ProjectInfo kept = VALVAFEN.ModelView.View_Common.CurProjectInfo;
+            try
+            {
+                VALVAFEN.ModelView.View_Common.CurProjectInfo = new ProjectInfo { Scaling = 2 };
+                using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(20, 10))
+                using (System.Drawing.Bitmap target = new System.Drawing.Bitmap(40, 40))
+                {
+                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(picture))
+                    {
+                        g.FillRectangle(System.Drawing.Brushes.Red, 0, 0, 10, 10);
+                        g.FillRectangle(System.Drawing.Brushes.Blue, 10, 0, 10, 10);
+                    }
+                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(target))
+                    {
+                        GDIHelper.DrawImage(g, picture, new System.Drawing.Rectangle(0, 0, 10, 10), new System.Drawing.Rectangle(10, 0, 10, 10));
+                    }
+                    Assert.Equal(System.Drawing.Color.Blue.ToArgb(), target.GetPixel(10, 10).ToArgb());
+                    Assert.Equal(0, target.GetPixel(30, 30).A);
+                }
+            }
+            finally
+            {
+                if (kept != null) VALVAFEN.ModelView.View_Common.CurProjectInfo = kept;
+            }
+        }
+
         [Fact]
         public void MoreThanThirtyIndoorUnitsIsOverTheLimit()
         {

@@ -101,12 +101,9 @@ namespace GarsaLin.Common
             _Rectangle.X = Utiltity.ConvertInt(_Rectangle.X * tempLength);
             _Rectangle.Y = Utiltity.ConvertInt(_Rectangle.Y * tempLength);
             _Rectangle.Size = new Size(Utiltity.ConvertInt(_Rectangle.Size.Width * tempLength), Utiltity.ConvertInt(_Rectangle.Size.Height * tempLength));
-            _Rectangle2.X = Utiltity.ConvertInt(_Rectangle2.X * tempLength);
-            _Rectangle2.Y = Utiltity.ConvertInt(_Rectangle2.Y * tempLength);
-            _Rectangle2.Size = new Size(Utiltity.ConvertInt(_Rectangle2.Size.Width * tempLength), Utiltity.ConvertInt(_Rectangle2.Size.Height * tempLength));
 
-            // Both rectangles are scaled, and the second is read in image pixels. With scaling
-            // other than 1, a different part of the source image is taken.
+            // Only the target rectangle is scaled: the second is the part of the image to draw,
+            // read in image pixels.
             g.DrawImage(tarImg, _Rectangle, _Rectangle2, GraphicsUnit.Pixel);
         }
 
