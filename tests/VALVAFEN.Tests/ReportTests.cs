@@ -298,6 +298,28 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void PdfSpecPageKeepsEachIndoorRowInItsColumnsWhenAUnitHasNoModelYet()
+        {
+            ProjectInfo project = NewProject();
+            NPOIHelper.OutputSysImgFilePath = dir;
+            // a second unit placed in the first floor's room, its model not chosen yet, listed before the chosen one
+            Floor floor = project.AllFloor[0];
+            RoomUnit living = floor.AllRoomUnit[0];
+            IDACUnit idac = new IDACUnit { Name = "", Serial = "Duct", SubSerial = "Duct", SubSerialEN = "Duct", SystemNum = "F1_IDU_0", Num = 2 };
+            idac.connectPointList.Add(new ConnectPoint { Position = "entrance" });
+            living.IDACUnitList.Insert(0, idac);
+            living.ListViewIDUS.Insert(0, new View_IDUS(idac, project, floor, living));
+
+            Run(() => ExportPdfBiz.ExportPdfFile(project, project.AllFloor, "Report", dir));
+
+            // the spec page's indoor table: the chosen unit's row holds its ID, model, breaker (none in
+            // the sample data), pipe and phases; the unit with no model adds no cell
+            string text = PdfText(Path.Combine(dir, "Report.pdf"));
+            Assert.Contains("F1_IDU_1||VX-28D/A||1.5*3||1||", text);
+            Assert.DoesNotContain("F1_IDU_0", text);
+        }
+
+        [Fact]
         public void ExcelReportHasTheSheetsOfEachFloor()
         {
             ProjectInfo project = NewProject();

@@ -131,12 +131,11 @@ namespace GarsaLin.Project
                     {
                         if (viewIdu.SelectedModelItem == null) continue;
 
-                        // The ID cell is added before the model lookup. If that lookup returns
-                        // null, the row already holds one cell and all following rows are
-                        // misaligned.
-                        TableColumnTableIn.AddCell(NewPdfPCell(viewIdu.IN_Unit.SystemNum, fontText));
+                        // The ID cell is added after the model lookup, so a unit whose lookup
+                        // returns null adds no cells.
                         var rowIdus = viewIdu.GetSelectModelItem();
                         if (rowIdus == null) continue;
+                        TableColumnTableIn.AddCell(NewPdfPCell(viewIdu.IN_Unit.SystemNum, fontText));
 
                         string strIDUIDcn = string.Empty;
                         strIDUIDcn = rowIdus.NameCustomer;
