@@ -352,6 +352,43 @@ namespace VALVAFEN.Tests
             }
         }
     
+        [Fact]
+        public void ExcelProposalSheetsPushTheLaterRowsDownForEachUnitRowPastTheTemplates()
+        {
+            ProjectInfo project = NewProject();
+            NPOIHelper.OutputSysImgFilePath = dir;
+            // the first floor's outdoor unit is a combination of three modules, each on its own row
+            project.AllFloor[0].ViewODUSList[0].Components.AddRange(new[] { "VO-224W/A", "VO-280W/A", "VO-140N" });
+            foreach (Floor floor in project.AllFloor)
+            {
+                using (Bitmap bmp = new Bitmap(40, 30))
+                {
+                    bmp.Save(Path.Combine(dir, floor.FloorId + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+            }
+
+            Run(() => NPOIHelper.ExprotProjectReport(project.AllFloor, project, "Report", dir));
+
+            using (FileStream fs = File.OpenRead(Path.Combine(dir, "Report.xls")))
+            {
+                HSSFWorkbook workbook = new HSSFWorkbook(fs);
+                // The template's unit rows end at row 9 (ExcelReportvalue.iProposalRowStart 8) and its
+                // controller rows start at row 22 (contralstatrtRow): each unit row past row 9 is inserted,
+                // so the controllers stay 13 rows below the last unit row.
+                Func<ISheet, string, int> rowOf = (sheet, model) => Enumerable.Range(0, sheet.LastRowNum + 1)
+                    .Single(i => sheet.GetRow(i) != null && sheet.GetRow(i).GetCell(2) != null && sheet.GetRow(i).GetCell(2).ToString() == model);
+                // the floor's sheet: three module rows (8 to 10) and the indoor model's row 11
+                ISheet proposal = workbook.GetSheet("F1-Proposal");
+                Assert.Equal(10, rowOf(proposal, "VO-140N"));
+                Assert.Equal(11 + 13, rowOf(proposal, "RC-1"));
+                // the project's sheet (the second): the modules and the other floor's outdoor unit
+                // (rows 8 to 11), then the indoor model both floors share on row 12
+                ISheet project2 = workbook.GetSheetAt(1);
+                Assert.Equal(11, rowOf(project2, "VO-120W/A"));
+                Assert.Equal(12 + 13, Math.Min(rowOf(project2, "RC-1"), rowOf(project2, "RC-2")));
+            }
+        }
+
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(form);

@@ -107,10 +107,10 @@ namespace GarsaLin.Common
             }
             foreach (var item in modeldict)
             {
-                // Rows up to 10 are taken to exist in the template already. Past that point a row
+                // Rows up to 9 are taken to exist in the template already. Past that point a row
                 // is inserted, copied from the row above, so the content below moves down and b
                 // records the shift.
-                if (a > 10)
+                if (a > 9)
                 {
                     IRow iInsertRow = sheetProposal.GetRow(a - 1);
                     NPOIHelper.MyInsertRow(sheetProposal, a, 1, iInsertRow);
@@ -169,8 +169,8 @@ namespace GarsaLin.Common
 
             foreach (var item in idusdict)
             {
-                // The threshold here is 9, where the outdoor block uses 10. This applies to every
-                // later block that writes at a.
+                // The threshold here is 9, as in the outdoor block. This applies to every later
+                // block that writes at a.
                 if (a > 9)
                 {
                     IRow iInsertRow = sheetProposal.GetRow(a - 1);

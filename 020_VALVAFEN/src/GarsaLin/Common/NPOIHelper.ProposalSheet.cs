@@ -83,7 +83,7 @@ namespace GarsaLin.Common
                 // Rows up to this threshold reuse the template's ready-made rows. After that, a
                 // copy of the row above is inserted first, so the new line keeps the template's
                 // formatting and pushes the later sections down.
-                if (r > 10)
+                if (r > 9)
                 {
                     row = sheetProposal.GetRow(r - 1);
                     MyInsertRow(sheetProposal, r, 1, row);
@@ -141,7 +141,7 @@ namespace GarsaLin.Common
 
             foreach (var item in idusNameAndCount)
             {
-                // From here on, the unit groups insert a new row once r passes 9, using the row
+                // As for the outdoor units, a new row is inserted once r passes 9, using the row
                 // above as the pattern.
                 if (r > 9)
                 {
