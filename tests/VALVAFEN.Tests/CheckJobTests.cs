@@ -209,6 +209,45 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void AutomaticCheckKeepsAnIndoorUnitWhoseCorrectedCoolingCapacityCoversTheRoom()
+        {
+            using (new KeptUnits())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                Floor floor = CheckableSystem(frm, "VM-120WM/B");
+                ProjectInfo project = (ProjectInfo)Field(frm, "currProject");
+                // automatic check, 调整方式一 (the indoor units are fitted to their rooms), cooling only,
+                // the total cooling figure
+                project.CheckingMethod = 1;
+                project.AdjustType = 0;
+                floor.HeatingCool = 0;
+                floor.CoolCalType = 0;
+                RoomUnit room = floor.AllRoomUnit.Single();
+                View_IDUS idu = room.ListViewIDUS.Single();
+                string model = idu.IN_Unit.Model;
+                // the unit 30 m of pipe from the outdoor unit and 10 m above it
+                idu.BranchLength = 30;
+                idu.FallHeight = 10;
+                FloorCalculator.SetProjectModificition(project);
+                double fall = FloorCalculator.GetIDUFallHeightCoefficien(floor, 1, idu.FallHeight, FloorCalculator.GetIDUToODUPipingLength(floor, idu, false), floor.ViewODUSList[0].GetSelectModelItem());
+                double temperature = FloorCalculator.GetEnvironmentTempModify(floor, true, room);
+                double frosting = FloorCalculator.GetFrostingCoefficient(floor, false);
+                Assert.Equal(0.95, fall);
+                // the room's load just under the unit's cooling capacity with its corrections
+                room.RoomBurthen = idu.IN_Unit.CoolCap * temperature * fall * frosting * 0.99;
+
+                // the check on a pool task, as the program runs it, given a minute: a unit taken as
+                // too small is changed for another model or copied
+                DataTable changed;
+                int errors;
+                System.Threading.Tasks.Task check = System.Threading.Tasks.Task.Run(() => FloorCalculator.SelectorCalc(project, new List<Floor> { floor }, out changed, out errors));
+                Assert.True(check.Wait(TimeSpan.FromSeconds(60)));
+
+                Assert.Equal(model, Assert.Single(room.ListViewIDUS).IN_Unit.Model);
+            }
+        }
+
+        [Fact]
         public void SelectorCalcCountsAnUnlinkedIndoorUnitAndPassesAGoodSystemAfterAnError()
         {
             using (new KeptUnits())

@@ -116,7 +116,7 @@ namespace GarsaLin.Common
                     double dIduH_FallHeightModify = GetIDUFallHeightCoefficien(_Floor, 2, idusCopy.FallHeight, dPipingLength, odusRow);
 
                     // ActualBurthen stores the cooling capacity with the caller's cooling factor
-                    // modifyC_C. The sum below does not include modifyC_C.
+                    // modifyC_C. The sum below includes modifyC_C only for types other than 1.
                     double dIduActualBurthen = dIduC * dTemperatureModify_Cool
                         * dIduC_FallHeightModify * modifyC_C;
                     idusCopy.ActualBurthen = dIduActualBurthen;
@@ -133,16 +133,16 @@ namespace GarsaLin.Common
 
                     idusCopy.ActualBurthenH = dIduActualBurthenH;
 
-                    // With CoolCalType 1 the sensible-heat modifier applies once and the
-                    // fall-height factor applies once. With any other type the fall-height factor
-                    // is applied twice and the sensible-heat modifier is not used. For example,
-                    // capacity 10 with temperature factor 0.9 and fall-height factor 0.95 gives
-                    // 10*0.9*0.95*0.95 = 8.12 for other types. For type 1 with a sensible-heat
-                    // modifier of 0.8 it gives 10*0.9*0.95*0.8 = 6.84. This summed value is what
-                    // the cooling check compares against the load, not ActualBurthen.
+                    // With CoolCalType 1 the sensible-heat modifier is used in place of
+                    // modifyC_C. With any other type modifyC_C is applied and the sensible-heat
+                    // modifier is not used. For example, capacity 10 with temperature factor 0.9,
+                    // fall-height factor 0.95 and modifyC_C 1.0 gives 10*0.9*0.95*1.0 = 8.55 for
+                    // other types. For type 1 with a sensible-heat modifier of 0.8 it gives
+                    // 10*0.9*0.95*0.8 = 6.84. This summed value is what the cooling check
+                    // compares against the load.
                     dIduBurthen += dIduC * dTemperatureModify_Cool
                             * dIduC_FallHeightModify
-                            * (_Floor.CoolCalType == 1 ? 1.0 : dIduC_FallHeightModify)
+                            * (_Floor.CoolCalType == 1 ? 1.0 : modifyC_C)
                             * (_Floor.CoolCalType == 1 ? dShowHeatModify_Iu : 1.0);
                     dIduBurthenH += dIduActualBurthenH;
 
@@ -245,7 +245,7 @@ namespace GarsaLin.Common
                             // 45.
                             double dIduCB = (iRoomValue > 0 && CoolCap > iRoomValue) ? iRoomValue : CoolCap;
                             double dIduActualBurthen = dIduCB * dTemperatureModify_Cool * dIduC_FallHeightModify
-                                * (_Floor.CoolCalType == 1 ? 1.0 : dIduC_FallHeightModify)
+                                * (_Floor.CoolCalType == 1 ? 1.0 : modifyC_C)
                                 * showHeatModify_Iu;
 
                             // This is a ceiling division: with a load of 25 and a unit capacity of
@@ -716,9 +716,8 @@ namespace GarsaLin.Common
                             double showHeatModify_Iu = GetShowHeatModify_In(_Floor, idus, room);
                             showHeatModify_Iu = _Floor.CoolCalType == 1 ? showHeatModify_Iu : 1.0;
 
-                            // The per-unit cooling capacity is capped at MaxLoad as in
-                            // cooling-only mode. With CoolCalType other than 1, the extra factor
-                            // here is modifyC_C, not a second fall-height factor.
+                            // The per-unit cooling capacity is capped at MaxLoad and, with
+                            // CoolCalType other than 1, takes modifyC_C, as in cooling-only mode.
                             double dIduCB = (CoolCap > iRoomValue && iRoomValue > 0) ? iRoomValue : CoolCap;
                             double dIduActualBurthen = dIduCB * dTemperatureModify_Cool * dIduC_FallHeightModify
                                 * (_Floor.CoolCalType == 1 ? 1.0 : modifyC_C) * showHeatModify_Iu;
