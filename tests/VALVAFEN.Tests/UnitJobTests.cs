@@ -348,6 +348,35 @@ namespace VALVAFEN.Tests
         /// 内机静压高低顺序维护 (static pressures by model), 系统 > 推荐 > 室外机推荐 and 推荐内机.
         /// </summary>
         [Fact]
+        public void PlugIsActiveOnlyForTheOutdoorSeriesItsListNames()
+        {
+            // the plug's settings file beside the program, listing outdoor series 12 and 13 for this area
+            string path = ((string)typeof(GarsaLin.Common.PlugConfig).GetField("PlugPath", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Replace('\\', '/');
+            FieldInfo loaded = typeof(GarsaLin.Common.PlugConfig).GetField("PlugXML", BindingFlags.Static | BindingFlags.NonPublic);
+            Assert.False(System.IO.File.Exists(path));
+            bool made = !System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(path));
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+            try
+            {
+                System.IO.File.WriteAllText(path, "<root><ApplyAreaID>" + VALVAFEN.Common.LocalSetting.SettingPar.AREA + "</ApplyAreaID>"
+                    + "<ApplyODUSSeriesID>12,13</ApplyODUSSeriesID><IDUSAreaID>9</IDUSAreaID></root>");
+                loaded.SetValue(null, null);
+
+                Assert.True(GarsaLin.Common.PlugConfig.IsActive(new Floor { OdusSeries = 12 }));
+                Assert.Equal("9", GarsaLin.Common.PlugConfig.GetAreaIDFromPlugConfig(new Floor { OdusSeries = 13 }));
+                // series 1 and 3 are not listed, though "12" and "13" hold their digits
+                Assert.False(GarsaLin.Common.PlugConfig.IsActive(new Floor { OdusSeries = 1 }));
+                Assert.Equal(VALVAFEN.Common.LocalSetting.SettingPar.AREA.ToString(), GarsaLin.Common.PlugConfig.GetAreaIDFromPlugConfig(new Floor { OdusSeries = 3 }));
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+                if (made) System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(path));
+                loaded.SetValue(null, null);
+            }
+        }
+
+        [Fact]
         public void UnitTablesOpenFromTheMenusWithTheProductRows()
         {
             using (MessageBoxes boxes = new MessageBoxes())

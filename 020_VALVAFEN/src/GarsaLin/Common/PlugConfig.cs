@@ -64,9 +64,9 @@ namespace GarsaLin.Common
             string applyList = xml.Element("ApplyODUSSeriesID").Value;
             string oDUSSeries = floor.OdusSeries.ToString();//楼层外机系列
 
-            // Contains is a substring test on the raw list, so series "1" also matches a list
-            // holding "12".
-            if (applyAreaID == areaId && applyList.Contains(oDUSSeries))
+            // The list is split into whole ids at any separator, so series "1" does not match a
+            // list holding only "12".
+            if (applyAreaID == areaId && System.Text.RegularExpressions.Regex.Split(applyList, @"\D+").Contains(oDUSSeries))
             {
                 return true;
             }
