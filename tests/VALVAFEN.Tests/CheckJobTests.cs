@@ -248,6 +248,47 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void AutomaticCheckCopiesAnIndoorUnitWhoseCorrectedCoolingCapacityFallsShortOfTheRoom()
+        {
+            using (new KeptUnits())
+            using (FrmMain frm = OpenMainWindow())
+            {
+                Floor floor = CheckableSystem(frm, "VM-120WM/B");
+                ProjectInfo project = (ProjectInfo)Field(frm, "currProject");
+                // automatic check, 调整方式一, cooling only, the total cooling figure
+                project.CheckingMethod = 1;
+                project.AdjustType = 0;
+                floor.HeatingCool = 0;
+                floor.CoolCalType = 0;
+                RoomUnit room = floor.AllRoomUnit.Single();
+                View_IDUS idu = room.ListViewIDUS.Single();
+                string model = idu.IN_Unit.Model;
+                double coolCap = idu.IN_Unit.CoolCap;
+                // the unit 30 m of pipe from the outdoor unit and 10 m above it
+                idu.BranchLength = 30;
+                idu.FallHeight = 10;
+                FloorCalculator.SetProjectModificition(project);
+                double fall = FloorCalculator.GetIDUFallHeightCoefficien(floor, 1, idu.FallHeight, FloorCalculator.GetIDUToODUPipingLength(floor, idu, false), floor.ViewODUSList[0].GetSelectModelItem());
+                double temperature = FloorCalculator.GetEnvironmentTempModify(floor, true, room);
+                double frosting = FloorCalculator.GetFrostingCoefficient(floor, false);
+                // the room's load just over the unit's cooling capacity with its corrections: the
+                // series has no smaller model, so the unit is copied
+                room.RoomBurthen = coolCap * temperature * fall * frosting * 1.01;
+
+                // the check on a pool task, given a minute
+                DataTable changed;
+                int errors;
+                System.Threading.Tasks.Task check = System.Threading.Tasks.Task.Run(() => FloorCalculator.SelectorCalc(project, new List<Floor> { floor }, out changed, out errors));
+                Assert.True(check.Wait(TimeSpan.FromSeconds(60)));
+
+                // two units of the model, each shown in its own row with the model's capacity
+                Assert.Equal(2, room.IDACUnitList.Count);
+                Assert.Equal(room.IDACUnitList, room.ListViewIDUS.Select(v => v.IN_Unit));
+                Assert.All(room.ListViewIDUS, v => Assert.Equal(new object[] { model, coolCap }, new object[] { v.IN_Unit.Model, v.IN_Unit.CoolCap }));
+            }
+        }
+
+        [Fact]
         public void SelectorCalcCountsAnUnlinkedIndoorUnitAndPassesAGoodSystemAfterAnError()
         {
             using (new KeptUnits())

@@ -285,22 +285,22 @@ namespace GarsaLin.Common
 
                                     idacUnitNew = DrawACUtil.GetIDACUnitCopy(idus.IN_Unit, room, project, _Floor);
                                     idacUnitOldTmp = idacUnitNew;
-                                    // The view of the new unit is looked up by serial. This
-                                    // assumes GetIDACUnitCopy has already put a view with that
-                                    // serial into room.ListViewIDUS; if it has not, idusNew is
-                                    // null.
-                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.Serial.Equals(idacUnitNew.Serial));
+                                    // The view of the new unit is looked up by its unit id, as
+                                    // the copy shares its serial (the series) with its source.
+                                    // This assumes GetIDACUnitCopy has already put the copy's
+                                    // view into room.ListViewIDUS; if it has not, idusNew is null.
+                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.UnitId == idacUnitNew.UnitId);
                                 }
                                 else
                                 {
                                     idacUnitOld = idacUnitOldTmp;
 
-                                    idusOld = room.ListViewIDUS.Find(o => o.IN_Unit.Serial.Equals(idacUnitOldTmp.Serial));
+                                    idusOld = room.ListViewIDUS.Find(o => o.IN_Unit.UnitId == idacUnitOldTmp.UnitId);
 
                                     idacUnitNew = DrawACUtil.GetIDACUnitCopy(idacUnitOldTmp, room, project, _Floor);
                                     idacUnitOldTmp = idacUnitNew;
 
-                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.Serial.Equals(idacUnitNew.Serial));
+                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.UnitId == idacUnitNew.UnitId);
                                 }
 
 
@@ -533,19 +533,19 @@ namespace GarsaLin.Common
 
                                     idacUnitNew = DrawACUtil.GetIDACUnitCopy(idus.IN_Unit, room, project, _Floor);
                                     idacUnitOldTmp = idacUnitNew;
-                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.Serial.Equals(idacUnitNew.Serial));
+                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.UnitId == idacUnitNew.UnitId);
                                 }
                                 else
                                 {
                                     idacUnitOld = idacUnitOldTmp;
 
                                     //不是替代 而是找出对应的 idus
-                                    idusOld = room.ListViewIDUS.Find(o => o.IN_Unit.Serial.Equals(idacUnitOldTmp.Serial));
+                                    idusOld = room.ListViewIDUS.Find(o => o.IN_Unit.UnitId == idacUnitOldTmp.UnitId);
 
                                     idacUnitNew = DrawACUtil.GetIDACUnitCopy(idacUnitOldTmp, room, project, _Floor);
                                     idacUnitOldTmp = idacUnitNew;
 
-                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.Serial.Equals(idacUnitNew.Serial));
+                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.UnitId == idacUnitNew.UnitId);
                                 }
 
                                 // The candidate list is sorted by HeatCap, so the copies get the
@@ -783,19 +783,19 @@ namespace GarsaLin.Common
 
                                     idacUnitNew = DrawACUtil.GetIDACUnitCopy(idus.IN_Unit, room, project, _Floor);
                                     idacUnitOldTmp = idacUnitNew;
-                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.Serial.Equals(idacUnitNew.Serial));
+                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.UnitId == idacUnitNew.UnitId);
                                 }
                                 else
                                 {
                                     idacUnitOld = idacUnitOldTmp;
 
                                     //不是替代 而是找出对应的 idus
-                                    idusOld = room.ListViewIDUS.Find(o => o.IN_Unit.Serial.Equals(idacUnitOldTmp.Serial));
+                                    idusOld = room.ListViewIDUS.Find(o => o.IN_Unit.UnitId == idacUnitOldTmp.UnitId);
 
                                     idacUnitNew = DrawACUtil.GetIDACUnitCopy(idacUnitOldTmp, room, project, _Floor);
                                     idacUnitOldTmp = idacUnitNew;
 
-                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.Serial.Equals(idacUnitNew.Serial));
+                                    idusNew = room.ListViewIDUS.Find(o => o.IN_Unit.UnitId == idacUnitNew.UnitId);
                                 }
 
 
