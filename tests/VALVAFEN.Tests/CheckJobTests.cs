@@ -77,6 +77,41 @@ namespace VALVAFEN.Tests
             return floor;
         }
 
+        /// <summary>
+        /// The automatic check, 调整方式一 (the indoor units are fitted to their rooms), cooling only, the
+        /// total cooling figure, of the checkable system's room, whose unit is 30 m of pipe from the outdoor
+        /// unit and 10 m above it and whose load is <paramref name="share"/> of the unit's cooling capacity
+        /// with its corrections; run on a pool task, as the program runs it, given a minute.
+        /// </summary>
+        private static RoomUnit FitCoolingOnlyRoom(FrmMain frm, double share, out string model, out double coolCap)
+        {
+            Floor floor = CheckableSystem(frm, "VM-120WM/B");
+            ProjectInfo project = (ProjectInfo)Field(frm, "currProject");
+            project.CheckingMethod = 1;
+            project.AdjustType = 0;
+            floor.HeatingCool = 0;
+            floor.CoolCalType = 0;
+            RoomUnit room = floor.AllRoomUnit.Single();
+            View_IDUS idu = room.ListViewIDUS.Single();
+            model = idu.IN_Unit.Model;
+            coolCap = idu.IN_Unit.CoolCap;
+            idu.BranchLength = 30;
+            idu.FallHeight = 10;
+            FloorCalculator.SetProjectModificition(project);
+            double fall = FloorCalculator.GetIDUFallHeightCoefficien(floor, 1, idu.FallHeight, FloorCalculator.GetIDUToODUPipingLength(floor, idu, false), floor.ViewODUSList[0].GetSelectModelItem());
+            double temperature = FloorCalculator.GetEnvironmentTempModify(floor, true, room);
+            double frosting = FloorCalculator.GetFrostingCoefficient(floor, false);
+            Assert.Equal(0.95, fall);
+            room.RoomBurthen = coolCap * temperature * fall * frosting * share;
+
+            // a unit taken as too small is changed for another model or copied
+            DataTable changed;
+            int errors;
+            System.Threading.Tasks.Task check = System.Threading.Tasks.Task.Run(() => FloorCalculator.SelectorCalc(project, new List<Floor> { floor }, out changed, out errors));
+            Assert.True(check.Wait(TimeSpan.FromSeconds(60)));
+            return room;
+        }
+
         [Fact]
         public void CheckButtonChecksTheChosenSystemAndShowsTheChangedModels()
         {
@@ -214,34 +249,10 @@ namespace VALVAFEN.Tests
             using (new KeptUnits())
             using (FrmMain frm = OpenMainWindow())
             {
-                Floor floor = CheckableSystem(frm, "VM-120WM/B");
-                ProjectInfo project = (ProjectInfo)Field(frm, "currProject");
-                // automatic check, 调整方式一 (the indoor units are fitted to their rooms), cooling only,
-                // the total cooling figure
-                project.CheckingMethod = 1;
-                project.AdjustType = 0;
-                floor.HeatingCool = 0;
-                floor.CoolCalType = 0;
-                RoomUnit room = floor.AllRoomUnit.Single();
-                View_IDUS idu = room.ListViewIDUS.Single();
-                string model = idu.IN_Unit.Model;
-                // the unit 30 m of pipe from the outdoor unit and 10 m above it
-                idu.BranchLength = 30;
-                idu.FallHeight = 10;
-                FloorCalculator.SetProjectModificition(project);
-                double fall = FloorCalculator.GetIDUFallHeightCoefficien(floor, 1, idu.FallHeight, FloorCalculator.GetIDUToODUPipingLength(floor, idu, false), floor.ViewODUSList[0].GetSelectModelItem());
-                double temperature = FloorCalculator.GetEnvironmentTempModify(floor, true, room);
-                double frosting = FloorCalculator.GetFrostingCoefficient(floor, false);
-                Assert.Equal(0.95, fall);
+                string model;
+                double coolCap;
                 // the room's load just under the unit's cooling capacity with its corrections
-                room.RoomBurthen = idu.IN_Unit.CoolCap * temperature * fall * frosting * 0.99;
-
-                // the check on a pool task, as the program runs it, given a minute: a unit taken as
-                // too small is changed for another model or copied
-                DataTable changed;
-                int errors;
-                System.Threading.Tasks.Task check = System.Threading.Tasks.Task.Run(() => FloorCalculator.SelectorCalc(project, new List<Floor> { floor }, out changed, out errors));
-                Assert.True(check.Wait(TimeSpan.FromSeconds(60)));
+                RoomUnit room = FitCoolingOnlyRoom(frm, 0.99, out model, out coolCap);
 
                 Assert.Equal(model, Assert.Single(room.ListViewIDUS).IN_Unit.Model);
             }
@@ -253,33 +264,11 @@ namespace VALVAFEN.Tests
             using (new KeptUnits())
             using (FrmMain frm = OpenMainWindow())
             {
-                Floor floor = CheckableSystem(frm, "VM-120WM/B");
-                ProjectInfo project = (ProjectInfo)Field(frm, "currProject");
-                // automatic check, 调整方式一, cooling only, the total cooling figure
-                project.CheckingMethod = 1;
-                project.AdjustType = 0;
-                floor.HeatingCool = 0;
-                floor.CoolCalType = 0;
-                RoomUnit room = floor.AllRoomUnit.Single();
-                View_IDUS idu = room.ListViewIDUS.Single();
-                string model = idu.IN_Unit.Model;
-                double coolCap = idu.IN_Unit.CoolCap;
-                // the unit 30 m of pipe from the outdoor unit and 10 m above it
-                idu.BranchLength = 30;
-                idu.FallHeight = 10;
-                FloorCalculator.SetProjectModificition(project);
-                double fall = FloorCalculator.GetIDUFallHeightCoefficien(floor, 1, idu.FallHeight, FloorCalculator.GetIDUToODUPipingLength(floor, idu, false), floor.ViewODUSList[0].GetSelectModelItem());
-                double temperature = FloorCalculator.GetEnvironmentTempModify(floor, true, room);
-                double frosting = FloorCalculator.GetFrostingCoefficient(floor, false);
+                string model;
+                double coolCap;
                 // the room's load just over the unit's cooling capacity with its corrections: the
                 // series has no smaller model, so the unit is copied
-                room.RoomBurthen = coolCap * temperature * fall * frosting * 1.01;
-
-                // the check on a pool task, given a minute
-                DataTable changed;
-                int errors;
-                System.Threading.Tasks.Task check = System.Threading.Tasks.Task.Run(() => FloorCalculator.SelectorCalc(project, new List<Floor> { floor }, out changed, out errors));
-                Assert.True(check.Wait(TimeSpan.FromSeconds(60)));
+                RoomUnit room = FitCoolingOnlyRoom(frm, 1.01, out model, out coolCap);
 
                 // two units of the model, each shown in its own row with the model's capacity
                 Assert.Equal(2, room.IDACUnitList.Count);

@@ -319,12 +319,11 @@ namespace VALVAFEN.Tests
             Assert.DoesNotContain("F1_IDU_0", text);
         }
 
-        [Fact]
-        public void ExcelReportHasTheSheetsOfEachFloor()
+        /// <summary>
+        /// The floors' diagrams, as the main window saves them before an export.
+        /// </summary>
+        private void SaveDiagrams(ProjectInfo project)
         {
-            ProjectInfo project = NewProject();
-            NPOIHelper.OutputSysImgFilePath = dir;
-            // The floors' diagrams, as the main window saves them before an export.
             foreach (Floor floor in project.AllFloor)
             {
                 using (Bitmap bmp = new Bitmap(40, 30))
@@ -332,6 +331,14 @@ namespace VALVAFEN.Tests
                     bmp.Save(Path.Combine(dir, floor.FloorId + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
             }
+        }
+
+        [Fact]
+        public void ExcelReportHasTheSheetsOfEachFloor()
+        {
+            ProjectInfo project = NewProject();
+            NPOIHelper.OutputSysImgFilePath = dir;
+            SaveDiagrams(project);
 
             Run(() => NPOIHelper.ExprotProjectReport(project.AllFloor, project, "Report", dir));
 
@@ -359,13 +366,7 @@ namespace VALVAFEN.Tests
             NPOIHelper.OutputSysImgFilePath = dir;
             // the first floor's outdoor unit is a combination of three modules, each on its own row
             project.AllFloor[0].ViewODUSList[0].Components.AddRange(new[] { "VO-224W/A", "VO-280W/A", "VO-140N" });
-            foreach (Floor floor in project.AllFloor)
-            {
-                using (Bitmap bmp = new Bitmap(40, 30))
-                {
-                    bmp.Save(Path.Combine(dir, floor.FloorId + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
-                }
-            }
+            SaveDiagrams(project);
 
             Run(() => NPOIHelper.ExprotProjectReport(project.AllFloor, project, "Report", dir));
 
