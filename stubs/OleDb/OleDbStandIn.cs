@@ -22,6 +22,8 @@ namespace System.Data.OleDb
     {
         private string connectionString = "";
         private SqliteConnection inner;
+        // the commands whose readers were handed out: disposed on Close, so no SQLite statement is left to the finalizer thread
+        internal readonly List<SqliteCommand> ReaderCommands = new List<SqliteCommand>();
 
         public OleDbConnection() { }
         public OleDbConnection(string connectionString) { this.connectionString = connectionString; }
@@ -88,6 +90,8 @@ namespace System.Data.OleDb
         {
             if (inner != null)
             {
+                ReaderCommands.ForEach(c => c.Dispose());
+                ReaderCommands.Clear();
                 inner.Close();
                 inner.Dispose();
                 inner = null;
@@ -164,7 +168,12 @@ namespace System.Data.OleDb
         public override int ExecuteNonQuery() { using (SqliteCommand cmd = Build()) return cmd.ExecuteNonQuery(); }
         public override object ExecuteScalar() { using (SqliteCommand cmd = Build()) return cmd.ExecuteScalar(); }
         public new DbDataReader ExecuteReader() { return ExecuteDbDataReader(CommandBehavior.Default); }
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return Build().ExecuteReader(behavior); }
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
+        {
+            SqliteCommand cmd = Build();
+            connection.ReaderCommands.Add(cmd);
+            return cmd.ExecuteReader(behavior);
+        }
         public override void Cancel() { }
         public override void Prepare() { }
         protected override DbParameter CreateDbParameter() { return new OleDbParameter(); }
