@@ -138,23 +138,15 @@ namespace VALVAFEN.Tests
         {
             using (UnitJobTests.MessageBoxes boxes = new UnitJobTests.MessageBoxes())
             using (FrmMain frm = OpenMainWindow())
+            using (new KeptUnits())
             {
-                ProjectInfo saved = new ProjectInfo { ProjectName = "P1", IsDrawProject = true, AreaId = VALVAFEN.Common.LocalSetting.SettingPar.AREA, IsMetric = true,
-                    m_bCapacityKw = true, m_bDimensionsMm = true, m_bLengthM = true, m_bPressurePa = true, m_bTemperatureC = true, m_bWeightKg = true, m_bVolumeUnit = true };
-                Floor system = new Floor { FloorName = "System1", Num = 1, IsHeatPump = 1, Frequency = "50" };
-                ODACUnit odu = new ODACUnit { ID = 1, Num = 1, Level = "odus", ImgFileName = "odus.png", Origin = new Point(106, 65), SystemNum = "System1_1", floorNum = 1 };
-                DrawConnectLines.GetODACConnectPoints(ref odu);
-                system.ODACUnitList.Add(odu);
-                saved.AllFloor.Add(system);
-                using (new KeptUnits())
-                {
-                    OpenProject(frm, saved);
-                    Floor floor = (Floor)Field(frm, "currChooseFloor");
+                OpenProject(frm);
+                Floor floor = (Floor)Field(frm, "currChooseFloor");
+                floor.ViewODUSList.Clear();
 
-                    Mouse(frm, "panel1_MouseMove", MouseButtons.None, floor.ODACUnitList[0].Origin.X + 5, floor.ODACUnitList[0].Origin.Y + 5);
-                    Application.DoEvents();
-                    Assert.Empty(boxes.Texts);
-                }
+                Mouse(frm, "panel1_MouseMove", MouseButtons.None, floor.ODACUnitList[0].Origin.X + 5, floor.ODACUnitList[0].Origin.Y + 5);
+                Application.DoEvents();
+                Assert.Empty(boxes.Texts);
             }
         }
 
