@@ -336,5 +336,33 @@ namespace VALVAFEN.Tests
                 File.WriteAllBytes(file, given);
             }
         }
+
+        [Fact]
+        public void EnglishTextEditedInTheLanguageGridIsSavedAndShownAgain()
+        {
+            string file = Path.Combine(Application.StartupPath, "Language", "lang-en.xml");
+            string zh = Path.Combine(Application.StartupPath, "Language", "lang-zh.xml");
+            byte[] given = File.ReadAllBytes(file);
+            byte[] givenZh = File.ReadAllBytes(zh);
+            string language = LocalSetting.SettingPar.Language;
+            LocalSetting.SettingPar.Language = "lang-zh";
+            try
+            {
+                FrmLanguage frm = Open<FrmLanguage>();
+                Grid(frm, "dgvlangeuage").Rows[0]["English"] = "Project (edited)";
+                Assert.Equal(1, AnsweringMessages(() => Click(frm, "kbOK_Click")));
+                frm.Close();
+
+                frm = Open<FrmLanguage>();
+                Assert.Equal("Project (edited)", Grid(frm, "dgvlangeuage").Rows[0]["English"]);
+                frm.Close();
+            }
+            finally
+            {
+                LocalSetting.SettingPar.Language = language;
+                File.WriteAllBytes(file, given);
+                File.WriteAllBytes(zh, givenZh);
+            }
+        }
     }
 }

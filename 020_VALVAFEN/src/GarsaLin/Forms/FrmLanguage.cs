@@ -174,8 +174,7 @@ namespace GarsaLin.Forms
                         }
                     }
                 }
-                // Only the current-language file is written here. English edits stay in doc_en in
-                // memory and reach lang-en.xml only when an import saves it.
+                // Save writes both files, lang-en.xml first, as the import does.
                 Save();
             }
             catch (Exception)
@@ -189,6 +188,7 @@ namespace GarsaLin.Forms
         {
             try
             {
+                doc_en.Save(LangeuagePathEn);
                 doc_Current.Save(LangeuagePathCurrent);
                 MessageBox.Show(VALVAFEN.Comm.Localization.GetShonMsg("5003"));
             }
