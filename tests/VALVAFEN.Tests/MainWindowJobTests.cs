@@ -117,6 +117,43 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void ReopeningAFileOfTheOtherDrawingKindAndAnsweringNoKeepsTheOpenProject()
+        {
+            using (FrmMain frm = OpenMainWindow())
+            {
+                ProjectInfo project = OpenProject(frm);
+                ProjectInfo other = new ProjectInfo { ProjectName = "P2", IsDrawProject = false, AreaId = VALVAFEN.Common.LocalSetting.SettingPar.AREA };
+                other.AllFloor.Add(new Floor { FloorName = "System1", Num = 1, IsDrawProject = false });
+                string file = SavedFile(other);
+                ReserveInfo.ConfigHelperManager.setLastFiles(file);
+                string saveTo = Path.Combine(Path.GetTempPath(), "valvafen-" + Guid.NewGuid().ToString("N") + ".ghs");
+
+                // 项目 > 最近打开 the file of the other kind: the open project is saved (Yes), then
+                // the prompt to close the open projects of the other kind is answered No
+                WhenShown<FrmOpenLast>(f =>
+                {
+                    ListBox files = (ListBox)Field(f, "lbFiles");
+                    files.SelectedItem = files.Items.Cast<string>().First(n => n.EndsWith(Path.GetFileName(file)));
+                    Click(f, "kbOK_Click");
+                });
+                Func<Form, string, bool> shows = (f, key) => f.GetType().Name == "MessageBoxForm"
+                    && (string)f.GetType().GetField("msgbox_text", Members).GetValue(f) == VALVAFEN.Comm.Localization.GetShonMsg(key);
+                WhenShown(f => shows(f, "23017"), f =>
+                {
+                    AnswerSaveFileDialog(saveTo);
+                    f.DialogResult = DialogResult.Yes;
+                });
+                WhenShown(f => shows(f, "23021"), f => f.DialogResult = DialogResult.No);
+                Click(frm, "kcmProjectOpenLast_Click");
+
+                Assert.True(File.Exists(saveTo));
+                Assert.Same(project, Field(frm, "currProject"));
+                Assert.Same(project, Assert.Single(((HomeWork)Field(frm, "currWork")).AllProject.Values));
+                Assert.Single(project.AllFloor);
+            }
+        }
+
+        [Fact]
         public void RoomsAreDroppedAndTheSystemSavedAsATemplateThatIsDroppedAgain()
         {
             using (FrmMain frm = OpenMainWindow())

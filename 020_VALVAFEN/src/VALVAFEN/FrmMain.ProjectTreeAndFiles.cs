@@ -1089,14 +1089,16 @@ namespace VALVAFEN
                         }
 
                         // With projects open, the user must answer Yes or No before anything is
-                        // replaced. Either answer clears all open projects; Cancel stops the
-                        // reopen.
+                        // replaced; Cancel stops the reopen. Either answer clears all open
+                        // projects when the file is of their drawing kind; for a file of the other
+                        // kind they are cleared only once the draw-kind prompt below is answered Yes.
                         if (currWork.AllProject.Count > 0)
                         {
                             DialogResult rstDilog = IsSave();
                             if (rstDilog == DialogResult.Yes || rstDilog == DialogResult.No)
                             {
-                                currWork.AllProject.Clear(); //移除方案
+                                if (currProject == null || currProject.IsDrawProject == Project.IsDrawProject)
+                                    currWork.AllProject.Clear(); //移除方案
                             }
                             else
                             {
@@ -1106,8 +1108,8 @@ namespace VALVAFEN
 
                         ClearGlobal();
 
-                        // The draw-kind prompts can still stop the reopen here, after the save
-                        // prompt has already been answered.
+                        // A No at the draw-kind prompt stops the reopen and keeps the open
+                        // projects.
                         if (currProject != null)
                         {
                             if (currProject.IsDrawProject == true && Project.IsDrawProject == false)
