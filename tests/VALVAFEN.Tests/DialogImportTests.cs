@@ -229,6 +229,20 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void AnOutdoorFileWithAUnitThatCannotBeStoredIsCountedAsFailed()
+        {
+            // 配置图片 keeps ZQN-224W/A with no picture name (NULL, as .NET's grid saves a
+            // cleared cell), so building that unit throws; ZQN-120W/A is stored.
+            OdusImportParameterHelper.AddToDB("ZQN-120W/A", "zqn120.png");
+            OdusImportParameterHelper.AddToDB("ZQN-224W/A", null);
+            string folder = WriteFolder("ZQN-ODU", new[] { new[] { "1", "ZQN", "ZQN" }, new[] { "2", "ZQN-120W/A", "ZQN-224W/A" },
+                new[] { "3", "Heat Pump", "Heat Pump" }, new[] { "7", "12", "22.4" }, new[] { "8", "14", "25" }, new[] { "25", "50", "50" } });
+
+            Assert.Equal("0", Import(folder, "rad_odus", "Rad_Metric"));
+            Assert.Equal(new[] { "ZQN-120W/A" }, ODUSHelper.GetodusByseries("ZQN").Select(p => p.Name));
+        }
+
+        [Fact]
         public void GeneratorImportAddsGoodRowsAndRefusesABadOne()
         {
             string mark = "GEN-" + Guid.NewGuid().ToString("N").Substring(0, 8);

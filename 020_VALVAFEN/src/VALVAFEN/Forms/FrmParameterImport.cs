@@ -767,8 +767,8 @@ namespace VALVAFEN.Forms
 
             foreach (DataRow dr in dt.Rows)
             {
-                // An exception in one unit is logged and the loop goes on. That unit is not
-                // counted in errorCount or progress.
+                // An exception in one unit is logged and counted in errorCount, and the loop goes
+                // on. That unit is not counted in progress.
                 try
                 {
                     //获取频率字符串
@@ -1036,6 +1036,7 @@ namespace VALVAFEN.Forms
                 catch (Exception ex)
                 {
                     Logger.WriteSystemlog("addodusToDb 方法有异常：" + ex.Message + System.Environment.NewLine + ex.StackTrace);
+                    errorCount++;
                 }
             }
 
