@@ -243,6 +243,25 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void AFileNameWithoutAHyphenIsCountedAsFailedAndTheOtherFilesAreImported()
+        {
+            OdusImportParameterHelper.AddToDB("ZQM-120W/A", "zqm120.png");
+            OdusImportParameterHelper.AddToDB("ZQM-224W/A", "zqm224.png");
+            string folder = WriteFolder("ZQM-ODU", new[] { new[] { "1", "ZQM", "ZQM" }, new[] { "2", "ZQM-120W/A", "ZQM-224W/A" },
+                new[] { "3", "Heat Pump", "Heat Pump" }, new[] { "7", "12", "22.4" }, new[] { "8", "14", "25" }, new[] { "25", "50", "50" } });
+            File.WriteAllText(Path.Combine(folder, "readme.txt"), "ZQM");
+
+            FrmParameterImport frm = DialogTests.Open<FrmParameterImport>();
+            ((RadioButton)DialogTests.Field(frm, "rad_odus")).Checked = true;
+            ((TextBox)DialogTests.Field(frm, "txt_path")).Text = folder;
+            DialogTests.AnsweringMessages(() => DialogTests.Click(frm, "bntImport_Click"));
+            Assert.Equal("1", ((Label)DialogTests.Field(frm, "lbSuccessCount")).Text);
+            Assert.Equal("1", ((Label)DialogTests.Field(frm, "lbFailCount")).Text);
+            frm.Close();
+            Assert.Equal(new[] { "ZQM-120W/A", "ZQM-224W/A" }, ODUSHelper.GetodusByseries("ZQM").Select(p => p.Name));
+        }
+
+        [Fact]
         public void GeneratorImportAddsGoodRowsAndRefusesABadOne()
         {
             string mark = "GEN-" + Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -1116,8 +1116,15 @@ namespace VALVAFEN.Forms
 
                 }
 
-                // Text before the first '-' is the series. A name with no '-' throws here, outside
-                // the per-file try, and ends the click handler.
+                // Text before the first '-' is the series. A name with no '-' is counted as one
+                // failure and the next file is imported.
+                if (filename.IndexOf('-') == -1)
+                {
+                    FailCount += 1;
+                    lbFailCount.Text = FailCount.ToString();
+                    this.txtShow.Text = this.txtShow.Text + "失败" + FailCount.ToString() + "-" + filename + "\r\n";
+                    continue;
+                }
                 string seriesName = filename.Remove(filename.IndexOf('-'));
                 excelseries = seriesName;
                 this.txt_seriaName.Text = seriesName;
