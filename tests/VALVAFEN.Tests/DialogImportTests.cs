@@ -262,6 +262,37 @@ namespace VALVAFEN.Tests
         }
 
         [Fact]
+        public void OutdoorPicturesAreImportedAndStayAsTheyWereWhenASheetLacksTheModelColumn()
+        {
+            db5DataSet.OdusImportParameterDataTable given = OdusImportParameterHelper.GetData();
+            Func<IEnumerable<DataRow>, string[]> names = rows => rows.Select(r => r["OdusName"] + "/" + r["PictureName"]).ToArray();
+            string mark = "ZQO-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                foreach (string[] heads in new[] { new[] { "Model", "PicName" }, new[] { "外机型号", "图片名称" } })
+                {
+                    string path = WriteSheet(mark + heads[0], new[] { heads, new[] { mark + heads[0], "p.png" } });
+                    FrmodusImparameter frm = DialogTests.Open<FrmodusImparameter>();
+                    ((TextBox)DialogTests.Field(frm, "txt_path")).Text = path;
+                    DialogTests.AnsweringMessages(() => DialogTests.Click(frm, "bntImport_Click"));
+                    // the grid's headings in place of Model and PicName: the first row throws, and
+                    // the stored rows and the grid stay those of the sheet imported before
+                    Assert.Equal(new[] { mark + "Model/p.png" }, names(OdusImportParameterHelper.GetData()));
+                    Assert.Equal(new[] { mark + "Model/p.png" }, names(((DataTable)((DataGridView)DialogTests.Field(frm, "dvgODUSParameter")).DataSource).AsEnumerable()));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                OdusImportParameterHelper.Dataclear();
+                foreach (db5DataSet.OdusImportParameterRow row in given)
+                {
+                    OdusImportParameterHelper.AddToDB(row.OdusName, row.PictureName);
+                }
+            }
+        }
+
+        [Fact]
         public void GeneratorImportAddsGoodRowsAndRefusesABadOne()
         {
             string mark = "GEN-" + Guid.NewGuid().ToString("N").Substring(0, 8);

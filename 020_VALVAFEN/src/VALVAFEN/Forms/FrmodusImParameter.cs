@@ -108,8 +108,8 @@ namespace VALVAFEN.Forms
                     // repaint between rows. It also lets other queued UI events run mid-import.
                     Application.DoEvents();
                 }
-                // A single failed row makes the whole import report false, even though the other
-                // rows were already written.
+                // A single failed row makes the whole import report false, and bntImport_Click then
+                // rolls back the rows already written.
                 if (flag > 0)
                 {
                     return false;
@@ -128,8 +128,9 @@ namespace VALVAFEN.Forms
             try
             {
                 // The database table is cleared before any row is added, because the &&
-                // short-circuits in that order. A sheet with no rows leaves the table as it was; if
-                // a row fails to insert, the table is left partly filled and shown again.
+                // short-circuits in that order. A sheet with no rows leaves the table as it was;
+                // the clear and the inserts run in one transaction, so if a row fails to insert or
+                // throws, the table is left as it was too.
                 DataTable dt = GarsaLin.Common.NPOIHelper.Import(filepath);
                 if (dt == null || dt.Rows.Count == 0)
                 {
@@ -138,7 +139,17 @@ namespace VALVAFEN.Forms
                 }
 
                 //先清空数据库，再导入
-                if (OdusImportParameterHelper.Dataclear() && AddToDb(dt))
+                OdusImportParameterHelper.BeginTransaction();
+                bool imported = false;
+                try
+                {
+                    imported = OdusImportParameterHelper.Dataclear() && AddToDb(dt);
+                }
+                finally
+                {
+                    OdusImportParameterHelper.EndTransaction(imported);
+                }
+                if (imported)
                 {
                     progressBar_Import.Visible = false;
                     lbPercent.Visible = false;
