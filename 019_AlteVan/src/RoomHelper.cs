@@ -69,5 +69,27 @@ namespace AlteVan
         {
             return adapter.DeleteAll() >= 0;
         }
+
+        /// <summary>
+        /// 开始事务：之后的删除与插入在 EndTransaction 之前都在这一事务里
+        /// </summary>
+        public static void BeginTransaction()
+        {
+            adapter.Connection.Open();
+            adapter.Transaction = adapter.Connection.BeginTransaction();
+        }
+
+        /// <summary>
+        /// commit 为真时提交事务，否则全部撤回；然后关闭连接
+        /// </summary>
+        public static void EndTransaction(bool commit)
+        {
+            if (commit)
+                adapter.Transaction.Commit();
+            else
+                adapter.Transaction.Rollback();
+            adapter.Transaction = null;
+            adapter.Connection.Close();
+        }
     }
 }

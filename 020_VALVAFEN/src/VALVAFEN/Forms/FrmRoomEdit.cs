@@ -259,8 +259,8 @@ namespace VALVAFEN.Forms
         /// <returns>成功或失败</returns>
         private bool ImportToDB(DataTable dt)
         {
-            // Replaces all rooms with the spreadsheet rows. An empty table returns false before
-            // anything is deleted.
+            // Replaces all rooms with the spreadsheet rows, in one transaction that is rolled back
+            // when an insert fails or throws. An empty table returns false before anything is deleted.
             try
             {             
                 bool result = true;
@@ -268,6 +268,7 @@ namespace VALVAFEN.Forms
                 {
                     return false;
                 }
+                RoomHelper.BeginTransaction();
                 try
                 {
                     if (!(dt.Columns.Contains("SortNumber")))
@@ -322,19 +323,21 @@ namespace VALVAFEN.Forms
                     string maxload = dt.Rows[i]["MaxLoad"].ToString();//最大负荷
                     int intSortNumber = Utiltity.ConvertInt(dt.Rows[i]["SortNumber"]);
 
-                    // A failed insert does not stop the loop. Later rows are still imported and
-                    // the result becomes false.
+                    // A failed insert does not stop the loop, but the result becomes false and
+                    // the whole import is rolled back.
                     if (!RoomHelper.ImportRoom(cType, eType, coolingLoad, windLoad, heatLoad, ReMarkEmpty, MaxLoadEmpty, maxload, intRoomID, intSortNumber, 0))
                     {
                         result = false;
                     }                        
                 }
+                RoomHelper.EndTransaction(result);
                 return result;
 
 
             }
             catch
             {
+                RoomHelper.EndTransaction(false);
                 throw;
             }
         }
@@ -383,8 +386,8 @@ namespace VALVAFEN.Forms
             }
             catch (Exception)
             {
-                // Any exception from reading or importing shows one generic message. Rows already
-                // deleted or inserted stay as they are.
+                // Any exception from reading or importing shows one generic message. ImportToDB has
+                // rolled back its deletes and inserts, so the rooms stay as they were.
                 MessageBox.Show(Comm.Localization.GetShonMsg("1095"));
                 return;
             }
