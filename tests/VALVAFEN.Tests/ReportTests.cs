@@ -439,7 +439,12 @@ namespace VALVAFEN.Tests
                 // The user ticks the units to list.
                 Field<VALVAFEN.ControlEx.DataGridViewEx>(form, "dvgIDUSModel").CheckAll = true;
                 Field<VALVAFEN.ControlEx.DataGridViewEx>(form, "dvgODUSModel").CheckAll = true;
-                Field<System.Windows.Forms.Button>(form, "btnExport").PerformClick();
+                // the program then opens the file in the system's viewer, which this machine may not
+                // have: the message it then shows is answered
+                using (FrmMainDriver.WhenShown(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = System.Windows.Forms.DialogResult.OK))
+                {
+                    Field<System.Windows.Forms.Button>(form, "btnExport").PerformClick();
+                }
                 // its export's wait dialog gone, the dialog takes input again: Escape presses its 取消
                 Assert.True(form.Enabled);
                 form.GetType().GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { System.Windows.Forms.Keys.Escape });
@@ -462,6 +467,39 @@ namespace VALVAFEN.Tests
                     Assert.Contains("Model|" + (kind == "ODU" ? "VO-120W/A" : "VX-28D/A"), cells);
                     Assert.Contains("Cooling capacity", cells);
                     Assert.Contains("Heating capacity", cells);
+                }
+            }
+        }
+
+        [Fact]
+        public void ParameterTableTellsTheUserWhenItsFileCannotBeWritten()
+        {
+            ProjectInfo project = NewProject();
+            project.IsMetric = true;
+            // the workbook's and the document's names are taken by folders, so neither file can be written
+            Directory.CreateDirectory(Path.Combine(dir, "Report_Specifications.xls"));
+            Directory.CreateDirectory(Path.Combine(dir, "Report_Specifications.doc"));
+            foreach (bool xls in new[] { true, false })
+            {
+                using (VALVAFEN.Forms.FrmParameterTable form = new VALVAFEN.Forms.FrmParameterTable(project.AllFloor, "Report", dir, xls, !xls))
+                {
+                    form.Show();
+                    System.Windows.Forms.Application.DoEvents();
+                    Field<VALVAFEN.ControlEx.DataGridViewEx>(form, "dvgIDUSModel").CheckAll = true;
+                    Field<VALVAFEN.ControlEx.DataGridViewEx>(form, "dvgODUSModel").CheckAll = true;
+                    List<string> shown = new List<string>();
+                    using (FrmMainDriver.WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+                    {
+                        shown.Add((string)f.GetType().GetField("msgbox_text", FrmMainDriver.Members).GetValue(f));
+                        f.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    }))
+                    {
+                        Field<System.Windows.Forms.Button>(form, "btnExport").PerformClick();
+                    }
+                    // the user is told why, and the dialog stays open for another try
+                    Assert.Contains("Report_Specifications." + (xls ? "xls" : "doc"), Assert.Single(shown));
+                    Assert.True(form.Enabled);
+                    Assert.True(form.Visible);
                 }
             }
         }

@@ -622,9 +622,10 @@ namespace GarsaLin.Project
             }
             catch (Exception ex)
             {
-                // Errors are logged and not rethrown, so the caller gets no sign of failure and no
-                // file is opened.
+                // Errors are logged and rethrown, so the caller can tell the user; no file is
+                // opened.
                 Logger.WriteSystemlog("ExportWord-ExprotParameterTableWord 方法有异常：" + ex.Message + Environment.NewLine + ex.StackTrace);
+                throw;
             }
             finally
             {

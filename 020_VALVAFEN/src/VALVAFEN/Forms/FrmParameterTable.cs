@@ -491,9 +491,10 @@ namespace VALVAFEN.Forms
             catch (Exception ex)
             {
                 ThreadManager.IsClose();
-                // Export errors are only logged; the dialog stays open and the user gets no
-                // message.
+                // Export errors are logged and shown once the wait dialog is closed; the dialog
+                // stays open.
                 Logger.Write("输出报告-参数表存在问题" + ex.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
