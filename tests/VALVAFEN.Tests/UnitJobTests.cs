@@ -337,6 +337,76 @@ namespace VALVAFEN.Tests
             }
         }
 
+        /// <summary>
+        /// The static pressure typed in FrmODAC reaches the system only when OK applies it: Cancel
+        /// keeps the stored pressure, and OK after a pressure edit asks for the model to be chosen
+        /// again until 其他型号 picks one. The mini series' smallest model takes 0 to 40 Pa, as
+        /// 维护 > 外机静压维护 adds the range.
+        /// </summary>
+        [Fact]
+        public void OutdoorPressureEditReachesTheSystemOnlyWhenOkAppliesANewPick()
+        {
+            Assert.True(AlteVan.OdusPressureHelper.AddData(0, "VM", "VM-120W/A", "0~40", "", false));
+            try
+            {
+                using (MessageBoxes boxes = new MessageBoxes())
+                using (FrmMain frm = OpenMainWindow())
+                {
+                    Floor floor = OpenSystem(frm);
+                    List<string> offered;
+                    RoomUnit room = RoomWithChosenIndoorModel(frm, floor, 2, "6", "7", out offered);
+                    ODACUnit odu = floor.ODACUnitList[0];
+                    ClickAt(frm, HeadPoint(odu, "exit_first"));
+                    ClickAt(frm, HeadPoint(room.IDACUnitList[0], "entrance"));
+                    List<double> stored = new List<double>();
+                    // the dialog opened by a double click on the outdoor unit: the series, the
+                    // pressure typed, 其他型号 and its first model, then OK (Cancel if it stays open)
+                    // or Cancel; the system's pressure afterwards
+                    Action<string, bool, bool> outdoorDialog = (pressure, pick, ok) =>
+                    {
+                        WhenShown<FrmODAC>(f =>
+                        {
+                            ((ComboBox)Field(f, "cbOurdoor")).SelectedValue = 4;
+                            if (pressure != null)
+                                ((Control)Field(f, "txtPresure")).Text = pressure;
+                            if (pick)
+                            {
+                                WhenShown<FrmODACexp>(x =>
+                                {
+                                    DataGridView grid = (DataGridView)Field(x, "dgvODU");
+                                    grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                    Click(x, "kbOK_Click");
+                                });
+                                Click(f, "btnother_Click");
+                            }
+                            if (ok)
+                                Click(f, "kbOK_Click");
+                            if (f.Visible) Click(f, "kbCancel_Click");
+                        });
+                        DoubleClick(frm, new Point(odu.Origin.X + 2, odu.Origin.Y + 2));
+                        stored.Add(Assert.Single(floor.ViewODUSList).odusPressure);
+                    };
+                    outdoorDialog(null, true, true);
+                    Assert.Empty(boxes.Texts);
+                    // OK after a new pressure without a new pick: refused, and the dialog cancelled
+                    outdoorDialog("20", false, true);
+                    Assert.Equal(new[] { VALVAFEN.Comm.Localization.GetShonMsg("22038") }, boxes.Texts);
+                    outdoorDialog("30", false, false);
+                    outdoorDialog("20", true, true);
+                    outdoorDialog(null, false, true);
+
+                    Assert.Single(boxes.Texts);
+                    Assert.Equal(new[] { 0.0, 0.0, 0.0, 20.0, 20.0 }, stored);
+                    Assert.Equal("VM-120W/A", floor.ViewODUSList[0].GetSelectModelItem().Name);
+                }
+            }
+            finally
+            {
+                foreach (AlteVan.db5DataSet.OdusPressureRow row in AlteVan.OdusPressureHelper.GetData("VM-120W/A"))
+                    AlteVan.OdusPressureHelper.Delete(row.ID);
+            }
+        }
+
         private static List<string> GridCells(Form f, string grid)
         {
             return ((DataGridView)Field(f, grid)).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)

@@ -201,15 +201,15 @@ namespace VALVAFEN.Forms
                 return;
             }
 
-            if (!GarsaLin.Common.FloorCalculator.CheckOdusPress(CurrentFloor, ODUS, seriesvalue))
+            if (!GarsaLin.Common.FloorCalculator.CheckOdusPress(CurrentFloor, tempODUS, seriesvalue))
             {
                 MessageBox.Show(Comm.Localization.GetShonMsg("22033"));
                 return;
             }
 
-            // If the pressure or the ratio changed since the last model pick, OK is refused until
-            // a model is recommended or chosen again. Editing the pressure clears tfSetModel, and
-            // only SetOdusModel sets it again.
+            // If the pressure in the box differs from the system's stored pressure, or the ratio
+            // changed, OK is refused until a model is recommended or chosen again. Editing the
+            // pressure clears tfSetModel, and only SetOdusModel sets it again.
             if (ODUS.odusPressure != (VALVAFEN.Common.Utiltity.ConvertDouble(txtPresure.Text)).ToInputUnit(UnitCode.PressureUnit, false) || ODUS.CapacityPercent * 100 != VALVAFEN.Common.Utiltity.ConvertInt(cboCapacityPercent.Text))
             {
                 if (tfSetModel == false)
@@ -1308,10 +1308,10 @@ namespace VALVAFEN.Forms
 
         private void txtPresure_TextChanged(object sender, EventArgs e)
         {
-            // Any pressure edit cancels the current pick's confirmation and writes the pressure to
-            // the live system at once.
+            // Any pressure edit cancels the current pick's confirmation. The pressure is kept on
+            // the dialog's copy for the pressure checks; the system takes it only when OK applies.
             tfSetModel = false;
-            ODUS.odusPressure = Common.Utiltity.ConvertDouble(txtPresure.Text).ToInputUnit(UnitCode.PressureUnit, false);
+            tempODUS.odusPressure = Common.Utiltity.ConvertDouble(txtPresure.Text).ToInputUnit(UnitCode.PressureUnit, false);
             
         }
 
@@ -1447,7 +1447,7 @@ namespace VALVAFEN.Forms
                     return;
                 }
 
-                if (!GarsaLin.Common.FloorCalculator.CheckOdusPress(CurrentFloor, ODUS, seriesvalue))
+                if (!GarsaLin.Common.FloorCalculator.CheckOdusPress(CurrentFloor, tempODUS, seriesvalue))
                 {
                     MessageBox.Show(Comm.Localization.GetShonMsg("22033"));
                     return;
