@@ -591,9 +591,9 @@ namespace VALVAFEN.Forms
                         _CurrFloor.HeatingCool = 2;
                     }
                     _CurrFloor.CoolCalType = rbtShowHeatQuantity.Checked ? 1 : (rbtTotalQuantity.Checked ? 0 : -1);
-                    // Here the design conditions are read only when the system is a heat pump.
-                    // Otherwise the floor keeps its existing values, and those are what get
-                    // written to the XML.
+                    // A heat-pump system reads the design conditions again here, rounded to two
+                    // places. Any other system keeps the values OutputInfo took from the same boxes
+                    // on the way to the last page.
                     if (CurrFloor.IsHeatPump == (int)FunType.HeatPumpWater)
                     {
                         if (_CurrFloor.HeatingCool == 0)
