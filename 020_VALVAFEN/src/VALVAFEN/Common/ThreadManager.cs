@@ -64,7 +64,15 @@ namespace VALVAFEN.Common
             // May be called from any thread; Invoke marshals the close onto the dialog's thread.
             try
             {
-                if (frmLoading != null && !frmLoading.IsDisposed)
+                // Not shown yet, or closed already, the dialog has no window, and Mono still
+                // counts the thread that showed it before, so Invoke would wait for ever. It is
+                // disposed instead: a pending ShowDialog then fails quietly, and the next wait
+                // makes a new one. A dialog that is closing (a second call) is left to close.
+                if (frmLoading != null && !frmLoading.IsDisposed && !frmLoading.IsHandleCreated)
+                {
+                    frmLoading.Dispose();
+                }
+                if (frmLoading != null && !frmLoading.IsDisposed && frmLoading.Visible)
                 {
                     if (frmLoading.InvokeRequired)
                     {
