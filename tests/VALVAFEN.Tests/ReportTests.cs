@@ -439,12 +439,7 @@ namespace VALVAFEN.Tests
                 // The user ticks the units to list.
                 Field<VALVAFEN.ControlEx.DataGridViewEx>(form, "dvgIDUSModel").CheckAll = true;
                 Field<VALVAFEN.ControlEx.DataGridViewEx>(form, "dvgODUSModel").CheckAll = true;
-                // the program then opens the file in the system's viewer, which this machine may not
-                // have: the message it then shows is answered
-                using (FrmMainDriver.WhenShown(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = System.Windows.Forms.DialogResult.OK))
-                {
-                    Field<System.Windows.Forms.Button>(form, "btnExport").PerformClick();
-                }
+                Field<System.Windows.Forms.Button>(form, "btnExport").PerformClick();
                 // its export's wait dialog gone, the dialog takes input again: Escape presses its 取消
                 Assert.True(form.Enabled);
                 form.GetType().GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { System.Windows.Forms.Keys.Escape });

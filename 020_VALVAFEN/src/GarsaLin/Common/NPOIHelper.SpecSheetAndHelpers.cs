@@ -509,8 +509,8 @@ namespace GarsaLin.Common
         /// Writes one IDU sheet and one ODU sheet per floor, cloned from the template sheets. The
         /// templates are then removed, the file is saved, and it is opened. Each floor's table list
         /// is read in groups of three: names and values, original-unit values, and non-metric
-        /// values. The last two may be missing at the end of the list. Any error is logged and
-        /// rethrown, so the caller can tell the user that the export failed.
+        /// values. The last two may be missing at the end of the list. An error in writing the file is
+        /// logged and rethrown, so the caller can tell the user that the export failed.
         /// </summary>
         public static void ExprotParameterTable(List<Floor> Floorlist, Dictionary<Guid, List<DataTable>> dicOduslist, Dictionary<Guid, List<DataTable>> dicIduslist, string FileName, string FilePath)
         {
@@ -772,8 +772,15 @@ namespace GarsaLin.Common
                     }
 
                     // Opens the saved file with the application registered in the shell for .xls
-                    // files.
-                    System.Diagnostics.Process.Start(prjPath);
+                    // files. A viewer that cannot start is only logged: the file is written.
+                    try
+                    {
+                        System.Diagnostics.Process.Start(prjPath);
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.WriteSystemlog("NPOIHelper-ExprotParameterTable 方法有异常：" + ex.Message);
+                    }
 
                 }
             }

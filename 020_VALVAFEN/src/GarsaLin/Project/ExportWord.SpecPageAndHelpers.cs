@@ -617,8 +617,15 @@ namespace GarsaLin.Project
                 }
 
                 // The file opens in the program associated with .doc only after it has been fully
-                // written and closed.
-                System.Diagnostics.Process.Start(strPath);
+                // written and closed. A viewer that cannot start is only logged: the file is written.
+                try
+                {
+                    System.Diagnostics.Process.Start(strPath);
+                }
+                catch (Exception ex)
+                {
+                    Logger.WriteSystemlog("ExportWord-ExprotParameterTableWord 方法有异常：" + ex.Message);
+                }
             }
             catch (Exception ex)
             {
