@@ -287,7 +287,7 @@ namespace VALVAFEN.Tests
                 OdusImportParameterHelper.Dataclear();
                 foreach (db5DataSet.OdusImportParameterRow row in given)
                 {
-                    OdusImportParameterHelper.AddToDB(row.OdusName, row.PictureName);
+                    OdusImportParameterHelper.AddToDB(row.OdusName, row.IsPictureNameNull() ? null : row.PictureName);
                 }
             }
         }
