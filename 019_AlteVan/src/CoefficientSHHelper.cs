@@ -67,8 +67,7 @@ namespace AlteVan
         /// </summary>
         public static void BeginTransaction()
         {
-            adapter.Connection.Open();
-            adapter.Transaction = adapter.Connection.BeginTransaction();
+            adapter.BeginTransaction();
         }
 
         /// <summary>
@@ -76,12 +75,7 @@ namespace AlteVan
         /// </summary>
         public static void EndTransaction(bool commit)
         {
-            if (commit)
-                adapter.Transaction.Commit();
-            else
-                adapter.Transaction.Rollback();
-            adapter.Transaction = null;
-            adapter.Connection.Close();
+            adapter.EndTransaction(commit);
         }
 
     }

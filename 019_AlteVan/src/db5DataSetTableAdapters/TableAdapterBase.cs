@@ -125,6 +125,28 @@ namespace AlteVan.db5DataSetTableAdapters
             }
         }
 
+        /// <summary>
+        /// 开始事务：之后的删除与插入在 EndTransaction 之前都在这一事务里
+        /// </summary>
+        internal void BeginTransaction()
+        {
+            this.Connection.Open();
+            this.Transaction = this.Connection.BeginTransaction();
+        }
+
+        /// <summary>
+        /// commit 为真时提交事务，否则全部撤回；然后关闭连接
+        /// </summary>
+        internal void EndTransaction(bool commit)
+        {
+            if (commit)
+                this.Transaction.Commit();
+            else
+                this.Transaction.Rollback();
+            this.Transaction = null;
+            this.Connection.Close();
+        }
+
         protected OleDbCommand[] CommandCollection
         {
             get
